@@ -1,0 +1,693 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Welnetor
+{
+	public partial class WelnetorLabel : Label
+	{
+		/// <summary>
+		/// Copies every editor setting from the native settings block onto this control. The
+		/// pointer must be non-null and must stay valid and unchanged until the call returns,
+		/// because every field is read straight through it. All text fields are read with new
+		/// string(char*), so each one must end in a null character. Colour fields use -1 to mean
+		/// "not set". Any other value is read as red in the low byte, green in the next byte and
+		/// blue in the third byte; the top byte is ignored and the result is always fully opaque.
+		/// For example, 0x00336699 gives red 0x99, green 0x66 and blue 0x33.
+		/// </summary>
+		public unsafe void ApplyEditorChanges(CONTROL_SETTINGS* pSettings)
+		{
+			WelnetorLabel.CONTROL_SETTINGS* ptr = pSettings;
+			// These three bytes live for the whole method, and the colour blocks from the Vista
+			// look onward read them even when their own field is -1. Until some colour field has
+			// been decoded, a -1 there produces opaque black. After that, a -1 reuses the
+			// components of the most recently decoded colour. Moving or deleting a block therefore
+			// changes what later -1 fields turn into.
+			byte red = 0;
+			byte green = 0;
+			byte blue = 0;
+			// Reading Handle creates the window handle if it does not exist yet. So this test
+			// creates the handle as a side effect, and the body is skipped only if no handle comes
+			// back.
+			if (this.Handle != IntPtr.Zero)
+			{
+				// The caption goes to TextDescrCaption, not to the label's own Text property.
+				string text = new string(ptr->Caption);
+				this.TextDescrCaption.Text = text;
+				this.Shape = (WelnetorLabel.Shapes) ptr->ShapeCtl;
+				this.Slant = (WelnetorLabel.Grades) ptr->ShapeSlant;
+				this.Surface = (WelnetorLabel.Surfaces) ptr->ShapeSurface;
+				this.SetFontSettings(WelnetorLabel.TextPositions.Caption, &ptr->FontCaption);
+				this.SetFontSettings(WelnetorLabel.TextPositions.LeftTop, &ptr->FontCaptionLeftTop);
+				this.SetFontSettings(WelnetorLabel.TextPositions.CenterTop, &ptr->FontCaptionCenterTop);
+				this.SetFontSettings(WelnetorLabel.TextPositions.RightTop, &ptr->FontCaptionRightTop);
+				this.SetFontSettings(WelnetorLabel.TextPositions.LeftMiddle, &ptr->FontCaptionLeftMiddle);
+				this.SetFontSettings(WelnetorLabel.TextPositions.RightMiddle, &ptr->FontCaptionRightMiddle);
+				this.SetFontSettings(WelnetorLabel.TextPositions.LeftBottom, &ptr->FontCaptionLeftBottom);
+				this.SetFontSettings(WelnetorLabel.TextPositions.CenterBottom, &ptr->FontCaptionCenterBottom);
+				this.SetFontSettings(WelnetorLabel.TextPositions.RightBottom, &ptr->FontCaptionRightBottom);
+				this.PicturePosition = (WelnetorLabel.PictPositions) ptr->PicturePlacement;
+				this.PictureXOffset = ptr->PictureOffsetX;
+				this.PictureYOffset = ptr->PictureOffsetY;
+				this.PictureTranspMode = (WelnetorLabel.TranspModes) ptr->PictureTransparent;
+				this.ButtonCustomRaised = ptr->ButtonRaised != 0;
+				// The ShadowColor field sets HighlightColor here, and the GrayColor field below
+				// sets ShadowColor. Keep this pairing when renaming fields on either side. A -1
+				// clears the colour to Color.Empty.
+				int num = ptr->ShadowColor;
+				if (num != -1)
+				{
+					// Decoding example: 0x0000FF00 gives red 0, green 255 and blue 0.
+					red = (byte) (num & 255);
+					green = (byte) (num >> 8 & 255);
+					blue = (byte) (num >> 16 & 255);
+					Color highlightColor = Color.FromArgb((int) red, (int) green, (int) blue);
+					this.HighlightColor = highlightColor;
+				}
+				else
+				{
+					Color highlightColor2 = Color.Empty;
+					this.HighlightColor = highlightColor2;
+				}
+				int num2 = ptr->GrayColor;
+				if (num2 != -1)
+				{
+					red = (byte) (num2 & 255);
+					green = (byte) (num2 >> 8 & 255);
+					blue = (byte) (num2 >> 16 & 255);
+					Color shadowColor = Color.FromArgb((int) red, (int) green, (int) blue);
+					this.ShadowColor = shadowColor;
+				}
+				else
+				{
+					Color shadowColor2 = Color.Empty;
+					this.ShadowColor = shadowColor2;
+				}
+				this.MovePictureOnPress = (ptr->MovePictureOnPressed != 0);
+				this.ButtonRaiseFactor = ptr->ButtonShadowFactor;
+				string hyperlink = new string(ptr->Hyperlink);
+				this.Hyperlink = hyperlink;
+				this.SmoothEdges = (WelnetorLabel.Smooths) ptr->SmoothEdges;
+				this.PictureKeepRatio = (ptr->PictureKeepRatio != 0);
+				this.FocusMode = (WelnetorLabel.FocusModes)ptr->FocusMode;
+				// The special effect goes through SetSpecialEffect instead of a property
+				// assignment. SpecialEffectFactor is set only after it, so that order is kept.
+				this.SetSpecialEffect(ptr->SpecialEffect);
+				this.CaptionWordWrapPerc = ptr->CaptionWordWrapPerc;
+				this.SpecialEffectFactor = (WelnetorLabel.SpecialEffectsFactors) ptr->SpecialEffectStrength;
+				// When unset, the text colour falls back to black rather than Color.Empty, so the
+				// caption always has a concrete colour.
+				int num3 = ptr->TextColor;
+				if (num3 != -1)
+				{
+					red = (byte) (num3 & 255);
+					green = (byte) (num3 >> 8 & 255);
+					blue = (byte) (num3 >> 16 & 255);
+					Color foreColor = Color.FromArgb((int) red, (int) green, (int) blue);
+					this.ForeColor = foreColor;
+				}
+				else
+				{
+					Color foreColor2 = Color.Black;
+					this.ForeColor = foreColor2;
+				}
+				// When unset, the disabled text colour falls back to dark gray.
+				int num4 = ptr->TextColorDisabled;
+				if (num4 != -1)
+				{
+					red = (byte) (num4 & 255);
+					green = (byte) (num4 >> 8 & 255);
+					blue = (byte) (num4 >> 16 & 255);
+					Color foreColorDisabled = Color.FromArgb((int) red, (int) green, (int) blue);
+					this.ForeColorDisabled = foreColorDisabled;
+				}
+				else
+				{
+					Color foreColorDisabled2 = Color.DarkGray;
+					this.ForeColorDisabled = foreColorDisabled2;
+				}
+				this.FlatPillowFactor = (WelnetorLabel.Grades) ptr->FlatPillowFactor;
+				this.ShadowMode = (WelnetorLabel.ShadowModes) ptr->ShadowMode;
+				this.Orientation = (WelnetorLabel.Orientations) ptr->CaptionOrientation;
+				this.PictureVisible = (ptr->PictureVisible != 0);
+				this.TextCaptionAlignment = (WelnetorLabel.CaptionAlign) ptr->CaptionAlignmentTop;
+				this.SpotlightOffsetX = ptr->SpotlightOffsetX;
+				this.SpotlightOffsetY = ptr->SpotlightOffsetY;
+				this.SpotlightResizeWidth = ptr->SpotlightWidthPerc;
+				this.SpotlightResizeHeight = ptr->SpotlightHeightPerc;
+				this.CornerFactor = ptr->CornerItemsFactor;
+				this.UseAntialiasing = (ptr->UseAntialiasing != 0);
+				this.Clickable = (ptr->Clickable != 0);
+				// When unset, the spotlight colour falls back to white.
+				int num5 = ptr->SpotlightColor;
+				if (num5 != -1)
+				{
+					red = (byte) (num5 & 255);
+					green = (byte) (num5 >> 8 & 255);
+					blue = (byte) (num5 >> 16 & 255);
+					Color spotlightColor = Color.FromArgb((int) red, (int) green, (int) blue);
+					this.SpotlightColor = spotlightColor;
+				}
+				else
+				{
+					Color spotlightColor2 = Color.White;
+					this.SpotlightColor = spotlightColor2;
+				}
+				this.LightDirection = (WelnetorLabel.LightDirections) ptr->LightDirection;
+				this.SpotlightVisible = (ptr->SpotlightVisible != 0L);
+				this.PictureTranspFactor = ptr->PictTranspFactor;
+				this.SurfaceTransparentFactor = ptr->SurfaceTransparFactor;
+				this.ShapeHeadFactor = ptr->ExtFrameFactor;
+				this.ShapeLineFactor = ptr->IntFrameFactor;
+				this.RectHardEdges = (ptr->RectHardEdges != 0);
+				this.SwapEffectsColors = (ptr->EffectColorsOpposite != 0);
+				this.SurfaceTransparentZone = (WelnetorLabel.TranspZones) ptr->SurfaceTransparentZone;
+				// From here on, most colours have no -1 branch of their own. A -1 keeps whatever
+				// red, green and blue were decoded last, as described on the local bytes. Only the
+				// Office 2007 inner and outer borders and the Office 2003 borders, in their
+				// normal, mouse-over and pressed states, clear to Color.Empty instead.
+				int num6 = ptr->GlossyEffectUpper;
+				if (num6 != -1)
+				{
+					red = (byte) (num6 & 255);
+					green = (byte) (num6 >> 8 & 255);
+					blue = (byte) (num6 >> 16 & 255);
+				}
+				// This assignment runs whether or not the field was -1.
+				Color vistaColorGlossyEffectUpper = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorGlossyEffectUpper = vistaColorGlossyEffectUpper;
+				this.VistaOpacityGlossyEffectUpper = ptr->GlossyEffectUpperOpacity;
+				int num7 = ptr->GlossyEffectLower;
+				if (num7 != -1)
+				{
+					red = (byte) (num7 & 255);
+					green = (byte) (num7 >> 8 & 255);
+					blue = (byte) (num7 >> 16 & 255);
+				}
+				Color vistaColorGlossyEffectLower = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorGlossyEffectLower = vistaColorGlossyEffectLower;
+				this.VistaOpacityGlossyEffectLower = ptr->GlossyEffectLowerOpacity;
+				int num8 = ptr->OuterBorder;
+				if (num8 != -1)
+				{
+					red = (byte) (num8 & 255);
+					green = (byte) (num8 >> 8 & 255);
+					blue = (byte) (num8 >> 16 & 255);
+				}
+				Color vistaColorOuterBorder = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorOuterBorder = vistaColorOuterBorder;
+				int num9 = ptr->InnerBorder;
+				if (num9 != -1)
+				{
+					red = (byte) (num9 & 255);
+					green = (byte) (num9 >> 8 & 255);
+					blue = (byte) (num9 >> 16 & 255);
+				}
+				Color vistaColorInnerBorder = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorInnerBorder = vistaColorInnerBorder;
+				int num10 = ptr->InnerBorderPressed;
+				if (num10 != -1)
+				{
+					red = (byte) (num10 & 255);
+					green = (byte) (num10 >> 8 & 255);
+					blue = (byte) (num10 >> 16 & 255);
+				}
+				Color vistaColorInnerBorderPressed = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorInnerBorderPressed = vistaColorInnerBorderPressed;
+				int num11 = ptr->MiddleBorder;
+				if (num11 != -1)
+				{
+					red = (byte) (num11 & 255);
+					green = (byte) (num11 >> 8 & 255);
+					blue = (byte) (num11 >> 16 & 255);
+				}
+				Color vistaColorMiddleBorder = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorMiddleBorder = vistaColorMiddleBorder;
+				int num12 = ptr->GlossyEmphasisUpper;
+				if (num12 != -1)
+				{
+					red = (byte) (num12 & 255);
+					green = (byte) (num12 >> 8 & 255);
+					blue = (byte) (num12 >> 16 & 255);
+				}
+				Color vistaColorGlossyEmphUpper = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorGlossyEmphUpper = vistaColorGlossyEmphUpper;
+				this.VistaOpacityGlossyEmphUpper = ptr->GlossyEmphUpperOpacity;
+				int num13 = ptr->GlossyEmphasisLower;
+				if (num13 != -1)
+				{
+					red = (byte) (num13 & 255);
+					green = (byte) (num13 >> 8 & 255);
+					blue = (byte) (num13 >> 16 & 255);
+				}
+				Color vistaColorGlossyEmphLower = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorGlossyEmphLower = vistaColorGlossyEmphLower;
+				this.VistaOpacityGlossyEmphLower = ptr->GlossyEmphLowerOpacity;
+				int num14 = ptr->GlossyEmphasisUpperPressed;
+				if (num14 != -1)
+				{
+					red = (byte) (num14 & 255);
+					green = (byte) (num14 >> 8 & 255);
+					blue = (byte) (num14 >> 16 & 255);
+				}
+				Color vistaColorGlossyEmphUpperPressed = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorGlossyEmphUpperPressed = vistaColorGlossyEmphUpperPressed;
+				this.VistaOpacityGlossyEmphUpperPressed = ptr->GlossyEmphUpperOpacityPressed;
+				int num15 = ptr->GlossyEmphasisLowerPressed;
+				if (num15 != -1)
+				{
+					red = (byte) (num15 & 255);
+					green = (byte) (num15 >> 8 & 255);
+					blue = (byte) (num15 >> 16 & 255);
+				}
+				Color vistaColorGlossyEmphLowerPressed = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorGlossyEmphLowerPressed = vistaColorGlossyEmphLowerPressed;
+				this.VistaOpacityGlossyEmphLowerPressed = ptr->GlossyEmphLowerOpacityPressed;
+				int num16 = ptr->GlowBack;
+				if (num16 != -1)
+				{
+					red = (byte) (num16 & 255);
+					green = (byte) (num16 >> 8 & 255);
+					blue = (byte) (num16 >> 16 & 255);
+				}
+				Color vistaColorGlowBack = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorGlowBack = vistaColorGlowBack;
+				int num17 = ptr->Glow;
+				if (num17 != -1)
+				{
+					red = (byte) (num17 & 255);
+					green = (byte) (num17 >> 8 & 255);
+					blue = (byte) (num17 >> 16 & 255);
+				}
+				Color vistaColorGlow = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorGlow = vistaColorGlow;
+				int num18 = ptr->GlowChecked;
+				if (num18 != -1)
+				{
+					red = (byte) (num18 & 255);
+					green = (byte) (num18 >> 8 & 255);
+					blue = (byte) (num18 >> 16 & 255);
+				}
+				Color vistaColorGlowChecked = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorGlowChecked = vistaColorGlowChecked;
+				int num19 = ptr->GlowCheckedMouseOver;
+				if (num19 != -1)
+				{
+					red = (byte) (num19 & 255);
+					green = (byte) (num19 >> 8 & 255);
+					blue = (byte) (num19 >> 16 & 255);
+				}
+				Color vistaColorGlowCheckedMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorGlowCheckedMouseOver = vistaColorGlowCheckedMouseOver;
+				int num20 = ptr->BackgroundChecked;
+				if (num20 != -1)
+				{
+					red = (byte) (num20 & 255);
+					green = (byte) (num20 >> 8 & 255);
+					blue = (byte) (num20 >> 16 & 255);
+				}
+				Color vistaColorBackgroundChecked = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorBackgroundChecked = vistaColorBackgroundChecked;
+				int num21 = ptr->BackgroundCheckedMouseOver;
+				if (num21 != -1)
+				{
+					red = (byte) (num21 & 255);
+					green = (byte) (num21 >> 8 & 255);
+					blue = (byte) (num21 >> 16 & 255);
+				}
+				Color vistaColorBackgroundCheckedMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorBackgroundCheckedMouseOver = vistaColorBackgroundCheckedMouseOver;
+				this.VistaLook = (WelnetorLabel.VistaLooks) ptr->VistaLook;
+				this.VistaGlossyShape = (WelnetorLabel.VistaGlossyShapes) ptr->VistaGlossyShape;
+				this.VistaGlossySmoothFactor = ptr->VistaGlossySmoothFactor;
+				this.SpotlightType = (WelnetorLabel.SpotlightTypes) ptr->SpotlightType;
+				this.PictureReflectivityEnabled = (ptr->PictureReflectivityEnabled != 0);
+				this.PictureReflectivityPerc = ptr->PictureReflectivity;
+				this.PictureReflectHeightPerc = ptr->PictureReflectHeight;
+				int num22 = ptr->VistaColorGlowBottom;
+				if (num22 != -1)
+				{
+					red = (byte) (num22 & 255);
+					green = (byte) (num22 >> 8 & 255);
+					blue = (byte) (num22 >> 16 & 255);
+				}
+				Color vistaColorGlowBottom = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorGlowBottom = vistaColorGlowBottom;
+				// Border colours for this look fall back to Color.Empty when unset. They also
+				// leave the carried red, green and blue untouched for the next block.
+				int num23 = ptr->Office2007ColorInnerBorder;
+				if (num23 != -1)
+				{
+					red = (byte) (num23 & 255);
+					green = (byte) (num23 >> 8 & 255);
+					blue = (byte) (num23 >> 16 & 255);
+					Color office2007ColorInnerBorder = Color.FromArgb((int) red, (int) green, (int) blue);
+					this.Office2007ColorInnerBorder = office2007ColorInnerBorder;
+				}
+				else
+				{
+					Color office2007ColorInnerBorder2 = Color.Empty;
+					this.Office2007ColorInnerBorder = office2007ColorInnerBorder2;
+				}
+				int num24 = ptr->Office2007ColorOuterBorder;
+				if (num24 != -1)
+				{
+					red = (byte) (num24 & 255);
+					green = (byte) (num24 >> 8 & 255);
+					blue = (byte) (num24 >> 16 & 255);
+					Color office2007ColorOuterBorder = Color.FromArgb((int) red, (int) green, (int) blue);
+					this.Office2007ColorOuterBorder = office2007ColorOuterBorder;
+				}
+				else
+				{
+					Color office2007ColorOuterBorder2 = Color.Empty;
+					this.Office2007ColorOuterBorder = office2007ColorOuterBorder2;
+				}
+				// The north and south gradient colours have no fallback, so a -1 here takes the
+				// colour last decoded above.
+				int num25 = ptr->Office2007ColorNorthTop;
+				if (num25 != -1)
+				{
+					red = (byte) (num25 & 255);
+					green = (byte) (num25 >> 8 & 255);
+					blue = (byte) (num25 >> 16 & 255);
+				}
+				Color office2007ColorNorthTop = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2007ColorNorthTop = office2007ColorNorthTop;
+				int num26 = ptr->Office2007ColorNorthBottom;
+				if (num26 != -1)
+				{
+					red = (byte) (num26 & 255);
+					green = (byte) (num26 >> 8 & 255);
+					blue = (byte) (num26 >> 16 & 255);
+				}
+				Color office2007ColorNorthBottom = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2007ColorNorthBottom = office2007ColorNorthBottom;
+				int num27 = ptr->Office2007ColorSouthTop;
+				if (num27 != -1)
+				{
+					red = (byte) (num27 & 255);
+					green = (byte) (num27 >> 8 & 255);
+					blue = (byte) (num27 >> 16 & 255);
+				}
+				Color office2007ColorSouthTop = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2007ColorSouthTop = office2007ColorSouthTop;
+				int num28 = ptr->Office2007ColorSouthBottom;
+				if (num28 != -1)
+				{
+					red = (byte) (num28 & 255);
+					green = (byte) (num28 >> 8 & 255);
+					blue = (byte) (num28 >> 16 & 255);
+				}
+				Color office2007ColorSouthBottom = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2007ColorSouthBottom = office2007ColorSouthBottom;
+				int num29 = ptr->Office2007ColorInnerBorderMouseOver;
+				if (num29 != -1)
+				{
+					red = (byte) (num29 & 255);
+					green = (byte) (num29 >> 8 & 255);
+					blue = (byte) (num29 >> 16 & 255);
+					Color office2007ColorInnerBorderMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
+					this.Office2007ColorInnerBorderMouseOver = office2007ColorInnerBorderMouseOver;
+				}
+				else
+				{
+					Color office2007ColorInnerBorderMouseOver2 = Color.Empty;
+					this.Office2007ColorInnerBorderMouseOver = office2007ColorInnerBorderMouseOver2;
+				}
+				int num30 = ptr->Office2007ColorOuterBorderMouseOver;
+				if (num30 != -1)
+				{
+					red = (byte) (num30 & 255);
+					green = (byte) (num30 >> 8 & 255);
+					blue = (byte) (num30 >> 16 & 255);
+					Color office2007ColorOuterBorderMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
+					this.Office2007ColorOuterBorderMouseOver = office2007ColorOuterBorderMouseOver;
+				}
+				else
+				{
+					Color office2007ColorOuterBorderMouseOver2 = Color.Empty;
+					this.Office2007ColorOuterBorderMouseOver = office2007ColorOuterBorderMouseOver2;
+				}
+				int num31 = ptr->Office2007ColorNorthTopMouseOver;
+				if (num31 != -1)
+				{
+					red = (byte) (num31 & 255);
+					green = (byte) (num31 >> 8 & 255);
+					blue = (byte) (num31 >> 16 & 255);
+				}
+				Color office2007ColorNorthTopMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2007ColorNorthTopMouseOver = office2007ColorNorthTopMouseOver;
+				int num32 = ptr->Office2007ColorNorthBottomMouseOver;
+				if (num32 != -1)
+				{
+					red = (byte) (num32 & 255);
+					green = (byte) (num32 >> 8 & 255);
+					blue = (byte) (num32 >> 16 & 255);
+				}
+				Color office2007ColorNorthBottomMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2007ColorNorthBottomMouseOver = office2007ColorNorthBottomMouseOver;
+				int num33 = ptr->Office2007ColorSouthTopMouseOver;
+				if (num33 != -1)
+				{
+					red = (byte) (num33 & 255);
+					green = (byte) (num33 >> 8 & 255);
+					blue = (byte) (num33 >> 16 & 255);
+				}
+				Color office2007ColorSouthTopMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2007ColorSouthTopMouseOver = office2007ColorSouthTopMouseOver;
+				int num34 = ptr->Office2007ColorSouthBottomMouseOver;
+				if (num34 != -1)
+				{
+					red = (byte) (num34 & 255);
+					green = (byte) (num34 >> 8 & 255);
+					blue = (byte) (num34 >> 16 & 255);
+				}
+				Color office2007ColorSouthBottomMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2007ColorSouthBottomMouseOver = office2007ColorSouthBottomMouseOver;
+				int num35 = ptr->Office2007ColorInnerBorderPressed;
+				if (num35 != -1)
+				{
+					red = (byte) (num35 & 255);
+					green = (byte) (num35 >> 8 & 255);
+					blue = (byte) (num35 >> 16 & 255);
+					Color office2007ColorInnerBorderPressed = Color.FromArgb((int) red, (int) green, (int) blue);
+					this.Office2007ColorInnerBorderPressed = office2007ColorInnerBorderPressed;
+				}
+				else
+				{
+					Color office2007ColorInnerBorderPressed2 = Color.Empty;
+					this.Office2007ColorInnerBorderPressed = office2007ColorInnerBorderPressed2;
+				}
+				int num36 = ptr->Office2007ColorOuterBorderPressed;
+				if (num36 != -1)
+				{
+					red = (byte) (num36 & 255);
+					green = (byte) (num36 >> 8 & 255);
+					blue = (byte) (num36 >> 16 & 255);
+					Color office2007ColorOuterBorderPressed = Color.FromArgb((int) red, (int) green, (int) blue);
+					this.Office2007ColorOuterBorderPressed = office2007ColorOuterBorderPressed;
+				}
+				else
+				{
+					Color office2007ColorOuterBorderPressed2 = Color.Empty;
+					this.Office2007ColorOuterBorderPressed = office2007ColorOuterBorderPressed2;
+				}
+				int num37 = ptr->Office2007ColorNorthTopPressed;
+				if (num37 != -1)
+				{
+					red = (byte) (num37 & 255);
+					green = (byte) (num37 >> 8 & 255);
+					blue = (byte) (num37 >> 16 & 255);
+				}
+				Color office2007ColorNorthTopPressed = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2007ColorNorthTopPressed = office2007ColorNorthTopPressed;
+				int num38 = ptr->Office2007ColorNorthBottomPressed;
+				if (num38 != -1)
+				{
+					red = (byte) (num38 & 255);
+					green = (byte) (num38 >> 8 & 255);
+					blue = (byte) (num38 >> 16 & 255);
+				}
+				Color office2007ColorNorthBottomPressed = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2007ColorNorthBottomPressed = office2007ColorNorthBottomPressed;
+				int num39 = ptr->Office2007ColorSouthTopPressed;
+				if (num39 != -1)
+				{
+					red = (byte) (num39 & 255);
+					green = (byte) (num39 >> 8 & 255);
+					blue = (byte) (num39 >> 16 & 255);
+				}
+				Color office2007ColorSouthTopPressed = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2007ColorSouthTopPressed = office2007ColorSouthTopPressed;
+				int num40 = ptr->Office2007ColorSouthBottomPressed;
+				if (num40 != -1)
+				{
+					red = (byte) (num40 & 255);
+					green = (byte) (num40 >> 8 & 255);
+					blue = (byte) (num40 >> 16 & 255);
+				}
+				Color office2007ColorSouthBottomPressed = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2007ColorSouthBottomPressed = office2007ColorSouthBottomPressed;
+				// The Office 2003 north and south colours follow the same carry-over rule. Only
+				// the border colours clear to Color.Empty.
+				int num41 = ptr->Office2003ColorNorth;
+				if (num41 != -1)
+				{
+					red = (byte) (num41 & 255);
+					green = (byte) (num41 >> 8 & 255);
+					blue = (byte) (num41 >> 16 & 255);
+				}
+				Color office2003ColorNorth = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2003ColorNorth = office2003ColorNorth;
+				int num42 = ptr->Office2003ColorSouth;
+				if (num42 != -1)
+				{
+					red = (byte) (num42 & 255);
+					green = (byte) (num42 >> 8 & 255);
+					blue = (byte) (num42 >> 16 & 255);
+				}
+				Color office2003ColorSouth = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2003ColorSouth = office2003ColorSouth;
+				int num43 = ptr->Office2003ColorBorder;
+				if (num43 != -1)
+				{
+					red = (byte) (num43 & 255);
+					green = (byte) (num43 >> 8 & 255);
+					blue = (byte) (num43 >> 16 & 255);
+					Color office2003ColorBorder = Color.FromArgb((int) red, (int) green, (int) blue);
+					this.Office2003ColorBorder = office2003ColorBorder;
+				}
+				else
+				{
+					Color office2003ColorBorder2 = Color.Empty;
+					this.Office2003ColorBorder = office2003ColorBorder2;
+				}
+				int num44 = ptr->Office2003ColorNorthMouseOver;
+				if (num44 != -1)
+				{
+					red = (byte) (num44 & 255);
+					green = (byte) (num44 >> 8 & 255);
+					blue = (byte) (num44 >> 16 & 255);
+				}
+				Color office2003ColorNorthMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2003ColorNorthMouseOver = office2003ColorNorthMouseOver;
+				int num45 = ptr->Office2003ColorSouthMouseOver;
+				if (num45 != -1)
+				{
+					red = (byte) (num45 & 255);
+					green = (byte) (num45 >> 8 & 255);
+					blue = (byte) (num45 >> 16 & 255);
+				}
+				Color office2003ColorSouthMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2003ColorSouthMouseOver = office2003ColorSouthMouseOver;
+				int num46 = ptr->Office2003ColorBorderMouseOver;
+				if (num46 != -1)
+				{
+					red = (byte) (num46 & 255);
+					green = (byte) (num46 >> 8 & 255);
+					blue = (byte) (num46 >> 16 & 255);
+					Color office2003ColorBorderMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
+					this.Office2003ColorBorderMouseOver = office2003ColorBorderMouseOver;
+				}
+				else
+				{
+					Color office2003ColorBorderMouseOver2 = Color.Empty;
+					this.Office2003ColorBorderMouseOver = office2003ColorBorderMouseOver2;
+				}
+				int num47 = ptr->Office2003ColorNorthPressed;
+				if (num47 != -1)
+				{
+					red = (byte) (num47 & 255);
+					green = (byte) (num47 >> 8 & 255);
+					blue = (byte) (num47 >> 16 & 255);
+				}
+				Color office2003ColorNorthPressed = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2003ColorNorthPressed = office2003ColorNorthPressed;
+				int num48 = ptr->Office2003ColorSouthPressed;
+				if (num48 != -1)
+				{
+					red = (byte) (num48 & 255);
+					green = (byte) (num48 >> 8 & 255);
+					blue = (byte) (num48 >> 16 & 255);
+				}
+				Color office2003ColorSouthPressed = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2003ColorSouthPressed = office2003ColorSouthPressed;
+				int num49 = ptr->Office2003ColorBorderPressed;
+				if (num49 != -1)
+				{
+					red = (byte) (num49 & 255);
+					green = (byte) (num49 >> 8 & 255);
+					blue = (byte) (num49 >> 16 & 255);
+					Color office2003ColorBorderPressed = Color.FromArgb((int) red, (int) green, (int) blue);
+					this.Office2003ColorBorderPressed = office2003ColorBorderPressed;
+				}
+				else
+				{
+					Color office2003ColorBorderPressed2 = Color.Empty;
+					this.Office2003ColorBorderPressed = office2003ColorBorderPressed2;
+				}
+				// Border widths are copied as given. No range check is done here.
+				this.VistaOuterBorderWidth = ptr->VistaOuterBorderWidth;
+				this.VistaMiddleBorderWidth = ptr->VistaMiddleBorderWidth;
+				this.VistaInnerBorderWidth = ptr->VistaInnerBorderWidth;
+				this.Office2007OuterBorderWidth = ptr->Office2007OuterBorderWidth;
+				this.Office2007InnerBorderWidth = ptr->Office2007InnerBorderWidth;
+				this.Office2003BorderWidth = ptr->Office2003BorderWidth;
+				// Sounds, the cursor, the picture paths and the explicit size are applied only
+				// when UsePicture is non-zero. Otherwise the current values and the current size
+				// stay in place. The size goes to base.Size, so any Size override on this class is
+				// bypassed.
+				if (ptr->UsePicture != 0)
+				{
+					// One local holds each path in turn. Each one is copied from its own buffer,
+					// which must end in a null character.
+					string text2 = new string(ptr->SoundMouseDown);
+					this.SoundMouseDown = text2;
+					text2 = new string(ptr->SoundMouseUp);
+					this.SoundMouseUp = text2;
+					text2 = new string(ptr->CursorEx);
+					this.CursorEx = text2;
+					text2 = new string(ptr->SoundMouseOver);
+					this.SoundMouseOver = text2;
+					text2 = new string(ptr->SoundMouseOut);
+					this.SoundMouseOut = text2;
+					text2 = new string(ptr->Picture);
+					this.Picture = text2;
+					text2 = new string(ptr->PicturePressed);
+					this.PicturePressed = text2;
+					text2 = new string(ptr->PictureMouseOver);
+					this.PictureMouseOver = text2;
+					text2 = new string(ptr->PictureCustom);
+					this.PictureCustom = text2;
+					text2 = new string(ptr->PictureDisabled);
+					this.PictureDisabled = text2;
+					// Width and Height come straight from the settings block.
+					Size size = new Size(ptr->Width, ptr->Height);
+					base.Size = size;
+				}
+				// Surface colour sets are applied after the look colours and the picture size, so
+				// they come last apart from text and texture.
+				this.SetColorSettings(WelnetorLabel.SurfaceColorElems.Back, &ptr->Surface2007);
+				this.SetColorSettings(WelnetorLabel.SurfaceColorElems.MouseOver, &ptr->Surface2007MouseOver);
+				this.SetColorSettings(WelnetorLabel.SurfaceColorElems.Pressed, &ptr->Surface2007Pressed);
+				this.SetColorSettings(WelnetorLabel.SurfaceColorElems.Focus, &ptr->SurfaceFocus);
+				this.SetColorSettings(WelnetorLabel.SurfaceColorElems.Interior, &ptr->Surface);
+				this.SetColorSettings(WelnetorLabel.SurfaceColorElems.Disabled, &ptr->SurfaceDisabled);
+				// Text settings are applied for the same nine positions as the fonts above and in
+				// the same order, after all fonts and colours are set.
+				this.SetTextSettings(WelnetorLabel.TextPositions.Caption, &ptr->TextCaption);
+				this.SetTextSettings(WelnetorLabel.TextPositions.LeftTop, &ptr->TextCaptionLeftTop);
+				this.SetTextSettings(WelnetorLabel.TextPositions.CenterTop, &ptr->TextCaptionCenterTop);
+				this.SetTextSettings(WelnetorLabel.TextPositions.RightTop, &ptr->TextCaptionRightTop);
+				this.SetTextSettings(WelnetorLabel.TextPositions.LeftMiddle, &ptr->TextCaptionLeftMiddle);
+				this.SetTextSettings(WelnetorLabel.TextPositions.RightMiddle, &ptr->TextCaptionRightMiddle);
+				this.SetTextSettings(WelnetorLabel.TextPositions.LeftBottom, &ptr->TextCaptionLeftBottom);
+				this.SetTextSettings(WelnetorLabel.TextPositions.CenterBottom, &ptr->TextCaptionCenterBottom);
+				this.SetTextSettings(WelnetorLabel.TextPositions.RightBottom, &ptr->TextCaptionRightBottom);
+				// The texture is applied last.
+				this.SetTextureSettings(&ptr->Texture);
+			}
+		}
+	}
+}

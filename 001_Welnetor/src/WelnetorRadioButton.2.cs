@@ -1,0 +1,920 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Diagnostics;
+using System.Reflection;
+using System.Resources;
+using System.ComponentModel;
+using Microsoft.VisualC;
+using ControlEditor;
+namespace Welnetor
+{
+	public partial class WelnetorRadioButton : System.Windows.Forms.RadioButton
+	{
+
+		//*****************************************************************************
+		//
+		// PROTECTED METHODS
+		//
+		//*****************************************************************************
+		protected unsafe void SetTextSettings(TextPositions nWhichText, TEXT_SETTINGS *pts)
+		{
+
+			Welnetor.TextDescriptor tdesc = null;
+
+			// Settings are applied only in the designer or when m_bPuoUsare is set; otherwise the
+			// call does nothing. tdesc stays null for any TextPositions value not listed in the
+			// switch.
+			if (DesignMode || m_bPuoUsare)
+			{
+				switch(nWhichText)
+				{
+					case TextPositions.Caption:
+						tdesc = TextDescrCaption;
+						break;
+					case TextPositions.LeftTop:
+						tdesc = TextDescrLT;
+						break;
+					case TextPositions.CenterTop:
+						tdesc = TextDescrCT;
+						break;
+					case TextPositions.RightTop:
+						tdesc = TextDescrRT;
+						break;
+					case TextPositions.LeftMiddle:
+						tdesc = TextDescrLM;
+						break;
+					case TextPositions.RightMiddle:
+						tdesc = TextDescrRM;
+						break;
+					case TextPositions.LeftBottom:
+						tdesc = TextDescrLB;
+						break;
+					case TextPositions.CenterBottom:
+						tdesc = TextDescrCB;
+						break;
+					case TextPositions.RightBottom:
+						tdesc = TextDescrRB;
+						break;
+				}
+
+				unchecked
+				{
+					// 0xFFFFFFFF means "no colour" and maps to Color.Empty. Other values are
+					// packed with red in the low byte, then green, then blue, so 0x00336699 gives
+					// R=0x99, G=0x66, B=0x33 and the top byte is ignored. The same encoding is
+					// used for every colour field below.
+					if (pts->ColorNormal != (int)0xFFFFFFFF)
+						tdesc.ColorNormal = Color.FromArgb(pts->ColorNormal & 0xFF, (pts->ColorNormal >> 8) & 0xFF, (pts->ColorNormal >> 16) & 0xFF);
+					else
+						tdesc.ColorNormal = Color.Empty;
+					if (pts->ColorMouseOver != (int)0xFFFFFFFF)
+						tdesc.ColorMouseOver = Color.FromArgb(pts->ColorMouseOver & 0xFF, (pts->ColorMouseOver >> 8) & 0xFF, (pts->ColorMouseOver >> 16) & 0xFF);
+					else
+						tdesc.ColorMouseOver = Color.Empty;
+					if (pts->ColorPressed != (int)0xFFFFFFFF)
+						tdesc.ColorPressed = Color.FromArgb(pts->ColorPressed & 0xFF, (pts->ColorPressed >> 8) & 0xFF, (pts->ColorPressed >> 16) & 0xFF);
+					else
+						tdesc.ColorPressed = Color.Empty;
+					if (pts->ColorSolidBack != (int)0xFFFFFFFF)
+						tdesc.ColorSolidBack = Color.FromArgb(pts->ColorSolidBack & 0xFF, (pts->ColorSolidBack >> 8) & 0xFF, (pts->ColorSolidBack >> 16) & 0xFF);
+					else
+						tdesc.ColorSolidBack = Color.Empty;
+					if (pts->ColorBorder != (int)0xFFFFFFFF)
+						tdesc.ColorBorder = Color.FromArgb(pts->ColorBorder & 0xFF, (pts->ColorBorder>> 8) & 0xFF, (pts->ColorBorder >> 16) & 0xFF);
+					else
+						tdesc.ColorBorder = Color.Empty;
+				}
+
+				tdesc.OffsetX = pts->OffsetX;
+				tdesc.OffsetY = pts->OffsetY;
+				tdesc.SpecialEffect = (TextEffects)pts->SpecialEffect;
+				tdesc.SpecialEffectFactor = (Grades)pts->SpecialEffectFactor;
+				tdesc.Angle = pts->Angle;
+				tdesc.TransparentFactor = pts->TransparentFactor;
+				tdesc.Antialias = (pts->Antialias != 0);
+				tdesc.SolidBack = (pts->SolidBack != 0);
+				tdesc.Visible = (pts->Visible != 0);
+				tdesc.Border = (pts->Border != 0);
+				tdesc.DoubleSpace = (pts->DoubleSpace != 0);
+				tdesc.SolidBackShadow = (pts->SolidBackShadow != 0);
+				unchecked
+				{
+					// These colours use the same 0xFFFFFFFF sentinel and low-byte-red packing as
+					// the block above.
+					if (pts->ColorHighlight != (int)0xFFFFFFFF)
+						tdesc.ColorHighlight = Color.FromArgb(pts->ColorHighlight & 0xFF, (pts->ColorHighlight >> 8) & 0xFF, (pts->ColorHighlight >> 16) & 0xFF);
+					else
+						tdesc.ColorHighlight = Color.Empty;
+					if (pts->ColorShadow != (int)0xFFFFFFFF)
+						tdesc.ColorShadow = Color.FromArgb(pts->ColorShadow & 0xFF, (pts->ColorShadow >> 8) & 0xFF, (pts->ColorShadow >> 16) & 0xFF);
+					else
+						tdesc.ColorShadow = Color.Empty;
+					if (pts->ColorHalo != (int)0xFFFFFFFF)
+						tdesc.ColorHalo = Color.FromArgb(pts->ColorHalo & 0xFF, (pts->ColorHalo >> 8) & 0xFF, (pts->ColorHalo >> 16) & 0xFF);
+					else
+						tdesc.ColorHalo = Color.Empty;
+					if (pts->ColorSolidBackShadow != (int)0xFFFFFFFF)
+						tdesc.ColorSolidBackShadow = Color.FromArgb(pts->ColorSolidBackShadow & 0xFF, (pts->ColorSolidBackShadow >> 8) & 0xFF, (pts->ColorSolidBackShadow >> 16) & 0xFF);
+					else
+						tdesc.ColorSolidBackShadow = Color.Empty;
+				}
+				// lpText is read as a null-terminated UTF-16 string.
+				tdesc.Text = new string(pts->lpText);
+			}
+		}
+		
+		/// <summary>
+		/// Builds a new Font from the native settings and assigns it to the property for the chosen
+		/// text position. Each nonzero flag adds its FontStyle bit.
+		/// </summary>
+		protected unsafe void SetFontSettings(TextPositions nWhichText, FONT_SETTINGS *pfs)
+		{
+			if (DesignMode || m_bPuoUsare)
+			{
+				System.Drawing.Font fnt;
+				int nStyle = 0;
+
+				if (pfs->Bold != 0)
+					nStyle |= (int)FontStyle.Bold;
+				if (pfs->Italic != 0)
+					nStyle |= (int)FontStyle.Italic;
+				if (pfs->Underline != 0)
+					nStyle |= (int)FontStyle.Underline;
+				if (pfs->Strikeout != 0)
+					nStyle |= (int)FontStyle.Strikeout;
+				// Size is taken in points, whatever unit the control's other fonts use.
+				fnt = new System.Drawing.Font(new string(pfs->lpName), pfs->Size, (System.Drawing.FontStyle)nStyle, System.Drawing.GraphicsUnit.Point);
+
+				switch(nWhichText)
+				{
+					case TextPositions.Caption:
+						FontCaption = fnt;
+						break;
+					case TextPositions.LeftTop:
+						FontLeftTop = fnt;
+						break;
+					case TextPositions.CenterTop:
+						FontCenterTop = fnt;
+						break;
+					case TextPositions.RightTop:
+						FontRightTop = fnt;
+						break;
+					case TextPositions.LeftMiddle:
+						FontLeftMiddle = fnt;
+						break;
+					case TextPositions.RightMiddle:
+						FontRightMiddle = fnt;
+						break;
+					case TextPositions.LeftBottom:
+						FontLeftBottom = fnt;
+						break;
+					case TextPositions.CenterBottom:
+						FontCenterBottom = fnt;
+						break;
+					case TextPositions.RightBottom:
+						FontRightBottom = fnt;
+						break;
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Copies native surface colour settings into the SurfaceColor for one element. The Back
+		/// element also updates the control's own BackColor.
+		/// </summary>
+		protected unsafe void SetColorSettings(SurfaceColorElems nElement, COLOR_SETTINGS *pcs)
+		{
+			Welnetor.SurfaceColor cdesc = null;
+
+			if (DesignMode || m_bPuoUsare)
+			{
+				switch(nElement)
+				{
+					case SurfaceColorElems.Back:
+						cdesc = ColorSurfaceNormal;
+						break;
+					case SurfaceColorElems.MouseOver:
+						cdesc = ColorSurfaceMO;
+						break;
+					case SurfaceColorElems.Focus:
+						cdesc = ColorSurfaceFocus;
+						break;
+					case SurfaceColorElems.Interior:
+						cdesc = ColorSurfaceInternal;
+						break;
+					case SurfaceColorElems.Disabled:
+						cdesc = ColorSurfaceDisabled;
+						break;
+					case SurfaceColorElems.Pressed:
+						cdesc = ColorSurfacePressed;
+						break;
+				}
+
+				unchecked
+				{
+					if (pcs->Color1 != (int)0xFFFFFFFF)
+					{
+						// If the Back colour equals the parent's BackColor, neither cdesc nor
+						// this.BackColor is touched, so the control keeps following its parent
+						// instead of holding a fixed copy. This needs a non-null Parent.
+						if (nElement == SurfaceColorElems.Back)
+						{
+							if (pcs->Color1 != ThreeDWrapper.ColorToInt(this.Parent.BackColor))
+							{
+								cdesc.BackColor = Color.FromArgb(pcs->Color1 & 0xFF, (pcs->Color1 >> 8) & 0xFF, (pcs->Color1 >> 16) & 0xFF);
+								this.BackColor = Color.FromArgb(pcs->Color1 & 0xFF, (pcs->Color1 >> 8) & 0xFF, (pcs->Color1 >> 16) & 0xFF);
+							}
+						}
+						else
+							cdesc.BackColor = Color.FromArgb(pcs->Color1 & 0xFF, (pcs->Color1 >> 8) & 0xFF, (pcs->Color1 >> 16) & 0xFF);
+					}
+					else
+					{
+						// The sentinel clears the element colour. For Back, it also resets the
+						// control's BackColor, so the control falls back to inheriting from its
+						// parent.
+						cdesc.BackColor = Color.Empty;
+						if (nElement == SurfaceColorElems.Back)
+							this.BackColor = Color.Empty;
+					}
+				}
+
+				cdesc.GradientType = (ColorGradientType)pcs->Gradient;
+				cdesc.GradientFactor = pcs->GradientFactor;
+				cdesc.Render3DType = (ColorRenderType)pcs->Render3D;
+				unchecked
+				{
+					if (pcs->Color2 != (int)0xFFFFFFFF)
+						cdesc.BackColor2 = Color.FromArgb(pcs->Color2 & 0xFF, (pcs->Color2 >> 8) & 0xFF, (pcs->Color2 >> 16) & 0xFF);
+					else
+						cdesc.BackColor2 = Color.Empty;
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Writes into the existing Texture object rather than replacing it.
+		/// </summary>
+		protected unsafe void SetTextureSettings(TEXTURE_SETTINGS *pts)
+		{
+			if (DesignMode || m_bPuoUsare)
+			{
+				Welnetor.TextureDesc tdesc = Texture;
+
+				tdesc.Mode = (TextureModes)pts->Mode;
+				unchecked
+				{
+					if (pts->ColorToMix != (int)0xFFFFFFFF)
+						tdesc.ColorToMix = Color.FromArgb(pts->ColorToMix & 0xFF, (pts->ColorToMix >> 8) & 0xFF, (pts->ColorToMix >> 16) & 0xFF);
+					else
+						tdesc.ColorToMix = Color.Empty;
+				}
+				tdesc.PercentageColorMix = pts->PercentageColorMix;
+				tdesc.LightIntensity = pts->LightIntensity;
+				tdesc.Filepath = new string(pts->lpFilepath);
+			}
+		}
+		
+		/// <summary>
+		/// Tells the native engine what to draw behind the control. That is either nothing (a solid
+		/// colour), a bitmap of the parent's or grandparent's background, or the live picture of a
+		/// WelnetorPictureBox or WelnetorPanel parent.
+		/// </summary>
+		protected void SetBackgroundPicture()
+		{
+			if (DesignMode || m_bPuoUsare)
+			{
+				// A set, non-transparent container colour takes priority: any background image is
+				// cleared and nothing else is sent.
+				if (m_colorContainer != Color.Empty && m_colorContainer != Color.Transparent)
+				{
+					IntPtr nControl;
+
+					nControl = this.Handle;
+					WelneTor.abmSetBackgroundImage((int)nControl, null);
+					return;
+				}
+
+				Control srcctrl = this.Parent;
+				if (srcctrl != null && srcctrl.GetType() != typeof(WelnetorPictureBox) && srcctrl.GetType() != typeof(WelnetorPanel))
+				{
+					Image bg = srcctrl.BackgroundImage;
+					Color bk = this.Parent.BackColor;
+					// A parent with a solid colour and no image needs no blended background.
+					if (bg == null && bk != Color.Transparent)
+					{
+						IntPtr nControl;
+
+						nControl = this.Handle;
+						WelneTor.abmSetBackgroundImage((int)nControl, null);
+					}
+					else if (m_bUseAntialiasing == false)
+					{
+						IntPtr nControl;
+
+						nControl = this.Handle;
+						WelneTor.abmSetBackgroundImage((int)nControl, null);
+					}
+					else
+					{
+						// A transparent parent with no image shows its own parent, so the search
+						// moves up one level. If that level has no image either, only its colour
+						// is passed on.
+						if (bg == null && bk == Color.Transparent)
+						{
+							srcctrl = srcctrl.Parent;
+							bg = srcctrl.BackgroundImage;
+							if (bg == null)
+							{
+								IntPtr nControl;
+
+								nControl = this.Handle;
+								WelneTor.abmSetBackgroundImage((int)nControl, null);
+								bk = srcctrl.BackColor;
+
+								nControl = this.Handle;
+								WelneTor.abmSetBackColorContainer((int)nControl, ThreeDWrapper.ColorToInt(bk));
+								return;
+							}
+						}
+
+						// The background image is re-encoded as BMP for the native side. GetBuffer
+						// returns the stream's whole internal array, which can be longer than the
+						// data written.
+						int nStreamLength;
+						WelneTorWrapper.BACKGROUND_IMAGE_DESC bid;
+						System.IO.MemoryStream ms = new System.IO.MemoryStream();
+						bg.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
+						byte[] buffer = ms.GetBuffer();
+						nStreamLength = ms.GetBuffer().Length;
+
+						// The offset is the control's position in srcctrl's coordinates. When
+						// srcctrl is the grandparent, the parent's Location is added. For example,
+						// a control at (10,5) in a parent at (100,40) gives (110,45).
+						Point ptOffset = this.Location;
+						if (this.Parent != srcctrl)
+						{
+							Point ptPos = this.Parent.Location;
+							ptOffset.X = ptPos.X + ptOffset.X;
+							ptOffset.Y = ptPos.Y + ptOffset.Y;
+						}
+						Size szBtn = this.Size;
+						Size szBack = srcctrl.Size;
+						
+						bid = new WelneTorWrapper.BACKGROUND_IMAGE_DESC();
+						bid.pointer = buffer;
+						// The image starts at the source's origin (offset 0,0). cxForm/cyForm give
+						// the source size, so the engine can cut out the part under the control.
+						bid.nImageLayout = 1;
+						bid.xOffset = 0;
+						bid.yOffset = 0;
+						bid.cxForm = szBack.Width;
+						bid.cyForm = szBack.Height;
+						bk = srcctrl.BackColor;
+						bid.colorFormBack = ThreeDWrapper.ColorToInt(bk);
+						bid.xButton = ptOffset.X;
+						bid.yButton = ptOffset.Y;
+						bid.cxButton = szBtn.Width;
+						bid.cyButton = szBtn.Height;
+
+						IntPtr nControl;
+						nControl = this.Handle;
+						WelneTor.abmSetBackgroundImage((int)nControl, bid);
+					}
+				}
+				else if (srcctrl != null)
+				{
+					// In the designer, a WelnetorPanel parent is skipped here; only a WelnetorPictureBox
+					// gets its picture linked.
+					if (DesignMode || m_bPuoUsare)
+					{
+						if (!DesignMode || srcctrl.GetType() != typeof(WelnetorPanel))
+						{
+							IntPtr nSrcCtrl, nControl;
+
+							nSrcCtrl = srcctrl.Handle;
+							nControl = this.Handle;
+							WelneTor.abmSetBackgroundPicture((int)nControl, (int)nSrcCtrl);
+						}
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// Timer callbacks advance one frame of an animation and repaint children too. Animation 0
+		/// honours m_bAnimInvertPlay; the mouse-over (2) and pressed (1) animations always play
+		/// forward.
+		/// </summary>
+		protected void OnTimerNormal()
+		{
+			IntPtr nControl;
+
+			nControl = this.Handle;
+			WelneTor.abmAnimDisplayNextFrame((int)nControl, 0, (m_bAnimInvertPlay == true ? 1 : 0));
+			this.Invalidate(true);
+		}
+
+		protected void OnTimerMouseOver()
+		{
+			IntPtr nControl;
+
+			nControl = this.Handle;
+			WelneTor.abmAnimDisplayNextFrame((int)nControl, 2, 0);
+			this.Invalidate(true);
+		}
+
+		protected void OnTimerPressed()
+		{
+			IntPtr nControl;
+
+			nControl = this.Handle;
+            WelneTor.abmAnimDisplayNextFrame((int)nControl, 1, 0);
+			this.Invalidate(true);
+		}
+		
+		/// <summary>
+		/// Starts animation 0, 1 or 2 on its own timer: 0 uses timer 10, 2 uses 11, and 1 uses 12.
+		/// The other two timers are killed first, so only one animation runs at a time.
+		/// m_nActiveAnimation records 1, 2 or 3 respectively.
+		/// </summary>
+		protected void StartAnim(int nWhichAnim)
+		{
+			if (DesignMode || m_bPuoUsare)
+			{
+				// A disabled control does not start animations.
+				if (this.Enabled == true)
+				{
+					int nControl;
+					short nNumAnim;
+					int nTimerId = 0;
+					IntPtr nHndl;
+		
+					nHndl = this.Handle;
+					nControl = (int)nHndl;
+					switch(nWhichAnim)
+					{
+						case 0:
+							// This returns early if the animation is not defined or is already the
+							// active one, so repeated calls do not restart it from the first
+							// frame.
+							if (WelneTor.abmAnimExists(nControl, 0) == 0 || m_nActiveAnimation == 1)
+								return;
+							WelneTor.abmKillTimer(nControl, 11);
+							WelneTor.abmKillTimer(nControl, 12);
+							m_nActiveAnimation = 1;
+							nTimerId = 10;
+							break;
+						case 1:
+							if (WelneTor.abmAnimExists(nControl, 1) == 0 || m_nActiveAnimation == 3)
+								return;
+							WelneTor.abmKillTimer(nControl, 10);
+							WelneTor.abmKillTimer(nControl, 11);
+							m_nActiveAnimation = 3;
+							nTimerId = 12;
+							break;
+						case 2:
+							if (WelneTor.abmAnimExists(nControl, 2) == 0 || m_nActiveAnimation == 2)
+								return;
+							WelneTor.abmKillTimer(nControl, 10);
+							WelneTor.abmKillTimer(nControl, 12);
+							m_nActiveAnimation = 2;
+							nTimerId = 11;
+							break;
+					}
+
+					nHndl = this.Handle;
+					nNumAnim = (short)nWhichAnim;
+					// Playback restarts from the first frame every time the animation becomes
+					// active.
+					WelneTor.abmAnimResetFrames((int)nHndl, nNumAnim);
+
+					nHndl = this.Handle;
+					// A single-frame animation is shown after the reset but gets no timer.
+					if (WelneTor.abmAnimGetFramesCount((int)nHndl, nNumAnim) > 1)
+					{
+						int nRate;
+						IntPtr nCtrl;
+
+						// An m_nAnimFramesRate of -1 means the animation's own stored frame rate
+						// is used; any other value overrides it for all animations.
+						if (m_nAnimFramesRate == -1)
+						{
+							nCtrl = this.Handle;
+							nRate = WelneTor.abmAnimGetFrameRate((int)nCtrl, nNumAnim);
+						}
+						else
+						{
+							nRate = m_nAnimFramesRate;
+						}
+						nCtrl = this.Handle;
+						WelneTor.abmSetTimer((int)nCtrl, nTimerId, nRate);
+					}
+				}
+			}
+		}
+
+		//*****************************************************************************
+		//
+		// PUBLIC EXPORTED FUNKZ
+		//
+		//*****************************************************************************
+
+		// abmAboutBox()
+		public void AboutBox()
+		{
+		 	FileVersionInfo FileVersionInfo = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location);
+			WelneTor.abmAboutBox(FileVersionInfo.ProductName, FileVersionInfo.FileVersion, FileVersionInfo.LegalCopyright);
+		}
+
+		public void DoClick()
+		{
+			// This raises Click through the normal control path without simulating mouse input.
+			InvokeOnClick(this, new EventArgs());
+		}
+
+		// abmEnableSound()
+		public void EnableSound(Sounds nSound, [MarshalAs(UnmanagedType.U1)] bool bEnable)
+		{
+			// Methods guarded by m_bValidHandle do nothing, or return false/null, until the native
+			// control is ready. Reading Handle would otherwise force window creation.
+			if(m_bValidHandle)
+			{
+				IntPtr nControl;
+	
+				nControl = this.Handle;
+				WelneTor.abmEnableSound((int)nControl, (short)nSound, (bEnable == true ? 1 : 0));
+			}
+		}
+
+		// abmSetSoundSync()
+		public void SetSoundSync(Sounds nSound, [MarshalAs(UnmanagedType.U1)] bool bSync)
+		{
+			if(m_bValidHandle)
+			{
+				IntPtr nControl;
+	
+				nControl = this.Handle;
+				WelneTor.abmSetSoundSync((int)nControl, (short)nSound, (bSync == true ? 1 : 0));
+			}
+		}
+
+		// abmExportBtnImage()
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool ExportBtnImage(ExportImage nImage, string strFilename, ExportFormat nFormat)
+		{
+			if(m_bValidHandle == false)
+				return false;
+
+			IntPtr nControl;
+
+			nControl = this.Handle;
+			// The native result is 0 on failure; any other value means success. The same
+			// convention applies to every bool wrapper below.
+			return WelneTor.abmExportBtnImage((int)nControl, (short)nImage, strFilename, (int)nFormat) == 0 ? false : true;
+		}
+
+		// abmGetControlBitmap()
+		public Bitmap GetControlBitmap(ExportImage nImage)
+		{
+			IntPtr bitmapHandle;
+			int nBmpHdl;
+
+			if(m_bValidHandle == false)
+				return null;
+			IntPtr nControl;
+
+			nControl = this.Handle;
+			nBmpHdl = WelneTor.abmGetControlBitmap((int)nControl, (short)nImage);
+			bitmapHandle = new IntPtr(nBmpHdl);
+			// The result is also kept in m_bmpTempButton, and each call replaces the previous
+			// reference.
+			m_bmpTempButton = Bitmap.FromHbitmap(bitmapHandle);
+			return m_bmpTempButton;
+		}
+
+		// abmLoadTemplate()
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool LoadTemplate(string strFilename)
+		{
+			// Templates load only in the designer or when m_bPuoUsare is set, the same gate used
+			// by the Set*Settings methods.
+			if ((DesignMode || m_bPuoUsare) == false)
+				return false;
+			if (m_bValidHandle == false)
+				return false;
+
+			// The native loader reports template values through this callback. cb.UpdateProperties
+			// writes them back into this control's managed properties.
+			WelneTorWrapper.CallBackClass cb = new WelneTorWrapper.CallBackClass();
+			cb.m_pThis = this;
+			WelneTorWrapper.UpdatePropDelegate f = new WelneTorWrapper.UpdatePropDelegate(cb.UpdateProperties);
+
+			IntPtr nControl;
+			int nRes;
+
+			nControl = this.Handle;
+			nRes = WelneTor.abmLoadTemplate(f, (int)nControl, strFilename);
+			// The control is repainted even when loading fails.
+			this.Invalidate();
+			return nRes == 0 ? false : true;
+		}
+
+		// abmSaveTemplate()
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool SaveTemplate(string strFilename)
+		{
+			if (m_bValidHandle == false)
+				return false;
+
+			IntPtr nControl;
+
+			nControl = this.Handle;
+			return WelneTor.abmSaveTemplate((int)nControl, strFilename) == 0 ? false : true;
+		}
+
+		// abmSaveTemplateEx()
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool SaveTemplateEx(string strFilename)
+		{
+			if (m_bValidHandle == false)
+				return false;
+
+			IntPtr nControl;
+
+			nControl = this.Handle;
+			return WelneTor.abmSaveTemplateEx((int)nControl, strFilename) == 0 ? false : true;
+		}
+
+		// abmSetTemplateBinDir()
+		public void SetTemplateBinDir(TplBinTypes nType, string strDirPath)
+		{
+			// Static native settings affect all controls, not just this one, and need no handle.
+			WelneTor.abmSetTemplateBinDir((short)nType, strDirPath);
+		}
+
+		// abmClearButtonCache()
+		public void ClearButtonCache()
+		{
+			WelneTor.abmClearButtonCache();
+		}
+
+		// abmGetButtonCacheSize()
+		public int GetButtonCacheSize()
+		{
+			return WelneTor.abmGetButtonCacheSize();
+		}
+
+		// abmSetPictureFromHandle()
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool SetPictureFromHandle(Pictures nPicture, int hBitmap)
+		{
+			if (m_bValidHandle == false)
+				return false;
+
+			IntPtr nControl;
+			int nRes;
+
+			nControl = this.Handle;
+			nRes = WelneTor.abmSetPictureFromHandle((int)nControl, (short)nPicture, hBitmap);
+			this.Invalidate();
+			return (nRes == 0 ? false : true);
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool SetPictureFromBitmap(Pictures nPicture, Bitmap bmp)
+		{
+			if (m_bValidHandle == false)
+				return false;
+
+			IntPtr nControl, handle;
+			int nRes;
+
+			// GetHbitmap creates a new GDI bitmap. Its handle is narrowed to int for the native
+			// call.
+			handle = bmp.GetHbitmap();
+			nControl = this.Handle;
+			nRes = WelneTor.abmSetPictureFromHandle((int)nControl, (short)nPicture, handle.ToInt32());
+			this.Invalidate();
+			return (nRes == 0 ? false : true);
+		}
+
+		// abmRefreshTransparentControl()
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool RefreshTransparentControl()
+		{
+			if (m_bValidHandle == false)
+				return false;
+			// The background is recomputed first, so the native refresh blends against the
+			// parent's current image, colour and position.
+			SetBackgroundPicture();
+
+			IntPtr nControl;
+			int nRes;
+
+			nControl = this.Handle;
+			nRes = WelneTor.abmRefreshTransparentControl((int)nControl);
+			this.Invalidate();
+			return (nRes == 0 ? false : true);
+		}
+
+		// abmSetTotalTransparentFactor()
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool SetTotalTransparentFactor(short nFactor)
+		{
+			if (m_bValidHandle == false)
+				return false;
+
+			IntPtr nControl;
+			int nRes;
+
+			nControl = this.Handle;
+			nRes = WelneTor.abmSetTotalTransparentFactor((int)nControl, nFactor);
+			this.Invalidate();
+			return (nRes == 0 ? false : true);
+		}
+
+		// abmEnableButtonCache()
+		public void EnableButtonCache([MarshalAs(UnmanagedType.U1)] bool bEnable)
+		{
+			WelneTor.abmEnableButtonCache(bEnable);
+		}
+
+		// abmSetClipChildren()
+		public void SetClipChildren([MarshalAs(UnmanagedType.U1)] bool bSet)
+		{
+			IntPtr nControl;
+
+			nControl = this.Handle;
+			WelneTor.abmSetClipChildren((int)nControl, (bSet == true ? 1 : 0));
+		}
+
+		//*****************************************************************************
+		//
+		// PUBLIC PROPERTIES
+		//
+		//*****************************************************************************
+		[CategoryAttribute("Appearance"), DescriptionAttribute("Shape of the button")]
+		public Shapes Shape
+		{
+			get
+			{
+				return m_nShape;
+			}
+			set
+			{
+				// Shape and Surface only change in the designer or when m_bPuoUsare is set. Slant
+				// is always stored.
+				if (DesignMode || m_bPuoUsare)
+				{
+					m_nShape = value;
+					if (m_bValidHandle)
+					{
+						IntPtr nControl;
+
+						nControl = this.Handle;
+						WelneTor.abmSetShape((int)nControl, (short)m_nShape);
+						Invalidate(true);
+					}
+				}
+			}
+		}
+
+		[CategoryAttribute("Appearance"), DescriptionAttribute("Slant of a parallelogram shaped button")]
+		public Grades Slant
+		{
+			get
+			{
+				return m_nSlant;
+			}
+			set
+			{
+				m_nSlant = value;
+				if (m_bValidHandle)
+				{
+					IntPtr nControl;
+
+	  				nControl = this.Handle;
+					WelneTor.abmSetSlant((int)nControl, (short)m_nSlant);
+					Invalidate(true);
+				}
+			}
+		}
+
+		[CategoryAttribute("Appearance"), DescriptionAttribute("Surface of the button")]
+		public Surfaces Surface
+		{
+			get
+			{
+				return m_nSurface;
+			}
+			set
+			{
+				if (DesignMode || m_bPuoUsare)
+				{
+					m_nSurface = value;
+					if (m_bValidHandle)
+					{
+						// With m_nStyle 4, only the Flat surface is passed to the engine. Other
+						// values are stored but not applied.
+						if (m_nStyle != 4 || m_nSurface == Surfaces.Flat)
+						{
+							IntPtr nControl;
+			
+							// VistaAero forces a white caption and overwrites any caption colour
+							// set before.
+							if (m_nSurface == Surfaces.VistaAero)
+							{
+								Color c = Color.FromArgb(255, 255, 255);
+								m_tdescCaption.ColorNormal = c;
+							}
+							nControl = this.Handle;
+							WelneTor.abmSetSurface((int)nControl, (short)m_nSurface);
+							Invalidate(true);
+						}
+					}
+				}
+			}
+		}
+
+		[CategoryAttribute("Appearance"), DescriptionAttribute("Sets the color that will be rendered as transparent for pictures or animations over the button")]
+		public Color PictureTransp
+		{
+			get
+			{
+				return m_colorPictureTransp;
+			}
+			set
+			{
+				// Only a changed value is sent to the engine.
+				if (value != m_colorPictureTransp)
+				{
+					m_colorPictureTransp = value;
+					if (m_bValidHandle)
+					{
+						Color nColor;
+						IntPtr hNative;
+
+						nColor = m_colorPictureTransp;
+						hNative = Handle;
+						WelneTor.abmSetPictureTranspColor((int)hNative, ThreeDWrapper.ColorToInt(nColor));
+					}
+				}
+			}
+		}
+
+		[CategoryAttribute("Button surface color"), DescriptionAttribute("Sets the color of the button surface")]
+		public SurfaceColor ColorSurfaceNormal
+		{
+			get
+			{
+				return m_colorSurfaceNormal;
+			}
+			set
+			{
+				m_colorSurfaceNormal = value;
+			}
+		}
+
+		[CategoryAttribute("Button surface color"), DescriptionAttribute("Sets the color of the button surface for the state in which the mouse pointer is over the button surface")]
+		public SurfaceColor ColorSurfaceMO
+		{
+			get
+			{
+				return m_colorSurfaceMO;
+			}
+			set
+			{
+				m_colorSurfaceMO = value;
+			}
+		}
+
+		[CategoryAttribute("Button surface color"), DescriptionAttribute("Sets the color of the internal part of the button surface when a special effect has been applied to the surface")]
+		public SurfaceColor ColorSurfaceInternal
+		{
+			get
+			{
+				return m_colorSurfaceInternal;
+			}
+			set
+			{
+				m_colorSurfaceInternal = value;
+			}
+		}
+
+		[CategoryAttribute("Button surface color"), DescriptionAttribute("Sets the color of the button surface when it gains the input focus")]
+		public SurfaceColor ColorSurfaceFocus
+		{
+			get
+			{
+				return m_colorSurfaceFocus;
+			}
+			set
+			{
+				m_colorSurfaceFocus = value;
+			}
+		}
+	}
+}

@@ -1,0 +1,791 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Diagnostics;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.IO;
+using System.Resources;
+using System.Security;
+using Welnetor.ControlEditor;
+using WelneTorWrapper;
+
+namespace Welnetor
+{
+    public partial class WelnetorSplitButton : Button
+    {
+        private static Color ColorFromColorRef(int colorRef)
+        {
+            // The value -1 marks an unset colour and maps to Color.Empty, so callers can tell "no
+            // colour" apart from black (0).
+            if (colorRef == -1)
+            {
+                return Color.Empty;
+            }
+            // Packs the low, second and third bytes of the COLORREF as red, green and blue, with
+            // alpha 255. For example 0x00FF8000 gives R=0x00, G=0x80, B=0xFF, which is the reverse
+            // of the byte order Color.FromArgb takes.
+            return Color.FromArgb(colorRef & 255, (colorRef >> 8) & 255, (colorRef >> 16) & 255);
+        }
+
+        protected unsafe void SetTextSettings(TextPositions nWhichText, TEXT_SETTINGS* pts)
+        {
+            TextDescriptor textDescriptor = null;
+            // Outside the designer, nothing changes unless m_bPuoUsare is set. The same guard
+            // opens most setters in this class.
+            if (!base.DesignMode && !m_bPuoUsare)
+            {
+                return;
+            }
+            switch (nWhichText)
+            {
+                case TextPositions.Caption:
+                    textDescriptor = TextDescrCaption;
+                    break;
+                case TextPositions.LeftTop:
+                    textDescriptor = TextDescrLT;
+                    break;
+                case TextPositions.CenterTop:
+                    textDescriptor = TextDescrCT;
+                    break;
+                case TextPositions.RightTop:
+                    textDescriptor = TextDescrRT;
+                    break;
+                case TextPositions.LeftMiddle:
+                    textDescriptor = TextDescrLM;
+                    break;
+                case TextPositions.RightMiddle:
+                    textDescriptor = TextDescrRM;
+                    break;
+                case TextPositions.LeftBottom:
+                    textDescriptor = TextDescrLB;
+                    break;
+                case TextPositions.CenterBottom:
+                    textDescriptor = TextDescrCB;
+                    break;
+                case TextPositions.RightBottom:
+                    textDescriptor = TextDescrRB;
+                    break;
+            }
+            // The struct is read through fixed byte offsets, so these offsets must match the
+            // native TEXT_SETTINGS layout exactly. Colours sit at 0, 4 and 8, then shorts from 12
+            // to 20, more colours at 24 and 28, a short at 32, int flags from 36 to 56, colours
+            // from 60 to 72, and a string pointer at 76.
+            byte* data = (byte*)pts;
+            textDescriptor.ColorNormal = ColorFromColorRef(*(int*)data);
+            textDescriptor.ColorMouseOver = ColorFromColorRef(*(int*)(data + 4));
+            textDescriptor.ColorPressed = ColorFromColorRef(*(int*)(data + 8));
+            textDescriptor.ColorSolidBack = ColorFromColorRef(*(int*)(data + 24));
+            textDescriptor.ColorBorder = ColorFromColorRef(*(int*)(data + 28));
+            textDescriptor.OffsetX = *(short*)(data + 12);
+            textDescriptor.OffsetY = *(short*)(data + 14);
+            textDescriptor.SpecialEffect = (TextEffects)(*(short*)(data + 16));
+            textDescriptor.SpecialEffectFactor = (Grades)(*(short*)(data + 18));
+            textDescriptor.Angle = *(short*)(data + 20);
+            textDescriptor.TransparentFactor = *(short*)(data + 32);
+            textDescriptor.Antialias = *(int*)(data + 36) != 0;
+            textDescriptor.SolidBack = *(int*)(data + 40) != 0;
+            textDescriptor.Visible = *(int*)(data + 44) != 0;
+            textDescriptor.Border = *(int*)(data + 48) != 0;
+            textDescriptor.DoubleSpace = *(int*)(data + 52) != 0;
+            textDescriptor.SolidBackShadow = *(int*)(data + 56) != 0;
+            textDescriptor.ColorHighlight = ColorFromColorRef(*(int*)(data + 60));
+            textDescriptor.ColorShadow = ColorFromColorRef(*(int*)(data + 64));
+            textDescriptor.ColorHalo = ColorFromColorRef(*(int*)(data + 68));
+            textDescriptor.ColorSolidBackShadow = ColorFromColorRef(*(int*)(data + 72));
+            // The text is copied out of a native null-terminated wide string. A null pointer at
+            // offset 76 is not checked here.
+            textDescriptor.Text = new string(*(char**)(data + 76));
+        }
+
+        protected unsafe void SetFontSettings(TextPositions nWhichText, FONT_SETTINGS* pfs)
+        {
+            if (!base.DesignMode && !m_bPuoUsare)
+            {
+                return;
+            }
+            byte* data = (byte*)pfs;
+            // Builds a FontStyle bit mask from four int flags at offsets 4, 8, 12 and 16, in the
+            // order Bold=1, Italic=2, Underline=4, Strikeout=8. For example flags 1,0,1,0 give 5,
+            // which is Bold|Underline.
+            int num = 0;
+            if (*(int*)(data + 4) != 0)
+            {
+                num = 1;
+            }
+            if (*(int*)(data + 8) != 0)
+            {
+                num |= 2;
+            }
+            if (*(int*)(data + 12) != 0)
+            {
+                num |= 4;
+            }
+            if (*(int*)(data + 16) != 0)
+            {
+                num |= 8;
+            }
+            // The size is read as a whole-point int at offset 0, and the face name comes from a
+            // wide-string pointer at offset 20. A new Font is created on every call and handed to
+            // the property.
+            Font font = new Font(new string(*(char**)(data + 20)), (float)(*(int*)data), (FontStyle)num, GraphicsUnit.Point);
+            switch (nWhichText)
+            {
+                case TextPositions.Caption:
+                    FontCaption = font;
+                    break;
+                case TextPositions.LeftTop:
+                    FontLeftTop = font;
+                    break;
+                case TextPositions.CenterTop:
+                    FontCenterTop = font;
+                    break;
+                case TextPositions.RightTop:
+                    FontRightTop = font;
+                    break;
+                case TextPositions.LeftMiddle:
+                    FontLeftMiddle = font;
+                    break;
+                case TextPositions.RightMiddle:
+                    FontRightMiddle = font;
+                    break;
+                case TextPositions.LeftBottom:
+                    FontLeftBottom = font;
+                    break;
+                case TextPositions.CenterBottom:
+                    FontCenterBottom = font;
+                    break;
+                case TextPositions.RightBottom:
+                    FontRightBottom = font;
+                    break;
+            }
+        }
+
+        protected unsafe void SetColorSettings(SurfaceColorElems nElement, COLOR_SETTINGS* pcs)
+        {
+            SurfaceColor surfaceColor = null;
+            if (!base.DesignMode && !m_bPuoUsare)
+            {
+                return;
+            }
+            switch (nElement)
+            {
+                case SurfaceColorElems.Back:
+                    surfaceColor = ColorSurfaceNormal;
+                    break;
+                case SurfaceColorElems.MouseOver:
+                    surfaceColor = ColorSurfaceMO;
+                    break;
+                case SurfaceColorElems.Focus:
+                    surfaceColor = ColorSurfaceFocus;
+                    break;
+                case SurfaceColorElems.Interior:
+                    surfaceColor = ColorSurfaceInternal;
+                    break;
+                case SurfaceColorElems.Disabled:
+                    surfaceColor = ColorSurfaceDisabled;
+                    break;
+                case SurfaceColorElems.Pressed:
+                    surfaceColor = ColorSurfacePressed;
+                    break;
+            }
+            byte* data = (byte*)pcs;
+            int num = *(int*)data;
+            // -1 means no colour. The surface colour and, for Back, the control's BackColor are
+            // then cleared to Color.Empty.
+            if (num != -1)
+            {
+                Color color = ColorFromColorRef(num);
+                if (nElement == SurfaceColorElems.Back)
+                {
+                    // For the Back element, a colour equal to the parent's BackColor is not
+                    // stored, so BackColor keeps following the parent. This needs a non-null
+                    // Parent.
+                    if (num != NativeMethods.ColorToColorRef(base.Parent.BackColor))
+                    {
+                        surfaceColor.BackColor = color;
+                        BackColor = color;
+                    }
+                }
+                else
+                {
+                    surfaceColor.BackColor = color;
+                }
+            }
+            else
+            {
+                surfaceColor.BackColor = Color.Empty;
+                if (nElement == SurfaceColorElems.Back)
+                {
+                    BackColor = Color.Empty;
+                }
+            }
+            // The offsets are out of field order: GradientFactor at 4, Render3DType at 6,
+            // GradientType at 8 and BackColor2 at 12. They must match the native COLOR_SETTINGS
+            // layout.
+            surfaceColor.GradientType = (ColorGradientType)(*(short*)(data + 8));
+            surfaceColor.GradientFactor = *(short*)(data + 4);
+            surfaceColor.Render3DType = (ColorRenderType)(*(short*)(data + 6));
+            surfaceColor.BackColor2 = ColorFromColorRef(*(int*)(data + 12));
+        }
+
+        protected unsafe void SetTextureSettings(TEXTURE_SETTINGS* pts)
+        {
+            if (!base.DesignMode && !m_bPuoUsare)
+            {
+                return;
+            }
+            byte* data = (byte*)pts;
+            TextureDesc texture = Texture;
+            // Offset layout: Mode at 0, LightIntensity at 2, ColorToMix at 4, PercentageColorMix
+            // at 8, file path pointer at 12.
+            texture.Mode = (TextureModes)(*(short*)data);
+            texture.ColorToMix = ColorFromColorRef(*(int*)(data + 4));
+            texture.PercentageColorMix = *(short*)(data + 8);
+            texture.LightIntensity = *(short*)(data + 2);
+            texture.Filepath = new string(*(char**)(data + 12));
+        }
+
+        protected void SetBackgroundPicture()
+        {
+            if (!base.DesignMode && !m_bPuoUsare)
+            {
+                return;
+            }
+            // An explicit opaque container colour needs no background image, so the native image
+            // is cleared and nothing else is done.
+            if (m_colorContainer != Color.Empty && m_colorContainer != Color.Transparent)
+            {
+                IntPtr handle = base.Handle;
+                NativeMethods.abmSetBackgroundImage((int)handle, null);
+                return;
+            }
+            Control parent = base.Parent;
+            if (parent == null)
+            {
+                return;
+            }
+            // WelnetorPictureBox and WelnetorPanel parents are handled by the native engine through
+            // their window handle (below). Other parents have their background image passed in as
+            // a bitmap.
+            if (parent.GetType() != typeof(WelnetorPictureBox) && parent.GetType() != typeof(WelnetorPanel))
+            {
+                Image backgroundImage = parent.BackgroundImage;
+                Color backColor = base.Parent.BackColor;
+                if (backgroundImage == null && backColor != Color.Transparent)
+                {
+                    IntPtr handle = base.Handle;
+                    NativeMethods.abmSetBackgroundImage((int)handle, null);
+                }
+                else if (!m_bUseAntialiasing)
+                {
+                    IntPtr handle = base.Handle;
+                    NativeMethods.abmSetBackgroundImage((int)handle, null);
+                }
+                else
+                {
+                    // A transparent parent with no image defers to the grandparent. If the
+                    // grandparent has no image either, only its BackColor is used as the container
+                    // colour. This assumes the parent itself has a Parent.
+                    if (backgroundImage == null && backColor == Color.Transparent)
+                    {
+                        parent = parent.Parent;
+                        backgroundImage = parent.BackgroundImage;
+                        if (backgroundImage == null)
+                        {
+                            IntPtr handle = base.Handle;
+                            NativeMethods.abmSetBackgroundImage((int)handle, null);
+                            backColor = parent.BackColor;
+                            IntPtr handle1 = base.Handle;
+                            NativeMethods.abmSetBackColorContainer((int)handle1, NativeMethods.ColorToColorRef(backColor));
+                            return;
+                        }
+                    }
+                    MemoryStream memoryStream = new MemoryStream();
+                    backgroundImage.Save(memoryStream, System.Drawing.Imaging.ImageFormat.Bmp);
+                    // GetBuffer returns the whole internal array, which can be longer than the
+                    // written BMP data. The native side receives this array as it is.
+                    byte[] buffer = memoryStream.GetBuffer();
+                    Point location = base.Location;
+                    // When the image comes from the grandparent, the button's position is shifted
+                    // by the parent's location so it is in the grandparent's coordinates. For
+                    // example, a parent at (10,20) and a button at (5,5) give (15,25).
+                    if (base.Parent != parent)
+                    {
+                        Point location2 = base.Parent.Location;
+                        location.X = location2.X + location.X;
+                        location.Y = location2.Y + location.Y;
+                    }
+                    Size size = base.Size;
+                    Size size2 = parent.Size;
+                    BACKGROUND_IMAGE_DESC background_IMAGE_DESC = new BACKGROUND_IMAGE_DESC();
+                    background_IMAGE_DESC.pointer = buffer;
+                    background_IMAGE_DESC.nImageLayout = 1;
+                    background_IMAGE_DESC.xOffset = 0;
+                    background_IMAGE_DESC.yOffset = 0;
+                    background_IMAGE_DESC.cxForm = size2.Width;
+                    background_IMAGE_DESC.cyForm = size2.Height;
+                    Color backColor2 = parent.BackColor;
+                    background_IMAGE_DESC.colorFormBack = NativeMethods.ColorToColorRef(backColor2);
+                    background_IMAGE_DESC.xButton = location.X;
+                    background_IMAGE_DESC.yButton = location.Y;
+                    background_IMAGE_DESC.cxButton = size.Width;
+                    background_IMAGE_DESC.cyButton = size.Height;
+                    IntPtr handle2 = base.Handle;
+                    NativeMethods.abmSetBackgroundImage((int)handle2, background_IMAGE_DESC);
+                }
+                return;
+            }
+            // In the designer, a WelnetorPanel parent is skipped. In every other case the parent's
+            // handle is passed so the engine can capture its background.
+            if (!base.DesignMode || parent.GetType() != typeof(WelnetorPanel))
+            {
+                IntPtr handle3 = parent.Handle;
+                IntPtr handle4 = base.Handle;
+                NativeMethods.abmSetBackgroundPicture((int)handle4, (int)handle3);
+            }
+        }
+
+        protected void OnTimerNormal()
+        {
+            IntPtr handle = base.Handle;
+            // The normal animation is the only one that honours inverted playback. Mouse-over (2)
+            // and pressed (1) always play forward.
+            bool bEnable = m_bAnimInvertPlay;
+            NativeMethods.abmAnimDisplayNextFrame((int)handle, 0, bEnable ? 1 : 0);
+            Invalidate(invalidateChildren: true);
+        }
+
+        protected void OnTimerMouseOver()
+        {
+            IntPtr handle = base.Handle;
+            NativeMethods.abmAnimDisplayNextFrame((int)handle, 2, 0);
+            Invalidate(invalidateChildren: true);
+        }
+
+        protected void OnTimerPressed()
+        {
+            IntPtr handle = base.Handle;
+            NativeMethods.abmAnimDisplayNextFrame((int)handle, 1, 0);
+            Invalidate(invalidateChildren: true);
+        }
+
+        protected void StartAnim(int nWhichAnim)
+        {
+            if (!base.DesignMode && !m_bPuoUsare)
+            {
+                return;
+            }
+            if (!base.Enabled)
+            {
+                return;
+            }
+            int handle = (int)base.Handle;
+            int timer_id = 0;
+            // Each animation has its own timer: normal 0 uses timer 10 (state 1), pressed 1 uses
+            // 12 (state 3), mouse-over 2 uses 11 (state 2). Starting one kills the other two
+            // timers. If that animation is already active, the call returns early so it does not
+            // restart.
+            switch (nWhichAnim)
+            {
+                case 0:
+                    if (NativeMethods.abmAnimExists(handle, 0) == 0 || m_nActiveAnimation == 1)
+                    {
+                        return;
+                    }
+                    NativeMethods.abmKillTimer(handle, 11);
+                    NativeMethods.abmKillTimer(handle, 12);
+                    m_nActiveAnimation = 1;
+                    timer_id = 10;
+                    break;
+                case 1:
+                    if (NativeMethods.abmAnimExists(handle, 1) == 0 || m_nActiveAnimation == 3)
+                    {
+                        return;
+                    }
+                    NativeMethods.abmKillTimer(handle, 10);
+                    NativeMethods.abmKillTimer(handle, 11);
+                    m_nActiveAnimation = 3;
+                    timer_id = 12;
+                    break;
+                case 2:
+                    if (NativeMethods.abmAnimExists(handle, 2) == 0 || m_nActiveAnimation == 2)
+                    {
+                        return;
+                    }
+                    NativeMethods.abmKillTimer(handle, 10);
+                    NativeMethods.abmKillTimer(handle, 12);
+                    m_nActiveAnimation = 2;
+                    timer_id = 11;
+                    break;
+            }
+            short whichAnim = (short)nWhichAnim;
+            IntPtr handle2 = base.Handle;
+            // Frames are reset before checking the frame count. With one frame or none, that frame
+            // is shown and no timer is started.
+            NativeMethods.abmAnimResetFrames((int)handle2, whichAnim);
+            IntPtr handle3 = base.Handle;
+            if (NativeMethods.abmAnimGetFramesCount((int)handle3, whichAnim) <= 1)
+            {
+                return;
+            }
+            int num;
+            // -1 means use the animation's own frame rate. Any other value overrides it for every
+            // animation.
+            if (m_nAnimFramesRate == -1)
+            {
+                IntPtr handle4 = base.Handle;
+                num = NativeMethods.abmAnimGetFrameRate((int)handle4, whichAnim);
+            }
+            else
+            {
+                num = m_nAnimFramesRate;
+            }
+            IntPtr handle5 = base.Handle;
+            NativeMethods.abmSetTimer((int)handle5, timer_id, num);
+        }
+
+        public void AboutBox()
+        {
+            FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location);
+            string productName = versionInfo.ProductName;
+            string fileVersion = versionInfo.FileVersion;
+            string legalCopyright = versionInfo.LegalCopyright;
+            NativeMethods.abmAboutBox(productName, fileVersion, legalCopyright);
+        }
+
+        public void DoClick()
+        {
+            InvokeOnClick(this, new EventArgs());
+        }
+
+        public void EnableSound(Sounds nSound, [MarshalAs(UnmanagedType.U1)] bool bEnable)
+        {
+            if (m_bValidHandle)
+            {
+                IntPtr handle = base.Handle;
+                NativeMethods.abmEnableSound((int)handle, (short)nSound, bEnable ? 1 : 0);
+            }
+        }
+
+        public void SetSoundSync(Sounds nSound, [MarshalAs(UnmanagedType.U1)] bool bSync)
+        {
+            if (m_bValidHandle)
+            {
+                IntPtr handle = base.Handle;
+                NativeMethods.abmSetSoundSync((int)handle, (short)nSound, bSync ? 1 : 0);
+            }
+        }
+
+        public bool ExportBtnImage(ExportImage nImage, string strFilename, ExportFormat nFormat)
+        {
+            if (!m_bValidHandle)
+            {
+                return false;
+            }
+            IntPtr handle = base.Handle;
+            bool result = NativeMethods.abmExportBtnImage((int)handle, (short)nImage, strFilename, (int)nFormat) != 0;
+            return result;
+        }
+
+        public Bitmap GetControlBitmap(ExportImage nImage)
+        {
+            if (!m_bValidHandle)
+            {
+                return null;
+            }
+            IntPtr handle = base.Handle;
+            int handle2 = NativeMethods.abmGetControlBitmap((int)handle, (short)nImage);
+            IntPtr intPtr = new IntPtr(handle2);
+            // The bitmap is copied from the native HBITMAP. The returned Bitmap is also kept in
+            // m_bmpTempButton, and the native handle is not released here.
+            m_bmpTempButton = Image.FromHbitmap(intPtr);
+            return m_bmpTempButton;
+        }
+
+        public unsafe bool LoadTemplate(string strFilename)
+        {
+            if (!base.DesignMode && !m_bPuoUsare)
+            {
+                return false;
+            }
+            if (!m_bValidHandle)
+            {
+                return false;
+            }
+            // The native loader calls back through this delegate to push template values into the
+            // properties. The delegate is held only by this local for the duration of the call.
+            CallBackClass callBackClass = new CallBackClass();
+            callBackClass.m_pThis = this;
+            UpdatePropDelegate propDelegate = new UpdatePropDelegate(callBackClass.UpdateProperties);
+            IntPtr handle = base.Handle;
+            int num = NativeMethods.abmLoadTemplate(propDelegate, (int)handle, strFilename);
+            Invalidate();
+            return num != 0;
+        }
+
+        public bool SaveTemplate(string strFilename)
+        {
+            if (!m_bValidHandle)
+            {
+                return false;
+            }
+            IntPtr handle = base.Handle;
+            bool result = NativeMethods.abmSaveTemplate((int)handle, strFilename) != 0;
+            return result;
+        }
+
+        public bool SaveTemplateEx(string strFilename)
+        {
+            if (!m_bValidHandle)
+            {
+                return false;
+            }
+            IntPtr handle = base.Handle;
+            bool result = NativeMethods.abmSaveTemplateEx((int)handle, strFilename) != 0;
+            return result;
+        }
+
+        public void SetTemplateBinDir(TplBinTypes nType, string strDirPath)
+        {
+            NativeMethods.abmSetTemplateBinDir((short)nType, strDirPath);
+        }
+
+        public void ClearButtonCache()
+        {
+            NativeMethods.abmClearButtonCache();
+        }
+
+        public int GetButtonCacheSize()
+        {
+            return NativeMethods.abmGetButtonCacheSize();
+        }
+
+        public bool SetPictureFromHandle(Pictures nPicture, int hBitmap)
+        {
+            if (!m_bValidHandle)
+            {
+                return false;
+            }
+            IntPtr handle = base.Handle;
+            int num = NativeMethods.abmSetPictureFromHandle((int)handle, (short)nPicture, hBitmap);
+            Invalidate();
+            return num != 0;
+        }
+
+        public bool SetPictureFromBitmap(Pictures nPicture, Bitmap bmp)
+        {
+            if (!m_bValidHandle)
+            {
+                return false;
+            }
+            // GetHbitmap creates a new GDI bitmap that is not deleted here. The handle is narrowed
+            // to int, which fits only 32-bit handle values.
+            IntPtr intPtr = bmp.GetHbitmap();
+            IntPtr handle = base.Handle;
+            int num = NativeMethods.abmSetPictureFromHandle((int)handle, (short)nPicture, intPtr.ToInt32());
+            Invalidate();
+            return num != 0;
+        }
+
+        public bool RefreshTransparentControl()
+        {
+            if (!m_bValidHandle)
+            {
+                return false;
+            }
+            // The background is recomputed first so the engine refreshes the transparent control
+            // against the current parent image.
+            SetBackgroundPicture();
+            IntPtr handle = base.Handle;
+            int num = NativeMethods.abmRefreshTransparentControl((int)handle);
+            Invalidate();
+            return num != 0;
+        }
+
+        public bool SetTotalTransparentFactor(short nFactor)
+        {
+            if (!m_bValidHandle)
+            {
+                return false;
+            }
+            IntPtr handle = base.Handle;
+            int num = NativeMethods.abmSetTotalTransparentFactor((int)handle, nFactor);
+            Invalidate();
+            return num != 0;
+        }
+
+        public void EnableButtonCache([MarshalAs(UnmanagedType.U1)] bool bEnable)
+        {
+            NativeMethods.abmEnableButtonCache(bEnable);
+        }
+
+        /// <summary>
+        /// This reads Handle directly with no m_bValidHandle check, so it forces the window handle
+        /// to be created.
+        /// </summary>
+        public void SetClipChildren([MarshalAs(UnmanagedType.U1)] bool bSet)
+        {
+            IntPtr handle = base.Handle;
+            NativeMethods.abmSetClipChildren((int)handle, bSet ? 1 : 0);
+        }
+
+        [DescriptionAttribute("Shape of the button")]
+        [CategoryAttribute("Appearance")]
+        public Shapes Shape
+        {
+            get
+            {
+                return m_nShape;
+            }
+            set
+            {
+                if (base.DesignMode || m_bPuoUsare)
+                {
+                    m_nShape = value;
+                    if (m_bValidHandle)
+                    {
+                        IntPtr handle = base.Handle;
+                        NativeMethods.abmSetShape((int)handle, (short)m_nShape);
+                        Invalidate(invalidateChildren: true);
+                    }
+                }
+            }
+        }
+
+        [CategoryAttribute("Appearance")]
+        [DescriptionAttribute("Slant of a parallelogram shaped button")]
+        public Grades Slant
+        {
+            get
+            {
+                return m_nSlant;
+            }
+            set
+            {
+                // Unlike Shape and Surface, Slant is not guarded by the DesignMode or m_bPuoUsare
+                // check.
+                m_nSlant = value;
+                if (m_bValidHandle)
+                {
+                    IntPtr handle = base.Handle;
+                    NativeMethods.abmSetSlant((int)handle, (short)m_nSlant);
+                    Invalidate(invalidateChildren: true);
+                }
+            }
+        }
+
+        [CategoryAttribute("Appearance")]
+        [DescriptionAttribute("Surface of the button")]
+        public Surfaces Surface
+        {
+            get
+            {
+                return m_nSurface;
+            }
+            set
+            {
+                if (!base.DesignMode && !m_bPuoUsare)
+                {
+                    return;
+                }
+                m_nSurface = value;
+                // With style 4, every surface except Flat is stored but not applied to the engine.
+                if (!m_bValidHandle || (m_nStyle == 4 && m_nSurface != Surfaces.Flat))
+                {
+                    return;
+                }
+                // The VistaAero surface forces the caption's normal text colour to white.
+                if (m_nSurface == Surfaces.VistaAero)
+                {
+                    Color colorNormal = Color.FromArgb(255, 255, 255);
+                    m_tdescCaption.ColorNormal = colorNormal;
+                }
+                IntPtr handle = base.Handle;
+                NativeMethods.abmSetSurface((int)handle, (short)m_nSurface);
+                Invalidate(invalidateChildren: true);
+            }
+        }
+
+        [DescriptionAttribute("Sets the color that will be rendered as transparent for pictures or animations over the button")]
+        [CategoryAttribute("Appearance")]
+        public Color PictureTransp
+        {
+            get
+            {
+                return m_colorPictureTransp;
+            }
+            set
+            {
+                // The engine is called only when the colour actually changes.
+                if (m_colorPictureTransp != value)
+                {
+                    m_colorPictureTransp = value;
+                    if (m_bValidHandle)
+                    {
+                        Color colorPictureTransp = m_colorPictureTransp;
+                        IntPtr handle = base.Handle;
+                        NativeMethods.abmSetPictureTranspColor((int)handle, NativeMethods.ColorToColorRef(colorPictureTransp));
+                    }
+                }
+            }
+        }
+
+        [CategoryAttribute("Button surface color")]
+        [DescriptionAttribute("Sets the color of the button surface")]
+        public SurfaceColor ColorSurfaceNormal
+        {
+            get
+            {
+                return m_colorSurfaceNormal;
+            }
+            set
+            {
+                m_colorSurfaceNormal = value;
+            }
+        }
+
+        [CategoryAttribute("Button surface color")]
+        [DescriptionAttribute("Sets the color of the button surface for the state in which the mouse pointer is over the button surface")]
+        public SurfaceColor ColorSurfaceMO
+        {
+            get
+            {
+                return m_colorSurfaceMO;
+            }
+            set
+            {
+                m_colorSurfaceMO = value;
+            }
+        }
+
+        [CategoryAttribute("Button surface color")]
+        [DescriptionAttribute("Sets the color of the internal part of the button surface when a special effect has been applied to the surface")]
+        public SurfaceColor ColorSurfaceInternal
+        {
+            get
+            {
+                return m_colorSurfaceInternal;
+            }
+            set
+            {
+                m_colorSurfaceInternal = value;
+            }
+        }
+
+        [CategoryAttribute("Button surface color")]
+        [DescriptionAttribute("Sets the color of the button surface when it gains the input focus")]
+        public SurfaceColor ColorSurfaceFocus
+        {
+            get
+            {
+                return m_colorSurfaceFocus;
+            }
+            set
+            {
+                m_colorSurfaceFocus = value;
+            }
+        }
+    }
+}
