@@ -41,14 +41,6 @@ namespace Welnetor
 		DropDark=6,
 		DropLight=7
 	};
-	public enum Grades
-	{
-		VeryHigh=0,
-		High=1,
-		Medium=2,
-		Low=3,
-		VeryLow=4
-	};
 	#endregion
 
 	/// <summary>
@@ -144,9 +136,9 @@ namespace Welnetor
 			{
 				m_colorNormal = m_pOwner.ForeColor;
 			}
-			txtDesc.colorNormal = Module.RGB(m_colorNormal);
-			txtDesc.colorMouseOver = Module.RGB(m_colorMouseOver);
-			txtDesc.colorPressed = Module.RGB(m_colorPressed);
+			txtDesc.colorNormal = Module.colorref(m_colorNormal);
+			txtDesc.colorMouseOver = Module.colorref(m_colorMouseOver);
+			txtDesc.colorPressed = Module.colorref(m_colorPressed);
 			txtDesc.xOffset = m_nOffsetX;
 			txtDesc.yOffset = m_nOffsetY;
 			// The enum values are sent as their numbers, so None through DropLight must stay 0 to
@@ -154,8 +146,8 @@ namespace Welnetor
 			txtDesc.iEffect = (short)m_nSpecialEffect;
 			txtDesc.nFactor = (short)m_nSpecialEffectFactor;
 			txtDesc.nAngle = m_nAngle;
-			txtDesc.colorSolidBack = Module.RGB(m_colorSolidBack);
-			txtDesc.colorBorder = Module.RGB(m_colorBorder);
+			txtDesc.colorSolidBack = Module.colorref(m_colorSolidBack);
+			txtDesc.colorBorder = Module.colorref(m_colorBorder);
 			txtDesc.nTransparentFactor = m_nTransparentFactor;
 			// The native struct holds flags as shorts, so true becomes 1 and false 0.
 			txtDesc.bAntialias = (short)(m_bAntialias==true ? 1 : 0);
@@ -164,10 +156,10 @@ namespace Welnetor
 			txtDesc.bBorder = (short)(m_bBorder == true ? 1 : 0);
 			txtDesc.bDoubleSpace = (short)(m_bDoubleSpace == true ? 1 : 0);
 			txtDesc.bSolidBackShadow = (short)(m_bSolidBackShadow == true ? 1 : 0);
-			txtDesc.colorHighlight = Module.RGB(m_colorHighlight);
-			txtDesc.colorShadow = Module.RGB(m_colorShadow);
-			txtDesc.colorHalo = Module.RGB(m_colorHalo);
-			txtDesc.colorSolidBackShadow = Module.RGB(m_colorSolidBackShadow);
+			txtDesc.colorHighlight = Module.colorref(m_colorHighlight);
+			txtDesc.colorShadow = Module.colorref(m_colorShadow);
+			txtDesc.colorHalo = Module.colorref(m_colorHalo);
+			txtDesc.colorSolidBackShadow = Module.colorref(m_colorSolidBackShadow);
 
 			// For slot 0 the host's Text wins over the stored string; for other slots the string
 			// held here is written.
@@ -199,7 +191,7 @@ namespace Welnetor
 				{
 					WelneTorWrapper.TEXT_DESC txtDesc = new WelneTorWrapper.TEXT_DESC();
 					Module.abmGetTextSettingOnPos(m_pOwner.Handle.ToInt32(), m_nWhichText, txtDesc);
-					txtDesc.colorNormal = Module.RGB(m_colorNormal);
+					txtDesc.colorNormal = Module.colorref(m_colorNormal);
 					// On slot 0 the host's ForeColor is also set, keeping control and caption in
 					// agreement. Since ApplyTextDesc copies ForeColor back for slot 0, a value set
 					// here before binding is replaced by ForeColor at bind time.
@@ -234,7 +226,7 @@ namespace Welnetor
 						m_strText = m_pOwner.Text;
 					}
 					txtDesc.strText = m_strText;
-					txtDesc.colorMouseOver = Module.RGB(m_colorMouseOver);
+					txtDesc.colorMouseOver = Module.colorref(m_colorMouseOver);
 					Module.abmSetTextSettingOnPos(m_pOwner.Handle.ToInt32(), m_nWhichText, txtDesc);
 				}
 			}
@@ -252,7 +244,7 @@ namespace Welnetor
 				{
 					WelneTorWrapper.TEXT_DESC txtDesc = new WelneTorWrapper.TEXT_DESC();
 					Module.abmGetTextSettingOnPos(m_pOwner.Handle.ToInt32(), m_nWhichText, txtDesc);
-					txtDesc.colorPressed = Module.RGB(m_colorPressed);
+					txtDesc.colorPressed = Module.colorref(m_colorPressed);
 					if (m_nWhichText == 0)
 					{
 						m_strText = m_pOwner.Text;
@@ -428,7 +420,7 @@ namespace Welnetor
 				{
 					WelneTorWrapper.TEXT_DESC txtDesc = new WelneTorWrapper.TEXT_DESC();
 					Module.abmGetTextSettingOnPos(m_pOwner.Handle.ToInt32(), m_nWhichText, txtDesc);
-					txtDesc.colorSolidBack = Module.RGB(m_colorSolidBack);
+					txtDesc.colorSolidBack = Module.colorref(m_colorSolidBack);
 					if (m_nWhichText == 0)
 					{
 						m_strText = m_pOwner.Text;
@@ -451,7 +443,7 @@ namespace Welnetor
 				{
 					WelneTorWrapper.TEXT_DESC txtDesc = new WelneTorWrapper.TEXT_DESC();
 					Module.abmGetTextSettingOnPos(m_pOwner.Handle.ToInt32(), m_nWhichText, txtDesc);
-					txtDesc.colorBorder = Module.RGB(m_colorBorder);
+					txtDesc.colorBorder = Module.colorref(m_colorBorder);
 					if (m_nWhichText == 0)
 					{
 						m_strText = m_pOwner.Text;
@@ -643,7 +635,7 @@ namespace Welnetor
 				{
 					WelneTorWrapper.TEXT_DESC txtDesc = new WelneTorWrapper.TEXT_DESC();
 					Module.abmGetTextSettingOnPos(m_pOwner.Handle.ToInt32(), m_nWhichText, txtDesc);
-					txtDesc.colorHighlight = Module.RGB(m_colorHighlight);
+					txtDesc.colorHighlight = Module.colorref(m_colorHighlight);
 					if (m_nWhichText == 0)
 					{
 						m_strText = m_pOwner.Text;
@@ -666,7 +658,7 @@ namespace Welnetor
 				{
 					WelneTorWrapper.TEXT_DESC txtDesc = new WelneTorWrapper.TEXT_DESC();
 					Module.abmGetTextSettingOnPos(m_pOwner.Handle.ToInt32(), m_nWhichText, txtDesc);
-					txtDesc.colorShadow = Module.RGB(m_colorShadow);
+					txtDesc.colorShadow = Module.colorref(m_colorShadow);
 					if (m_nWhichText == 0)
 					{
 						m_strText = m_pOwner.Text;
@@ -689,7 +681,7 @@ namespace Welnetor
 				{
 					WelneTorWrapper.TEXT_DESC txtDesc = new WelneTorWrapper.TEXT_DESC();
 					Module.abmGetTextSettingOnPos(m_pOwner.Handle.ToInt32(), m_nWhichText, txtDesc);
-					txtDesc.colorHalo = Module.RGB(m_colorHalo);
+					txtDesc.colorHalo = Module.colorref(m_colorHalo);
 					if (m_nWhichText == 0)
 					{
 						m_strText = m_pOwner.Text;
@@ -712,7 +704,7 @@ namespace Welnetor
 				{
 					WelneTorWrapper.TEXT_DESC txtDesc = new WelneTorWrapper.TEXT_DESC();
 					Module.abmGetTextSettingOnPos(m_pOwner.Handle.ToInt32(), m_nWhichText, txtDesc);
-					txtDesc.colorSolidBackShadow = Module.RGB(m_colorSolidBackShadow);
+					txtDesc.colorSolidBackShadow = Module.colorref(m_colorSolidBackShadow);
 					if (m_nWhichText == 0)
 					{
 						m_strText = m_pOwner.Text;

@@ -548,30 +548,30 @@ namespace Welnetor
             // change one field, read it with get_TextDescr first.
             TEXT_DESC tx = new TEXT_DESC();
             tx.nAngle = td.Angle;
-          tx.bAntialias = (td.Antialias == false ? 0 : 1);
-          tx.bBorder = (td.Border == false ? 0 : 1);
+          tx.bAntialias = (short)(td.Antialias == false ? 0 : 1);
+          tx.bBorder = (short)(td.Border == false ? 0 : 1);
 
             	// Each colour is converted to the COLORREF layout that the getter unpacks.
-            	tx.colorBorder = Module.ColorToColorRef(td.ColorBorder);
-            	tx.colorHalo = Module.ColorToColorRef(td.ColorHalo);
-            	tx.colorHighlight = Module.ColorToColorRef(td.ColorHighlight);
-            	tx.colorMouseOver = Module.ColorToColorRef(td.ColorMouseOver);
-            	tx.colorNormal = Module.ColorToColorRef(td.ColorNormal);
-            	tx.colorPressed = Module.ColorToColorRef(td.ColorPressed);
-            	tx.colorShadow = Module.ColorToColorRef(td.ColorShadow);
-            	tx.colorSolidBack = Module.ColorToColorRef(td.ColorSolidBack);
-            	tx.colorSolidBackShadow = Module.ColorToColorRef(td.ColorSolidBackShadow);
-            	            tx.bDoubleSpace = (td.DoubleSpace == false ? 0 : 1);
+            	tx.colorBorder = Module.colorref(td.ColorBorder);
+            	tx.colorHalo = Module.colorref(td.ColorHalo);
+            	tx.colorHighlight = Module.colorref(td.ColorHighlight);
+            	tx.colorMouseOver = Module.colorref(td.ColorMouseOver);
+            	tx.colorNormal = Module.colorref(td.ColorNormal);
+            	tx.colorPressed = Module.colorref(td.ColorPressed);
+            	tx.colorShadow = Module.colorref(td.ColorShadow);
+            	tx.colorSolidBack = Module.colorref(td.ColorSolidBack);
+            	tx.colorSolidBackShadow = Module.colorref(td.ColorSolidBackShadow);
+            	            tx.bDoubleSpace = (short)(td.DoubleSpace == false ? 0 : 1);
                 tx.xOffset = td.OffsetX;
                 tx.yOffset = td.OffsetY;
-          tx.bSolidBack = (td.SolidBack == false ? 0 : 1);
-          tx.bSolidBackShadow = (td.SolidBackShadow == false ? 0 : 1);
+          tx.bSolidBack = (short)(td.SolidBack == false ? 0 : 1);
+          tx.bSolidBackShadow = (short)(td.SolidBackShadow == false ? 0 : 1);
                 // Enums are narrowed to short to match the native struct.
                 tx.iEffect = (short)td.SpecialEffect;
                 tx.nFactor = (short)td.SpecialEffectFactor;
                 tx.strText = td.Text;
                 tx.nTransparentFactor = td.TransparentFactor;
-                tx.bVisible = (td.Visible == false ? 0 : 1);
+                tx.bVisible = (short)(td.Visible == false ? 0 : 1);
             IntPtr hWnd = m_pOwner.Handle;
             // The redraw happens only if the native library accepts the settings.
             int nRes = Module.abmCellsSetTextSetting((int)hWnd, nUniqueID, tx);
@@ -717,7 +717,7 @@ namespace Welnetor
             {
                 // The colour is converted before the handle is read, so a null owner never reaches
                 // the conversion.
-                int c = Module.ColorToColorRef(color);
+                int c = Module.colorref(color);
                 IntPtr hWnd = m_pOwner.Handle;
                 Module.abmCellsSetBackColor((int)hWnd, nUniqueID, c);
                 m_pOwner.Invalidate();
@@ -751,7 +751,7 @@ namespace Welnetor
         {
             if(m_pOwner != null)
             {
-                int c = Module.ColorToColorRef(color);
+                int c = Module.colorref(color);
                 IntPtr hWnd = m_pOwner.Handle;
                 Module.abmCellsSetBorderColor((int)hWnd, nUniqueID, c);
                 m_pOwner.Invalidate();

@@ -16,7 +16,7 @@ namespace Welnetor
 	/// this boundary as 32-bit ints, and colors are packed with ColSysTo3DMagic before they are
 	/// passed.
 	/// </summary>
-	public sealed class Module
+	public sealed partial class Module
 	{
    		/// <summary>
    		/// Pairs with WinTheme_UnInit below; the shown code declares both but does not itself call
@@ -87,8 +87,6 @@ namespace Welnetor
      	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetVistaColorGlowTop(int aHwnd);
      	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetVistaColorGlowBottom(int aHwnd, int aColor);
-     	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetVistaColorGlowBottom(int aHwnd);
      	[DllImport("CtlAbm.dll")]
 		static public extern void abmSetVistaColorGlowButtonTop(int aHwnd, int aColor);
@@ -152,75 +150,39 @@ namespace Welnetor
      	/// values, and each entry is a per-handle Set/Get pair.
      	/// </summary>
      	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2007ColorInnerBorder(int aHwnd, int aColor);
-     	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2007ColorInnerBorder(int aHwnd);
-     	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2007ColorOuterBorder(int aHwnd, int aColor);
      	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2007ColorOuterBorder(int aHwnd);
      	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2007ColorNorthTop(int aHwnd, int aColor);
-     	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2007ColorNorthTop(int aHwnd);
-     	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2007ColorNorthBottom(int aHwnd, int aColor);
      	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2007ColorNorthBottom(int aHwnd);
      	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2007ColorSouthTop(int aHwnd, int aColor);
-     	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2007ColorSouthTop(int aHwnd);
-     	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2007ColorSouthBottom(int aHwnd, int aColor);
      	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2007ColorSouthBottom(int aHwnd);
      	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2007ColorInnerBorderMouseOver(int aHwnd, int aColor);
-     	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2007ColorInnerBorderMouseOver(int aHwnd);
-     	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2007ColorOuterBorderMouseOver(int aHwnd, int aColor);
      	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2007ColorOuterBorderMouseOver(int aHwnd);
      	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2007ColorNorthTopMouseOver(int aHwnd, int aColor);
-     	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2007ColorNorthTopMouseOver(int aHwnd);
-     	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2007ColorNorthBottomMouseOver(int aHwnd, int aColor);
      	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2007ColorNorthBottomMouseOver(int aHwnd);
      	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2007ColorSouthTopMouseOver(int aHwnd, int aColor);
-     	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2007ColorSouthTopMouseOver(int aHwnd);
-     	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2007ColorSouthBottomMouseOver(int aHwnd, int aColor);
      	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2007ColorSouthBottomMouseOver(int aHwnd);
      	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2007ColorInnerBorderPressed(int aHwnd, int aColor);
-     	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2007ColorInnerBorderPressed(int aHwnd);
-     	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2007ColorOuterBorderPressed(int aHwnd, int aColor);
      	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2007ColorOuterBorderPressed(int aHwnd);
      	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2007ColorNorthTopPressed(int aHwnd, int aColor);
-     	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2007ColorNorthTopPressed(int aHwnd);
-     	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2007ColorNorthBottomPressed(int aHwnd, int aColor);
      	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2007ColorNorthBottomPressed(int aHwnd);
      	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2007ColorSouthTopPressed(int aHwnd, int aColor);
-     	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2007ColorSouthTopPressed(int aHwnd);
-     	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2007ColorSouthBottomPressed(int aHwnd, int aColor);
      	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2007ColorSouthBottomPressed(int aHwnd);
 
@@ -243,47 +205,29 @@ namespace Welnetor
      	/// Pressed states, giving nine Set/Get pairs.
      	/// </summary>
      	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2003ColorNorth(int aHwnd, int aColor);
-     	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2003ColorNorth(int aHwnd);
 
-     	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2003ColorSouth(int aHwnd, int aColor);
      	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2003ColorSouth(int aHwnd);
 
      	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2003ColorBorder(int aHwnd, int aColor);
-     	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2003ColorBorder(int aHwnd);
 
-     	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2003ColorNorthMouseOver(int aHwnd, int aColor);
      	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2003ColorNorthMouseOver(int aHwnd);
 
      	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2003ColorSouthMouseOver(int aHwnd, int aColor);
-     	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2003ColorSouthMouseOver(int aHwnd);
 
-     	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2003ColorBorderMouseOver(int aHwnd, int aColor);
      	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2003ColorBorderMouseOver(int aHwnd);
 
      	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2003ColorNorthPressed(int aHwnd, int aColor);
-     	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2003ColorNorthPressed(int aHwnd);
 
      	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2003ColorSouthPressed(int aHwnd, int aColor);
-     	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2003ColorSouthPressed(int aHwnd);
 
-     	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2003ColorBorderPressed(int aHwnd, int aColor);
      	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2003ColorBorderPressed(int aHwnd);
 
@@ -320,29 +264,17 @@ namespace Welnetor
      	/// widen to int implicitly when passed in.
      	/// </summary>
      	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetVistaOuterBorderWidth(int aHwnd, int aBorderWidth);
-     	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetVistaOuterBorderWidth(int aHwnd);
      	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetVistaMiddleBorderWidth(int aHwnd, int aBorderWidth);
-     	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetVistaMiddleBorderWidth(int aHwnd);
-     	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetVistaInnerBorderWidth(int aHwnd, int aBorderWidth);
      	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetVistaInnerBorderWidth(int aHwnd);
 
      	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2007OuterBorderWidth(int aHwnd, int aBorderWidth);
-     	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2007OuterBorderWidth(int aHwnd);
-     	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2007InnerBorderWidth(int aHwnd, int aBorderWidth);
      	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2007InnerBorderWidth(int aHwnd);
 
-     	[DllImport("CtlAbm.dll")]
-		static public extern void abmSetOffice2003BorderWidth(int aHwnd, int aBorderWidth);
      	[DllImport("CtlAbm.dll")]
 		static public extern int abmGetOffice2003BorderWidth(int aHwnd);
 

@@ -4,9 +4,14 @@ using System.Runtime.InteropServices;
 using System.Drawing;
 
 using System.Windows.Forms;
-class Module
+namespace Welnetor
+{
+partial class Module
 {
     #region Module-Level declarations
+
+    // Form shapers keep the first window style and size they see in this flag's one pass.
+    internal static bool aw = true;
 
     [DllImport("Btn3Dmms.Dll")]
     public static extern void abmDeleteRgn(int hRgn);
@@ -596,6 +601,91 @@ class Module
         public static extern Int32 abmGetRgn(Int32 hWnd);
 
     /// <summary>
+    /// True when the control or one of its parents is sited in design mode, as in a forms
+    /// designer.
+    /// </summary>
+    internal static bool IsDesignerHosted(Control ctrl)
+    {
+        if (ctrl == null)
+            return false;
+        if (ctrl.Site != null && ctrl.Site.DesignMode)
+            return true;
+        return IsDesignerHosted(ctrl.Parent);
+    }
+
+    /// <summary>
+    /// Asks the engine for its init info: true only when it gives some. The text is copied out
+    /// before the engine's copy is freed.
+    /// </summary>
+    internal static unsafe bool GetInitInfo()
+    {
+        ushort* pInfo = abmGetInitInfo();
+        if (pInfo == null)
+            return false;
+        InitData info = new InitData(new String((char*)pInfo));
+        abmFreeInitInfo(pInfo);
+        return info.m_strInitData.Length > 0;
+    }
+
+    /// <summary>
+    /// Boxes a file through the engine's compression and gives it back as Base64 text.
+    /// </summary>
+    internal static unsafe String BoxFile(String strFile)
+    {
+        WelneTorWrapper.BOXEDFILE_DESC bxf = new WelneTorWrapper.BOXEDFILE_DESC();
+        abmAllocCompressedFile(strFile, bxf);
+        byte[] array = new byte[bxf.nFileSize];
+        for (int i = 0; i < bxf.nFileSize; i++)
+            array[i] = bxf.pBuffer[i];
+        String strBoxed = Convert.ToBase64String(array, 0, array.Length);
+        abmFreeCompressedFile();
+        return strBoxed;
+    }
+
+    /// <summary>
+    /// Hands a boxed file back to the engine to uncompress under its original name. The result
+    /// stays allocated until abmFreeUncompressBoxed.
+    /// </summary>
+    internal static unsafe WelneTorWrapper.UNCOMPRESS_DESC UnboxFile(String strFile, String strBoxed)
+    {
+        byte[] array = Convert.FromBase64String(strBoxed);
+        WelneTorWrapper.UNCOMPRESS_DESC pInfo = new WelneTorWrapper.UNCOMPRESS_DESC();
+        fixed (byte* p = array)
+        {
+            // The compressed data starts 8 bytes into the decoded buffer.
+            pInfo.pBufferCompr = p + 8;
+            pInfo.nSizeCompr = array.Length - 8;
+            abmAllocUncompressBoxed(strFile, pInfo);
+        }
+        return pInfo;
+    }
+
+    /// <summary>
+    /// Reloads the boxed settings into the engine, which calls the owner's ApplyEditorChanges
+    /// back with them. Without boxed settings it returns false, and the caller pushes every
+    /// setting one by one instead.
+    /// </summary>
+    internal static unsafe bool ReloadSettings(Control pOwner, BoxedBinary bbsSettings)
+    {
+        if (bbsSettings == null || String.IsNullOrEmpty(bbsSettings.m_strBoxed))
+            return false;
+
+        byte[] array = Convert.FromBase64String(bbsSettings.m_strBoxed);
+        WelneTorWrapper.CallBackClass callBackClass = new WelneTorWrapper.CallBackClass();
+        callBackClass.m_pThis = pOwner;
+        WelneTorWrapper.UpdatePropDelegate del = new WelneTorWrapper.UpdatePropDelegate(callBackClass.UpdateProperties);
+        WelneTorWrapper.BOXEDFILE_DESC desc = new WelneTorWrapper.BOXEDFILE_DESC();
+        fixed (byte* p = array)
+        {
+            desc.pBuffer = p;
+            desc.nFileSize = array.Length;
+            abmReloadControlSettings(del, pOwner.Handle.ToInt32(), desc);
+        }
+        GC.KeepAlive(del);
+        return true;
+    }
+
+    /// <summary>
     /// Converts a managed Color to the native COLORREF layout: red in the low byte, green in the
     /// next byte, blue in the third, top byte zero. Alpha is dropped, so a semi-transparent colour
     /// arrives fully opaque. For example, Color.FromArgb(128, 0x12, 0x34, 0x56) becomes 0x00563412.
@@ -639,3 +729,4 @@ class Module
     }
 }
 #endregion
+}

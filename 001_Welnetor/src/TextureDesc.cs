@@ -40,7 +40,7 @@ namespace Welnetor
 			pTextureDesc.nMode = (short)m_nMode;
 			pTextureDesc.nLightIntensity = m_nLightIntensity;
 			System.Drawing.Color C = m_colorToMix;
-			pTextureDesc.colorToMix = Module.az(C);
+			pTextureDesc.colorToMix = Module.colorref(C);
 			pTextureDesc.nPercentageColorMix = m_nPercentageColorMix;
 			// The native layer receives the path on every write, so the other setters resend it
 			// too rather than leaving it unset.
@@ -125,7 +125,7 @@ namespace Welnetor
 					TEXTURE_DESC pTextureDesc = new TEXTURE_DESC();
 					Module.abmGetTextureDesc(m_pOwner.Handle.ToInt32(), pTextureDesc);
 					System.Drawing.Color C = m_colorToMix;
-					pTextureDesc.colorToMix = Module.az(C);
+					pTextureDesc.colorToMix = Module.colorref(C);
 					pTextureDesc.strTextureFile = m_strTextureFile;
 					Module.abmSetTextureDesc(m_pOwner.Handle.ToInt32(), pTextureDesc);
 					m_pOwner.Invalidate();
@@ -198,9 +198,35 @@ namespace Welnetor
 			}
 		}
 
+		/// <summary>
+		/// Reads the file path back from the owner's own PictureTexture property, chosen by the
+		/// style code as in ApplyPictureTextureToOwner; without an owner the stored path stays.
+		/// </summary>
+		public string GetPictureTextureFromOwner()
+		{
+			switch(m_nOwnerStyle)
+			{
+				case(0) : return ((WelnetorPushButton)m_pOwner).PictureTexture;
+				case(1) : return ((WelnetorCheckBox)m_pOwner).PictureTexture;
+				case(2) : return ((WelnetorRadioButton)m_pOwner).PictureTexture;
+				case(3) : return ((WelnetorGroupBox)m_pOwner).PictureTexture;
+				case(4) : return ((WelnetorPictureBox)m_pOwner).PictureTexture;
+				case(5) : return ((WelnetorCheckBoxStandard)m_pOwner).PictureTexture;
+				case(6) : return ((WelnetorRadioButtonStandard)m_pOwner).PictureTexture;
+				case(7) : if(m_pOwner is WelnetorLabel)
+				              return ((WelnetorLabel)m_pOwner).PictureTexture;
+				          if(m_pOwner is WelnetorPanel)
+				              return ((WelnetorPanel)m_pOwner).PictureTexture;
+					break;
+				case(8) : return ((WelnetorProgressBar)m_pOwner).PictureTexture;
+				case(9) : return ((WelnetorSplitButton)m_pOwner).PictureTexture;
+			}
+			return m_strTextureFile;
+		}
+
 		// Filepath property: path to the picture file used as texture,
-		// edited with the FileNameEditorMms editor.
-        [Editor(typeof(FileNameEditorMms), typeof(System.Drawing.Design.UITypeEditor))]
+		// edited with the FileNameEditorRenvatec editor.
+        [Editor(typeof(FileNameEditorRenvatec), typeof(System.Drawing.Design.UITypeEditor))]
 		public string Filepath
 		{
 			get

@@ -333,9 +333,9 @@ namespace Welnetor
                         // Convert a System.Drawing.Color structure into a 32bit long
                         // containing the RGB info
                         c = this.m_colorTransparent;
-                        // Module.az packs the colour into the 32-bit RGB value the native routine
+                        // Module.colorref packs the colour into the 32-bit RGB value the native routine
                         // expects.
-                        bgDesc.colorFormBack = Module.az(c);
+                        bgDesc.colorFormBack = Module.colorref(c);
                     }
 
                     // Exctract the region
@@ -385,7 +385,7 @@ namespace WelneTorWrapper
     /// This is a callback type taking a control type code and a pointer to a native settings block.
     /// It requires an unsafe compilation context.
     /// </summary>
-    unsafe delegate void UpdatePropDelegate(short nCtlType, CONTROL_SETTINGS* pSettings);
+    public unsafe delegate void UpdatePropDelegate(short nCtlType, CONTROL_SETTINGS* pSettings);
 }
 namespace Welnetor
 {
@@ -1179,45 +1179,6 @@ namespace Welnetor
         Office2003 = 15,
         Office2007 = 16
     };
-
-    /// <summary>
-    /// Effect types for caption texts
-    /// </summary>
-    public enum TextEffects
-    {
-        /// <summary>
-        /// No text effect
-        /// </summary>
-        None = 0,
-        /// <summary>
-        /// Words as raised button bump
-        /// </summary>
-        Raised = 1,
-        /// <summary>
-        /// Words as sunken hole
-        /// </summary>
-        Sunken = 2,
-        /// <summary>
-        /// Words floating like a dream
-        /// </summary>
-        Floating = 3,
-        /// <summary>
-        /// Words floating like a dream over a background halo
-        /// </summary>
-        Halo = 4,
-        /// <summary>
-        /// Words as raised bump button over background halo
-        /// </summary>
-        RaisedHalo = 5,
-        /// <summary>
-        /// Words as sunken hole button over background halo
-        /// </summary>
-        SunkenHalo = 6,
-        /// <summary>
-        /// Words floating like a nebula from the button over background halo
-        /// </summary>
-        FloatingHalo =7
-    }
 
     /// <summary>
     ///  Position of the text on the button face
