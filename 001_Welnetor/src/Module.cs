@@ -661,6 +661,84 @@ partial class Module
     }
 
     /// <summary>
+    /// Gives the engine the file of one picture (a Pictures index). It answers 0 when it cannot
+    /// take the file.
+    /// </summary>
+    internal static short SetPicture(int hWnd, int nWhichPicture, String strFile)
+    {
+        switch (nWhichPicture)
+        {
+            case (int)Pictures.Normal: return abmSetPicture(hWnd, strFile);
+            case (int)Pictures.Pressed: return abmSetPicturePressed(hWnd, strFile);
+            case (int)Pictures.MouseOver: return abmSetPictureMouseOver(hWnd, strFile);
+            case (int)Pictures.Custom: return abmSetPictureCustom(hWnd, strFile);
+            case (int)Pictures.Texture: return abmSetTexture(hWnd, strFile);
+            case (int)Pictures.Disabled: return abmSetPictureDisabled(hWnd, strFile);
+            case (int)Pictures.SplitButton: return abmSetSplitButtonPicture(hWnd, strFile);
+        }
+        return 0;
+    }
+
+    /// <summary>
+    /// Gives the engine the file of one sound (a Sounds index). It answers 0 when it cannot take
+    /// the file.
+    /// </summary>
+    internal static short SetSound(int hWnd, int nWhichSound, String strFile)
+    {
+        switch (nWhichSound)
+        {
+            case (int)Sounds.MouseDown: return abmSetSoundDown(hWnd, strFile);
+            case (int)Sounds.MouseUp: return abmSetSoundUp(hWnd, strFile);
+            case (int)Sounds.MouseOver: return abmSetSoundMouseOver(hWnd, strFile);
+            case (int)Sounds.MouseOut: return abmSetSoundMouseOut(hWnd, strFile);
+        }
+        return 0;
+    }
+
+    /// <summary>
+    /// Gives the engine a boxed picture from memory under its original file name: an .avi as an
+    /// animation, an .ico in its picture slot plus 100, anything else as a still picture.
+    /// </summary>
+    internal static unsafe void ApplyBoxedPicture(int hWnd, int nWhichPicture, String strFile, String strBoxed)
+    {
+        if (strBoxed.Equals("") || strFile.Equals(""))
+            return;
+
+        WelneTorWrapper.UNCOMPRESS_DESC pInfo = UnboxFile(strFile, strBoxed);
+        String ext = strFile.Substring(strFile.Length - 4, 4).ToLower();
+        short nadd = 0;
+        if (ext.Equals(".ico")) { nadd = 100; }
+
+        if (ext.Equals(".avi"))
+            abmSetAnimFromMemory(hWnd, (short)nWhichPicture, strFile, (int)pInfo.pBufferUncompr, pInfo.nSizeUncompr);
+        else
+            abmSetPictureFromMemory(hWnd, (short)(nWhichPicture + nadd), strFile, (int)pInfo.pBufferUncompr, pInfo.nSizeUncompr);
+        abmFreeUncompressBoxed();
+    }
+
+    /// <summary>Gives the engine a boxed sound from memory under its original file name.</summary>
+    internal static unsafe void ApplyBoxedSound(int hWnd, int nWhichSound, String strFile, String strBoxed)
+    {
+        if (strBoxed.Equals("") || strFile.Equals(""))
+            return;
+
+        WelneTorWrapper.UNCOMPRESS_DESC pInfo = UnboxFile(strFile, strBoxed);
+        abmSetSoundFromMemory(hWnd, (short)nWhichSound, strFile, (int)pInfo.pBufferUncompr, pInfo.nSizeUncompr);
+        abmFreeUncompressBoxed();
+    }
+
+    /// <summary>Gives the engine a boxed cursor from memory under its original file name.</summary>
+    internal static unsafe void ApplyBoxedCursor(int hWnd, String strFile, String strBoxed)
+    {
+        if (strBoxed.Equals("") || strFile.Equals(""))
+            return;
+
+        WelneTorWrapper.UNCOMPRESS_DESC pInfo = UnboxFile(strFile, strBoxed);
+        abmSetCursorFromMemory(hWnd, strFile, (int)pInfo.pBufferUncompr, pInfo.nSizeUncompr);
+        abmFreeUncompressBoxed();
+    }
+
+    /// <summary>
     /// Reloads the boxed settings into the engine, which calls the owner's ApplyEditorChanges
     /// back with them. Without boxed settings it returns false, and the caller pushes every
     /// setting one by one instead.
