@@ -493,9 +493,9 @@ namespace DemoApp
 			// Only box 1 starts checked, so the calls below set every button to match: Down on,
 			// Hover and Up off.
 			this.welnetorCheckBox1.Checked = true;		// enable sounds for pushbuttons
-			this.EnableSounds(Welnetor.Sounds.Down, true);	// but not the Hover and Up sounds
-			this.EnableSounds(Welnetor.Sounds.Hover, false);
-			this.EnableSounds(Welnetor.Sounds.Up, false);
+			this.EnableSounds(Welnetor.Sounds.MouseDown, true);	// but not the Hover and Up sounds
+			this.EnableSounds(Welnetor.Sounds.MouseOver, false);
+			this.EnableSounds(Welnetor.Sounds.MouseUp, false);
 		}
 
 
@@ -504,17 +504,17 @@ namespace DemoApp
 		/// </summary>
 		private void welnetorCheckBox1_CheckedChanged(object sender, System.EventArgs e)
 		{
-			this.EnableSounds(Welnetor.Sounds.Down, this.welnetorCheckBox1.Checked);
+			this.EnableSounds(Welnetor.Sounds.MouseDown, this.welnetorCheckBox1.Checked);
 		}
 
 		private void welnetorCheckBox2_CheckedChanged(object sender, System.EventArgs e)
 		{
-			this.EnableSounds(Welnetor.Sounds.Hover, this.welnetorCheckBox2.Checked);
+			this.EnableSounds(Welnetor.Sounds.MouseOver, this.welnetorCheckBox2.Checked);
 		}
 
 		private void welnetorCheckBox3_CheckedChanged(object sender, System.EventArgs e)
 		{
-			this.EnableSounds(Welnetor.Sounds.Up, this.welnetorCheckBox3.Checked);
+			this.EnableSounds(Welnetor.Sounds.MouseUp, this.welnetorCheckBox3.Checked);
 		}
 
 

@@ -176,7 +176,7 @@ namespace DemoApp
 			this.welnetorProgressBar1.ImageIndex = 0;
 			this.welnetorProgressBar1.Location = new System.Drawing.Point(32, 80);
 			this.welnetorProgressBar1.Name = "welnetorProgressBar1";
-			this.welnetorProgressBar1.ProgressBarFillMode = Welnetor.ProgressBarFillModes.FillInner;
+			this.welnetorProgressBar1.ProgressBarFillMode = Welnetor.ProgressBarFillModes.FillInside;
 			this.welnetorProgressBar1.Size = new System.Drawing.Size(144, 40);
 			this.welnetorProgressBar1.TabIndex = 6;
 			this.welnetorProgressBar1.Text = "50%";
@@ -192,7 +192,7 @@ namespace DemoApp
 			this.welnetorProgressBar2.ImageIndex = 0;
 			this.welnetorProgressBar2.Location = new System.Drawing.Point(32, 128);
 			this.welnetorProgressBar2.Name = "welnetorProgressBar2";
-			this.welnetorProgressBar2.ProgressBarFillMode = Welnetor.ProgressBarFillModes.FillInner;
+			this.welnetorProgressBar2.ProgressBarFillMode = Welnetor.ProgressBarFillModes.FillInside;
 			this.welnetorProgressBar2.Size = new System.Drawing.Size(144, 136);
 			this.welnetorProgressBar2.TabIndex = 7;
 			this.welnetorProgressBar2.Text = "50%";
@@ -208,7 +208,7 @@ namespace DemoApp
 			this.welnetorProgressBar3.ImageIndex = 0;
 			this.welnetorProgressBar3.Location = new System.Drawing.Point(192, 80);
 			this.welnetorProgressBar3.Name = "welnetorProgressBar3";
-			this.welnetorProgressBar3.ProgressBarFillMode = Welnetor.ProgressBarFillModes.FillInner;
+			this.welnetorProgressBar3.ProgressBarFillMode = Welnetor.ProgressBarFillModes.FillInside;
 			this.welnetorProgressBar3.Size = new System.Drawing.Size(56, 184);
 			this.welnetorProgressBar3.TabIndex = 8;
 			this.welnetorProgressBar3.Text = "50%";
@@ -369,16 +369,16 @@ namespace DemoApp
 
 		private void radioButtonOuter_CheckedChanged(object sender, System.EventArgs e)
 		{
-			welnetorProgressBar1.ProgressBarFillMode = Welnetor.ProgressBarFillModes.FillOuter;
-			welnetorProgressBar2.ProgressBarFillMode = Welnetor.ProgressBarFillModes.FillOuter;
-			welnetorProgressBar3.ProgressBarFillMode = Welnetor.ProgressBarFillModes.FillOuter;
+			welnetorProgressBar1.ProgressBarFillMode = Welnetor.ProgressBarFillModes.FillOutside;
+			welnetorProgressBar2.ProgressBarFillMode = Welnetor.ProgressBarFillModes.FillOutside;
+			welnetorProgressBar3.ProgressBarFillMode = Welnetor.ProgressBarFillModes.FillOutside;
 		}
 
 		private void radioButtonInner_CheckedChanged(object sender, System.EventArgs e)
 		{
-			welnetorProgressBar1.ProgressBarFillMode = Welnetor.ProgressBarFillModes.FillInner;
-			welnetorProgressBar2.ProgressBarFillMode = Welnetor.ProgressBarFillModes.FillInner;
-			welnetorProgressBar3.ProgressBarFillMode = Welnetor.ProgressBarFillModes.FillInner;
+			welnetorProgressBar1.ProgressBarFillMode = Welnetor.ProgressBarFillModes.FillInside;
+			welnetorProgressBar2.ProgressBarFillMode = Welnetor.ProgressBarFillModes.FillInside;
+			welnetorProgressBar3.ProgressBarFillMode = Welnetor.ProgressBarFillModes.FillInside;
 		}
 	}
 }

@@ -134,7 +134,7 @@ namespace DemoApp
 				case 0x201:	// WM_LBUTTONDOWN = 201h
 					// Left clicks on the form surface go to the shaper to drag the window.
 					// base.WndProc is skipped, so the form gets no MouseDown for them.
-					welnetorFormShaper1.MoveShapedForm(Handle, m.LParam);
+					welnetorFormShaper1.MoveShapedForm(Handle.ToInt32(), m.LParam.ToInt32());
 					break;
 				
 				default:

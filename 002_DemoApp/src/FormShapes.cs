@@ -514,31 +514,31 @@ namespace DemoApp
 			{
 				case 0: // rectangle
 					shape=Shapes.Rectangle;
-					orientation=Orientations.Vertical;
+					orientation=Orientations.All;
 					break;
 				case 1: // rounded rectangle
-					shape=Shapes.RoundedRectangle;
-					orientation=Orientations.Vertical;
+					shape=Shapes.RoundRect;
+					orientation=Orientations.All;
 					break;
 				// The half rounded rectangle is the same shape as entry 1; only the orientation
-				// changes to Horizontal.
+				// changes, to West.
 				case 2: // rounded rectangle (half)
-					shape=Shapes.RoundedRectangle;
-					orientation=Orientations.Horizontal;
+					shape=Shapes.RoundRect;
+					orientation=Orientations.West;
 					break;
 				case 3: // ellipse
 					shape=Shapes.Ellipse;
-					orientation=Orientations.Vertical;
+					orientation=Orientations.All;
 					break;
 				case 4: // gem
 					shape=Shapes.Gem;
-					orientation=Orientations.Vertical;
+					orientation=Orientations.All;
 					break;
 				// Catches any index without its own case, including -1 when nothing is selected,
 				// so both locals are always assigned before use.
 				default: // Rectangle
 					shape=Shapes.Rectangle;
-					orientation=Orientations.Vertical;
+					orientation=Orientations.All;
 					break;
 			}
 

@@ -124,10 +124,10 @@ namespace DemoApp
 				case Shapes.Rectangle:
 					welnetorPushButton1.Text="Rectangle";
 					break;
-				case Shapes.RoundedRectangle:
+				case Shapes.RoundRect:
 					welnetorPushButton1.Text="Rounded Rectangle";
 					break;
-				case Shapes.Parallelogram:
+				case Shapes.Parallel:
 					welnetorPushButton1.Text="Parallelogram";
 					break;
 				case Shapes.Ellipse:
@@ -149,28 +149,28 @@ namespace DemoApp
 				case Shapes.Arrow:
 					welnetorPushButton1.Text="Arrow";
 					break;
-				case Shapes.HoneyCombVertical:
+				case Shapes.HoneycombVert:
 					welnetorPushButton1.Text="Honeycomb vert.";
 					break;
-				case Shapes.HoneyCombHorizontal:
+				case Shapes.HoneycombHoriz:
 					welnetorPushButton1.Text="Honeycomb horiz.";
 					break;
-				case Shapes.HoneyCombAngled45:
+				case Shapes.Honeycomb45:
 					welnetorPushButton1.Text="Honeycomb 45 degrees";
 					break;
-				case Shapes.HoneyCombAngled135:
+				case Shapes.Honeycomb135:
 					welnetorPushButton1.Text="Honeycomb 135 degrees";
 					break;
 				case Shapes.Diamond:
 					welnetorPushButton1.Text="Diamond";
 					break;
-				case Shapes.KeyHole:
+				case Shapes.Keyhole:
 					welnetorPushButton1.Text="Keyhole";
 					break;
-				case Shapes.CloverVertical:
+				case Shapes.FourLeafCloverVert:
 					welnetorPushButton1.Text="4 leaf clover vert.";
 					break;
-				case Shapes.CloverDiagonal:
+				case Shapes.FourLeafCloverDiag:
 					welnetorPushButton1.Text="4 leaf clover diag.";
 					break;
 				case Shapes.Alfalfa:

@@ -48,6 +48,23 @@ namespace DemoApp
 		private Point ptCB;
 		private Point ptRB;
 
+		public FormTexts()
+		{
+			//
+			// Required for Windows Form Designer support
+			//
+			InitializeComponent();
+			ptLT = new Point(welnetorPushButton1.TextDescrLT.OffsetX, welnetorPushButton1.TextDescrLT.OffsetY);
+			ptCT = new Point(welnetorPushButton1.TextDescrCT.OffsetX, welnetorPushButton1.TextDescrCT.OffsetY);
+			ptRT = new Point(welnetorPushButton1.TextDescrRT.OffsetX, welnetorPushButton1.TextDescrRT.OffsetY);
+			ptLM = new Point(welnetorPushButton1.TextDescrLM.OffsetX, welnetorPushButton1.TextDescrLM.OffsetY);
+			ptCM = new Point(welnetorPushButton1.TextDescrCaption.OffsetX, welnetorPushButton1.TextDescrCaption.OffsetY);
+			ptRM = new Point(welnetorPushButton1.TextDescrRM.OffsetX, welnetorPushButton1.TextDescrRM.OffsetY);
+			ptLB = new Point(welnetorPushButton1.TextDescrLB.OffsetX, welnetorPushButton1.TextDescrLB.OffsetY);
+			ptCB = new Point(welnetorPushButton1.TextDescrCB.OffsetX, welnetorPushButton1.TextDescrCB.OffsetY);
+			ptRB = new Point(welnetorPushButton1.TextDescrRB.OffsetX, welnetorPushButton1.TextDescrRB.OffsetY);
+		}
+
 		/// <summary>
 		/// Clean up any resources being used.
 		/// </summary>
