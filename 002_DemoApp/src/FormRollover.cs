@@ -230,7 +230,7 @@ namespace DemoApp
 
 		private void welnetorPushButton4_MouseEnter(object sender, System.EventArgs e) {
 			// Read before the surface turns red, so MouseLeave has the earlier colour to restore.
-			m_color = welnetorPushButton5.BackColor;
+			m_color = welnetorPushButton5.ColorSurfaceInternal.BackColor;
 			welnetorPushButton5.ColorSurfaceInternal.BackColor = Color.Red;
 			welnetorPushButton5.PictureVisible = true;
 		}
