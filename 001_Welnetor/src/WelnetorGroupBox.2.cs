@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using WelneTorWrapper;
 
 namespace Welnetor
 {
@@ -26,75 +27,75 @@ namespace Welnetor
             {
                 // new String(char*) reads up to the first null character, so each text field in
                 // the block must be null-terminated inside its buffer.
-                TextDescrCaption.Text = new String(pSettings->CaptionText);
+                TextDescrCaption.Text = new String(pSettings->wszCaptionText);
 
                 // These enum casts do not check the range. An out-of-range number from the block
                 // becomes an undefined enum value, and the property setter receives it unchanged.
-                Shape = (Shapes)pSettings->Shape;
-                Slant = (Grades)pSettings->Slant;
-                Surface = (Surfaces)pSettings->Surface;
+                Shape = (Shapes)pSettings->nShape;
+                Slant = (Grades)pSettings->nSlant;
+                Surface = (Surfaces)pSettings->nSurface;
 
-                SetFontSettings(TextPositions.Caption, &pSettings->CaptionFont);
-                SetFontSettings(TextPositions.LeftTop, &pSettings->LeftTopFont);
-                SetFontSettings(TextPositions.CenterTop, &pSettings->CenterTopFont);
-                SetFontSettings(TextPositions.RightTop, &pSettings->RightTopFont);
-                SetFontSettings(TextPositions.LeftMiddle, &pSettings->LeftMiddleFont);
-                SetFontSettings(TextPositions.RightMiddle, &pSettings->RightMiddleFont);
-                SetFontSettings(TextPositions.LeftBottom, &pSettings->LeftBottomFont);
-                SetFontSettings(TextPositions.CenterBottom, &pSettings->CenterBottomFont);
-                SetFontSettings(TextPositions.RightBottom, &pSettings->RightBottomFont);
+                SetFontSettings(TextPositions.Caption, &pSettings->fontCaption);
+                SetFontSettings(TextPositions.LeftTop, &pSettings->fontLT);
+                SetFontSettings(TextPositions.CenterTop, &pSettings->fontCT);
+                SetFontSettings(TextPositions.RightTop, &pSettings->fontRT);
+                SetFontSettings(TextPositions.LeftMiddle, &pSettings->fontLM);
+                SetFontSettings(TextPositions.RightMiddle, &pSettings->fontRM);
+                SetFontSettings(TextPositions.LeftBottom, &pSettings->fontLB);
+                SetFontSettings(TextPositions.CenterBottom, &pSettings->fontCB);
+                SetFontSettings(TextPositions.RightBottom, &pSettings->fontRB);
 
-                PicturePosition = (PictPositions)pSettings->PicturePosition;
-                PictureXOffset = pSettings->PictureXOffset;
-                PictureYOffset = pSettings->PictureYOffset;
-                PictureTranspMode = (TranspModes)pSettings->PictureTranspMode;
+                PicturePosition = (PictPositions)pSettings->nPicturePosition;
+                PictureXOffset = pSettings->nPictureXOffset;
+                PictureYOffset = pSettings->nPictureYOffset;
+                PictureTranspMode = (TranspModes)pSettings->nPictureTranspMode;
                 // Flags in the block are integers where any nonzero value means true, so 2 or -1
                 // also turn the option on.
-                ButtonCustomRaised = pSettings->ButtonCustomRaised != 0;
+                ButtonCustomRaised = pSettings->bButtonCustomRaised != 0;
 
                 // Colours are packed as 0x00BBGGRR, with red in the low byte, and -1 means "no
                 // colour set". For example, 0x00336699 gives r = 0x99 (153), g = 0x66 (102) and b
                 // = 0x33 (51). The top byte is masked away, and Color.FromArgb(r, g, b) always
                 // produces an opaque colour with alpha 255.
-                if (pSettings->HighlightColor == -1)
+                if (pSettings->colorHighlight == -1)
                     HighlightColor = Color.Empty;
                 else
                 {
                     // The masks keep each channel between 0 and 255, which is the range FromArgb
                     // accepts, so no packed value can make it throw here.
-                    r = (pSettings->HighlightColor & 0x000000FF);
-                    g = (pSettings->HighlightColor & 0x0000FF00) >> 8;
-                    b = (pSettings->HighlightColor & 0x00FF0000) >> 16;
+                    r = (pSettings->colorHighlight & 0x000000FF);
+                    g = (pSettings->colorHighlight & 0x0000FF00) >> 8;
+                    b = (pSettings->colorHighlight & 0x00FF0000) >> 16;
                     HighlightColor = Color.FromArgb(r, g, b);
                 }
-                if (pSettings->ShadowColor == -1)
+                if (pSettings->colorShadow == -1)
                     ShadowColor = Color.Empty;
                 else
                 {
-                    r = (pSettings->ShadowColor & 0x000000FF);
-                    g = (pSettings->ShadowColor & 0x0000FF00) >> 8;
-                    b = (pSettings->ShadowColor & 0x00FF0000) >> 16;
+                    r = (pSettings->colorShadow & 0x000000FF);
+                    g = (pSettings->colorShadow & 0x0000FF00) >> 8;
+                    b = (pSettings->colorShadow & 0x00FF0000) >> 16;
                     ShadowColor = Color.FromArgb(r, g, b);
                 }
 
-                MovePictureOnPress = pSettings->MovePictureOnPress != 0;
-                ButtonRaiseFactor = pSettings->ButtonRaiseFactor;
+                MovePictureOnPress = pSettings->bMovePictureOnPress != 0;
+                ButtonRaiseFactor = pSettings->nButtonRaiseFactor;
                 // The hyperlink is a null-terminated text buffer, read in the same way as the
                 // caption.
-                Hyperlink = new String(pSettings->Hyperlink);
-                SmoothEdges = (Smooths)pSettings->SmoothEdges;
-                PictureKeepRatio = pSettings->PictureKeepRatio != 0;
-                FocusMode = (FocusModes)pSettings->FocusMode;
+                Hyperlink = new String(pSettings->wszHyperlink);
+                SmoothEdges = (Smooths)pSettings->nSmoothEdges;
+                PictureKeepRatio = pSettings->bPictureKeepRatio != 0;
+                FocusMode = (FocusModes)pSettings->nFocusMode;
                 // The special effect is handed to a method instead of a property setter, so
                 // whatever that method does runs at this point in the sequence, after the focus
                 // mode and before the word-wrap percentage.
-                SetSpecialEffect(pSettings->SpecialEffect);
-                CaptionWordWrapPerc = pSettings->CaptionWordWrapPerc;
-                SpecialEffectFactor = (SpecialEffectsFactors)pSettings->SpecialEffectFactor;
+                SetSpecialEffect(pSettings->nSpecialEffect);
+                CaptionWordWrapPerc = pSettings->nCaptionWordWrapPerc;
+                SpecialEffectFactor = (SpecialEffectsFactors)pSettings->nSpecialEffectFactor;
 
                 // BackTextColor sets ForeColor. A value of -1 falls back to black, not to the
                 // inherited or ambient colour.
-                int tmpCol = pSettings->BackTextColor;
+                int tmpCol = pSettings->colorFore;
                 if (tmpCol == -1)
                     this.ForeColor = Color.Black;
                 else
@@ -106,7 +107,7 @@ namespace Welnetor
                 }
 
                 // A value of -1 for the disabled text colour falls back to dark gray.
-                tmpCol = pSettings->ForeTextColorDisabled;
+                tmpCol = pSettings->colorForeDisabled;
                 if (tmpCol == -1)
                     ForeColorDisabled = Color.DarkGray;
                 else
@@ -117,45 +118,45 @@ namespace Welnetor
                     ForeColorDisabled = Color.FromArgb(r, g, b);
                 }
 
-                FlatPillowFactor = (Grades)pSettings->FlatPillowFactor;
-                ShadowMode = (ShadowModes)pSettings->ShadowMode;
-                Orientation = (Orientations)pSettings->DisplayOrientation;
-                PictureVisible = pSettings->PictureVisible != 0;
-                TextCaptionAlignment = (CaptionAlign)pSettings->HAlign;
+                FlatPillowFactor = (Grades)pSettings->nFlatPillowFactor;
+                ShadowMode = (ShadowModes)pSettings->nShadowMode;
+                Orientation = (Orientations)pSettings->nOrientation;
+                PictureVisible = pSettings->bPictureVisible != 0;
+                TextCaptionAlignment = (CaptionAlign)pSettings->nTextCaptionAlignment;
 
-                SpotlightOffsetX = pSettings->SpotlightOffsetX;
-                SpotlightOffsetY = pSettings->SpotlightOffsetY;
-                SpotlightResizeWidth = pSettings->SpotlightResizeWidth;
-                SpotlightResizeHeight = pSettings->SpotlightResizeHeight;
-                CornerFactor = pSettings->CornerFactor;
-                UseAntialiasing = pSettings->UseAntialiasing != 0;
-                Clickable = pSettings->Clickable != 0;
+                SpotlightOffsetX = pSettings->nSpotlightOffsetX;
+                SpotlightOffsetY = pSettings->nSpotlightOffsetY;
+                SpotlightResizeWidth = pSettings->nSpotlightResizeWidth;
+                SpotlightResizeHeight = pSettings->nSpotlightResizeHeight;
+                CornerFactor = pSettings->nRoundness;
+                UseAntialiasing = pSettings->bUseAntialias != 0;
+                Clickable = pSettings->bClickable != 0;
 
                 // A value of -1 for the spotlight colour falls back to white.
-                if (pSettings->SpotlightDefaultColor == -1)
+                if (pSettings->colorLight == -1)
                     SpotlightColor = Color.White;
                 else
                 {
-                    r = (pSettings->SpotlightDefaultColor & 0x000000FF);
-                    g = (pSettings->SpotlightDefaultColor & 0x0000FF00) >> 8;
-                    b = (pSettings->SpotlightDefaultColor & 0x00FF0000) >> 16;
+                    r = (pSettings->colorLight & 0x000000FF);
+                    g = (pSettings->colorLight & 0x0000FF00) >> 8;
+                    b = (pSettings->colorLight & 0x00FF0000) >> 16;
                     SpotlightColor = Color.FromArgb(r, g, b);
                 }
 
-                LightDirection = (LightDirections)pSettings->SpotlightDirection;
-                SpotlightVisible = pSettings->SpotlightVisible != 0;
-                PictureTranspFactor = pSettings->PictureTranspFactor;
-                SurfaceTransparentFactor = pSettings->BackTransparentFactor;
-                ShapeHeadFactor = pSettings->ShapeHeadFactor;
-                ShapeLineFactor = pSettings->ShapeLineFactor;
+                LightDirection = (LightDirections)pSettings->nLightDirection;
+                SpotlightVisible = pSettings->bSpotlightVisible != 0;
+                PictureTranspFactor = pSettings->nPictureTranspFactor;
+                SurfaceTransparentFactor = pSettings->nSurfaceTransparentFactor;
+                ShapeHeadFactor = pSettings->nShapeHeadFactor;
+                ShapeLineFactor = pSettings->nShapeLineFactor;
 
-                RectHardEdges = pSettings->RectHardEdges != 0;
-                SwapEffectsColors = pSettings->SwapEffectsColors != 0;
-                SurfaceTransparentZone = (TranspZones)pSettings->BackTransparentZone;
+                RectHardEdges = pSettings->bRectHardEdges != 0;
+                SwapEffectsColors = pSettings->bSwapEffectsColors != 0;
+                SurfaceTransparentZone = (TranspZones)pSettings->nSurfaceTransparentZone;
 
                 // The Vista and Office colour blocks use the same 0x00BBGGRR packing as the other
                 // colours.
-                tmpCol = pSettings->VistaColorGlossyEffectUpper;
+                tmpCol = pSettings->colorVistaGlossyEffectUpper;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -163,9 +164,9 @@ namespace Welnetor
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
                 VistaColorGlossyEffectUpper = Color.FromArgb(r, g, b);
-                VistaOpacityGlossyEffectUpper = pSettings->VistaOpacityGlossyEffectUpper;
+                VistaOpacityGlossyEffectUpper = pSettings->nVistaOpacityGlossyEffectUpper;
 
-                tmpCol = pSettings->VistaColorGlossyEffectLower;
+                tmpCol = pSettings->colorVistaGlossyEffectLower;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -173,9 +174,9 @@ namespace Welnetor
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
                 VistaColorGlossyEffectLower = Color.FromArgb(r, g, b);
-                VistaOpacityGlossyEffectLower = pSettings->VistaOpacityGlossyEffectLower;
+                VistaOpacityGlossyEffectLower = pSettings->nVistaOpacityGlossyEffectLower;
 
-                tmpCol = pSettings->VistaColorOuterBorder;
+                tmpCol = pSettings->colorVistaColorOuterBorder;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -184,7 +185,7 @@ namespace Welnetor
                 }
                 VistaColorOuterBorder = Color.FromArgb(r, g, b);
 
-                tmpCol = pSettings->VistaColorInnerBorder;
+                tmpCol = pSettings->colorVistaInnerBorder;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -193,7 +194,7 @@ namespace Welnetor
                 }
                 VistaColorInnerBorder = Color.FromArgb(r, g, b);
 
-                tmpCol = pSettings->VistaColorInnerBorderPressed;
+                tmpCol = pSettings->colorVistaInnerBorderPressed;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -202,7 +203,7 @@ namespace Welnetor
                 }
                 VistaColorInnerBorderPressed = Color.FromArgb(r, g, b);
 
-                tmpCol = pSettings->VistaColorMiddleBorder;
+                tmpCol = pSettings->colorVistaMiddleBorder;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -211,7 +212,7 @@ namespace Welnetor
                 }
                 VistaColorMiddleBorder = Color.FromArgb(r, g, b);
 
-                tmpCol = pSettings->VistaColorGlossyEmphUpper;
+                tmpCol = pSettings->colorVistaGlossyEmphUpper;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -219,9 +220,9 @@ namespace Welnetor
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
                 VistaColorGlossyEmphUpper = Color.FromArgb(r, g, b);
-                VistaOpacityGlossyEmphUpper = pSettings->VistaOpacityGlossyEmphUpper;
+                VistaOpacityGlossyEmphUpper = pSettings->nVistaOpacityGlossyEmphUpper;
 
-                tmpCol = pSettings->VistaColorGlossyEmphLower;
+                tmpCol = pSettings->colorVistaGlossyEmphLower;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -229,9 +230,9 @@ namespace Welnetor
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
                 VistaColorGlossyEmphLower = Color.FromArgb(r, g, b);
-                VistaOpacityGlossyEmphLower = pSettings->VistaOpacityGlossyEmphLower;
+                VistaOpacityGlossyEmphLower = pSettings->nVistaOpacityGlossyEmphLower;
 
-                tmpCol = pSettings->VistaColorGlossyEmphUpperPressed;
+                tmpCol = pSettings->colorVistaGlossyEmphUpperPressed;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -239,9 +240,9 @@ namespace Welnetor
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
                 VistaColorGlossyEmphUpperPressed = Color.FromArgb(r, g, b);
-                VistaOpacityGlossyEmphUpperPressed = pSettings->VistaOpacityGlossyEmphUpperPressed;
+                VistaOpacityGlossyEmphUpperPressed = pSettings->nVistaOpacityGlossyEmphUpperPressed;
 
-                tmpCol = pSettings->VistaColorGlossyEmphLowerPressed;
+                tmpCol = pSettings->colorVistaColorGlossyEmphLowerPressed;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -249,9 +250,9 @@ namespace Welnetor
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
                 VistaColorGlossyEmphLowerPressed = Color.FromArgb(r, g, b);
-                VistaOpacityGlossyEmphLowerPressed = pSettings->VistaOpacityGlossyEmphLowerPressed;
+                VistaOpacityGlossyEmphLowerPressed = pSettings->nVistaOpacityGlossyEmphLowerPressed;
 
-                tmpCol = pSettings->VistaColorGlowBack;
+                tmpCol = pSettings->colorVistaGlowBack;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -260,7 +261,7 @@ namespace Welnetor
                 }
                 VistaColorGlowBack = Color.FromArgb(r, g, b);
 
-                tmpCol = pSettings->VistaColorGlow;
+                tmpCol = pSettings->colorVistaGlow;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -269,7 +270,7 @@ namespace Welnetor
                 }
                 VistaColorGlow = Color.FromArgb(r, g, b);
 
-                tmpCol = pSettings->VistaColorGlowChecked;
+                tmpCol = pSettings->colorVistaGlowChecked;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -278,7 +279,7 @@ namespace Welnetor
                 }
                 VistaColorGlowChecked = Color.FromArgb(r, g, b);
 
-                tmpCol = pSettings->VistaColorGlowCheckedMouseOver;
+                tmpCol = pSettings->colorVistaGlowCheckedMouseOver;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -287,7 +288,7 @@ namespace Welnetor
                 }
                 VistaColorGlowCheckedMouseOver = Color.FromArgb(r, g, b);
 
-                tmpCol = pSettings->VistaColorBackgroundChecked;
+                tmpCol = pSettings->colorVistaGlossyChecked;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -296,7 +297,7 @@ namespace Welnetor
                 }
                 VistaColorBackgroundChecked = Color.FromArgb(r, g, b);
 
-                tmpCol = pSettings->VistaColorBackgroundCheckedMouseOver;
+                tmpCol = pSettings->colorVistaGlossyCheckedMouseOver;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -305,17 +306,17 @@ namespace Welnetor
                 }
                 VistaColorBackgroundCheckedMouseOver = Color.FromArgb(r, g, b);
 
-                VistaLook = (VistaLooks)pSettings->VistaLook;
-                VistaGlossyShape = (VistaGlossyShapes)pSettings->VistaGlossyShape;
-                VistaGlossySmoothFactor = pSettings->VistaGlossySmoothFactor;
+                VistaLook = (VistaLooks)pSettings->nVistaLook;
+                VistaGlossyShape = (VistaGlossyShapes)pSettings->nVistaGlossyShape;
+                VistaGlossySmoothFactor = pSettings->nVistaGlossySmoothFactor;
 
-                SpotlightType = (SpotlightTypes)pSettings->SpotlightType;
+                SpotlightType = (SpotlightTypes)pSettings->nSpotlightType;
 
-                PictureReflectivityEnabled = pSettings->PictureReflectivityEnabled != 0;
-                PictureReflectivityPerc = pSettings->PictureReflectivityPerc;
-                PictureReflectHeightPerc = pSettings->ReflectHeightPerc;
+                PictureReflectivityEnabled = pSettings->bPictureReflectivityEnabled != 0;
+                PictureReflectivityPerc = pSettings->nPictureReflectivityPerc;
+                PictureReflectHeightPerc = pSettings->nPictureReflectHeightPerc;
 
-                tmpCol = pSettings->VistaColorGlowBottom;
+                tmpCol = pSettings->colorVistaGlowBottom;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -326,7 +327,7 @@ namespace Welnetor
 
                 // Office 2007 border colours map -1 to Color.Empty. The gradient colours in the
                 // same scheme have no Empty branch.
-                tmpCol = pSettings->Office2007ColorInnerBorder;
+                tmpCol = pSettings->colorOffice2007InnerBorder;
                 if (tmpCol == -1)
                     Office2007ColorInnerBorder = Color.Empty;
                 else
@@ -337,7 +338,7 @@ namespace Welnetor
                     Office2007ColorInnerBorder = Color.FromArgb(r, g, b);
                 }
 
-                tmpCol = pSettings->Office2007ColorOuterBorder;
+                tmpCol = pSettings->colorOffice2007OuterBorder;
                 if (tmpCol == -1)
                     Office2007ColorOuterBorder = Color.Empty;
                 else
@@ -348,7 +349,7 @@ namespace Welnetor
                     Office2007ColorOuterBorder = Color.FromArgb(r, g, b);
                 }
 
-                tmpCol = pSettings->Office2007ColorNorthTop;
+                tmpCol = pSettings->colorOffice2007NorthTop;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -357,7 +358,7 @@ namespace Welnetor
                 }
                 Office2007ColorNorthTop = Color.FromArgb(r, g, b);
 
-                tmpCol = pSettings->Office2007ColorNorthBottom;
+                tmpCol = pSettings->colorOffice2007NorthBottom;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -366,7 +367,7 @@ namespace Welnetor
                 }
                 Office2007ColorNorthBottom = Color.FromArgb(r, g, b);
 
-                tmpCol = pSettings->Office2007ColorSouthTop;
+                tmpCol = pSettings->colorOffice2007SouthTop;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -375,7 +376,7 @@ namespace Welnetor
                 }
                 Office2007ColorSouthTop = Color.FromArgb(r, g, b);
 
-                tmpCol = pSettings->Office2007ColorSouthBottom;
+                tmpCol = pSettings->colorOffice2007SouthBottom;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -384,7 +385,7 @@ namespace Welnetor
                 }
                 Office2007ColorSouthBottom = Color.FromArgb(r, g, b);
 
-                tmpCol = pSettings->Office2007ColorInnerBorderMouseOver;
+                tmpCol = pSettings->colorOffice2007InnerBorderMouseOver;
                 if (tmpCol == -1)
                     Office2007ColorInnerBorderMouseOver = Color.Empty;
                 else
@@ -395,7 +396,7 @@ namespace Welnetor
                     Office2007ColorInnerBorderMouseOver = Color.FromArgb(r, g, b);
                 }
 
-                tmpCol = pSettings->Office2007ColorOuterBorderMouseOver;
+                tmpCol = pSettings->colorOffice2007OuterBorderMouseOver;
                 if (tmpCol == -1)
                     Office2007ColorOuterBorderMouseOver = Color.Empty;
                 else
@@ -406,7 +407,7 @@ namespace Welnetor
                     Office2007ColorOuterBorderMouseOver = Color.FromArgb(r, g, b);
                 }
 
-                tmpCol = pSettings->Office2007ColorNorthTopMouseOver;
+                tmpCol = pSettings->colorOffice2007NorthTopMouseOver;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -415,7 +416,7 @@ namespace Welnetor
                 }
                 Office2007ColorNorthTopMouseOver = Color.FromArgb(r, g, b);
 
-                tmpCol = pSettings->Office2007ColorNorthBottomMouseOver;
+                tmpCol = pSettings->colorOffice2007NorthBottomMouseOver;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -424,7 +425,7 @@ namespace Welnetor
                 }
                 Office2007ColorNorthBottomMouseOver = Color.FromArgb(r, g, b);
 
-                tmpCol = pSettings->Office2007ColorSouthTopMouseOver;
+                tmpCol = pSettings->colorOffice2007SouthTopMouseOver;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -433,7 +434,7 @@ namespace Welnetor
                 }
                 Office2007ColorSouthTopMouseOver = Color.FromArgb(r, g, b);
 
-                tmpCol = pSettings->Office2007ColorSouthBottomMouseOver;
+                tmpCol = pSettings->colorOffice2007SouthBottomMouseOver;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -442,7 +443,7 @@ namespace Welnetor
                 }
                 Office2007ColorSouthBottomMouseOver = Color.FromArgb(r, g, b);
 
-                tmpCol = pSettings->Office2007ColorInnerBorderPressed;
+                tmpCol = pSettings->colorOffice2007InnerBorderPressed;
                 if (tmpCol == -1)
                     Office2007ColorInnerBorderPressed = Color.Empty;
                 else
@@ -453,7 +454,7 @@ namespace Welnetor
                     Office2007ColorInnerBorderPressed = Color.FromArgb(r, g, b);
                 }
 
-                tmpCol = pSettings->Office2007ColorOuterBorderPressed;
+                tmpCol = pSettings->colorOffice2007OuterBorderPressed;
                 if (tmpCol == -1)
                     Office2007ColorOuterBorderPressed = Color.Empty;
                 else
@@ -464,7 +465,7 @@ namespace Welnetor
                     Office2007ColorOuterBorderPressed = Color.FromArgb(r, g, b);
                 }
 
-                tmpCol = pSettings->Office2007ColorNorthTopPressed;
+                tmpCol = pSettings->colorOffice2007NorthTopPressed;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -473,7 +474,7 @@ namespace Welnetor
                 }
                 Office2007ColorNorthTopPressed = Color.FromArgb(r, g, b);
 
-                tmpCol = pSettings->Office2007ColorNorthBottomPressed;
+                tmpCol = pSettings->colorOffice2007NorthBottomPressed;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -482,7 +483,7 @@ namespace Welnetor
                 }
                 Office2007ColorNorthBottomPressed = Color.FromArgb(r, g, b);
 
-                tmpCol = pSettings->Office2007ColorSouthTopPressed;
+                tmpCol = pSettings->colorOffice2007SouthTopPressed;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -491,7 +492,7 @@ namespace Welnetor
                 }
                 Office2007ColorSouthTopPressed = Color.FromArgb(r, g, b);
 
-                tmpCol = pSettings->Office2007ColorSouthBottomPressed;
+                tmpCol = pSettings->colorOffice2007SouthBottomPressed;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -500,7 +501,7 @@ namespace Welnetor
                 }
                 Office2007ColorSouthBottomPressed = Color.FromArgb(r, g, b);
 
-                tmpCol = pSettings->Office2003ColorNorth;
+                tmpCol = pSettings->colorOffice2003North;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -509,7 +510,7 @@ namespace Welnetor
                 }
                 Office2003ColorNorth = Color.FromArgb(r, g, b);
 
-                tmpCol = pSettings->Office2003ColorSouth;
+                tmpCol = pSettings->colorOffice2003South;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -520,7 +521,7 @@ namespace Welnetor
 
                 // Office 2003 border colours, including the mouse-over and pressed variants, map
                 // -1 to Color.Empty.
-                tmpCol = pSettings->Office2003ColorBorder;
+                tmpCol = pSettings->colorOffice2003Border;
                 if (tmpCol == -1)
                     Office2003ColorBorder = Color.Empty;
                 else
@@ -531,7 +532,7 @@ namespace Welnetor
                     Office2003ColorBorder = Color.FromArgb(r, g, b);
                 }
 
-                tmpCol = pSettings->Office2003ColorNorthMouseOver;
+                tmpCol = pSettings->colorOffice2003NorthMouseOver;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -540,7 +541,7 @@ namespace Welnetor
                 }
                 Office2003ColorNorthMouseOver = Color.FromArgb(r, g, b);
 
-                tmpCol = pSettings->Office2003ColorSouthMouseOver;
+                tmpCol = pSettings->colorOffice2003SouthMouseOver;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -549,7 +550,7 @@ namespace Welnetor
                 }
                 Office2003ColorSouthMouseOver = Color.FromArgb(r, g, b);
 
-                tmpCol = pSettings->Office2003ColorBorderMouseOver;
+                tmpCol = pSettings->colorOffice2003BorderMouseOver;
                 if (tmpCol == -1)
                     Office2003ColorBorderMouseOver = Color.Empty;
                 else
@@ -560,7 +561,7 @@ namespace Welnetor
                     Office2003ColorBorderMouseOver = Color.FromArgb(r, g, b);
                 }
 
-                tmpCol = pSettings->Office2003ColorNorthPressed;
+                tmpCol = pSettings->colorOffice2003NorthPressed;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -569,7 +570,7 @@ namespace Welnetor
                 }
                 Office2003ColorNorthPressed = Color.FromArgb(r, g, b);
 
-                tmpCol = pSettings->Office2003ColorSouthPressed;
+                tmpCol = pSettings->colorOffice2003SouthPressed;
                 if (tmpCol != -1)
                 {
                     r = (tmpCol & 0x000000FF);
@@ -578,7 +579,7 @@ namespace Welnetor
                 }
                 Office2003ColorSouthPressed = Color.FromArgb(r, g, b);
 
-                tmpCol = pSettings->Office2003ColorBorderPressed;
+                tmpCol = pSettings->colorOffice2003BorderPressed;
                 if (tmpCol == -1)
                     Office2003ColorBorderPressed = Color.Empty;
                 else
@@ -590,64 +591,64 @@ namespace Welnetor
                 }
 
                 // The border widths are copied as they are, without any range check.
-                VistaOuterBorderWidth = pSettings->VistaOuterBorderWidth;
-                VistaMiddleBorderWidth = pSettings->VistaMiddleBorderWidth;
-                VistaInnerBorderWidth = pSettings->VistaInnerBorderWidth;
-                Office2007OuterBorderWidth = pSettings->Office2007OuterBorderWidth;
-                Office2007InnerBorderWidth = pSettings->Office2007InnerBorderWidth;
-                Office2003BorderWidth = pSettings->Office2003BorderWidth;
+                VistaOuterBorderWidth = pSettings->nVistaOuterBorderWidth;
+                VistaMiddleBorderWidth = pSettings->nVistaMiddleBorderWidth;
+                VistaInnerBorderWidth = pSettings->nVistaInnerBorderWidth;
+                Office2007OuterBorderWidth = pSettings->nOffice2007OuterBorderWidth;
+                Office2007InnerBorderWidth = pSettings->nOffice2007InnerBorderWidth;
+                Office2003BorderWidth = pSettings->nOffice2003BorderWidth;
 
                 // The sound, cursor and picture paths and the saved size are applied only when
                 // IsTruncated is nonzero. When it is zero, the control keeps its current values
                 // for all of them.
-                if (pSettings->IsTruncated != 0)
+                if (pSettings->bLastTplExtended != 0)
                 {
-                    SoundMouseDown = new String(pSettings->SoundMouseDown);
-                    SoundMouseUp = new String(pSettings->SoundMouseUp);
-                    CursorEx = new String(pSettings->Cursor);
-                    SoundMouseOver = new String(pSettings->SoundMouseOver);
-                    SoundMouseOut = new String(pSettings->SoundMouseOut);
+                    SoundMouseDown = new String(pSettings->wszSoundMouseDown);
+                    SoundMouseUp = new String(pSettings->wszSoundMouseUp);
+                    CursorEx = new String(pSettings->wszCursor);
+                    SoundMouseOver = new String(pSettings->wszSoundMouseOver);
+                    SoundMouseOut = new String(pSettings->wszSoundMouseOut);
 
                     // The picture fields are read as null-terminated strings, so each buffer must
                     // contain a terminator.
-                    Picture = new String(pSettings->Picture);
-                    PicturePressed = new String(pSettings->PicturePressed);
-                    PictureMouseOver = new String(pSettings->PictureMouseOver);
-                    PictureCustom = new String(pSettings->PictureCustom);
-                    PictureDisabled = new String(pSettings->PictureDisabled);
+                    Picture = new String(pSettings->wszPicture);
+                    PicturePressed = new String(pSettings->wszPicturePressed);
+                    PictureMouseOver = new String(pSettings->wszPictureMouseOver);
+                    PictureCustom = new String(pSettings->wszPictureCustom);
+                    PictureDisabled = new String(pSettings->wszPictureDisabled);
 
                     // The saved size is assigned last inside this branch, after the pictures, so
                     // any resize handling runs with the new pictures already in place.
                     Size SavedControlSize = new Size();
-                    SavedControlSize.Width = pSettings->ControlWidth;
-                    SavedControlSize.Height = pSettings->ControlHeight;
+                    SavedControlSize.Width = pSettings->cx;
+                    SavedControlSize.Height = pSettings->cy;
                     Size = SavedControlSize;
                 }
 
                 // Each surface state (normal, mouse-over, pressed, focus, interior, disabled) has
                 // its own colour block, passed by address. The callee reads the block in place and
                 // does not copy the pointer itself.
-                SetColorSettings(SurfaceColorElems.Back, &pSettings->back);
-                SetColorSettings(SurfaceColorElems.MouseOver, &pSettings->backMouseOver);
-                SetColorSettings(SurfaceColorElems.Pressed, &pSettings->backPressed);
-                SetColorSettings(SurfaceColorElems.Focus, &pSettings->backFocus);
-                SetColorSettings(SurfaceColorElems.Interior, &pSettings->backInterior);
-                SetColorSettings(SurfaceColorElems.Disabled, &pSettings->disabled);
+                SetColorSettings(SurfaceColorElems.Back, &pSettings->surfaceColorNormal);
+                SetColorSettings(SurfaceColorElems.MouseOver, &pSettings->surfaceColorMO);
+                SetColorSettings(SurfaceColorElems.Pressed, &pSettings->surfaceColorPressed);
+                SetColorSettings(SurfaceColorElems.Focus, &pSettings->surfaceColorFocus);
+                SetColorSettings(SurfaceColorElems.Interior, &pSettings->surfaceColorInternal);
+                SetColorSettings(SurfaceColorElems.Disabled, &pSettings->surfaceColorDisabled);
 
                 // Per-position text settings are applied after the fonts for the same nine
                 // positions, in the same position order.
-                SetTextSettings(TextPositions.Caption, &pSettings->CaptionTextSettings);
-                SetTextSettings(TextPositions.LeftTop, &pSettings->LeftTopTextSettings);
-                SetTextSettings(TextPositions.CenterTop, &pSettings->CenterTopTextSettings);
-                SetTextSettings(TextPositions.RightTop, &pSettings->RightTopTextSettings);
-                SetTextSettings(TextPositions.LeftMiddle, &pSettings->LeftMiddleTextSettings);
-                SetTextSettings(TextPositions.RightMiddle, &pSettings->RightMiddleTextSettings);
-                SetTextSettings(TextPositions.LeftBottom, &pSettings->LeftBottomTextSettings);
-                SetTextSettings(TextPositions.CenterBottom, &pSettings->CenterBottomTextSettings);
-                SetTextSettings(TextPositions.RightBottom, &pSettings->RightBottomTextSettings);
+                SetTextSettings(TextPositions.Caption, &pSettings->textCaption);
+                SetTextSettings(TextPositions.LeftTop, &pSettings->textLT);
+                SetTextSettings(TextPositions.CenterTop, &pSettings->textCT);
+                SetTextSettings(TextPositions.RightTop, &pSettings->textRT);
+                SetTextSettings(TextPositions.LeftMiddle, &pSettings->textLM);
+                SetTextSettings(TextPositions.RightMiddle, &pSettings->textRM);
+                SetTextSettings(TextPositions.LeftBottom, &pSettings->textLB);
+                SetTextSettings(TextPositions.CenterBottom, &pSettings->textCB);
+                SetTextSettings(TextPositions.RightBottom, &pSettings->textRB);
 
                 // Texture settings are applied last, after all surface colours are in place.
-                SetTextureSettings(&pSettings->BackTextureSettings);
+                SetTextureSettings(&pSettings->texture);
             }
         }
 

@@ -84,7 +84,7 @@ namespace Welnetor
 					 iBlue;
 				Color tempColor;
 
-				int iClr = (int)pts->clrNormal;
+				int iClr = (int)pts->colorNormal;
 				// A value of -1 marks the color as unset and maps to Color.Empty. Any other value,
 				// including 0 (black), is a real color.
 				if (iClr != -1)
@@ -105,7 +105,7 @@ namespace Welnetor
 					tdesc.ColorNormal = Color.Empty;
 
 
-				iClr = (int)pts->clrMouseOver;
+				iClr = (int)pts->colorMouseOver;
 				if (iClr != -1)
 				{
 					iBlue	= ((iClr & 0x00FF0000) >> 16);
@@ -119,7 +119,7 @@ namespace Welnetor
 					tdesc.ColorMouseOver = Color.Empty;
 
 
-				iClr = (int)pts->clrPressed;
+				iClr = (int)pts->colorPressed;
 				if (iClr != -1)
 				{
 					iBlue	= ((iClr & 0x00FF0000) >> 16);
@@ -133,7 +133,7 @@ namespace Welnetor
 					tdesc.ColorPressed = Color.Empty;
 
 
-				iClr = (int)pts->clrSolidBack;
+				iClr = (int)pts->colorSolidBack;
 				if (iClr != -1)
 				{
 					iBlue	= ((iClr & 0x00FF0000) >> 16);
@@ -147,7 +147,7 @@ namespace Welnetor
 					tdesc.ColorSolidBack = Color.Empty;
 
 
-				iClr = (int)pts->clrBorder;
+				iClr = (int)pts->colorBorder;
 				if (iClr != -1)
 				{
 					iBlue	= ((iClr & 0x00FF0000) >> 16);
@@ -161,24 +161,24 @@ namespace Welnetor
 					tdesc.ColorBorder = Color.Empty;
 
 
-				tdesc.OffsetX			= pts->nOffsetX;
-				tdesc.OffsetY			= pts->nOffsetY;
-				tdesc.SpecialEffect		= (TextEffects)(pts->nSpecialEffect);
-				tdesc.SpecialEffectFactor = (Grades)pts->nSpecialEffectFactor;
+				tdesc.OffsetX			= pts->xOffset;
+				tdesc.OffsetY			= pts->yOffset;
+				tdesc.SpecialEffect		= (TextEffects)(pts->iEffect);
+				tdesc.SpecialEffectFactor = (Grades)pts->nFactor;
 				tdesc.Angle				= pts->nAngle;
 
                 tdesc.TransparentFactor = pts->nTransparentFactor;
 
 				// The native flags are integers, and any nonzero value counts as true.
-				tdesc.Antialias			= (pts->nAntialias == 0) ? false : true;
-				tdesc.SolidBack			= (pts->nSolidBack == 0) ? false : true;
-				tdesc.Visible			= (pts->nVisible == 0) ? false : true;
-				tdesc.Border			= (pts->nBorder == 0) ? false : true;
-				tdesc.DoubleSpace		= (pts->nDoubleSpace == 0) ? false : true;
-				tdesc.SolidBackShadow	= (pts->nSolidBackShadow == 0) ? false : true;
+				tdesc.Antialias			= (pts->bAntialias == 0) ? false : true;
+				tdesc.SolidBack			= (pts->bSolidBack == 0) ? false : true;
+				tdesc.Visible			= (pts->bVisible == 0) ? false : true;
+				tdesc.Border			= (pts->bBorder == 0) ? false : true;
+				tdesc.DoubleSpace		= (pts->bDoubleSpace == 0) ? false : true;
+				tdesc.SolidBackShadow	= (pts->bSolidBackShadow == 0) ? false : true;
 
 
-				iClr = (int)pts->clrHighlight;
+				iClr = (int)pts->colorHighlight;
 				if (iClr != -1)
 				{
 					iBlue	= ((iClr & 0x00FF0000) >> 16);
@@ -192,7 +192,7 @@ namespace Welnetor
 					tdesc.ColorHighlight = Color.Empty;
 
 
-				iClr = (int)pts->clrShadow;
+				iClr = (int)pts->colorShadow;
 				if (iClr != -1)
 				{
 					iBlue   = ((iClr & 0x00FF0000) >> 16);
@@ -206,7 +206,7 @@ namespace Welnetor
 					tdesc.ColorShadow = Color.Empty;
 
 
-				iClr = (int)pts->clrHalo;
+				iClr = (int)pts->colorHalo;
 				if (iClr != -1)
 				{
 					iBlue   = ((iClr & 0x00FF0000) >> 16);
@@ -220,7 +220,7 @@ namespace Welnetor
 					tdesc.ColorHalo = Color.Empty;
 
 
-				iClr = (int)pts->clrSolidBackShadow;
+				iClr = (int)pts->colorSolidBackShadow;
 				if (iClr != -1)
 				{
 					iBlue	= ((iClr & 0x00FF0000) >> 16);
@@ -235,7 +235,7 @@ namespace Welnetor
 
 				// The text is read from the native buffer as a null-terminated UTF-16 string. A
 				// null pointer here would throw.
-				tdesc.Text = new String(pts->pText);
+				tdesc.Text = new String(pts->wszText);
 			}
 		}
 
@@ -261,14 +261,14 @@ namespace Welnetor
 				if (pfs->bBold != 0) 
 					iStyle |= (int)FontStyle.Bold;
 
-				if (pfs->bStrikeThrough != 0)
+				if (pfs->bStrikeOut != 0)
 					iStyle |= (int)FontStyle.Strikeout;
 
 				if (pfs->bUnderline != 0)
 					iStyle |= (int)FontStyle.Underline;
 
 				// A new Font is built on every call, and the size is read in points.
-				Font tempFnt = new Font (new String(pfs->fontface), pfs->nSize, (FontStyle)iStyle, GraphicsUnit.Point);
+				Font tempFnt = new Font (new String(pfs->wszFaceName), pfs->nHeight, (FontStyle)iStyle, GraphicsUnit.Point);
 
 				switch (nWhichText)
 				{
@@ -360,7 +360,7 @@ namespace Welnetor
 				int  iClr;
 				Color tempColor;
 
-				iClr = (int)pcs->clrBack;
+				iClr = (int)pcs->color;
 				if (iClr != -1)
 				{
 					iBlue	= ((iClr & 0x00FF0000) >> 16);
@@ -374,7 +374,7 @@ namespace Welnetor
 					{
 						// This reads Parent directly and throws if the control has no parent when
 						// a template is applied.
-						if (pcs->clrBack != (int)(Module.abmColorToRGB( this.Parent.BackColor )))
+						if (pcs->color != (int)(Module.colorref( this.Parent.BackColor )))
 						{
 							tempColor      = Color.FromArgb (iRed, iGreen, iBlue);
 							colorDesc.BackColor = tempColor;
@@ -400,9 +400,9 @@ namespace Welnetor
 
 				colorDesc.GradientType	= (ColorGradientType)pcs->nGradientType;
 				colorDesc.GradientFactor= pcs->nGradientFactor;
-				colorDesc.Render3DType	= (ColorRenderType)pcs->nRender3DType;
+				colorDesc.Render3DType	= (ColorRenderType)pcs->nRender3D;
 
-				iClr = (int)pcs->clrBack2;
+				iClr = (int)pcs->color2;
 				if (iClr != -1)
 				{
 					iBlue	= ((iClr & 0x00FF0000) >> 16);
@@ -434,7 +434,7 @@ namespace Welnetor
 				int  iRed, 
 					 iGreen, 
 					 iBlue;
-				int iClr = (int)pts->clrMix;
+				int iClr = (int)pts->colorToMix;
 				if (iClr != -1)
 				{
 					iBlue	= ((iClr & 0x00FF0000) >> 16);
@@ -447,9 +447,9 @@ namespace Welnetor
 				else
 					tdesc.ColorToMix = Color.Empty;
 
-				tdesc.PercentageColorMix	= pts->nMixPercent;
+				tdesc.PercentageColorMix	= pts->nPercentageColorMix;
 				tdesc.LightIntensity		= pts->nLightIntensity;
-				tdesc.Filepath				= new string (pts->pPath);
+				tdesc.Filepath				= new string (pts->wszTextureFile);
 			}
 		}
 
@@ -521,7 +521,7 @@ namespace Welnetor
 								{
 									Module.abmSetBackgroundImage ((int)Handle, null);
 									colorMyParent = pControl.BackColor;
-									Module.abmSetBackColorContainer ((int)Handle, Module.abmColorToRGB(colorMyParent));
+									Module.abmSetBackColorContainer ((int)Handle, Module.colorref(colorMyParent));
 									return;
 								}
 							}
@@ -558,7 +558,7 @@ namespace Welnetor
 							basImg.yOffset		= 0;
 							basImg.cxForm		= sp.Width;
 							basImg.cyForm		= sp.Height;
-							basImg.colorFormBack= Module.abmColorToRGB ( pControl.BackColor );
+							basImg.colorFormBack= Module.colorref( pControl.BackColor );
 							basImg.xButton		= p.X;
 							basImg.yButton		= p.Y;
 							basImg.cxButton		= s.Width;
@@ -589,7 +589,7 @@ namespace Welnetor
 		{
 			// The Normal animation can run backwards when m_bAnimInvertPlay is set. The MouseOver
 			// and Pressed animations always play forward.
-			Module.abmAnimDisplayNextFrame ((int)Handle, (int)AnimationTypes.Normal, m_bAnimInvertPlay ? 1 : 0);
+			Module.abmAnimDisplayNextFrame ((int)Handle, (int)ActiveAnimations.ANIM_NORMAL, m_bAnimInvertPlay ? 1 : 0);
 
 			// Invalidating with true also repaints child controls, so they are drawn over the new
 			// frame.
@@ -602,7 +602,7 @@ namespace Welnetor
 		/// </summary>
 		protected void OnTimerMouseOver()
 		{
-			Module.abmAnimDisplayNextFrame ((int)Handle, (int)AnimationTypes.MouseOver, 0);
+			Module.abmAnimDisplayNextFrame ((int)Handle, (int)ActiveAnimations.ANIM_MOUSEOVER, 0);
 
 			Invalidate(true);
 		}
@@ -613,7 +613,7 @@ namespace Welnetor
 		/// </summary>
 		protected void OnTimerPressed()
 		{
-			Module.abmAnimDisplayNextFrame ((int)Handle, (int)AnimationTypes.Pressed, 0);
+			Module.abmAnimDisplayNextFrame ((int)Handle, (int)ActiveAnimations.ANIM_PRESSED, 0);
 
 			Invalidate(true);
 		}
@@ -756,7 +756,7 @@ namespace Welnetor
 					{
 						Color colorCurPicTransp = m_colorPictureTransp;
 			
-						Module.abmSetPictureTranspColor ((int)Handle, Module.abmColorToRGB (colorCurPicTransp));
+						Module.abmSetPictureTranspColor ((int)Handle, Module.colorref(colorCurPicTransp));
 					}
 				}
 			}
@@ -953,7 +953,7 @@ namespace Welnetor
 		/// <param name="strFilename">Template file to use</param>
 		/// <returns>true if success, false otherwise</returns>
 		[return: MarshalAs(UnmanagedType.U1)]
-		public Boolean LoadTemplate(String strFilename)
+		public unsafe Boolean LoadTemplate(String strFilename)
 		{
 			// Loading is refused in both of these cases: outside the designer without m_bPuoUsare,
 			// or before the handle exists.
@@ -1189,12 +1189,12 @@ namespace Welnetor
 
 					switch (nWhichAnim)
 					{
-						case (int)AnimationTypes.Normal:
+						case (int)ActiveAnimations.ANIM_NORMAL:
 
 							// The method returns early when the animation has no frames, or when
 							// it is already the active one, so repeated calls do not restart it.
 							// The other two timers are stopped only after this check passes.
-							if ((Module.abmAnimExists (base.Handle.ToInt32(), (int)AnimationTypes.Normal) == 0) ||
+							if ((Module.abmAnimExists (base.Handle.ToInt32(), (int)ActiveAnimations.ANIM_NORMAL) == 0) ||
 								(m_nActiveAnimation == 1))
 								return;
 
@@ -1210,9 +1210,9 @@ namespace Welnetor
 							break;
 
 
-						case (int)AnimationTypes.MouseOver:
+						case (int)ActiveAnimations.ANIM_MOUSEOVER:
 
-							if ((Module.abmAnimExists (base.Handle.ToInt32(), (int)AnimationTypes.MouseOver) == 0) ||
+							if ((Module.abmAnimExists (base.Handle.ToInt32(), (int)ActiveAnimations.ANIM_MOUSEOVER) == 0) ||
 								(m_nActiveAnimation == 2))
 								return;
 
@@ -1225,9 +1225,9 @@ namespace Welnetor
 
 							break;
 
-						case (int)AnimationTypes.Pressed:
+						case (int)ActiveAnimations.ANIM_PRESSED:
 
-							if ((Module.abmAnimExists (base.Handle.ToInt32(), (int)AnimationTypes.Pressed) == 0) ||
+							if ((Module.abmAnimExists (base.Handle.ToInt32(), (int)ActiveAnimations.ANIM_PRESSED) == 0) ||
 								(m_nActiveAnimation == 3))
 								return;
 

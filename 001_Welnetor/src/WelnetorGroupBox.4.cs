@@ -526,11 +526,11 @@ namespace Welnetor
                     {
                         System.Drawing.Color sColor = m_colorForeDisabled;
                         IntPtr Win32Handle = this.Handle;
-                        // The colour is converted with Module.OLE_COLOR before the call because
+                        // The colour is converted with Module.colorref before the call because
                         // the native engine takes a packed colour value, not a
                         // System.Drawing.Color. No Invalidate follows, so the new disabled colour
                         // shows on the next repaint.
-                        Module.abmSetForeColorDisabled((int)Win32Handle, Module.OLE_COLOR(sColor));
+                        Module.abmSetForeColorDisabled((int)Win32Handle, Module.colorref(sColor));
                     }
                 }
             }
@@ -551,7 +551,7 @@ namespace Welnetor
                     {
                         System.Drawing.Color sColor = m_colorHighlight;
                         IntPtr Win32Handle = this.Handle;
-                        Module.abmSetHighlightColor((int)Win32Handle, Module.OLE_COLOR(sColor));
+                        Module.abmSetHighlightColor((int)Win32Handle, Module.colorref(sColor));
                     }
                 }
             }
@@ -572,7 +572,7 @@ namespace Welnetor
                     {
                         System.Drawing.Color sColor = m_colorShadow;
                         IntPtr Win32Handle = this.Handle;
-                        Module.abmSetShadowColor((int)Win32Handle, Module.OLE_COLOR(sColor));
+                        Module.abmSetShadowColor((int)Win32Handle, Module.colorref(sColor));
                     }
                 }
             }

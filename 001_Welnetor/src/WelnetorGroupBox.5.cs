@@ -66,9 +66,9 @@ namespace Welnetor
 						// engine, so the engine receives the colour after the picture step. Keep
 						// this order when editing.
 						this.SetBackgroundPicture();
-						// Module.az converts the resolved colour, not the value that was passed
+						// Module.colorref converts the resolved colour, not the value that was passed
 						// in, so an empty colour reaches the engine as the parent colour.
-						Module.abmSetBackColorContainer(this.Handle.ToInt32(), Module.az(this.m_colorContainer));
+						Module.abmSetBackColorContainer(this.Handle.ToInt32(), Module.colorref(this.m_colorContainer));
 						this.Invalidate(true);
 					}
 				}
@@ -109,7 +109,7 @@ namespace Welnetor
 					this.m_colorLight = value;
 					if (this.m_bValidHandle)
 					{
-						Module.abmSetSpotlightColor(this.Handle.ToInt32(), Module.az(this.m_colorLight));
+						Module.abmSetSpotlightColor(this.Handle.ToInt32(), Module.colorref(this.m_colorLight));
 						this.Invalidate(true);
 					}
 				}
@@ -320,7 +320,7 @@ namespace Welnetor
 					this.m_colorVistaGlossyEffectUpper = value;
 					if (this.m_bValidHandle)
 					{
-						Module.abmSetVistaColorGlossyEffectUpper(this.Handle.ToInt32(), Module.az(this.m_colorVistaGlossyEffectUpper));
+						Module.abmSetVistaColorGlossyEffectUpper(this.Handle.ToInt32(), Module.colorref(this.m_colorVistaGlossyEffectUpper));
 						this.Invalidate(true);
 					}
 				}
@@ -362,7 +362,7 @@ namespace Welnetor
 					this.m_colorVistaGlossyEffectLower = value;
 					if (this.m_bValidHandle)
 					{
-						Module.abmSetVistaColorGlossyEffectLower(this.Handle.ToInt32(), Module.az(this.m_colorVistaGlossyEffectLower));
+						Module.abmSetVistaColorGlossyEffectLower(this.Handle.ToInt32(), Module.colorref(this.m_colorVistaGlossyEffectLower));
 						this.Invalidate(true);
 					}
 				}
@@ -404,7 +404,7 @@ namespace Welnetor
 					this.m_colorVistaOuterBorder = value;
 					if (this.m_bValidHandle)
 					{
-						Module.abmSetVistaColorOuterBorder(this.Handle.ToInt32(), Module.az(this.m_colorVistaOuterBorder));
+						Module.abmSetVistaColorOuterBorder(this.Handle.ToInt32(), Module.colorref(this.m_colorVistaOuterBorder));
 						this.Invalidate(true);
 					}
 				}
@@ -425,7 +425,7 @@ namespace Welnetor
 					this.m_colorVistaInnerBorder = value;
 					if (this.m_bValidHandle)
 					{
-						Module.abmSetVistaColorInnerBorder(this.Handle.ToInt32(), Module.az(this.m_colorVistaInnerBorder));
+						Module.abmSetVistaColorInnerBorder(this.Handle.ToInt32(), Module.colorref(this.m_colorVistaInnerBorder));
 						this.Invalidate(true);
 					}
 				}
@@ -446,7 +446,7 @@ namespace Welnetor
 					this.m_colorVistaInnerBorderPressed = value;
 					if (this.m_bValidHandle)
 					{
-						Module.abmSetVistaColorInnerBorderPressed(this.Handle.ToInt32(), Module.az(this.m_colorVistaInnerBorderPressed));
+						Module.abmSetVistaColorInnerBorderPressed(this.Handle.ToInt32(), Module.colorref(this.m_colorVistaInnerBorderPressed));
 						this.Invalidate(true);
 					}
 				}
@@ -467,7 +467,7 @@ namespace Welnetor
 					this.m_colorVistaMiddleBorder = value;
 					if (this.m_bValidHandle)
 					{
-						Module.abmSetVistaColorMiddleBorder(this.Handle.ToInt32(), Module.az(this.m_colorVistaMiddleBorder));
+						Module.abmSetVistaColorMiddleBorder(this.Handle.ToInt32(), Module.colorref(this.m_colorVistaMiddleBorder));
 						this.Invalidate(true);
 					}
 				}
@@ -488,7 +488,7 @@ namespace Welnetor
 					this.m_colorVistaGlossyEmphUpper = value;
 					if (this.m_bValidHandle)
 					{
-						Module.abmSetVistaColorGlossyEmphUpper(this.Handle.ToInt32(), Module.az(this.m_colorVistaGlossyEmphUpper));
+						Module.abmSetVistaColorGlossyEmphUpper(this.Handle.ToInt32(), Module.colorref(this.m_colorVistaGlossyEmphUpper));
 						this.Invalidate(true);
 					}
 				}
@@ -530,7 +530,7 @@ namespace Welnetor
 					this.m_colorVistaGlossyEmphLower = value;
 					if (this.m_bValidHandle)
 					{
-						Module.abmSetVistaColorGlossyEmphLower(this.Handle.ToInt32(), Module.az(this.m_colorVistaGlossyEmphLower));
+						Module.abmSetVistaColorGlossyEmphLower(this.Handle.ToInt32(), Module.colorref(this.m_colorVistaGlossyEmphLower));
 						this.Invalidate(true);
 					}
 				}
@@ -572,7 +572,7 @@ namespace Welnetor
 					this.m_colorVistaGlossyEmphUpperPressed = value;
 					if (this.m_bValidHandle)
 					{
-						Module.abmSetVistaColorGlossyEmphUpperPressed(this.Handle.ToInt32(), Module.az(this.m_colorVistaGlossyEmphUpperPressed));
+						Module.abmSetVistaColorGlossyEmphUpperPressed(this.Handle.ToInt32(), Module.colorref(this.m_colorVistaGlossyEmphUpperPressed));
 						this.Invalidate(true);
 					}
 				}
@@ -614,7 +614,7 @@ namespace Welnetor
 					this.m_colorVistaGlossyEmphLowerPressed = value;
 					if (this.m_bValidHandle)
 					{
-						Module.abmSetVistaColorGlossyEmphLowerPressed(this.Handle.ToInt32(), Module.az(this.m_colorVistaGlossyEmphLowerPressed));
+						Module.abmSetVistaColorGlossyEmphLowerPressed(this.Handle.ToInt32(), Module.colorref(this.m_colorVistaGlossyEmphLowerPressed));
 						this.Invalidate(true);
 					}
 				}
@@ -656,7 +656,7 @@ namespace Welnetor
 					this.m_colorVistaGlowBack = value;
 					if (this.m_bValidHandle)
 					{
-						Module.abmSetVistaColorGlowBack(this.Handle.ToInt32(), Module.az(this.m_colorVistaGlowBack));
+						Module.abmSetVistaColorGlowBack(this.Handle.ToInt32(), Module.colorref(this.m_colorVistaGlowBack));
 						this.Invalidate(true);
 					}
 				}
@@ -677,7 +677,7 @@ namespace Welnetor
 					this.m_colorVistaGlow = value;
 					if (this.m_bValidHandle)
 					{
-						Module.abmSetVistaColorGlow(this.Handle.ToInt32(), Module.az(this.m_colorVistaGlow));
+						Module.abmSetVistaColorGlow(this.Handle.ToInt32(), Module.colorref(this.m_colorVistaGlow));
 						this.Invalidate(true);
 					}
 				}
@@ -698,7 +698,7 @@ namespace Welnetor
 					this.m_colorVistaGlowChecked = value;
 					if (this.m_bValidHandle)
 					{
-						Module.abmSetVistaColorGlowChecked(this.Handle.ToInt32(), Module.az(this.m_colorVistaGlowChecked));
+						Module.abmSetVistaColorGlowChecked(this.Handle.ToInt32(), Module.colorref(this.m_colorVistaGlowChecked));
 						this.Invalidate(true);
 					}
 				}
@@ -719,7 +719,7 @@ namespace Welnetor
 					this.m_colorVistaGlowCheckedMouseOver = value;
 					if (this.m_bValidHandle)
 					{
-						Module.abmSetVistaColorGlowCheckedMouseOver(this.Handle.ToInt32(), Module.az(this.m_colorVistaGlowCheckedMouseOver));
+						Module.abmSetVistaColorGlowCheckedMouseOver(this.Handle.ToInt32(), Module.colorref(this.m_colorVistaGlowCheckedMouseOver));
 						this.Invalidate(true);
 					}
 				}
@@ -740,7 +740,7 @@ namespace Welnetor
 					this.m_colorVistaGlossyChecked = value;
 					if (this.m_bValidHandle)
 					{
-						Module.abmSetVistaColorBackgroundChecked(this.Handle.ToInt32(), Module.az(this.m_colorVistaGlossyChecked));
+						Module.abmSetVistaColorBackgroundChecked(this.Handle.ToInt32(), Module.colorref(this.m_colorVistaGlossyChecked));
 						this.Invalidate(true);
 					}
 				}
@@ -761,7 +761,7 @@ namespace Welnetor
 					this.m_colorVistaGlossyCheckedMouseOver = value;
 					if (this.m_bValidHandle)
 					{
-						Module.abmSetVistaColorBackgroundCheckedMouseOver(this.Handle.ToInt32(), Module.az(this.m_colorVistaGlossyCheckedMouseOver));
+						Module.abmSetVistaColorBackgroundCheckedMouseOver(this.Handle.ToInt32(), Module.colorref(this.m_colorVistaGlossyCheckedMouseOver));
 						this.Invalidate(true);
 					}
 				}

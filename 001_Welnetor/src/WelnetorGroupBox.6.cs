@@ -36,7 +36,7 @@ namespace Welnetor
 					if (m_bValidHandle)
 					{
 						// The handle is cast to int to match the 32-bit native signatures.
-						Module.abmSetVistaColorGlowBottom((int)Handle, Module.ColSysTo3DMagic(m_colorVistaGlowBottom));
+						Module.abmSetVistaColorGlowBottom((int)Handle, Module.colorref(m_colorVistaGlowBottom));
 						// Invalidate(true) repaints child controls as well, since the border
 						// colors can show behind them.
 						Invalidate(true);
@@ -63,7 +63,7 @@ namespace Welnetor
 						// Same native-push-then-repaint order as the Vista property. The native
 						// value must be set before the invalidation so the repaint reads the new
 						// color.
-						Module.abmSetOffice2007ColorInnerBorder((int)Handle, Module.ColSysTo3DMagic(m_colorOffice2007InnerBorder));
+						Module.abmSetOffice2007ColorInnerBorder((int)Handle, Module.colorref(m_colorOffice2007InnerBorder));
 						Invalidate(true);
 					}
 				}
@@ -85,7 +85,7 @@ namespace Welnetor
 					m_colorOffice2007OuterBorder = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorOuterBorder((int)Handle, Module.ColSysTo3DMagic(m_colorOffice2007OuterBorder));
+						Module.abmSetOffice2007ColorOuterBorder((int)Handle, Module.colorref(m_colorOffice2007OuterBorder));
 						Invalidate(true);
 					}
 				}
@@ -107,7 +107,7 @@ namespace Welnetor
 					m_colorOffice2007NorthTop = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorNorthTop((int)Handle, Module.ColSysTo3DMagic(m_colorOffice2007NorthTop));
+						Module.abmSetOffice2007ColorNorthTop((int)Handle, Module.colorref(m_colorOffice2007NorthTop));
 						Invalidate(true);
 					}
 				}
@@ -129,7 +129,7 @@ namespace Welnetor
 					m_colorOffice2007NorthBottom = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorNorthBottom((int)Handle, Module.ColSysTo3DMagic(m_colorOffice2007NorthBottom));
+						Module.abmSetOffice2007ColorNorthBottom((int)Handle, Module.colorref(m_colorOffice2007NorthBottom));
 						Invalidate(true);
 					}
 				}
@@ -151,7 +151,7 @@ namespace Welnetor
 					m_colorOffice2007SouthTop = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorSouthTop((int)Handle, Module.ColSysTo3DMagic(m_colorOffice2007SouthTop));
+						Module.abmSetOffice2007ColorSouthTop((int)Handle, Module.colorref(m_colorOffice2007SouthTop));
 						Invalidate(true);
 					}
 				}
@@ -173,7 +173,7 @@ namespace Welnetor
 					m_colorOffice2007SouthBottom = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorSouthBottom((int)Handle, Module.ColSysTo3DMagic(m_colorOffice2007SouthBottom));
+						Module.abmSetOffice2007ColorSouthBottom((int)Handle, Module.colorref(m_colorOffice2007SouthBottom));
 						Invalidate(true);
 					}
 				}
@@ -197,7 +197,7 @@ namespace Welnetor
 					{
 						// The MouseOver set mirrors the normal Office 2007 set entry for entry;
 						// each property goes to its own native setter.
-						Module.abmSetOffice2007ColorInnerBorderMouseOver((int)Handle, Module.ColSysTo3DMagic(m_colorOffice2007InnerBorderMouseOver));
+						Module.abmSetOffice2007ColorInnerBorderMouseOver((int)Handle, Module.colorref(m_colorOffice2007InnerBorderMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -219,7 +219,7 @@ namespace Welnetor
 					m_colorOffice2007OuterBorderMouseOver = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorOuterBorderMouseOver((int)Handle, Module.ColSysTo3DMagic(m_colorOffice2007OuterBorderMouseOver));
+						Module.abmSetOffice2007ColorOuterBorderMouseOver((int)Handle, Module.colorref(m_colorOffice2007OuterBorderMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -241,7 +241,7 @@ namespace Welnetor
 					m_colorOffice2007NorthTopMouseOver = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorNorthTopMouseOver((int)Handle, Module.ColSysTo3DMagic(m_colorOffice2007NorthTopMouseOver));
+						Module.abmSetOffice2007ColorNorthTopMouseOver((int)Handle, Module.colorref(m_colorOffice2007NorthTopMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -263,7 +263,7 @@ namespace Welnetor
 					m_colorOffice2007NorthBottomMouseOver = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorNorthBottomMouseOver((int)Handle, Module.ColSysTo3DMagic(m_colorOffice2007NorthBottomMouseOver));
+						Module.abmSetOffice2007ColorNorthBottomMouseOver((int)Handle, Module.colorref(m_colorOffice2007NorthBottomMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -285,7 +285,7 @@ namespace Welnetor
 					m_colorOffice2007SouthTopMouseOver = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorSouthTopMouseOver((int)Handle, Module.ColSysTo3DMagic(m_colorOffice2007SouthTopMouseOver));
+						Module.abmSetOffice2007ColorSouthTopMouseOver((int)Handle, Module.colorref(m_colorOffice2007SouthTopMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -307,7 +307,7 @@ namespace Welnetor
 					m_colorOffice2007SouthBottomMouseOver = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorSouthBottomMouseOver((int)Handle, Module.ColSysTo3DMagic(m_colorOffice2007SouthBottomMouseOver));
+						Module.abmSetOffice2007ColorSouthBottomMouseOver((int)Handle, Module.colorref(m_colorOffice2007SouthBottomMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -331,7 +331,7 @@ namespace Welnetor
 					{
 						// The Pressed set is the third parallel copy; it is kept in step with the
 						// normal and MouseOver sets.
-						Module.abmSetOffice2007ColorInnerBorderPressed((int)Handle, Module.ColSysTo3DMagic(m_colorOffice2007InnerBorderPressed));
+						Module.abmSetOffice2007ColorInnerBorderPressed((int)Handle, Module.colorref(m_colorOffice2007InnerBorderPressed));
 						Invalidate(true);
 					}
 				}
@@ -353,7 +353,7 @@ namespace Welnetor
 					m_colorOffice2007OuterBorderPressed = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorOuterBorderPressed((int)Handle, Module.ColSysTo3DMagic(m_colorOffice2007OuterBorderPressed));
+						Module.abmSetOffice2007ColorOuterBorderPressed((int)Handle, Module.colorref(m_colorOffice2007OuterBorderPressed));
 						Invalidate(true);
 					}
 				}
@@ -375,7 +375,7 @@ namespace Welnetor
 					m_colorOffice2007NorthTopPressed = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorNorthTopPressed((int)Handle, Module.ColSysTo3DMagic(m_colorOffice2007NorthTopPressed));
+						Module.abmSetOffice2007ColorNorthTopPressed((int)Handle, Module.colorref(m_colorOffice2007NorthTopPressed));
 						Invalidate(true);
 					}
 				}
@@ -397,7 +397,7 @@ namespace Welnetor
 					m_colorOffice2007NorthBottomPressed = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorNorthBottomPressed((int)Handle, Module.ColSysTo3DMagic(m_colorOffice2007NorthBottomPressed));
+						Module.abmSetOffice2007ColorNorthBottomPressed((int)Handle, Module.colorref(m_colorOffice2007NorthBottomPressed));
 						Invalidate(true);
 					}
 				}
@@ -419,7 +419,7 @@ namespace Welnetor
 					m_colorOffice2007SouthTopPressed = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorSouthTopPressed((int)Handle, Module.ColSysTo3DMagic(m_colorOffice2007SouthTopPressed));
+						Module.abmSetOffice2007ColorSouthTopPressed((int)Handle, Module.colorref(m_colorOffice2007SouthTopPressed));
 						Invalidate(true);
 					}
 				}
@@ -441,7 +441,7 @@ namespace Welnetor
 					m_colorOffice2007SouthBottomPressed = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorSouthBottomPressed((int)Handle, Module.ColSysTo3DMagic(m_colorOffice2007SouthBottomPressed));
+						Module.abmSetOffice2007ColorSouthBottomPressed((int)Handle, Module.colorref(m_colorOffice2007SouthBottomPressed));
 						Invalidate(true);
 					}
 				}
@@ -465,7 +465,7 @@ namespace Welnetor
 					{
 						// Office 2003 properties use the same guard-store-push-repaint sequence as
 						// the Office 2007 ones.
-						Module.abmSetOffice2003ColorNorth((int)Handle, Module.ColSysTo3DMagic(m_colorOffice2003North));
+						Module.abmSetOffice2003ColorNorth((int)Handle, Module.colorref(m_colorOffice2003North));
 						Invalidate(true);
 					}
 				}
@@ -487,7 +487,7 @@ namespace Welnetor
 					m_colorOffice2003South = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetOffice2003ColorSouth((int)Handle, Module.ColSysTo3DMagic(m_colorOffice2003South));
+						Module.abmSetOffice2003ColorSouth((int)Handle, Module.colorref(m_colorOffice2003South));
 						Invalidate(true);
 					}
 				}
@@ -510,7 +510,7 @@ namespace Welnetor
 					m_colorOffice2003Border = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetOffice2003ColorBorder((int)Handle, Module.ColSysTo3DMagic(m_colorOffice2003Border));
+						Module.abmSetOffice2003ColorBorder((int)Handle, Module.colorref(m_colorOffice2003Border));
 						Invalidate(true);
 					}
 				}
@@ -532,7 +532,7 @@ namespace Welnetor
 					m_colorOffice2003NorthMouseOver = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetOffice2003ColorNorthMouseOver((int)Handle, Module.ColSysTo3DMagic(m_colorOffice2003NorthMouseOver));
+						Module.abmSetOffice2003ColorNorthMouseOver((int)Handle, Module.colorref(m_colorOffice2003NorthMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -554,7 +554,7 @@ namespace Welnetor
 					m_colorOffice2003SouthMouseOver = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetOffice2003ColorSouthMouseOver((int)Handle, Module.ColSysTo3DMagic(m_colorOffice2003SouthMouseOver));
+						Module.abmSetOffice2003ColorSouthMouseOver((int)Handle, Module.colorref(m_colorOffice2003SouthMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -576,7 +576,7 @@ namespace Welnetor
 					m_colorOffice2003BorderMouseOver = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetOffice2003ColorBorderMouseOver((int)Handle, Module.ColSysTo3DMagic(m_colorOffice2003BorderMouseOver));
+						Module.abmSetOffice2003ColorBorderMouseOver((int)Handle, Module.colorref(m_colorOffice2003BorderMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -598,7 +598,7 @@ namespace Welnetor
 					m_colorOffice2003NorthPressed = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetOffice2003ColorNorthPressed((int)Handle, Module.ColSysTo3DMagic(m_colorOffice2003NorthPressed));
+						Module.abmSetOffice2003ColorNorthPressed((int)Handle, Module.colorref(m_colorOffice2003NorthPressed));
 						Invalidate(true);
 					}
 				}
@@ -621,7 +621,7 @@ namespace Welnetor
 					m_colorOffice2003SouthPressed = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetOffice2003ColorSouthPressed((int)Handle, Module.ColSysTo3DMagic(m_colorOffice2003SouthPressed));
+						Module.abmSetOffice2003ColorSouthPressed((int)Handle, Module.colorref(m_colorOffice2003SouthPressed));
 						Invalidate(true);
 					}
 				}
@@ -643,7 +643,7 @@ namespace Welnetor
 					m_colorOffice2003BorderPressed = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetOffice2003ColorBorderPressed((int)Handle, Module.ColSysTo3DMagic(m_colorOffice2003BorderPressed));
+						Module.abmSetOffice2003ColorBorderPressed((int)Handle, Module.colorref(m_colorOffice2003BorderPressed));
 						Invalidate(true);
 					}
 				}

@@ -220,15 +220,9 @@ namespace Welnetor
 		protected System.Boolean m_bHollowFrame;
 
 
-		// delegates-------------------------------------------------------------------
-		public delegate System.Int32 __Delegate_SoundDone(System.Int32 valSoundDone);
 		// events----------------------------------------------------------------------
-		public event __Delegate_SoundDone	SoundDone;
-		/// <summary>
-		/// Handlers receive the keyboard flags and return an Int32 result.
-		/// </summary>
-		public delegate System.Int32 __Delegate_CellClick(System.Int32 nKbdFlags);
-		public event __Delegate_CellClick	CellClick;
+		private __Delegate_SoundDone bh;
+		private __Delegate_CellClick bi;
 		private __Delegate_PaintDone m_paintDone;
 		
 		/// <summary> 

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using WelneTorWrapper;
 
 namespace Welnetor
 {
@@ -13,7 +14,7 @@ namespace Welnetor
         /// dereference.
         /// </summary>
         public unsafe void ApplyEditorChanges(
-          WelnetorPanel.CONTROL_SETTINGS* pSettings)
+          CONTROL_SETTINGS* pSettings)
         {
             // Reading Control.Handle creates the window handle if it does not exist yet, so this
             // test passes for any control whose handle can be created. It does not mean "only when
@@ -22,36 +23,36 @@ namespace Welnetor
             {
                 // new string(char*) reads up to the first NUL character. Every string field in the
                 // block must be NUL-terminated, or the read runs past the field.
-                this.TextDescrCaption.Text = new string(pSettings->TextCaption);
+                this.TextDescrCaption.Text = new string(pSettings->wszCaptionText);
                 // Integer-to-enum casts do not validate anything. An out-of-range value from the
                 // block is stored as is, and the property setter is the only place that can reject
                 // it.
-                this.Shape = (WelnetorPanel.Shapes)pSettings->Shape;
-                this.Slant = (WelnetorPanel.Grades)pSettings->Slant;
-                this.Surface = (WelnetorPanel.Surfaces)pSettings->Surface;
+                this.Shape = (Shapes)pSettings->nShape;
+                this.Slant = (Grades)pSettings->nSlant;
+                this.Surface = (Surfaces)pSettings->nSurface;
                 // Font settings go to all nine text positions in a fixed order: caption, then the
                 // corners and edges clockwise-ish by row. Each call gets a pointer into the block,
                 // not a copy.
-                this.SetFontSettings(WelnetorPanel.TextPositions.Caption, &pSettings->FCaption);
-                this.SetFontSettings(WelnetorPanel.TextPositions.LeftTop, &pSettings->FLeftTop);
-                this.SetFontSettings(WelnetorPanel.TextPositions.CenterTop, &pSettings->FCenterTop);
-                this.SetFontSettings(WelnetorPanel.TextPositions.RightTop, &pSettings->FRightTop);
-                this.SetFontSettings(WelnetorPanel.TextPositions.LeftMiddle, &pSettings->FLeftMiddle);
-                this.SetFontSettings(WelnetorPanel.TextPositions.RightMiddle, &pSettings->FRightMiddle);
-                this.SetFontSettings(WelnetorPanel.TextPositions.LeftBottom, &pSettings->FLeftBottom);
-                this.SetFontSettings(WelnetorPanel.TextPositions.CenterBottom, &pSettings->FCenterBottom);
-                this.SetFontSettings(WelnetorPanel.TextPositions.RightBottom, &pSettings->FRightBottom);
-                this.PicturePosition = (WelnetorPanel.PictPositions)pSettings->PictPosition;
-                this.PictureXOffset = (int)pSettings->PictXOffset;
-                this.PictureYOffset = (int)pSettings->PictYOffset;
-                this.PictureTranspMode = (WelnetorPanel.TranspModes)pSettings->PictTranspMode;
+                this.SetFontSettings(TextPositions.Caption, &pSettings->fontCaption);
+                this.SetFontSettings(TextPositions.LeftTop, &pSettings->fontLT);
+                this.SetFontSettings(TextPositions.CenterTop, &pSettings->fontCT);
+                this.SetFontSettings(TextPositions.RightTop, &pSettings->fontRT);
+                this.SetFontSettings(TextPositions.LeftMiddle, &pSettings->fontLM);
+                this.SetFontSettings(TextPositions.RightMiddle, &pSettings->fontRM);
+                this.SetFontSettings(TextPositions.LeftBottom, &pSettings->fontLB);
+                this.SetFontSettings(TextPositions.CenterBottom, &pSettings->fontCB);
+                this.SetFontSettings(TextPositions.RightBottom, &pSettings->fontRB);
+                this.PicturePosition = (PictPositions)pSettings->nPicturePosition;
+                this.PictureXOffset = pSettings->nPictureXOffset;
+                this.PictureYOffset = pSettings->nPictureYOffset;
+                this.PictureTranspMode = (TranspModes)pSettings->nPictureTranspMode;
                 // Flags in the block are integers. Any non-zero value means true.
-                this.ButtonCustomRaised = pSettings->ButtonCustomRaised != 0;
+                this.ButtonCustomRaised = pSettings->bButtonCustomRaised != 0;
                 // Packed colour fields use -1 to mean "no colour given". Any other value is split
                 // into bytes: the low byte is passed as red, the next byte as green, and the third
                 // byte as blue. The top byte is ignored, and the three-argument Color.FromArgb
                 // always yields alpha 255. Example: 0x00FF8040 gives red 64, green 128, blue 255.
-                int intBGR1 = pSettings->HighlightColor;
+                int intBGR1 = pSettings->colorHighlight;
                 if (intBGR1 != -1)
                 {
                     // Despite the local names, Color.FromArgb(int, int, int) takes red, green,
@@ -64,7 +65,7 @@ namespace Welnetor
                 }
                 else
                     this.HighlightColor = Color.Empty;
-                int intBGR2 = pSettings->ShadowColor;
+                int intBGR2 = pSettings->colorShadow;
                 if (intBGR2 != -1)
                 {
                     int finalAlpha2 = intBGR2 & byte.MaxValue;
@@ -74,23 +75,23 @@ namespace Welnetor
                 }
                 else
                     this.ShadowColor = Color.Empty;
-                this.MovePictureOnPress = pSettings->MovePictureOnPress != 0;
-                // Numeric fields are cast to int without range checks. Limits, if any, live in the
+                this.MovePictureOnPress = pSettings->bMovePictureOnPress != 0;
+                // Numeric fields are copied without range checks. Limits, if any, live in the
                 // property setters.
-                this.ButtonRaiseFactor = (int)pSettings->ButtonRaiseFactor;
+                this.ButtonRaiseFactor = pSettings->nButtonRaiseFactor;
                 // Same NUL-termination rule as the caption text.
-                this.Hyperlink = new string(pSettings->Hyperlink);
-                this.SmoothEdges = (WelnetorPanel.Smooths)pSettings->SmoothEdges;
-                this.PictureKeepRatio = pSettings->PictureKeepRatio != 0;
-                this.FocusMode = (WelnetorPanel.FocusModes)pSettings->FocusMode;
+                this.Hyperlink = new string(pSettings->wszHyperlink);
+                this.SmoothEdges = (Smooths)pSettings->nSmoothEdges;
+                this.PictureKeepRatio = pSettings->bPictureKeepRatio != 0;
+                this.FocusMode = (FocusModes)pSettings->nFocusMode;
                 // The special effect is passed as the raw field value. SetSpecialEffect alone
                 // decides how to interpret it.
-                this.SetSpecialEffect(pSettings->SpecialEffect);
-                this.CaptionWordWrapPerc = (int)pSettings->CaptionWordWrapPerc;
-                this.SpecialEffectFactor = (WelnetorPanel.SpecialEffectsFactors)pSettings->SpecialEffectFactor;
+                this.SetSpecialEffect(pSettings->nSpecialEffect);
+                this.CaptionWordWrapPerc = pSettings->nCaptionWordWrapPerc;
+                this.SpecialEffectFactor = (SpecialEffectsFactors)pSettings->nSpecialEffectFactor;
                 // Unlike the highlight and shadow colours, -1 here falls back to Color.Black, not
                 // Color.Empty.
-                int intBGR3 = pSettings->ForeColor;
+                int intBGR3 = pSettings->colorFore;
                 if (intBGR3 != -1)
                 {
                     int finalAlpha3 = intBGR3 & byte.MaxValue;
@@ -101,7 +102,7 @@ namespace Welnetor
                 else
                     this.ForeColor = Color.Black;
                 // When -1 is given, the disabled text colour falls back to Color.DarkGray.
-                int intBGR4 = pSettings->ForeColorDisabled;
+                int intBGR4 = pSettings->colorForeDisabled;
                 if (intBGR4 != -1)
                 {
                     int finalAlpha4 = intBGR4 & byte.MaxValue;
@@ -111,20 +112,20 @@ namespace Welnetor
                 }
                 else
                     this.ForeColorDisabled = Color.DarkGray;
-                this.FlatPillowFactor = (WelnetorPanel.Grades)pSettings->FlatPillowFactor;
-                this.ShadowMode = (WelnetorPanel.ShadowModes)pSettings->ShadowMode;
-                this.Orientation = (WelnetorPanel.Orientations)pSettings->Orientation;
-                this.PictureVisible = pSettings->PictureVisible != 0;
-                this.TextCaptionAlignment = (WelnetorPanel.CaptionAlignment)pSettings->TextCaptionAlignment;
-                this.SpotlightOffsetX = (int)pSettings->SpotlightOffsetX;
-                this.SpotlightOffsetY = (int)pSettings->SpotlightOffsetY;
-                this.SpotlightResizeWidth = (int)pSettings->SpotlightResizeWidth;
-                this.SpotlightResizeHeight = (int)pSettings->SpotlightResizeHeight;
-                this.CornerFactor = (int)pSettings->CornerFactor;
-                this.UseAntialiasing = pSettings->UseAntialiasing != 0;
-                this.Clickable = pSettings->Clickable != 0;
+                this.FlatPillowFactor = (Grades)pSettings->nFlatPillowFactor;
+                this.ShadowMode = (ShadowModes)pSettings->nShadowMode;
+                this.Orientation = (Orientations)pSettings->nOrientation;
+                this.PictureVisible = pSettings->bPictureVisible != 0;
+                this.TextCaptionAlignment = (CaptionAlign)pSettings->nTextCaptionAlignment;
+                this.SpotlightOffsetX = pSettings->nSpotlightOffsetX;
+                this.SpotlightOffsetY = pSettings->nSpotlightOffsetY;
+                this.SpotlightResizeWidth = pSettings->nSpotlightResizeWidth;
+                this.SpotlightResizeHeight = pSettings->nSpotlightResizeHeight;
+                this.CornerFactor = pSettings->nRoundness;
+                this.UseAntialiasing = pSettings->bUseAntialias != 0;
+                this.Clickable = pSettings->bClickable != 0;
                 // When -1 is given, the spotlight colour falls back to Color.White.
-                int intBGR5 = pSettings->SpotlightColor;
+                int intBGR5 = pSettings->colorLight;
                 if (intBGR5 != -1)
                 {
                     int finalAlpha5 = intBGR5 & byte.MaxValue;
@@ -134,19 +135,19 @@ namespace Welnetor
                 }
                 else
                     this.SpotlightColor = Color.White;
-                this.LightDirection = (WelnetorPanel.LightDirections)pSettings->LightDirection;
-                this.SpotlightVisible = pSettings->SpotlightVisible != 0;
-                this.PictureTranspFactor = (int)pSettings->PictureTranspFactor;
-                this.SurfaceTransparentFactor = (int)pSettings->SurfaceTransparentFactor;
-                this.ShapeHeadFactor = (int)pSettings->ShapeHeadFactor;
-                this.ShapeLineFactor = (int)pSettings->ShapeLineFactor;
-                this.RectHardEdges = pSettings->RectHardEdges != 0;
-                this.SwapEffectsColors = pSettings->SwapEffectsColors != 0;
-                this.SurfaceTransparentZone = (WelnetorPanel.TranspZones)pSettings->SurfaceTransparentZone;
+                this.LightDirection = (LightDirections)pSettings->nLightDirection;
+                this.SpotlightVisible = pSettings->bSpotlightVisible != 0;
+                this.PictureTranspFactor = pSettings->nPictureTranspFactor;
+                this.SurfaceTransparentFactor = pSettings->nSurfaceTransparentFactor;
+                this.ShapeHeadFactor = pSettings->nShapeHeadFactor;
+                this.ShapeLineFactor = pSettings->nShapeLineFactor;
+                this.RectHardEdges = pSettings->bRectHardEdges != 0;
+                this.SwapEffectsColors = pSettings->bSwapEffectsColors != 0;
+                this.SurfaceTransparentZone = (TranspZones)pSettings->nSurfaceTransparentZone;
                 // The Vista colours below have no else branch. A value of -1 leaves the property's
                 // current colour untouched instead of resetting it. Repeated applies therefore
                 // keep earlier colours wherever the block says "no colour".
-                int intBGR6 = pSettings->VistaColorGlossyEffectUpper;
+                int intBGR6 = pSettings->colorVistaGlossyEffectUpper;
                 if (intBGR6 != -1)
                 {
                     int finalAlpha6 = intBGR6 & byte.MaxValue;
@@ -155,8 +156,8 @@ namespace Welnetor
                     this.VistaColorGlossyEffectUpper = Color.FromArgb(finalAlpha6, finalRed6, finalGreen6);
                 }
                 // Opacity is copied whether or not the matching colour was given.
-                this.VistaOpacityGlossyEffectUpper = (int)pSettings->VistaOpacityGlossyEffectUpper;
-                int intBGR7 = pSettings->VistaColorGlossyEffectLower;
+                this.VistaOpacityGlossyEffectUpper = pSettings->nVistaOpacityGlossyEffectUpper;
+                int intBGR7 = pSettings->colorVistaGlossyEffectLower;
                 if (intBGR7 != -1)
                 {
                     int finalAlpha7 = intBGR7 & byte.MaxValue;
@@ -164,8 +165,8 @@ namespace Welnetor
                     int finalGreen7 = intBGR7 >> 16 & (int)byte.MaxValue;
                     this.VistaColorGlossyEffectLower = Color.FromArgb(finalAlpha7, finalRed7, finalGreen7);
                 }
-                this.VistaOpacityGlossyEffectLower = (int)pSettings->VistaOpacityGlossyEffectLower;
-                int intBGR8 = pSettings->VistaColorOuterBorder;
+                this.VistaOpacityGlossyEffectLower = pSettings->nVistaOpacityGlossyEffectLower;
+                int intBGR8 = pSettings->colorVistaColorOuterBorder;
                 if (intBGR8 != -1)
                 {
                     int finalAlpha8 = intBGR8 & byte.MaxValue;
@@ -175,7 +176,7 @@ namespace Welnetor
                 }
                 // The Vista border colours, inner, pressed and middle, also keep their current
                 // value when -1 is given.
-                int intBGR9 = pSettings->VistaColorInnerBorder;
+                int intBGR9 = pSettings->colorVistaInnerBorder;
                 if (intBGR9 != -1)
                 {
                     int finalAlpha9 = intBGR9 & byte.MaxValue;
@@ -183,7 +184,7 @@ namespace Welnetor
                     int finalGreen9 = intBGR9 >> 16 & (int)byte.MaxValue;
                     this.VistaColorInnerBorder = Color.FromArgb(finalAlpha9, finalRed9, finalGreen9);
                 }
-                int intBGR10 = pSettings->VistaColorInnerBorderPressed;
+                int intBGR10 = pSettings->colorVistaInnerBorderPressed;
                 if (intBGR10 != -1)
                 {
                     int finalAlpha10 = intBGR10 & byte.MaxValue;
@@ -191,7 +192,7 @@ namespace Welnetor
                     int finalGreen10 = intBGR10 >> 16 & (int)byte.MaxValue;
                     this.VistaColorInnerBorderPressed = Color.FromArgb(finalAlpha10, finalRed10, finalGreen10);
                 }
-                int intBGR11 = pSettings->VistaColorMiddleBorder;
+                int intBGR11 = pSettings->colorVistaMiddleBorder;
                 if (intBGR11 != -1)
                 {
                     int finalAlpha11 = intBGR11 & byte.MaxValue;
@@ -199,7 +200,7 @@ namespace Welnetor
                     int finalGreen11 = intBGR11 >> 16 & (int)byte.MaxValue;
                     this.VistaColorMiddleBorder = Color.FromArgb(finalAlpha11, finalRed11, finalGreen11);
                 }
-                int intBGR12 = pSettings->VistaColorGlossyEmphUpper;
+                int intBGR12 = pSettings->colorVistaGlossyEmphUpper;
                 if (intBGR12 != -1)
                 {
                     int finalAlpha12 = intBGR12 & byte.MaxValue;
@@ -207,8 +208,8 @@ namespace Welnetor
                     int finalGreen12 = intBGR12 >> 16 & (int)byte.MaxValue;
                     this.VistaColorGlossyEmphUpper = Color.FromArgb(finalAlpha12, finalRed12, finalGreen12);
                 }
-                this.VistaOpacityGlossyEmphUpper = (int)pSettings->VistaOpacityGlossyEmphUpper;
-                int intBGR13 = pSettings->VistaColorGlossyEmphLower;
+                this.VistaOpacityGlossyEmphUpper = pSettings->nVistaOpacityGlossyEmphUpper;
+                int intBGR13 = pSettings->colorVistaGlossyEmphLower;
                 if (intBGR13 != -1)
                 {
                     int finalAlpha13 = intBGR13 & byte.MaxValue;
@@ -216,8 +217,8 @@ namespace Welnetor
                     int finalGreen13 = intBGR13 >> 16 & (int)byte.MaxValue;
                     this.VistaColorGlossyEmphLower = Color.FromArgb(finalAlpha13, finalRed13, finalGreen13);
                 }
-                this.VistaOpacityGlossyEmphLower = (int)pSettings->VistaOpacityGlossyEmphLower;
-                int intBGR14 = pSettings->VistaColorGlossyEmphUpperPressed;
+                this.VistaOpacityGlossyEmphLower = pSettings->nVistaOpacityGlossyEmphLower;
+                int intBGR14 = pSettings->colorVistaGlossyEmphUpperPressed;
                 if (intBGR14 != -1)
                 {
                     int finalAlpha14 = intBGR14 & byte.MaxValue;
@@ -225,8 +226,8 @@ namespace Welnetor
                     int finalGreen14 = intBGR14 >> 16 & (int)byte.MaxValue;
                     this.VistaColorGlossyEmphUpperPressed = Color.FromArgb(finalAlpha14, finalRed14, finalGreen14);
                 }
-                this.VistaOpacityGlossyEmphUpperPressed = (int)pSettings->VistaOpacityGlossyEmphUpperPressed;
-                int intBGR15 = pSettings->VistaColorGlossyEmphLowerPressed;
+                this.VistaOpacityGlossyEmphUpperPressed = pSettings->nVistaOpacityGlossyEmphUpperPressed;
+                int intBGR15 = pSettings->colorVistaColorGlossyEmphLowerPressed;
                 if (intBGR15 != -1)
                 {
                     int finalAlpha15 = intBGR15 & byte.MaxValue;
@@ -234,10 +235,10 @@ namespace Welnetor
                     int finalGreen15 = intBGR15 >> 16 & (int)byte.MaxValue;
                     this.VistaColorGlossyEmphLowerPressed = Color.FromArgb(finalAlpha15, finalRed15, finalGreen15);
                 }
-                this.VistaOpacityGlossyEmphLowerPressed = (int)pSettings->VistaOpacityGlossyEmphLowerPressed;
+                this.VistaOpacityGlossyEmphLowerPressed = pSettings->nVistaOpacityGlossyEmphLowerPressed;
                 // The glow and checked-state background colours follow the same rule: -1 keeps the
                 // current value.
-                int intBGR16 = pSettings->VistaColorGlowBack;
+                int intBGR16 = pSettings->colorVistaGlowBack;
                 if (intBGR16 != -1)
                 {
                     int finalAlpha16 = intBGR16 & byte.MaxValue;
@@ -245,7 +246,7 @@ namespace Welnetor
                     int finalGreen16 = intBGR16 >> 16 & (int)byte.MaxValue;
                     this.VistaColorGlowBack = Color.FromArgb(finalAlpha16, finalRed16, finalGreen16);
                 }
-                int intBGR17 = pSettings->VistaColorGlow;
+                int intBGR17 = pSettings->colorVistaGlow;
                 if (intBGR17 != -1)
                 {
                     int finalAlpha17 = intBGR17 & byte.MaxValue;
@@ -253,7 +254,7 @@ namespace Welnetor
                     int finalGreen17 = intBGR17 >> 16 & (int)byte.MaxValue;
                     this.VistaColorGlow = Color.FromArgb(finalAlpha17, finalRed17, finalGreen17);
                 }
-                int intBGR18 = pSettings->VistaColorGlowChecked;
+                int intBGR18 = pSettings->colorVistaGlowChecked;
                 if (intBGR18 != -1)
                 {
                     int finalAlpha18 = intBGR18 & byte.MaxValue;
@@ -261,7 +262,7 @@ namespace Welnetor
                     int finalGreen18 = intBGR18 >> 16 & (int)byte.MaxValue;
                     this.VistaColorGlowChecked = Color.FromArgb(finalAlpha18, finalRed18, finalGreen18);
                 }
-                int intBGR19 = pSettings->VistaColorGlowCheckedMouseOver;
+                int intBGR19 = pSettings->colorVistaGlowCheckedMouseOver;
                 if (intBGR19 != -1)
                 {
                     int finalAlpha19 = intBGR19 & byte.MaxValue;
@@ -269,7 +270,7 @@ namespace Welnetor
                     int finalGreen19 = intBGR19 >> 16 & (int)byte.MaxValue;
                     this.VistaColorGlowCheckedMouseOver = Color.FromArgb(finalAlpha19, finalRed19, finalGreen19);
                 }
-                int intBGR20 = pSettings->VistaColorBackgroundChecked;
+                int intBGR20 = pSettings->colorVistaGlossyChecked;
                 if (intBGR20 != -1)
                 {
                     int finalAlpha20 = intBGR20 & byte.MaxValue;
@@ -277,7 +278,7 @@ namespace Welnetor
                     int finalGreen20 = intBGR20 >> 16 & (int)byte.MaxValue;
                     this.VistaColorBackgroundChecked = Color.FromArgb(finalAlpha20, finalRed20, finalGreen20);
                 }
-                int intBGR21 = pSettings->VistaColorBackgroundCheckedMouseOver;
+                int intBGR21 = pSettings->colorVistaGlossyCheckedMouseOver;
                 if (intBGR21 != -1)
                 {
                     int finalAlpha21 = intBGR21 & byte.MaxValue;
@@ -285,16 +286,16 @@ namespace Welnetor
                     int finalGreen21 = intBGR21 >> 16 & (int)byte.MaxValue;
                     this.VistaColorBackgroundCheckedMouseOver = Color.FromArgb(finalAlpha21, finalRed21, finalGreen21);
                 }
-                this.VistaLook = (WelnetorPanel.VistaLooks)pSettings->VistaLook;
-                this.VistaGlossyShape = (WelnetorPanel.VistaGlossyShapes)pSettings->VistaGlossyShape;
-                this.VistaGlossySmoothFactor = (int)pSettings->VistaGlossySmoothFactor;
-                this.SpotlightType = (WelnetorPanel.SpotlightTypes)pSettings->SpotlightType;
+                this.VistaLook = (VistaLooks)pSettings->nVistaLook;
+                this.VistaGlossyShape = (VistaGlossyShapes)pSettings->nVistaGlossyShape;
+                this.VistaGlossySmoothFactor = pSettings->nVistaGlossySmoothFactor;
+                this.SpotlightType = (SpotlightTypes)pSettings->nSpotlightType;
                 // Same non-zero-is-true rule as the other flags.
-                this.PictureReflectivityEnabled = pSettings-> PictureReflectivityEnabled!=0;
-                this.PictureReflectivityPerc = (int)pSettings->PictureReflectivityPerc;
-                this.PictureReflectHeightPerc = (int)pSettings->PictureReflectHeightPerc;
+                this.PictureReflectivityEnabled = pSettings-> bPictureReflectivityEnabled!=0;
+                this.PictureReflectivityPerc = pSettings->nPictureReflectivityPerc;
+                this.PictureReflectHeightPerc = pSettings->nPictureReflectHeightPerc;
                 // -1 keeps the current bottom glow colour.
-                int intBGR22 = pSettings->VistaColorGlowBottom;
+                int intBGR22 = pSettings->colorVistaGlowBottom;
                 if (intBGR22 != -1)
                 {
                     int finalAlpha22 = intBGR22 & byte.MaxValue;
@@ -304,7 +305,7 @@ namespace Welnetor
                 }
                 // The Office2007 border colours, for normal, mouse-over and pressed states, reset
                 // to Color.Empty on -1.
-                int intBGR23 = pSettings->Office2007ColorInnerBorder;
+                int intBGR23 = pSettings->colorOffice2007InnerBorder;
                 if (intBGR23 != -1)
                 {
                     int finalAlpha23 = intBGR23 & byte.MaxValue;
@@ -314,7 +315,7 @@ namespace Welnetor
                 }
                 else
                     this.Office2007ColorInnerBorder = Color.Empty;
-                int intBGR24 = pSettings->Office2007ColorOuterBorder;
+                int intBGR24 = pSettings->colorOffice2007OuterBorder;
                 if (intBGR24 != -1)
                 {
                     int finalAlpha24 = intBGR24 & byte.MaxValue;
@@ -326,7 +327,7 @@ namespace Welnetor
                     this.Office2007ColorOuterBorder = Color.Empty;
                 // The Office2007 north and south gradient colours keep their current value on -1,
                 // unlike the border colours next to them.
-                int intBGR25 = pSettings->Office2007ColorNorthTop;
+                int intBGR25 = pSettings->colorOffice2007NorthTop;
                 if (intBGR25 != -1)
                 {
                     int finalAlpha25 = intBGR25 & byte.MaxValue;
@@ -334,7 +335,7 @@ namespace Welnetor
                     int finalGreen25 = intBGR25 >> 16 & (int)byte.MaxValue;
                     this.Office2007ColorNorthTop = Color.FromArgb(finalAlpha25, finalRed25, finalGreen25);
                 }
-                int intBGR26 = pSettings->Office2007ColorNorthBottom;
+                int intBGR26 = pSettings->colorOffice2007NorthBottom;
                 if (intBGR26 != -1)
                 {
                     int finalAlpha26 = intBGR26 & byte.MaxValue;
@@ -342,7 +343,7 @@ namespace Welnetor
                     int finalGreen26 = intBGR26 >> 16 & (int)byte.MaxValue;
                     this.Office2007ColorNorthBottom = Color.FromArgb(finalAlpha26, finalRed26, finalGreen26);
                 }
-                int intBGR27 = pSettings->Office2007ColorSouthTop;
+                int intBGR27 = pSettings->colorOffice2007SouthTop;
                 if (intBGR27 != -1)
                 {
                     int finalAlpha27 = intBGR27 & byte.MaxValue;
@@ -350,7 +351,7 @@ namespace Welnetor
                     int finalGreen27 = intBGR27 >> 16 & (int)byte.MaxValue;
                     this.Office2007ColorSouthTop = Color.FromArgb(finalAlpha27, finalRed27, finalGreen27);
                 }
-                int intBGR28 = pSettings->Office2007ColorSouthBottom;
+                int intBGR28 = pSettings->colorOffice2007SouthBottom;
                 if (intBGR28 != -1)
                 {
                     int finalAlpha28 = intBGR28 & byte.MaxValue;
@@ -359,7 +360,7 @@ namespace Welnetor
                     this.Office2007ColorSouthBottom = Color.FromArgb(finalAlpha28, finalRed28, finalGreen28);
                 }
                 // Mouse-over borders reset to Color.Empty on -1.
-                int intBGR29 = pSettings->Office2007ColorInnerBorderMouseOver;
+                int intBGR29 = pSettings->colorOffice2007InnerBorderMouseOver;
                 if (intBGR29 != -1)
                 {
                     int finalAlpha29 = intBGR29 & byte.MaxValue;
@@ -369,7 +370,7 @@ namespace Welnetor
                 }
                 else
                     this.Office2007ColorInnerBorderMouseOver = Color.Empty;
-                int intBGR30 = pSettings->Office2007ColorOuterBorderMouseOver;
+                int intBGR30 = pSettings->colorOffice2007OuterBorderMouseOver;
                 if (intBGR30 != -1)
                 {
                     int finalAlpha30 = intBGR30 & byte.MaxValue;
@@ -380,7 +381,7 @@ namespace Welnetor
                 else
                     this.Office2007ColorOuterBorderMouseOver = Color.Empty;
                 // Mouse-over gradient colours keep their current value on -1.
-                int intBGR31 = pSettings->Office2007ColorNorthTopMouseOver;
+                int intBGR31 = pSettings->colorOffice2007NorthTopMouseOver;
                 if (intBGR31 != -1)
                 {
                     int finalAlpha31 = intBGR31 & byte.MaxValue;
@@ -388,7 +389,7 @@ namespace Welnetor
                     int finalGreen31 = intBGR31 >> 16 & (int)byte.MaxValue;
                     this.Office2007ColorNorthTopMouseOver = Color.FromArgb(finalAlpha31, finalRed31, finalGreen31);
                 }
-                int intBGR32 = pSettings->Office2007ColorNorthBottomMouseOver;
+                int intBGR32 = pSettings->colorOffice2007NorthBottomMouseOver;
                 if (intBGR32 != -1)
                 {
                     int finalAlpha32 = intBGR32 & byte.MaxValue;
@@ -396,7 +397,7 @@ namespace Welnetor
                     int finalGreen32 = intBGR32 >> 16 & (int)byte.MaxValue;
                     this.Office2007ColorNorthBottomMouseOver = Color.FromArgb(finalAlpha32, finalRed32, finalGreen32);
                 }
-                int intBGR33 = pSettings->Office2007ColorSouthTopMouseOver;
+                int intBGR33 = pSettings->colorOffice2007SouthTopMouseOver;
                 if (intBGR33 != -1)
                 {
                     int finalAlpha33 = intBGR33 & byte.MaxValue;
@@ -404,7 +405,7 @@ namespace Welnetor
                     int finalGreen33 = intBGR33 >> 16 & (int)byte.MaxValue;
                     this.Office2007ColorSouthTopMouseOver = Color.FromArgb(finalAlpha33, finalRed33, finalGreen33);
                 }
-                int intBGR34 = pSettings->Office2007ColorSouthBottomMouseOver;
+                int intBGR34 = pSettings->colorOffice2007SouthBottomMouseOver;
                 if (intBGR34 != -1)
                 {
                     int finalAlpha34 = intBGR34 & byte.MaxValue;
@@ -413,7 +414,7 @@ namespace Welnetor
                     this.Office2007ColorSouthBottomMouseOver = Color.FromArgb(finalAlpha34, finalRed34, finalGreen34);
                 }
                 // Pressed borders reset to Color.Empty on -1.
-                int intBGR35 = pSettings->Office2007ColorInnerBorderPressed;
+                int intBGR35 = pSettings->colorOffice2007InnerBorderPressed;
                 if (intBGR35 != -1)
                 {
                     int finalAlpha35 = intBGR35 & byte.MaxValue;
@@ -423,7 +424,7 @@ namespace Welnetor
                 }
                 else
                     this.Office2007ColorInnerBorderPressed = Color.Empty;
-                int intBGR36 = pSettings->Office2007ColorOuterBorderPressed;
+                int intBGR36 = pSettings->colorOffice2007OuterBorderPressed;
                 if (intBGR36 != -1)
                 {
                     int finalAlpha36 = intBGR36 & byte.MaxValue;
@@ -434,7 +435,7 @@ namespace Welnetor
                 else
                     this.Office2007ColorOuterBorderPressed = Color.Empty;
                 // Pressed gradient colours keep their current value on -1.
-                int intBGR37 = pSettings->Office2007ColorNorthTopPressed;
+                int intBGR37 = pSettings->colorOffice2007NorthTopPressed;
                 if (intBGR37 != -1)
                 {
                     int finalAlpha37 = intBGR37 & byte.MaxValue;
@@ -442,7 +443,7 @@ namespace Welnetor
                     int finalGreen37 = intBGR37 >> 16 & (int)byte.MaxValue;
                     this.Office2007ColorNorthTopPressed = Color.FromArgb(finalAlpha37, finalRed37, finalGreen37);
                 }
-                int intBGR38 = pSettings->Office2007ColorNorthBottomPressed;
+                int intBGR38 = pSettings->colorOffice2007NorthBottomPressed;
                 if (intBGR38 != -1)
                 {
                     int finalAlpha38 = intBGR38 & byte.MaxValue;
@@ -450,7 +451,7 @@ namespace Welnetor
                     int finalGreen38 = intBGR38 >> 16 & (int)byte.MaxValue;
                     this.Office2007ColorNorthBottomPressed = Color.FromArgb(finalAlpha38, finalRed38, finalGreen38);
                 }
-                int intBGR39 = pSettings->Office2007ColorSouthTopPressed;
+                int intBGR39 = pSettings->colorOffice2007SouthTopPressed;
                 if (intBGR39 != -1)
                 {
                     int finalAlpha39 = intBGR39 & byte.MaxValue;
@@ -458,7 +459,7 @@ namespace Welnetor
                     int finalGreen39 = intBGR39 >> 16 & (int)byte.MaxValue;
                     this.Office2007ColorSouthTopPressed = Color.FromArgb(finalAlpha39, finalRed39, finalGreen39);
                 }
-                int intBGR40 = pSettings->Office2007ColorSouthBottomPressed;
+                int intBGR40 = pSettings->colorOffice2007SouthBottomPressed;
                 if (intBGR40 != -1)
                 {
                     int finalAlpha40 = intBGR40 & byte.MaxValue;
@@ -467,7 +468,7 @@ namespace Welnetor
                     this.Office2007ColorSouthBottomPressed = Color.FromArgb(finalAlpha40, finalRed40, finalGreen40);
                 }
                 // The Office2003 north and south colours keep their current value on -1.
-                int intBGR41 = pSettings->Office2003ColorNorth;
+                int intBGR41 = pSettings->colorOffice2003North;
                 if (intBGR41 != -1)
                 {
                     int finalAlpha41 = intBGR41 & byte.MaxValue;
@@ -475,7 +476,7 @@ namespace Welnetor
                     int finalGreen41 = intBGR41 >> 16 & (int)byte.MaxValue;
                     this.Office2003ColorNorth = Color.FromArgb(finalAlpha41, finalRed41, finalGreen41);
                 }
-                int intBGR42 = pSettings->Office2003ColorSouth;
+                int intBGR42 = pSettings->colorOffice2003South;
                 if (intBGR42 != -1)
                 {
                     int finalAlpha42 = intBGR42 & byte.MaxValue;
@@ -485,7 +486,7 @@ namespace Welnetor
                 }
                 // The Office2003 border colours, for normal, mouse-over and pressed states, reset
                 // to Color.Empty on -1.
-                int intBGR43 = pSettings->Office2003ColorBorder;
+                int intBGR43 = pSettings->colorOffice2003Border;
                 if (intBGR43 != -1)
                 {
                     int finalAlpha43 = intBGR43 & byte.MaxValue;
@@ -496,7 +497,7 @@ namespace Welnetor
                 else
                     this.Office2003ColorBorder = Color.Empty;
                 // Mouse-over north and south colours keep their current value on -1.
-                int intBGR44 = pSettings->Office2003ColorNorthMouseOver;
+                int intBGR44 = pSettings->colorOffice2003NorthMouseOver;
                 if (intBGR44 != -1)
                 {
                     int finalAlpha44 = intBGR44 & byte.MaxValue;
@@ -504,7 +505,7 @@ namespace Welnetor
                     int finalGreen44 = intBGR44 >> 16 & (int)byte.MaxValue;
                     this.Office2003ColorNorthMouseOver = Color.FromArgb(finalAlpha44, finalRed44, finalGreen44);
                 }
-                int intBGR45 = pSettings->Office2003ColorSouthMouseOver;
+                int intBGR45 = pSettings->colorOffice2003SouthMouseOver;
                 if (intBGR45 != -1)
                 {
                     int finalAlpha45 = intBGR45 & byte.MaxValue;
@@ -512,7 +513,7 @@ namespace Welnetor
                     int finalGreen45 = intBGR45 >> 16 & (int)byte.MaxValue;
                     this.Office2003ColorSouthMouseOver = Color.FromArgb(finalAlpha45, finalRed45, finalGreen45);
                 }
-                int intBGR46 = pSettings->Office2003ColorBorderMouseOver;
+                int intBGR46 = pSettings->colorOffice2003BorderMouseOver;
                 if (intBGR46 != -1)
                 {
                     int finalAlpha46 = intBGR46 & byte.MaxValue;
@@ -523,7 +524,7 @@ namespace Welnetor
                 else
                     this.Office2003ColorBorderMouseOver = Color.Empty;
                 // Pressed north and south colours keep their current value on -1.
-                int intBGR47 = pSettings->Office2003ColorNorthPressed;
+                int intBGR47 = pSettings->colorOffice2003NorthPressed;
                 if (intBGR47 != -1)
                 {
                     int finalAlpha47 = intBGR47 & byte.MaxValue;
@@ -531,7 +532,7 @@ namespace Welnetor
                     int finalGreen47 = intBGR47 >> 16 & (int)byte.MaxValue;
                     this.Office2003ColorNorthPressed = Color.FromArgb(finalAlpha47, finalRed47, finalGreen47);
                 }
-                int intBGR48 = pSettings->Office2003ColorSouthPressed;
+                int intBGR48 = pSettings->colorOffice2003SouthPressed;
                 if (intBGR48 != -1)
                 {
                     int finalAlpha48 = intBGR48 & byte.MaxValue;
@@ -539,7 +540,7 @@ namespace Welnetor
                     int finalGreen48 = intBGR48 >> 16 & (int)byte.MaxValue;
                     this.Office2003ColorSouthPressed = Color.FromArgb(finalAlpha48, finalRed48, finalGreen48);
                 }
-                int intBGR49 = pSettings->Office2003ColorBorderPressed;
+                int intBGR49 = pSettings->colorOffice2003BorderPressed;
                 if (intBGR49 != -1)
                 {
                     int finalAlpha49 = intBGR49 & byte.MaxValue;
@@ -550,60 +551,60 @@ namespace Welnetor
                 else
                     this.Office2003ColorBorderPressed = Color.Empty;
                 // Border widths are copied as raw ints for every theme, whichever look is active.
-                this.VistaOuterBorderWidth = (int)pSettings->VistaOuterBorderWidth;
-                this.VistaMiddleBorderWidth = (int)pSettings->VistaMiddleBorderWidth;
-                this.VistaInnerBorderWidth = (int)pSettings->VistaInnerBorderWidth;
-                this.Office2007OuterBorderWidth = (int)pSettings->Office2007OuterBorderWidth;
-                this.Office2007InnerBorderWidth = (int)pSettings->Office2007InnerBorderWidth;
-                this.Office2003BorderWidth = (int)pSettings->Office2003BorderWidth;
+                this.VistaOuterBorderWidth = pSettings->nVistaOuterBorderWidth;
+                this.VistaMiddleBorderWidth = pSettings->nVistaMiddleBorderWidth;
+                this.VistaInnerBorderWidth = pSettings->nVistaInnerBorderWidth;
+                this.Office2007OuterBorderWidth = pSettings->nOffice2007OuterBorderWidth;
+                this.Office2007InnerBorderWidth = pSettings->nOffice2007InnerBorderWidth;
+                this.Office2003BorderWidth = pSettings->nOffice2003BorderWidth;
                 // Sounds, cursor, pictures and size are applied only when ApplyOthers is non-zero.
                 // Otherwise these properties keep whatever the panel already has, so an editor can
                 // restyle the panel without moving it or swapping its resources.
-                if (pSettings->ApplyOthers != 0)
+                if (pSettings->bLastTplExtended != 0)
                 {
                     // Each of these fields must be NUL-terminated. An empty string is passed
                     // through as is, and the setter decides what it means.
-                    this.SoundMouseDown = new string(pSettings->SoundMouseDown);
-                    this.SoundMouseUp = new string(pSettings->SoundMouseUp);
-                    this.CursorEx = new string(pSettings->CursorEx);
-                    this.SoundMouseOver = new string(pSettings->SoundMouseOver);
-                    this.SoundMouseOut = new string(pSettings->SoundMouseOut);
-                    this.Picture = new string(pSettings->Picture);
-                    this.PicturePressed = new string(pSettings->PicturePressed);
-                    this.PictureMouseOver = new string(pSettings->PictureMouseOver);
-                    this.PictureCustom = new string(pSettings->PictureCustom);
-                    this.PictureDisabled = new string(pSettings->PictureDisabled);
+                    this.SoundMouseDown = new string(pSettings->wszSoundMouseDown);
+                    this.SoundMouseUp = new string(pSettings->wszSoundMouseUp);
+                    this.CursorEx = new string(pSettings->wszCursor);
+                    this.SoundMouseOver = new string(pSettings->wszSoundMouseOver);
+                    this.SoundMouseOut = new string(pSettings->wszSoundMouseOut);
+                    this.Picture = new string(pSettings->wszPicture);
+                    this.PicturePressed = new string(pSettings->wszPicturePressed);
+                    this.PictureMouseOver = new string(pSettings->wszPictureMouseOver);
+                    this.PictureCustom = new string(pSettings->wszPictureCustom);
+                    this.PictureDisabled = new string(pSettings->wszPictureDisabled);
                     Size empty;
                         // Width and height come straight from the block. Setting Size raises the
                         // usual resize and layout events before the colour and text settings below
                         // are applied.
-                        empty = new Size((int)pSettings->Width, (int)pSettings->Height);
+                        empty = new Size((int)pSettings->cx, (int)pSettings->cy);
                     Size size = empty;
                     this.Size = size;
                 }
                 // Surface colour sets are applied for every state, whether or not ApplyOthers was
                 // set. This runs after the size change, so these settings are in place for the
                 // next paint after the apply.
-                this.SetColorSettings(WelnetorPanel.SurfaceColorElems.Back, &pSettings->CBack);
-                this.SetColorSettings(WelnetorPanel.SurfaceColorElems.MouseOver, &pSettings->CMouseOver);
-                this.SetColorSettings(WelnetorPanel.SurfaceColorElems.Pressed, &pSettings->CPressed);
-                this.SetColorSettings(WelnetorPanel.SurfaceColorElems.Focus, &pSettings->CFocus);
-                this.SetColorSettings(WelnetorPanel.SurfaceColorElems.Interior, &pSettings->CInterior);
-                this.SetColorSettings(WelnetorPanel.SurfaceColorElems.Disabled, &pSettings->CDisabled);
+                this.SetColorSettings(SurfaceColorElems.Back, &pSettings->surfaceColorNormal);
+                this.SetColorSettings(SurfaceColorElems.MouseOver, &pSettings->surfaceColorMO);
+                this.SetColorSettings(SurfaceColorElems.Pressed, &pSettings->surfaceColorPressed);
+                this.SetColorSettings(SurfaceColorElems.Focus, &pSettings->surfaceColorFocus);
+                this.SetColorSettings(SurfaceColorElems.Interior, &pSettings->surfaceColorInternal);
+                this.SetColorSettings(SurfaceColorElems.Disabled, &pSettings->surfaceColorDisabled);
                 // Text settings follow the same position order as the font settings above. They
                 // are applied after fonts and colours, so each position's text is applied with its
                 // final font and colours.
-                this.SetTextSettings(WelnetorPanel.TextPositions.Caption, &pSettings->TCaption);
-                this.SetTextSettings(WelnetorPanel.TextPositions.LeftTop, &pSettings->TLeftTop);
-                this.SetTextSettings(WelnetorPanel.TextPositions.CenterTop, &pSettings->TCenterTop);
-                this.SetTextSettings(WelnetorPanel.TextPositions.RightTop, &pSettings->TRightTop);
-                this.SetTextSettings(WelnetorPanel.TextPositions.LeftMiddle, &pSettings->TLeftMiddle);
-                this.SetTextSettings(WelnetorPanel.TextPositions.RightMiddle, &pSettings->TRightMiddle);
-                this.SetTextSettings(WelnetorPanel.TextPositions.LeftBottom, &pSettings->TLeftBottom);
-                this.SetTextSettings(WelnetorPanel.TextPositions.CenterBottom, &pSettings->TCenterBottom);
-                this.SetTextSettings(WelnetorPanel.TextPositions.RightBottom, &pSettings->TRightBottom);
+                this.SetTextSettings(TextPositions.Caption, &pSettings->textCaption);
+                this.SetTextSettings(TextPositions.LeftTop, &pSettings->textLT);
+                this.SetTextSettings(TextPositions.CenterTop, &pSettings->textCT);
+                this.SetTextSettings(TextPositions.RightTop, &pSettings->textRT);
+                this.SetTextSettings(TextPositions.LeftMiddle, &pSettings->textLM);
+                this.SetTextSettings(TextPositions.RightMiddle, &pSettings->textRM);
+                this.SetTextSettings(TextPositions.LeftBottom, &pSettings->textLB);
+                this.SetTextSettings(TextPositions.CenterBottom, &pSettings->textCB);
+                this.SetTextSettings(TextPositions.RightBottom, &pSettings->textRB);
                 // Texture comes last. It is the only settings group passed without a selector.
-                this.SetTextureSettings(&pSettings->TTexture);
+                this.SetTextureSettings(&pSettings->texture);
             }
         }
     }

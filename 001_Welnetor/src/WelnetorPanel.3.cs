@@ -1,6 +1,6 @@
 using Welnetor;
 using Welnetor.ControlEditor;
-using SysaRa;
+using WelneTorWrapper;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -56,56 +56,56 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 			// Colours arrive as a Win32 COLORREF with red in the low byte, then green, then blue.
 			// For example, 0x00336699 gives R=0x99, G=0x66, B=0x33. A value of -1 means "not set"
 			// and maps to Color.Empty. The same decoding is used for every colour field below.
-			if (pts->nColorNormal != -1)			
-				tdescTextDescriptor.ColorNormal = Color.FromArgb((pts->nColorNormal) & 0x00FF, (pts->nColorNormal >> 8) & 0x00FF, (pts->nColorNormal >> 16) & 0x00FF);
+			if (pts->colorNormal != -1)			
+				tdescTextDescriptor.ColorNormal = Color.FromArgb((pts->colorNormal) & 0x00FF, (pts->colorNormal >> 8) & 0x00FF, (pts->colorNormal >> 16) & 0x00FF);
 			else
 				tdescTextDescriptor.ColorNormal = Color.Empty;
-			if (pts->nColorMouseOver != -1)			
-				tdescTextDescriptor.ColorMouseOver = Color.FromArgb((pts->nColorMouseOver) & 0x00FF, (pts->nColorMouseOver >> 8) & 0x00FF, (pts->nColorMouseOver >> 16) & 0x00FF);
+			if (pts->colorMouseOver != -1)			
+				tdescTextDescriptor.ColorMouseOver = Color.FromArgb((pts->colorMouseOver) & 0x00FF, (pts->colorMouseOver >> 8) & 0x00FF, (pts->colorMouseOver >> 16) & 0x00FF);
 			else
 				tdescTextDescriptor.ColorMouseOver = Color.Empty;
-			if (pts->nColorPressed != -1)			
-				tdescTextDescriptor.ColorPressed = Color.FromArgb((pts->nColorPressed) & 0x00FF, (pts->nColorPressed >> 8) & 0x00FF, (pts->nColorPressed >> 16) & 0x00FF);
+			if (pts->colorPressed != -1)			
+				tdescTextDescriptor.ColorPressed = Color.FromArgb((pts->colorPressed) & 0x00FF, (pts->colorPressed >> 8) & 0x00FF, (pts->colorPressed >> 16) & 0x00FF);
 			else
 				tdescTextDescriptor.ColorPressed = Color.Empty;
-			if (pts->nColorSolidBack != -1)			
-				tdescTextDescriptor.ColorSolidBack = Color.FromArgb((pts->nColorSolidBack) & 0x00FF, (pts->nColorSolidBack >> 8) & 0x00FF, (pts->nColorSolidBack >> 16) & 0x00FF);
+			if (pts->colorSolidBack != -1)			
+				tdescTextDescriptor.ColorSolidBack = Color.FromArgb((pts->colorSolidBack) & 0x00FF, (pts->colorSolidBack >> 8) & 0x00FF, (pts->colorSolidBack >> 16) & 0x00FF);
 			else
 				tdescTextDescriptor.ColorSolidBack = Color.Empty;
-			if (pts->nColorBorder != -1)			
-				tdescTextDescriptor.ColorBorder = Color.FromArgb((pts->nColorBorder) & 0x00FF, (pts->nColorBorder >> 8) & 0x00FF, (pts->nColorBorder >> 16) & 0x00FF);
+			if (pts->colorBorder != -1)			
+				tdescTextDescriptor.ColorBorder = Color.FromArgb((pts->colorBorder) & 0x00FF, (pts->colorBorder >> 8) & 0x00FF, (pts->colorBorder >> 16) & 0x00FF);
 			else
 				tdescTextDescriptor.ColorBorder = Color.Empty;
-		tdescTextDescriptor.OffsetX = pts->nOffsetX;
-		tdescTextDescriptor.OffsetY = pts->nOffsetY;
-		tdescTextDescriptor.SpecialEffect = (TextEffects) pts->nSpecialEffect;
-		tdescTextDescriptor.SpecialEffectFactor = (Grades) pts->nSpecialEffectFactor;
+		tdescTextDescriptor.OffsetX = pts->xOffset;
+		tdescTextDescriptor.OffsetY = pts->yOffset;
+		tdescTextDescriptor.SpecialEffect = (TextEffects) pts->iEffect;
+		tdescTextDescriptor.SpecialEffectFactor = (Grades) pts->nFactor;
 		tdescTextDescriptor.Angle = pts->nAngle;
 		tdescTextDescriptor.TransparentFactor = pts->nTransparentFactor;
-		tdescTextDescriptor.Antialias = (pts->nAntialias != 0);
-		tdescTextDescriptor.SolidBack = (pts->nSolidBack != 0);
-		tdescTextDescriptor.Visible = (pts->nVisible != 0);
-		tdescTextDescriptor.Border = (pts->nBorder != 0);
-		tdescTextDescriptor.DoubleSpace = (pts->nDoubleSpace != 0);
-		tdescTextDescriptor.SolidBackShadow = (pts->nSolidBackShadow != 0);
-		if (pts->nColorHighlight != -1)			
-			tdescTextDescriptor.ColorHighlight = Color.FromArgb((pts->nColorHighlight) & 0x00FF, (pts->nColorHighlight >> 8) & 0x00FF, (pts->nColorHighlight >> 16) & 0x00FF);
+		tdescTextDescriptor.Antialias = (pts->bAntialias != 0);
+		tdescTextDescriptor.SolidBack = (pts->bSolidBack != 0);
+		tdescTextDescriptor.Visible = (pts->bVisible != 0);
+		tdescTextDescriptor.Border = (pts->bBorder != 0);
+		tdescTextDescriptor.DoubleSpace = (pts->bDoubleSpace != 0);
+		tdescTextDescriptor.SolidBackShadow = (pts->bSolidBackShadow != 0);
+		if (pts->colorHighlight != -1)			
+			tdescTextDescriptor.ColorHighlight = Color.FromArgb((pts->colorHighlight) & 0x00FF, (pts->colorHighlight >> 8) & 0x00FF, (pts->colorHighlight >> 16) & 0x00FF);
 		else
 			tdescTextDescriptor.ColorHighlight = Color.Empty;
-		if (pts->nColorShadow != -1)			
-			tdescTextDescriptor.ColorShadow = Color.FromArgb((pts->nColorShadow) & 0x00FF, (pts->nColorShadow >> 8) & 0x00FF, (pts->nColorShadow >> 16) & 0x00FF);
+		if (pts->colorShadow != -1)			
+			tdescTextDescriptor.ColorShadow = Color.FromArgb((pts->colorShadow) & 0x00FF, (pts->colorShadow >> 8) & 0x00FF, (pts->colorShadow >> 16) & 0x00FF);
 		else
 			tdescTextDescriptor.ColorShadow = Color.Empty;
-		if (pts->nColorHalo != -1)			
-			tdescTextDescriptor.ColorHalo = Color.FromArgb((pts->nColorHalo) & 0x00FF, (pts->nColorHalo >> 8) & 0x00FF, (pts->nColorHalo >> 16) & 0x00FF);
+		if (pts->colorHalo != -1)			
+			tdescTextDescriptor.ColorHalo = Color.FromArgb((pts->colorHalo) & 0x00FF, (pts->colorHalo >> 8) & 0x00FF, (pts->colorHalo >> 16) & 0x00FF);
 		else
 			tdescTextDescriptor.ColorHalo = Color.Empty;
-		if (pts->nColorSolidBackShadow != -1)			
-			tdescTextDescriptor.ColorSolidBackShadow = Color.FromArgb((pts->nColorSolidBackShadow) & 0x00FF, (pts->nColorSolidBackShadow >> 8) & 0x00FF, (pts->nColorSolidBackShadow >> 16) & 0x00FF);
+		if (pts->colorSolidBackShadow != -1)			
+			tdescTextDescriptor.ColorSolidBackShadow = Color.FromArgb((pts->colorSolidBackShadow) & 0x00FF, (pts->colorSolidBackShadow >> 8) & 0x00FF, (pts->colorSolidBackShadow >> 16) & 0x00FF);
 		else
 			tdescTextDescriptor.ColorSolidBackShadow = Color.Empty;
-		// szText is read as a null-terminated char buffer.
-		tdescTextDescriptor.Text =  new string(pts->szText);
+		// wszText is read as a null-terminated char buffer.
+		tdescTextDescriptor.Text =  new string(pts->wszText);
 		} // end if
 	}  
 
@@ -127,7 +127,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 				nFont |= 0x00000004;
 			if (pfs->bStrikeOut != 0)
 				nFont |= 0x00000008;
-			fntNew = new Font(new string(pfs->szName), (float) pfs->nHeight, (FontStyle)nFont, System.Drawing.GraphicsUnit.Point);
+			fntNew = new Font(new string(pfs->wszFaceName), (float) pfs->nHeight, (FontStyle)nFont, System.Drawing.GraphicsUnit.Point);
 			switch (nWhichText)
 			{
 			case TextPositions.Caption:
@@ -191,18 +191,18 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
                     surfcolorSurfaceColor = ColorSurfacePressed;
                     break;
             }
-			if (pcs->nColor1 != -1)			
+			if (pcs->color != -1)			
 			{
 				if (nElement == SurfaceColorElems.Back)
 				{
 					// The Back colour is applied only when it differs from the parent's back
 					// colour, and then it is also copied to this.BackColor. If it matches the
 					// parent, both colours keep their previous values.
-					if (pcs->nColor1 != ((Control3DWrapper.COLORREF)Parent.BackColor).nColor)
-						surfcolorSurfaceColor.BackColor = this.BackColor = Color.FromArgb((pcs->nColor1) & 0x00FF, (pcs->nColor1 >> 8) & 0x00FF, (pcs->nColor1 >> 16) & 0x00FF);
+					if (pcs->color != Module.colorref(Parent.BackColor))
+						surfcolorSurfaceColor.BackColor = this.BackColor = Color.FromArgb((pcs->color) & 0x00FF, (pcs->color >> 8) & 0x00FF, (pcs->color >> 16) & 0x00FF);
 				}
 				else
-					surfcolorSurfaceColor.BackColor = Color.FromArgb((pcs->nColor1) & 0x00FF, (pcs->nColor1 >> 8) & 0x00FF, (pcs->nColor1 >> 16) & 0x00FF);
+					surfcolorSurfaceColor.BackColor = Color.FromArgb((pcs->color) & 0x00FF, (pcs->color >> 8) & 0x00FF, (pcs->color >> 16) & 0x00FF);
 			}
 			else
 			{
@@ -214,9 +214,9 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 			}
 			surfcolorSurfaceColor.GradientType = (ColorGradientType) pcs->nGradientType;
 			surfcolorSurfaceColor.GradientFactor = pcs->nGradientFactor;
-            surfcolorSurfaceColor.Render3DType = (ColorRenderType)pcs->nRender3DType;
-            if (pcs->nColor2 != -1)
-				surfcolorSurfaceColor.BackColor2 = Color.FromArgb((pcs->nColor2) & 0x00FF, (pcs->nColor2 >> 8) & 0x00FF, (pcs->nColor2 >> 16) & 0x00FF);
+            surfcolorSurfaceColor.Render3DType = (ColorRenderType)pcs->nRender3D;
+            if (pcs->color2 != -1)
+				surfcolorSurfaceColor.BackColor2 = Color.FromArgb((pcs->color2) & 0x00FF, (pcs->color2 >> 8) & 0x00FF, (pcs->color2 >> 16) & 0x00FF);
 			else
 				surfcolorSurfaceColor.BackColor2 = Color.Empty;
 		}
@@ -228,13 +228,13 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 		{
 			TextureDesc texdTexture = Texture;
 			texdTexture.Mode = (TextureModes) pts->nMode;
-			if (pts->nColorToMix != -1)			
-				texdTexture.ColorToMix = Color.FromArgb((pts->nColorToMix) & 0x00FF, (pts->nColorToMix >> 8) & 0x00FF, (pts->nColorToMix >> 16) & 0x00FF);
+			if (pts->colorToMix != -1)			
+				texdTexture.ColorToMix = Color.FromArgb((pts->colorToMix) & 0x00FF, (pts->colorToMix >> 8) & 0x00FF, (pts->colorToMix >> 16) & 0x00FF);
 			else
 				texdTexture.ColorToMix = Color.Empty;
 			texdTexture.PercentageColorMix = pts->nPercentageColorMix;
 			texdTexture.LightIntensity = pts->nLightIntensity;
-			texdTexture.Filepath =  new string(pts->szFilePath);
+			texdTexture.Filepath =  new string(pts->wszTextureFile);
 		} // end if
 		
 	}
@@ -252,7 +252,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 			{
 				if (m_colorContainer != Color.Transparent)
 				{
-					WelneTorWrapper.abmSetBackgroundImage(this.Handle.ToInt32(), null);
+					Module.abmSetBackgroundImage(this.Handle.ToInt32(), null);
 					return;
 				}
 			} // end if
@@ -267,14 +267,14 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 				Color colorFormBack = Parent.BackColor;
 				if (image == null && colorFormBack != Color.Transparent)
 				{
-					WelneTorWrapper.abmSetBackgroundImage(this.Handle.ToInt32(), null);
+					Module.abmSetBackgroundImage(this.Handle.ToInt32(), null);
 					return;
 				} // end if
 				// With antialiasing off, the background image is cleared. No bitmap is built in
 				// that case.
 				if (!m_bUseAntialiasing)
 				{
-					WelneTorWrapper.abmSetBackgroundImage(this.Handle.ToInt32(), null);
+					Module.abmSetBackgroundImage(this.Handle.ToInt32(), null);
 				}
 				else
 				{
@@ -285,9 +285,9 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 						image = ctlParent.BackgroundImage;
 						if (image == null)
 						{
-							WelneTorWrapper.abmSetBackgroundImage(this.Handle.ToInt32(), null);
+							Module.abmSetBackgroundImage(this.Handle.ToInt32(), null);
 							colorFormBack = ctlParent.BackColor;
-							WelneTorWrapper.abmSetBackColorContainer(this.Handle.ToInt32(), ((Control3DWrapper.COLORREF)colorFormBack).nColor);
+							Module.abmSetBackColorContainer(this.Handle.ToInt32(), Module.colorref(colorFormBack));
 							return;
 						}
 					}
@@ -322,12 +322,12 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 					ImageBmp.cxForm = sizeParent.Width;
 					ImageBmp.cyForm = sizeParent.Height;
 					Color colorParentBack = ctlParent.BackColor;
-					ImageBmp.colorFormBack = ((Control3DWrapper.COLORREF)colorParentBack).nColor;
+					ImageBmp.colorFormBack = Module.colorref(colorParentBack);
 					ImageBmp.xButton = pointControl.X;
 					ImageBmp.yButton = pointControl.Y;
 					ImageBmp.cxButton = sizeControl.Width;
 					ImageBmp.cyButton = sizeControl.Height;
-					WelneTorWrapper.abmSetBackgroundImage(this.Handle.ToInt32(), ImageBmp);
+					Module.abmSetBackgroundImage(this.Handle.ToInt32(), ImageBmp);
 				} // end if
 			}
 			else
@@ -338,7 +338,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 					{
 						IntPtr HndParent =  ctlParent.Handle;
 						IntPtr Hndbtn = this.Handle;
-                            WelneTorWrapper.abmSetBackgroundPicture(Hndbtn.ToInt32(), HndParent.ToInt32());
+                            Module.abmSetBackgroundPicture(Hndbtn.ToInt32(), HndParent.ToInt32());
                         }
 				} // end if
 			} // end if
@@ -353,21 +353,21 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 	protected void OnTimerNormal()
 	{
 		IntPtr Hndbtn = this.Handle;
-        WelneTorWrapper.abmAnimDisplayNextFrame(Hndbtn.ToInt32(), (int)WelneTorWrapper.Sounds.SndNormal, m_bAnimInvertPlay ? 1 : 0);
+        Module.abmAnimDisplayNextFrame(Hndbtn.ToInt32(), (int)ActiveAnimations.ANIM_NORMAL, m_bAnimInvertPlay ? 1 : 0);
 		this.Invalidate(true);
 	}
 
 	protected void OnTimerMouseOver()
 	{
 		IntPtr Hndbtn = this.Handle;
-        WelneTorWrapper.abmAnimDisplayNextFrame(Hndbtn.ToInt32(), (int)WelneTorWrapper.Sounds.SndMouseOver, 0);
+        Module.abmAnimDisplayNextFrame(Hndbtn.ToInt32(), (int)ActiveAnimations.ANIM_MOUSEOVER, 0);
 		this.Invalidate(true);
 	}
 
 	protected void OnTimerPressed()
 	{
 		IntPtr Hndbtn = this.Handle;
-        WelneTorWrapper.abmAnimDisplayNextFrame(Hndbtn.ToInt32(), (int)WelneTorWrapper.Sounds.SndPressed, 0);
+        Module.abmAnimDisplayNextFrame(Hndbtn.ToInt32(), (int)ActiveAnimations.ANIM_PRESSED, 0);
 		this.Invalidate(true);
 	}
 
@@ -388,40 +388,40 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
                 int hWnd = Hndbtn.ToInt32();
 				switch (nWhichAnim)
 				{
-				case (int)WelneTorWrapper.Sounds.SndNormal:
+				case (int)ActiveAnimations.ANIM_NORMAL:
 					// The call returns without changes when the state has no animation or is
 					// already active.
-					if ((WelneTorWrapper.abmAnimExists(hWnd, (short)WelneTorWrapper.Sounds.SndNormal) == 0) || (m_nActiveAnimation == 1))
+					if ((Module.abmAnimExists(hWnd, (short)ActiveAnimations.ANIM_NORMAL) == 0) || (m_nActiveAnimation == 1))
 						return;
-                    WelneTorWrapper.abmKillTimer(hWnd, (int)WelneTorWrapper.Timers.TimerMouseOver);
-                    WelneTorWrapper.abmKillTimer(hWnd, (int)WelneTorWrapper.Timers.TimerPressed);
+                    Module.abmKillTimer(hWnd, (int)Timers.TimerMouseOver);
+                    Module.abmKillTimer(hWnd, (int)Timers.TimerPressed);
 					m_nActiveAnimation = 1;
-                    BACKG_TIMER = (int)WelneTorWrapper.Timers.TimerNormal;
+                    BACKG_TIMER = (int)Timers.TimerNormal;
 					break;
-				case (int)WelneTorWrapper.Sounds.SndMouseOver:
-					if ((WelneTorWrapper.abmAnimExists(hWnd, (short)WelneTorWrapper.Sounds.SndMouseOver) == 0) || (m_nActiveAnimation == 2))
+				case (int)ActiveAnimations.ANIM_MOUSEOVER:
+					if ((Module.abmAnimExists(hWnd, (short)ActiveAnimations.ANIM_MOUSEOVER) == 0) || (m_nActiveAnimation == 2))
 						return;
-                    WelneTorWrapper.abmKillTimer(hWnd, (int)WelneTorWrapper.Timers.TimerNormal);
-                    WelneTorWrapper.abmKillTimer(hWnd, (int)WelneTorWrapper.Timers.TimerPressed);
+                    Module.abmKillTimer(hWnd, (int)Timers.TimerNormal);
+                    Module.abmKillTimer(hWnd, (int)Timers.TimerPressed);
 					m_nActiveAnimation = 2;
-                    BACKG_TIMER = (int)WelneTorWrapper.Timers.TimerMouseOver;
+                    BACKG_TIMER = (int)Timers.TimerMouseOver;
 					break;
-				case (int)WelneTorWrapper.Sounds.SndPressed:
-					if ((WelneTorWrapper.abmAnimExists(hWnd, (short)WelneTorWrapper.Sounds.SndPressed) == 0) || (m_nActiveAnimation == 3))
+				case (int)ActiveAnimations.ANIM_PRESSED:
+					if ((Module.abmAnimExists(hWnd, (short)ActiveAnimations.ANIM_PRESSED) == 0) || (m_nActiveAnimation == 3))
 						return;
-                    WelneTorWrapper.abmKillTimer(hWnd, (int)WelneTorWrapper.Timers.TimerNormal);
-                    WelneTorWrapper.abmKillTimer(hWnd, (int)WelneTorWrapper.Timers.TimerMouseOver);
+                    Module.abmKillTimer(hWnd, (int)Timers.TimerNormal);
+                    Module.abmKillTimer(hWnd, (int)Timers.TimerMouseOver);
 					m_nActiveAnimation = 3;
-                    BACKG_TIMER = (int)WelneTorWrapper.Timers.TimerPressed;
+                    BACKG_TIMER = (int)Timers.TimerPressed;
 					break;
 				} // end switch
 				short nAnim = (short) nWhichAnim;
 				IntPtr Hnd = this.Handle;
                 int HND = Hnd.ToInt32();
                 // The animation restarts from its first frame whenever the state changes.
-                WelneTorWrapper.abmAnimResetFrames(HND, nAnim);
+                Module.abmAnimResetFrames(HND, nAnim);
 				// if there's more than one frames available in the current state, launch the timer
-				if (WelneTorWrapper.abmAnimGetFramesCount(HND, nAnim) > 1)
+				if (Module.abmAnimGetFramesCount(HND, nAnim) > 1)
 				{
 					int nTime;
 					// -1 means use the frame rate stored with the animation. Any other value
@@ -430,12 +430,12 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 					{
 						IntPtr Hnd1 = this.Handle;
                         int HND1 = Hnd1.ToInt32();
-                        nTime = WelneTorWrapper.abmAnimGetFrameRate(HND1, nAnim);
+                        nTime = Module.abmAnimGetFrameRate(HND1, nAnim);
 					}
 					else
 						nTime = m_nAnimFramesRate;
 					IntPtr Hndbtn1 = this.Handle;
-                    WelneTorWrapper.abmSetTimer(Hndbtn1.ToInt32(), BACKG_TIMER, nTime);
+                    Module.abmSetTimer(Hndbtn1.ToInt32(), BACKG_TIMER, nTime);
                 } // end if
 			} // end if
 		} // end if
@@ -444,7 +444,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 	public void AboutBox()
 	{
 		System.Diagnostics.FileVersionInfo fi = System.Diagnostics.FileVersionInfo.GetVersionInfo(System.Reflection.Assembly.GetExecutingAssembly().Location);
-		WelneTorWrapper.abmAboutBox(fi.ProductName, fi.FileVersion, fi.LegalCopyright);
+		Module.abmAboutBox(fi.ProductName, fi.FileVersion, fi.LegalCopyright);
 	}
 
 	public void DoClick()
@@ -461,7 +461,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 		if ((m_bValidHandle))
 		{
 			IntPtr Hndbtn = this.Handle;
-            WelneTorWrapper.abmEnableSound(Hndbtn.ToInt32(), (short)nSound, bEnable ? 1 : 0);
+            Module.abmEnableSound(Hndbtn.ToInt32(), (short)nSound, bEnable ? 1 : 0);
 		} // end if
 	}
 
@@ -470,7 +470,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 		if ((m_bValidHandle))
 		{
 			IntPtr Hndbtn = this.Handle;
-            WelneTorWrapper.abmSetSoundSync(Hndbtn.ToInt32(), (short)nSound, (short)(bSync ? 1 : 0));
+            Module.abmSetSoundSync(Hndbtn.ToInt32(), (short)nSound, (short)(bSync ? 1 : 0));
 		} // end if
 	}
 
@@ -480,7 +480,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 			return false;
 		IntPtr Hndbtn = this.Handle;
         int HndBtn = Hndbtn.ToInt32();
-        return (WelneTorWrapper.abmExportBtnImage(HndBtn, (short)nImage, strFilename, (int)nFormat) != 0);
+        return (Module.abmExportBtnImage(HndBtn, (short)nImage, strFilename, (int)nFormat) != 0);
 	}
 
 	/// <summary>
@@ -496,7 +496,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 		int nHandle;
 		IntPtr Hndbtn = this.Handle;
         int HndBtn = Hndbtn.ToInt32();
-        nHandle = WelneTorWrapper.abmGetControlBitmap(HndBtn, (short) nImage);
+        nHandle = Module.abmGetControlBitmap(HndBtn, (short) nImage);
 		pHandle = new System.IntPtr(nHandle);
 		m_bmpTempButton = Bitmap.FromHbitmap(pHandle);
 		return m_bmpTempButton;
@@ -518,7 +518,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 		WelneTorWrapper.UpdatePropDelegate MyUpdatePropDelegate = new WelneTorWrapper.UpdatePropDelegate(callBackClass.UpdateProperties);
 		IntPtr Hndbtn = this.Handle;
         int HndBtn = Hndbtn.ToInt32();
-        int nReturn = WelneTorWrapper.abmLoadTemplate(MyUpdatePropDelegate, HndBtn, strFilename);
+        int nReturn = Module.abmLoadTemplate(MyUpdatePropDelegate, HndBtn, strFilename);
 		// The panel is repainted whether or not the load succeeded.
 		Invalidate();
 		return (nReturn != 0);
@@ -531,7 +531,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 			return false;
 		IntPtr Hndbtn = this.Handle;
         int HndBtn = Hndbtn.ToInt32();
-        return (WelneTorWrapper.abmSaveTemplate(HndBtn, strFilename) != 0);
+        return (Module.abmSaveTemplate(HndBtn, strFilename) != 0);
 	}
 
 	public bool SaveTemplateEx(string strFilename)	
@@ -540,7 +540,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 			return false;
 		IntPtr Hndbtn = this.Handle;
         int HndBtn = Hndbtn.ToInt32();
-        return (WelneTorWrapper.abmSaveTemplateEx(HndBtn, strFilename) != 0);
+        return (Module.abmSaveTemplateEx(HndBtn, strFilename) != 0);
 	}
 
 	/// <summary>
@@ -549,7 +549,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 	/// </summary>
 	public void SetTemplateBinDir(TplBinTypes nType, string strDirPath)
 	{
-			WelneTorWrapper.abmSetTemplateBinDir((short) nType, strDirPath);
+			Module.abmSetTemplateBinDir((short) nType, strDirPath);
 	}
 
 	/// <summary>
@@ -557,12 +557,12 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 	/// </summary>
 	public void ClearButtonCache()
 	{		
-		WelneTorWrapper.abmClearButtonCache();
+		Module.abmClearButtonCache();
 	}
 
 		public int GetButtonCacheSize()
 		{
-			return WelneTorWrapper.abmGetButtonCacheSize();
+			return Module.abmGetButtonCacheSize();
 		}
 
 	public bool SetPictureFromHandle(Pictures nPicture, int hBitmap)
@@ -571,7 +571,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 			return false;
 		IntPtr Hndbtn = this.Handle;
         int HndBtn = Hndbtn.ToInt32();
-        int nReturn = WelneTorWrapper.abmSetPictureFromHandle(HndBtn, (short) nPicture, hBitmap);
+        int nReturn = Module.abmSetPictureFromHandle(HndBtn, (short) nPicture, hBitmap);
 		Invalidate();
 		return (nReturn != 0);
 	}
@@ -587,7 +587,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 		System.IntPtr ptNew = pHandle;
 		IntPtr Hndbtn = this.Handle;
         int HndBtn = Hndbtn.ToInt32();
-        int nReturn = WelneTorWrapper.abmSetPictureFromHandle(HndBtn, (short) nPicture, ptNew.ToInt32());
+        int nReturn = Module.abmSetPictureFromHandle(HndBtn, (short) nPicture, ptNew.ToInt32());
 		Invalidate();
 		return (nReturn!= 0);
 
@@ -605,7 +605,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 		SetBackgroundPicture();
 		IntPtr Hndbtn = this.Handle;
         int HndBtn = Hndbtn.ToInt32();
-        int nReturn = WelneTorWrapper.abmRefreshTransparentControl(HndBtn);
+        int nReturn = Module.abmRefreshTransparentControl(HndBtn);
 		Invalidate();
 		return (nReturn != 0);
 	}
@@ -616,14 +616,14 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 			return false;
 		IntPtr Hndbtn = this.Handle;
         int HndBtn = Hndbtn.ToInt32();
-        int nReturn = WelneTorWrapper.abmSetTotalTransparentFactor(HndBtn, nFactor);
+        int nReturn = Module.abmSetTotalTransparentFactor(HndBtn, nFactor);
 		Invalidate();
 		return (nReturn != 0);
 	}
 
 	public void EnableButtonCache(bool bEnable)
 	{		
-		WelneTorWrapper.abmEnableButtonCache(bEnable);
+		Module.abmEnableButtonCache(bEnable);
 	}
 
 	/// <summary>
@@ -633,7 +633,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 	{
 		IntPtr Hndbtn = this.Handle;
         int HndBtn = Hndbtn.ToInt32();
-        WelneTorWrapper.abmSetClipChildren(HndBtn, bSet ? 1 : 0);
+        Module.abmSetClipChildren(HndBtn, bSet ? 1 : 0);
 	}
 
 	[Description("Shape of the button")]
@@ -652,7 +652,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 				if (m_bValidHandle)
 				{
 					IntPtr Hndbtn = this.Handle;
-					WelneTorWrapper.abmSetShape(Hndbtn.ToInt32(), (short) m_nShape);
+					Module.abmSetShape(Hndbtn.ToInt32(), (short) m_nShape);
 					this.Invalidate(true);
 				} // end if
 			} // end if
@@ -675,7 +675,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 			if (m_bValidHandle)
 			{
 				IntPtr Hndbtn = this.Handle;
-				WelneTorWrapper.abmSetSlant(Hndbtn.ToInt32(), (short) m_nSlant);
+				Module.abmSetSlant(Hndbtn.ToInt32(), (short) m_nSlant);
 				this.Invalidate(true);
 			} // end if
 		}
@@ -704,7 +704,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 						if (m_nSurface == Surfaces.VistaAero)
 							m_tdescCaption.ColorNormal = Color.FromArgb(255, 255, 255);
 						IntPtr Hndbtn = this.Handle;
-						WelneTorWrapper.abmSetSurface(Hndbtn.ToInt32(), (short) m_nSurface);
+						Module.abmSetSurface(Hndbtn.ToInt32(), (short) m_nSurface);
 						this.Invalidate(true);
 					} // end if
 				} // end if
@@ -729,7 +729,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 				if (m_bValidHandle)
 				{
 					IntPtr Hndbtn = this.Handle;
-					WelneTorWrapper.abmSetPictureTranspColor(Hndbtn.ToInt32(), ((Control3DWrapper.COLORREF)m_colorPictureTransp).nColor);
+					Module.abmSetPictureTranspColor(Hndbtn.ToInt32(), Module.colorref(m_colorPictureTransp));
 				} // end if
 			} // end if
 		}

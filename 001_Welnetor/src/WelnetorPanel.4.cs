@@ -150,12 +150,12 @@ public partial class WelnetorPanel : Panel
 					// The background picture is refreshed before the native engine receives the
 					// new container color, and it uses the color that was already resolved above.
 					SetBackgroundPicture();
-					// The color is copied into a local before conversion. Module.az receives a
+					// The color is copied into a local before conversion. Module.colorref receives a
 					// Color and returns the form that the native setter expects.
 					Color colorContainer = m_colorContainer;
 					_ = Handle;
 					// The value sent here is the resolved color, never Color.Empty.
-					Module.abmSetBackColorContainer(Handle.ToInt32(), Module.az(colorContainer));
+					Module.abmSetBackColorContainer(Handle.ToInt32(), Module.colorref(colorContainer));
 					Invalidate(invalidateChildren: true);
 				}
 			}
@@ -177,11 +177,11 @@ public partial class WelnetorPanel : Panel
 				m_colorLight = value;
 				if (m_bValidHandle)
 				{
-					// The same copy-then-convert pattern through Module.az is used for every Color
+					// The same copy-then-convert pattern through Module.colorref is used for every Color
 					// property below.
 					Color colorLight = m_colorLight;
 					_ = Handle;
-					Module.abmSetSpotlightColor(Handle.ToInt32(), Module.az(colorLight));
+					Module.abmSetSpotlightColor(Handle.ToInt32(), Module.colorref(colorLight));
 					Invalidate(invalidateChildren: true);
 				}
 			}
@@ -378,7 +378,7 @@ public partial class WelnetorPanel : Panel
 				{
 					Color colorVistaGlossyEffectUpper = m_colorVistaGlossyEffectUpper;
 					_ = Handle;
-					Module.abmSetVistaColorGlossyEffectUpper(Handle.ToInt32(), Module.az(colorVistaGlossyEffectUpper));
+					Module.abmSetVistaColorGlossyEffectUpper(Handle.ToInt32(), Module.colorref(colorVistaGlossyEffectUpper));
 					Invalidate(invalidateChildren: true);
 				}
 			}
@@ -426,7 +426,7 @@ public partial class WelnetorPanel : Panel
 				{
 					Color colorVistaGlossyEffectLower = m_colorVistaGlossyEffectLower;
 					_ = Handle;
-					Module.abmSetVistaColorGlossyEffectLower(Handle.ToInt32(), Module.az(colorVistaGlossyEffectLower));
+					Module.abmSetVistaColorGlossyEffectLower(Handle.ToInt32(), Module.colorref(colorVistaGlossyEffectLower));
 					Invalidate(invalidateChildren: true);
 				}
 			}
@@ -473,7 +473,7 @@ public partial class WelnetorPanel : Panel
 				{
 					Color colorVistaOuterBorder = m_colorVistaOuterBorder;
 					_ = Handle;
-					Module.abmSetVistaColorOuterBorder(Handle.ToInt32(), Module.az(colorVistaOuterBorder));
+					Module.abmSetVistaColorOuterBorder(Handle.ToInt32(), Module.colorref(colorVistaOuterBorder));
 					Invalidate(invalidateChildren: true);
 				}
 			}
@@ -497,7 +497,7 @@ public partial class WelnetorPanel : Panel
 				{
 					Color colorVistaInnerBorder = m_colorVistaInnerBorder;
 					_ = Handle;
-					Module.abmSetVistaColorInnerBorder(Handle.ToInt32(), Module.az(colorVistaInnerBorder));
+					Module.abmSetVistaColorInnerBorder(Handle.ToInt32(), Module.colorref(colorVistaInnerBorder));
 					Invalidate(invalidateChildren: true);
 				}
 			}
@@ -523,7 +523,7 @@ public partial class WelnetorPanel : Panel
 				{
 					Color colorVistaInnerBorderPressed = m_colorVistaInnerBorderPressed;
 					_ = Handle;
-					Module.abmSetVistaColorInnerBorderPressed(Handle.ToInt32(), Module.az(colorVistaInnerBorderPressed));
+					Module.abmSetVistaColorInnerBorderPressed(Handle.ToInt32(), Module.colorref(colorVistaInnerBorderPressed));
 					Invalidate(invalidateChildren: true);
 				}
 			}
@@ -547,7 +547,7 @@ public partial class WelnetorPanel : Panel
 				{
 					Color colorVistaMiddleBorder = m_colorVistaMiddleBorder;
 					_ = Handle;
-					Module.abmSetVistaColorMiddleBorder(Handle.ToInt32(), Module.az(colorVistaMiddleBorder));
+					Module.abmSetVistaColorMiddleBorder(Handle.ToInt32(), Module.colorref(colorVistaMiddleBorder));
 					Invalidate(invalidateChildren: true);
 				}
 			}
@@ -571,7 +571,7 @@ public partial class WelnetorPanel : Panel
 				{
 					Color colorVistaGlossyEmphUpper = m_colorVistaGlossyEmphUpper;
 					_ = Handle;
-					Module.abmSetVistaColorGlossyEmphUpper(Handle.ToInt32(), Module.az(colorVistaGlossyEmphUpper));
+					Module.abmSetVistaColorGlossyEmphUpper(Handle.ToInt32(), Module.colorref(colorVistaGlossyEmphUpper));
 					Invalidate(invalidateChildren: true);
 				}
 			}
@@ -618,7 +618,7 @@ public partial class WelnetorPanel : Panel
 				{
 					Color colorVistaGlossyEmphLower = m_colorVistaGlossyEmphLower;
 					_ = Handle;
-					Module.abmSetVistaColorGlossyEmphLower(Handle.ToInt32(), Module.az(colorVistaGlossyEmphLower));
+					Module.abmSetVistaColorGlossyEmphLower(Handle.ToInt32(), Module.colorref(colorVistaGlossyEmphLower));
 					Invalidate(invalidateChildren: true);
 				}
 			}
@@ -665,7 +665,7 @@ public partial class WelnetorPanel : Panel
 				{
 					Color colorVistaGlossyEmphUpperPressed = m_colorVistaGlossyEmphUpperPressed;
 					_ = Handle;
-					Module.abmSetVistaColorGlossyEmphUpperPressed(Handle.ToInt32(), Module.az(colorVistaGlossyEmphUpperPressed));
+					Module.abmSetVistaColorGlossyEmphUpperPressed(Handle.ToInt32(), Module.colorref(colorVistaGlossyEmphUpperPressed));
 					Invalidate(invalidateChildren: true);
 				}
 			}
@@ -712,7 +712,7 @@ public partial class WelnetorPanel : Panel
 				{
 					Color colorVistaGlossyEmphLowerPressed = m_colorVistaGlossyEmphLowerPressed;
 					_ = Handle;
-					Module.abmSetVistaColorGlossyEmphLowerPressed(Handle.ToInt32(), Module.az(colorVistaGlossyEmphLowerPressed));
+					Module.abmSetVistaColorGlossyEmphLowerPressed(Handle.ToInt32(), Module.colorref(colorVistaGlossyEmphLowerPressed));
 					Invalidate(invalidateChildren: true);
 				}
 			}
@@ -759,7 +759,7 @@ public partial class WelnetorPanel : Panel
 				{
 					Color colorVistaGlowBack = m_colorVistaGlowBack;
 					_ = Handle;
-					Module.abmSetVistaColorGlowBack(Handle.ToInt32(), Module.az(colorVistaGlowBack));
+					Module.abmSetVistaColorGlowBack(Handle.ToInt32(), Module.colorref(colorVistaGlowBack));
 					Invalidate(invalidateChildren: true);
 				}
 			}
@@ -783,7 +783,7 @@ public partial class WelnetorPanel : Panel
 				{
 					Color colorVistaGlow = m_colorVistaGlow;
 					_ = Handle;
-					Module.abmSetVistaColorGlow(Handle.ToInt32(), Module.az(colorVistaGlow));
+					Module.abmSetVistaColorGlow(Handle.ToInt32(), Module.colorref(colorVistaGlow));
 					Invalidate(invalidateChildren: true);
 				}
 			}
@@ -807,7 +807,7 @@ public partial class WelnetorPanel : Panel
 				{
 					Color colorVistaGlowChecked = m_colorVistaGlowChecked;
 					_ = Handle;
-					Module.abmSetVistaColorGlowChecked(Handle.ToInt32(), Module.az(colorVistaGlowChecked));
+					Module.abmSetVistaColorGlowChecked(Handle.ToInt32(), Module.colorref(colorVistaGlowChecked));
 					Invalidate(invalidateChildren: true);
 				}
 			}
@@ -831,7 +831,7 @@ public partial class WelnetorPanel : Panel
 				{
 					Color colorVistaGlowCheckedMouseOver = m_colorVistaGlowCheckedMouseOver;
 					_ = Handle;
-					Module.abmSetVistaColorGlowCheckedMouseOver(Handle.ToInt32(), Module.az(colorVistaGlowCheckedMouseOver));
+					Module.abmSetVistaColorGlowCheckedMouseOver(Handle.ToInt32(), Module.colorref(colorVistaGlowCheckedMouseOver));
 					Invalidate(invalidateChildren: true);
 				}
 			}
@@ -857,7 +857,7 @@ public partial class WelnetorPanel : Panel
 				{
 					Color colorVistaGlossyChecked = m_colorVistaGlossyChecked;
 					_ = Handle;
-					Module.abmSetVistaColorBackgroundChecked(Handle.ToInt32(), Module.az(colorVistaGlossyChecked));
+					Module.abmSetVistaColorBackgroundChecked(Handle.ToInt32(), Module.colorref(colorVistaGlossyChecked));
 					Invalidate(invalidateChildren: true);
 				}
 			}
@@ -883,7 +883,7 @@ public partial class WelnetorPanel : Panel
 				{
 					Color colorVistaGlossyCheckedMouseOver = m_colorVistaGlossyCheckedMouseOver;
 					_ = Handle;
-					Module.abmSetVistaColorBackgroundCheckedMouseOver(Handle.ToInt32(), Module.az(colorVistaGlossyCheckedMouseOver));
+					Module.abmSetVistaColorBackgroundCheckedMouseOver(Handle.ToInt32(), Module.colorref(colorVistaGlossyCheckedMouseOver));
 					Invalidate(invalidateChildren: true);
 				}
 			}

@@ -21,9 +21,9 @@ namespace Welnetor {
 					// m_bValidHandle is what keeps a setter from creating the handle early, for
 					// example while the designer is loading properties.
 					if (m_bValidHandle) {
-						// The handle is narrowed to int for the native call, and Module.az
+						// The handle is narrowed to int for the native call, and Module.colorref
 						// converts the Color into the form the renderer expects.
-						Module.abmSetVistaColorGlowBottom((int)Handle, Module.az(m_colorVistaGlowBottom));
+						Module.abmSetVistaColorGlowBottom((int)Handle, Module.colorref(m_colorVistaGlowBottom));
 						// Invalidate(true) also repaints child controls, since they sit on top of
 						// the themed background and would otherwise keep the old appearance.
 						Invalidate(true);
@@ -40,7 +40,7 @@ namespace Welnetor {
 				if (m_colorOffice2007InnerBorder != value) {
 					m_colorOffice2007InnerBorder = value;
 					if (m_bValidHandle) {
-						Module.abmSetOffice2007ColorInnerBorder((int)Handle, Module.az(m_colorOffice2007InnerBorder));
+						Module.abmSetOffice2007ColorInnerBorder((int)Handle, Module.colorref(m_colorOffice2007InnerBorder));
 						Invalidate(true);
 					}
 				}
@@ -55,7 +55,7 @@ namespace Welnetor {
 				if (m_colorOffice2007OuterBorder != value) {
 					m_colorOffice2007OuterBorder = value;
 					if (m_bValidHandle) {
-						Module.abmSetOffice2007ColorOuterBorder((int)Handle, Module.az(m_colorOffice2007OuterBorder));
+						Module.abmSetOffice2007ColorOuterBorder((int)Handle, Module.colorref(m_colorOffice2007OuterBorder));
 						Invalidate(true);
 					}
 				}
@@ -70,7 +70,7 @@ namespace Welnetor {
 				if (m_colorOffice2007NorthTop != value) {
 					m_colorOffice2007NorthTop = value;
 					if (m_bValidHandle) {
-						Module.abmSetOffice2007ColorNorthTop((int)Handle, Module.az(m_colorOffice2007NorthTop));
+						Module.abmSetOffice2007ColorNorthTop((int)Handle, Module.colorref(m_colorOffice2007NorthTop));
 						Invalidate(true);
 					}
 				}
@@ -85,7 +85,7 @@ namespace Welnetor {
 				if (m_colorOffice2007NorthBottom != value) {
 					m_colorOffice2007NorthBottom = value;
 					if (m_bValidHandle) {
-						Module.abmSetOffice2007ColorNorthBottom((int)Handle, Module.az(m_colorOffice2007NorthBottom));
+						Module.abmSetOffice2007ColorNorthBottom((int)Handle, Module.colorref(m_colorOffice2007NorthBottom));
 						Invalidate(true);
 					}
 				}
@@ -100,7 +100,7 @@ namespace Welnetor {
 				if (m_colorOffice2007SouthTop != value) {
 					m_colorOffice2007SouthTop = value;
 					if (m_bValidHandle) {
-						Module.abmSetOffice2007ColorSouthTop((int)Handle, Module.az(m_colorOffice2007SouthTop));
+						Module.abmSetOffice2007ColorSouthTop((int)Handle, Module.colorref(m_colorOffice2007SouthTop));
 						Invalidate(true);
 					}
 				}
@@ -115,7 +115,7 @@ namespace Welnetor {
 				if (m_colorOffice2007SouthBottom != value) {
 					m_colorOffice2007SouthBottom = value;
 					if (m_bValidHandle) {
-						Module.abmSetOffice2007ColorSouthBottom((int)Handle, Module.az(m_colorOffice2007SouthBottom));
+						Module.abmSetOffice2007ColorSouthBottom((int)Handle, Module.colorref(m_colorOffice2007SouthBottom));
 						Invalidate(true);
 					}
 				}
@@ -130,7 +130,7 @@ namespace Welnetor {
 				if (m_colorOffice2007InnerBorderMouseOver != value) {
 					m_colorOffice2007InnerBorderMouseOver = value;
 					if (m_bValidHandle) {
-						Module.abmSetOffice2007ColorInnerBorderMouseOver((int)Handle, Module.az(m_colorOffice2007InnerBorderMouseOver));
+						Module.abmSetOffice2007ColorInnerBorderMouseOver((int)Handle, Module.colorref(m_colorOffice2007InnerBorderMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -145,7 +145,7 @@ namespace Welnetor {
 				if (m_colorOffice2007OuterBorderMouseOver != value) {
 					m_colorOffice2007OuterBorderMouseOver = value;
 					if (m_bValidHandle) {
-						Module.abmSetOffice2007ColorOuterBorderMouseOver((int)Handle, Module.az(m_colorOffice2007OuterBorderMouseOver));
+						Module.abmSetOffice2007ColorOuterBorderMouseOver((int)Handle, Module.colorref(m_colorOffice2007OuterBorderMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -160,7 +160,7 @@ namespace Welnetor {
 				if (m_colorOffice2007NorthTopMouseOver != value) {
 					m_colorOffice2007NorthTopMouseOver = value;
 					if (m_bValidHandle) {
-						Module.abmSetOffice2007ColorNorthTopMouseOver((int)Handle, Module.az(m_colorOffice2007NorthTopMouseOver));
+						Module.abmSetOffice2007ColorNorthTopMouseOver((int)Handle, Module.colorref(m_colorOffice2007NorthTopMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -175,7 +175,7 @@ namespace Welnetor {
 				if (m_colorOffice2007NorthBottomMouseOver != value) {
 					m_colorOffice2007NorthBottomMouseOver = value;
 					if (m_bValidHandle) {
-						Module.abmSetOffice2007ColorNorthBottomMouseOver((int)Handle, Module.az(m_colorOffice2007NorthBottomMouseOver));
+						Module.abmSetOffice2007ColorNorthBottomMouseOver((int)Handle, Module.colorref(m_colorOffice2007NorthBottomMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -190,7 +190,7 @@ namespace Welnetor {
 				if (m_colorOffice2007SouthTopMouseOver != value) {
 					m_colorOffice2007SouthTopMouseOver = value;
 					if (m_bValidHandle) {
-						Module.abmSetOffice2007ColorSouthTopMouseOver((int)Handle, Module.az(m_colorOffice2007SouthTopMouseOver));
+						Module.abmSetOffice2007ColorSouthTopMouseOver((int)Handle, Module.colorref(m_colorOffice2007SouthTopMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -205,7 +205,7 @@ namespace Welnetor {
 				if (m_colorOffice2007SouthBottomMouseOver != value) {
 					m_colorOffice2007SouthBottomMouseOver = value;
 					if (m_bValidHandle) {
-						Module.abmSetOffice2007ColorSouthBottomMouseOver((int)Handle, Module.az(m_colorOffice2007SouthBottomMouseOver));
+						Module.abmSetOffice2007ColorSouthBottomMouseOver((int)Handle, Module.colorref(m_colorOffice2007SouthBottomMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -220,7 +220,7 @@ namespace Welnetor {
 				if (m_colorOffice2007InnerBorderPressed != value) {
 					m_colorOffice2007InnerBorderPressed = value;
 					if (m_bValidHandle) {
-						Module.abmSetOffice2007ColorInnerBorderPressed((int)Handle, Module.az(m_colorOffice2007InnerBorderPressed));
+						Module.abmSetOffice2007ColorInnerBorderPressed((int)Handle, Module.colorref(m_colorOffice2007InnerBorderPressed));
 						Invalidate(true);
 					}
 				}
@@ -235,7 +235,7 @@ namespace Welnetor {
 				if (m_colorOffice2007OuterBorderPressed != value) {
 					m_colorOffice2007OuterBorderPressed = value;
 					if (m_bValidHandle) {
-						Module.abmSetOffice2007ColorOuterBorderPressed((int)Handle, Module.az(m_colorOffice2007OuterBorderPressed));
+						Module.abmSetOffice2007ColorOuterBorderPressed((int)Handle, Module.colorref(m_colorOffice2007OuterBorderPressed));
 						Invalidate(true);
 					}
 				}
@@ -250,7 +250,7 @@ namespace Welnetor {
 				if (m_colorOffice2007NorthTopPressed != value) {
 					m_colorOffice2007NorthTopPressed = value;
 					if (m_bValidHandle) {
-						Module.abmSetOffice2007ColorNorthTopPressed((int)Handle, Module.az(m_colorOffice2007NorthTopPressed));
+						Module.abmSetOffice2007ColorNorthTopPressed((int)Handle, Module.colorref(m_colorOffice2007NorthTopPressed));
 						Invalidate(true);
 					}
 				}
@@ -265,7 +265,7 @@ namespace Welnetor {
 				if (m_colorOffice2007NorthBottomPressed != value) {
 					m_colorOffice2007NorthBottomPressed = value;
 					if (m_bValidHandle) {
-						Module.abmSetOffice2007ColorNorthBottomPressed((int)Handle, Module.az(m_colorOffice2007NorthBottomPressed));
+						Module.abmSetOffice2007ColorNorthBottomPressed((int)Handle, Module.colorref(m_colorOffice2007NorthBottomPressed));
 						Invalidate(true);
 					}
 				}
@@ -280,7 +280,7 @@ namespace Welnetor {
 				if (m_colorOffice2007SouthTopPressed != value) {
 					m_colorOffice2007SouthTopPressed = value;
 					if (m_bValidHandle) {
-						Module.abmSetOffice2007ColorSouthTopPressed((int)Handle, Module.az(m_colorOffice2007SouthTopPressed));
+						Module.abmSetOffice2007ColorSouthTopPressed((int)Handle, Module.colorref(m_colorOffice2007SouthTopPressed));
 						Invalidate(true);
 					}
 				}
@@ -295,7 +295,7 @@ namespace Welnetor {
 				if (m_colorOffice2007SouthBottomPressed != value) {
 					m_colorOffice2007SouthBottomPressed = value;
 					if (m_bValidHandle) {
-						Module.abmSetOffice2007ColorSouthBottomPressed((int)Handle, Module.az(m_colorOffice2007SouthBottomPressed));
+						Module.abmSetOffice2007ColorSouthBottomPressed((int)Handle, Module.colorref(m_colorOffice2007SouthBottomPressed));
 						Invalidate(true);
 					}
 				}
@@ -310,7 +310,7 @@ namespace Welnetor {
 				if (m_colorOffice2003North != value) {
 					m_colorOffice2003North = value;
 					if (m_bValidHandle) {
-						Module.abmSetOffice2003ColorNorth((int)Handle, Module.az(m_colorOffice2003North));
+						Module.abmSetOffice2003ColorNorth((int)Handle, Module.colorref(m_colorOffice2003North));
 						Invalidate(true);
 					}
 				}
@@ -325,7 +325,7 @@ namespace Welnetor {
 				if (m_colorOffice2003South != value) {
 					m_colorOffice2003South = value;
 					if (m_bValidHandle) {
-						Module.abmSetOffice2003ColorSouth((int)Handle, Module.az(m_colorOffice2003South));
+						Module.abmSetOffice2003ColorSouth((int)Handle, Module.colorref(m_colorOffice2003South));
 						Invalidate(true);
 					}
 				}
@@ -340,7 +340,7 @@ namespace Welnetor {
 				if (m_colorOffice2003Border != value) {
 					m_colorOffice2003Border = value;
 					if (m_bValidHandle) {
-						Module.abmSetOffice2003ColorBorder((int)Handle, Module.az(m_colorOffice2003Border));
+						Module.abmSetOffice2003ColorBorder((int)Handle, Module.colorref(m_colorOffice2003Border));
 						Invalidate(true);
 					}
 				}
@@ -355,7 +355,7 @@ namespace Welnetor {
 				if (m_colorOffice2003NorthMouseOver != value) {
 					m_colorOffice2003NorthMouseOver = value;
 					if (m_bValidHandle) {
-						Module.abmSetOffice2003ColorNorthMouseOver((int)Handle, Module.az(m_colorOffice2003NorthMouseOver));
+						Module.abmSetOffice2003ColorNorthMouseOver((int)Handle, Module.colorref(m_colorOffice2003NorthMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -370,7 +370,7 @@ namespace Welnetor {
 				if (m_colorOffice2003SouthMouseOver != value) {
 					m_colorOffice2003SouthMouseOver = value;
 					if (m_bValidHandle) {
-						Module.abmSetOffice2003ColorSouthMouseOver((int)Handle, Module.az(m_colorOffice2003SouthMouseOver));
+						Module.abmSetOffice2003ColorSouthMouseOver((int)Handle, Module.colorref(m_colorOffice2003SouthMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -385,7 +385,7 @@ namespace Welnetor {
 				if (m_colorOffice2003BorderMouseOver != value) {
 					m_colorOffice2003BorderMouseOver = value;
 					if (m_bValidHandle) {
-						Module.abmSetOffice2003ColorBorderMouseOver((int)Handle, Module.az(m_colorOffice2003BorderMouseOver));
+						Module.abmSetOffice2003ColorBorderMouseOver((int)Handle, Module.colorref(m_colorOffice2003BorderMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -400,7 +400,7 @@ namespace Welnetor {
 				if (m_colorOffice2003NorthPressed != value) {
 					m_colorOffice2003NorthPressed = value;
 					if (m_bValidHandle) {
-						Module.abmSetOffice2003ColorNorthPressed((int)Handle, Module.az(m_colorOffice2003NorthPressed));
+						Module.abmSetOffice2003ColorNorthPressed((int)Handle, Module.colorref(m_colorOffice2003NorthPressed));
 						Invalidate(true);
 					}
 				}
@@ -415,7 +415,7 @@ namespace Welnetor {
 				if (m_colorOffice2003SouthPressed != value) {
 					m_colorOffice2003SouthPressed = value;
 					if (m_bValidHandle) {
-						Module.abmSetOffice2003ColorSouthPressed((int)Handle, Module.az(m_colorOffice2003SouthPressed));
+						Module.abmSetOffice2003ColorSouthPressed((int)Handle, Module.colorref(m_colorOffice2003SouthPressed));
 						Invalidate(true);
 					}
 				}
@@ -430,7 +430,7 @@ namespace Welnetor {
 				if (m_colorOffice2003BorderPressed != value) {
 					m_colorOffice2003BorderPressed = value;
 					if (m_bValidHandle) {
-						Module.abmSetOffice2003ColorBorderPressed((int)Handle, Module.az(m_colorOffice2003BorderPressed));
+						Module.abmSetOffice2003ColorBorderPressed((int)Handle, Module.colorref(m_colorOffice2003BorderPressed));
 						Invalidate(true);
 					}
 				}

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace Welnetor
 {
 	[ToolboxBitmap(typeof(WelnetorPanel)), Designer(typeof(FrameDesigner)),
-	Editor(typeof(ControlEditor.WelnetorControlEditor), typeof(System.ComponentModel.ComponentEditor))]
+	Editor(typeof(WelnetorControlEditor), typeof(System.ComponentModel.ComponentEditor))]
 	public partial class WelnetorPanel : System.Windows.Forms.Panel
 	{
 		// Wrapping properties...
@@ -144,15 +144,15 @@ namespace Welnetor
 		/// Caption plus eight edge texts named by position: left, centre and right across top,
 		/// middle and bottom, with no centre-middle slot, which is the caption's.
 		/// </summary>
-		protected TextDescriptor	m_tdescCaption = new TextDescriptor();
-		protected TextDescriptor	m_tdescLT = new TextDescriptor();
-		protected TextDescriptor	m_tdescCT = new TextDescriptor();
-		protected TextDescriptor	m_tdescRT = new TextDescriptor();
-		protected TextDescriptor	m_tdescLM = new TextDescriptor();
-		protected TextDescriptor	m_tdescRM = new TextDescriptor();
-		protected TextDescriptor	m_tdescLB = new TextDescriptor();
-		protected TextDescriptor	m_tdescCB = new TextDescriptor();
-		protected TextDescriptor	m_tdescRB = new TextDescriptor();
+		protected TextDescriptor	m_tdescCaption = new TextDescriptor((short)TextPositions.Caption, "", Color.Black);
+		protected TextDescriptor	m_tdescLT = new TextDescriptor((short)TextPositions.LeftTop, "", Color.Black);
+		protected TextDescriptor	m_tdescCT = new TextDescriptor((short)TextPositions.CenterTop, "", Color.Black);
+		protected TextDescriptor	m_tdescRT = new TextDescriptor((short)TextPositions.RightTop, "", Color.Black);
+		protected TextDescriptor	m_tdescLM = new TextDescriptor((short)TextPositions.LeftMiddle, "", Color.Black);
+		protected TextDescriptor	m_tdescRM = new TextDescriptor((short)TextPositions.RightMiddle, "", Color.Black);
+		protected TextDescriptor	m_tdescLB = new TextDescriptor((short)TextPositions.LeftBottom, "", Color.Black);
+		protected TextDescriptor	m_tdescCB = new TextDescriptor((short)TextPositions.CenterBottom, "", Color.Black);
+		protected TextDescriptor	m_tdescRB = new TextDescriptor((short)TextPositions.RightBottom, "", Color.Black);
 	
 		protected TextureDesc		m_texture = new TextureDesc();
 
@@ -188,13 +188,13 @@ namespace Welnetor
 		protected ContentAlignment	m_align = ContentAlignment.MiddleRight;
 		
 		// *** Shape
-		protected Shapes			m_nShape = Shapes.Rect;
+		protected Shapes			m_nShape = Shapes.Rectangle;
 		
 		// *** Slant
-		protected Grades			m_nSlant = Grades.Normal;
+		protected Grades			m_nSlant = Grades.Medium;
 		
 		// *** Surface
-		protected Surfaces			m_nSurface = Surfaces.Raised;
+		protected Surfaces			m_nSurface = Surfaces.HardPillow;
 		
 		// *** Trasparency color
 		protected Color				m_colorPictureTransp = Color.White;
@@ -223,16 +223,16 @@ namespace Welnetor
 		protected string			m_strCursor = "";
 
 		// *** Picture offset
-		protected PictPositions		m_nPicturePosition = PictPositions.NoPicture;
+		protected PictPositions		m_nPicturePosition = PictPositions.CenterMiddle;
 		/// <summary>
 		/// Picture offsets in short units, applied together with m_nPicturePosition, which defaults
-		/// to no picture.
+		/// to the centre.
 		/// </summary>
 		protected short				m_nPictureXOffset = 0;
 		protected short				m_nPictureYOffset = 0;
 
 		// *** Picture transparency mode
-		protected TranspModes		m_nPictureTranspMode = TranspModes.NoTransparency;
+		protected TranspModes		m_nPictureTranspMode = TranspModes.UseLeftTopPixel;
 
 		// *** Button raise
 		protected bool				m_bButtonCustomRaised = false;
@@ -263,7 +263,7 @@ namespace Welnetor
 		protected bool m_bPictureKeepRatio = false;
 
 		// *** Focus mode
-		protected FocusModes m_nFocusMode = FocusModes.Dash;
+		protected FocusModes m_nFocusMode = FocusModes.Border;
 
 		// *** Caption word wrap percent
 		protected short m_nCaptionWordWrapPerc = 95;
@@ -273,13 +273,13 @@ namespace Welnetor
 		/// <summary>
 		/// Defaults to the strongest pillow grade.
 		/// </summary>
-		protected Grades m_nFlatPillowFactor = Grades.TooMuch;
+		protected Grades m_nFlatPillowFactor = Grades.VeryHigh;
 
 		// *** Shadow mode
-		protected ShadowModes m_nShadowMode = ShadowModes.Rect;
+		protected ShadowModes m_nShadowMode = ShadowModes.Solid;
 		
 		// *** Orientation
-		protected Orientations m_nOrientation = Orientations.Normal;
+		protected Orientations m_nOrientation = Orientations.All;
 
 		// *** Caption alignment
 		protected CaptionAlign m_nTextCaptionAlignment = CaptionAlign.Center;
@@ -314,7 +314,7 @@ namespace Welnetor
 		protected bool m_bClickable = true;
 		
 		// *** Light direction
-		protected LightDirections m_nLightDirection = LightDirections.Normal;
+		protected LightDirections m_nLightDirection = LightDirections.NorthWest;
 		
 		// *** Light color
 		protected Color m_colorLight = Color.White;
@@ -341,7 +341,7 @@ namespace Welnetor
 		protected bool m_bSwapEffectsColors = false;
 
 		// *** Surface transparency zone
-		protected TranspZones m_nSurfaceTransparentZone = TranspZones.NoZone;
+		protected TranspZones m_nSurfaceTransparentZone = TranspZones.WholeButton;
 		#endregion
 
 		#region "Extra fonts"
@@ -436,16 +436,16 @@ namespace Welnetor
 		protected Color m_colorVistaGlossyCheckedMouseOver = Color.FromArgb(105, 255, 220, 89);
 
 		// *** Vista glossy/glossy emph zones look
-		protected VistaLooks m_nVistaLook = VistaLooks.Classic;
+		protected VistaLooks m_nVistaLook = VistaLooks.LookStandard;
 
 		// *** Shape of glossy area in Vista look
-		protected VistaGlossyShapes m_nVistaGlossyShape = VistaGlossyShapes.Circle;
+		protected VistaGlossyShapes m_nVistaGlossyShape = VistaGlossyShapes.GlossyShapeEllipseLarge;
 
 		// *** Smooth factor for glossy area in Vista look
 		protected short m_nVistaGlossySmoothFactor = 40;
 
 		// *** Spotlight type
-		protected SpotlightTypes m_nSpotlightType = SpotlightTypes.Native;
+		protected SpotlightTypes m_nSpotlightType = SpotlightTypes.Radial;
 
 		// *** Picture reflectivity
 		protected bool m_bPictureReflectivityEnabled = false;
@@ -542,6 +542,11 @@ namespace Welnetor
 		/// False by default, so the frame is drawn unless this is set.
 		/// </summary>
 		protected bool m_bHollowFrame = false;
+
+		// *** Eventi
+		private __Delegate_SoundDone be;
+		private __Delegate_CellClick bf;
+		private __Delegate_PaintDone bg;
 		#endregion
 	}
 }

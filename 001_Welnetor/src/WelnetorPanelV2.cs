@@ -557,9 +557,9 @@ namespace Welnetor
                         int hdlControl;
                         System.Drawing.Color colorValue = m_colorForeDisabled;
                         hdlControl = this.Handle.ToInt32();
-                        // Module.az converts the Color into the form the engine expects. This
+                        // Module.colorref converts the Color into the form the engine expects. This
                         // setter does not call Invalidate.
-                        Module.abmSetForeColorDisabled(hdlControl, Module.az(colorValue));
+                        Module.abmSetForeColorDisabled(hdlControl, Module.colorref(colorValue));
                     }
                 }
             }
@@ -583,7 +583,7 @@ namespace Welnetor
                         int hdlControl;
                         System.Drawing.Color colorValue = m_colorHighlight;
                         hdlControl = this.Handle.ToInt32();
-                        Module.abmSetHighlightColor(hdlControl, Module.az(colorValue));
+                        Module.abmSetHighlightColor(hdlControl, Module.colorref(colorValue));
                     }
                 }
             }
@@ -607,7 +607,7 @@ namespace Welnetor
                         int hdlControl;
                         System.Drawing.Color colorValue = m_colorShadow;
                         hdlControl = this.Handle.ToInt32();
-                        Module.abmSetShadowColor(hdlControl, Module.az(colorValue));
+                        Module.abmSetShadowColor(hdlControl, Module.colorref(colorValue));
                     }
                 }
             }
