@@ -93,7 +93,7 @@ namespace Welnetor
                 CaptionWordWrapPerc = pSettings->nCaptionWordWrapPerc;
                 SpecialEffectFactor = (SpecialEffectsFactors)pSettings->nSpecialEffectFactor;
 
-                // BackTextColor sets ForeColor. A value of -1 falls back to black, not to the
+                // colorFore sets ForeColor. A value of -1 falls back to black, not to the
                 // inherited or ambient colour.
                 int tmpCol = pSettings->colorFore;
                 if (tmpCol == -1)
@@ -599,7 +599,7 @@ namespace Welnetor
                 Office2003BorderWidth = pSettings->nOffice2003BorderWidth;
 
                 // The sound, cursor and picture paths and the saved size are applied only when
-                // IsTruncated is nonzero. When it is zero, the control keeps its current values
+                // bLastTplExtended is nonzero. When it is zero, the control keeps its current values
                 // for all of them.
                 if (pSettings->bLastTplExtended != 0)
                 {

@@ -557,7 +557,7 @@ namespace Welnetor
                 this.Office2007OuterBorderWidth = pSettings->nOffice2007OuterBorderWidth;
                 this.Office2007InnerBorderWidth = pSettings->nOffice2007InnerBorderWidth;
                 this.Office2003BorderWidth = pSettings->nOffice2003BorderWidth;
-                // Sounds, cursor, pictures and size are applied only when ApplyOthers is non-zero.
+                // Sounds, cursor, pictures and size are applied only when bLastTplExtended is non-zero.
                 // Otherwise these properties keep whatever the panel already has, so an editor can
                 // restyle the panel without moving it or swapping its resources.
                 if (pSettings->bLastTplExtended != 0)
@@ -582,7 +582,7 @@ namespace Welnetor
                     Size size = empty;
                     this.Size = size;
                 }
-                // Surface colour sets are applied for every state, whether or not ApplyOthers was
+                // Surface colour sets are applied for every state, whether or not bLastTplExtended was
                 // set. This runs after the size change, so these settings are in place for the
                 // next paint after the apply.
                 this.SetColorSettings(SurfaceColorElems.Back, &pSettings->surfaceColorNormal);

@@ -534,9 +534,9 @@ namespace Welnetor
 				Module.abmSetButtonRaiseFactor(hWnd, m_nButtonRaiseFactor);
 
 				// Empty highlight and shadow colors are not sent, so the engine keeps its own.
-				if (m_colorHighlight != System.Drawing.Color.Empty)
+				if (m_colorHighlight != Color.Empty)
 					Module.abmSetHighlightColor(hWnd, Module.colorref(m_colorHighlight));
-				if (m_colorShadow != System.Drawing.Color.Empty)
+				if (m_colorShadow != Color.Empty)
 					Module.abmSetShadowColor(hWnd, Module.colorref(m_colorShadow));
 				Module.abmSetForeColorDisabled(hWnd, Module.colorref(m_colorForeDisabled));
 
@@ -561,15 +561,15 @@ namespace Welnetor
 				Module.abmSetRoundness(hWnd, m_nCornerFactor);
 				Module.abmSetUseAntialiasing(hWnd, (short)(m_bUseAntialiasing ? 1 : 0));
 
-				if (m_colorPictureTransp != System.Drawing.Color.Empty)
+				if (m_colorPictureTransp != Color.Empty)
 					Module.abmSetPictureTranspColor(hWnd, Module.colorref(m_colorPictureTransp));
 
 				Module.abmSetBackColor(hWnd, Module.colorref(BackColor));
 				// With no container color set, the parent's color is used. A transparent parent is
 				// passed over here, and that case is left to SetBackgroundPicture.
-				if (m_colorContainer != System.Drawing.Color.Empty)
+				if (m_colorContainer != Color.Empty)
 					Module.abmSetBackColorContainer(hWnd, Module.colorref(m_colorContainer));
-				else if (Parent.BackColor != System.Drawing.Color.Transparent)
+				else if (Parent.BackColor != Color.Transparent)
 					Module.abmSetBackColorContainer(hWnd, Module.colorref(Parent.BackColor));
 
 				Module.abmSetSpotlightColor(hWnd, Module.colorref(m_colorLight));
@@ -713,9 +713,9 @@ namespace Welnetor
 						Cursor = new Cursor(new IntPtr(hCursor));
 				}
 				// back container color
-				if (m_colorContainer != System.Drawing.Color.Empty)
+				if (m_colorContainer != Color.Empty)
 					Module.abmSetBackColorContainer(hWnd, Module.colorref(m_colorContainer));
-				else if (Parent.BackColor != System.Drawing.Color.Transparent)
+				else if (Parent.BackColor != Color.Transparent)
 					Module.abmSetBackColorContainer(hWnd, Module.colorref(Parent.BackColor));
 			}
 
