@@ -13,6 +13,7 @@ using System.IO;
 using Microsoft.VisualC;
 
 using ControlEditor;
+using WelneTorWrapper;
 
 namespace Welnetor 
 {
@@ -24,7 +25,7 @@ public partial class WelnetorCheckBox : CheckBox
 	/// <summary>
 	/// Copies one text block's settings from the native TEXT_SETTINGS record into the matching
 	/// TextDescriptor. It does nothing unless in design mode or m_bPuoUsare is set. pts must point
-	/// to a valid record whose pszText is a null-terminated string.
+	/// to a valid record whose wszText is a null-terminated string.
 	/// </summary>
 	protected unsafe void SetTextSettings(TextPositions nWhichText, TEXT_SETTINGS *pts)
 	{
@@ -75,7 +76,7 @@ public partial class WelnetorCheckBox : CheckBox
 
 			int color;
 
-			color = pts->nNormalColor;
+			color = pts->colorNormal;
 			if (color != -1)
 			{
 				// Native colours are packed as 0x00BBGGRR, with red in the low byte; for example
@@ -93,7 +94,7 @@ public partial class WelnetorCheckBox : CheckBox
 				tdesc.ColorNormal = Color.Empty;
 			}
 
-			color = pts->nMouseOverColor;
+			color = pts->colorMouseOver;
 			if (color != -1)
 			{
 				int blue = (int)(color >> 16) & 255;
@@ -108,7 +109,7 @@ public partial class WelnetorCheckBox : CheckBox
 				tdesc.ColorMouseOver = Color.Empty;
 			}
 
-			color = pts->nPressedColor;
+			color = pts->colorPressed;
 			if (color != -1)
 			{
 				int blue = (int)(color >> 16) & 255;
@@ -123,7 +124,7 @@ public partial class WelnetorCheckBox : CheckBox
 				tdesc.ColorPressed = Color.Empty;
 			}
 
-			color = pts->nColorSolidBack;
+			color = pts->colorSolidBack;
 			if (color != -1)
 			{
 				int blue = (int)(color >> 16) & 255;
@@ -138,7 +139,7 @@ public partial class WelnetorCheckBox : CheckBox
 				tdesc.ColorSolidBack = Color.Empty;
 			}
 
-			color = pts->nColorBorder;
+			color = pts->colorBorder;
 			if (color != -1)
 			{
 				int blue = (int)(color >> 16) & 255;
@@ -153,20 +154,20 @@ public partial class WelnetorCheckBox : CheckBox
 				tdesc.ColorBorder = Color.Empty;
 			}
 
-			tdesc.OffsetX = pts->nOffsetX;
-			tdesc.OffsetY = pts->nOffsetY;
-			tdesc.SpecialEffect = (TextEffects)pts->nEffect;
-			tdesc.SpecialEffectFactor = (Grades)pts->nEffectFactor;
+			tdesc.OffsetX = pts->xOffset;
+			tdesc.OffsetY = pts->yOffset;
+			tdesc.SpecialEffect = (TextEffects)pts->iEffect;
+			tdesc.SpecialEffectFactor = (Grades)pts->nFactor;
 			tdesc.Angle = pts->nAngle;
 			tdesc.TransparentFactor = pts->nTransparentFactor;
-			tdesc.Antialias = (pts->nAntialiasingFactor == 0) ? false : true;
-			tdesc.SolidBack = (pts->nSolidBack == 0) ? false : true;
-			tdesc.Visible = (pts->nVisible == 0) ? false : true;
-			tdesc.Border = (pts->nBorder == 0) ? false : true;
-			tdesc.DoubleSpace = (pts->nDoubleSpace == 0) ? false : true;
-			tdesc.SolidBackShadow = (pts->nSolidBackShadow == 0) ? false : true;
+			tdesc.Antialias = (pts->bAntialias == 0) ? false : true;
+			tdesc.SolidBack = (pts->bSolidBack == 0) ? false : true;
+			tdesc.Visible = (pts->bVisible == 0) ? false : true;
+			tdesc.Border = (pts->bBorder == 0) ? false : true;
+			tdesc.DoubleSpace = (pts->bDoubleSpace == 0) ? false : true;
+			tdesc.SolidBackShadow = (pts->bSolidBackShadow == 0) ? false : true;
 
-			color = pts->nColorHighlight;
+			color = pts->colorHighlight;
 			if (color != -1)
 			{
 				int blue = (int)(color >> 16) & 255;
@@ -181,7 +182,7 @@ public partial class WelnetorCheckBox : CheckBox
 				tdesc.ColorHighlight = Color.Empty;
 			}
 
-			color = pts->nColorShadow;
+			color = pts->colorShadow;
 			if (color != -1)
 			{
 				int blue = (int)(color >> 16) & 255;
@@ -196,7 +197,7 @@ public partial class WelnetorCheckBox : CheckBox
 				tdesc.ColorShadow = Color.Empty;
 			}
 
-			color = pts->nColorHalo;
+			color = pts->colorHalo;
 			if (color != -1)
 			{
 				int blue = (int)(color >> 16) & 255;
@@ -211,7 +212,7 @@ public partial class WelnetorCheckBox : CheckBox
 				tdesc.ColorHalo = Color.Empty;
 			}
 
-			color = pts->nColorSolidBackShadow;
+			color = pts->colorSolidBackShadow;
 			if (color != -1)
 			{
 				int blue = (int)(color >> 16) & 255;
@@ -226,7 +227,7 @@ public partial class WelnetorCheckBox : CheckBox
 				tdesc.ColorSolidBackShadow = Color.Empty;
 			}
 
-			string strText = new string(pts->pszText);
+			string strText = new string(pts->wszText);
 			tdesc.Text = strText;
 		}
 	}
@@ -247,13 +248,13 @@ public partial class WelnetorCheckBox : CheckBox
 				style |= (int)FontStyle.Italic;
 			if (pfs->bUnderline != 0)
 				style |= (int)FontStyle.Underline;
-			if (pfs->bStrikethrough != 0)
+			if (pfs->bStrikeOut != 0)
 				style |= (int)FontStyle.Strikeout;
 
-			string strFontName = new string(pfs->pszFontName);
-			// pfs->nSize is taken as points. The new Font replaces the old one and is not disposed
+			string strFontName = new string(pfs->wszFaceName);
+			// pfs->nHeight is taken as points. The new Font replaces the old one and is not disposed
 			// here.
-			Font font = new Font(strFontName, pfs->nSize, (FontStyle)style, GraphicsUnit.Point);
+			Font font = new Font(strFontName, pfs->nHeight, (FontStyle)style, GraphicsUnit.Point);
 
 			switch (nWhichText)
 			{
@@ -335,7 +336,7 @@ public partial class WelnetorCheckBox : CheckBox
 		            break;
 			}
 
-			int color = pcs->nBackColor;
+			int color = pcs->color;
 			if (color != -1)
 			{
 				int blue = (int)(color >> 16) & 255;
@@ -353,7 +354,7 @@ public partial class WelnetorCheckBox : CheckBox
 					// The raw native value is compared with ToArgb, which carries the alpha byte
 					// and red in bits 16-23, so it differs from a 0x00BBGGRR value except in
 					// special cases; in practice the colour is applied whenever it is not -1.
-					if (pcs->nBackColor != colorParentBack.ToArgb())
+					if (pcs->color != colorParentBack.ToArgb())
 					{
 						Color colorScolor = Color.FromArgb(red, green, blue);
 						scolor.BackColor = colorScolor;
@@ -378,9 +379,9 @@ public partial class WelnetorCheckBox : CheckBox
 
 			scolor.GradientType = (ColorGradientType)pcs->nGradientType;
 			scolor.GradientFactor = pcs->nGradientFactor;
-			scolor.Render3DType = (ColorRenderType)pcs->nRenderType;
+			scolor.Render3DType = (ColorRenderType)pcs->nRender3D;
 
-			color = pcs->nBackColor2;
+			color = pcs->color2;
 
 			if (color != -1)
 			{
@@ -399,7 +400,7 @@ public partial class WelnetorCheckBox : CheckBox
 	}
 
 	/// <summary>
-	/// Updates the shared Texture descriptor in place from the native record. pszFilepath must be a
+	/// Updates the shared Texture descriptor in place from the native record. wszTextureFile must be a
 	/// null-terminated string.
 	/// </summary>
 	protected unsafe void SetTextureSettings(TEXTURE_SETTINGS *pts)
@@ -409,7 +410,7 @@ public partial class WelnetorCheckBox : CheckBox
 			TextureDesc tdesc = Texture;
 			tdesc.Mode = (TextureModes)pts->nMode;
 
-			int color = pts->nColorToMix;
+			int color = pts->colorToMix;
 
 			if (color != -1)
 			{
@@ -427,7 +428,7 @@ public partial class WelnetorCheckBox : CheckBox
 
 			tdesc.PercentageColorMix = pts->nPercentageColorMix;
 			tdesc.LightIntensity = pts->nLightIntensity;
-			string strFilepath = new string(pts->pszFilepath);
+			string strFilepath = new string(pts->wszTextureFile);
 			tdesc.Filepath = strFilepath;
 		}
 	}
@@ -450,7 +451,7 @@ public partial class WelnetorCheckBox : CheckBox
 				// Handle.ToInt32 truncates the window handle to 32 bits, which matches the int
 				// signatures of the native calls.
 				int handle = Handle.ToInt32();
-				abmSetBackgroundImage(handle, null);
+				Module.abmSetBackgroundImage(handle, null);
 				return;
 			}
 
@@ -478,7 +479,7 @@ public partial class WelnetorCheckBox : CheckBox
 						{
 							int parent = ctrlParent.Handle.ToInt32();
 							int handle = Handle.ToInt32();
-							abmSetBackgroundPicture(handle, parent);
+							Module.abmSetBackgroundPicture(handle, parent);
 						}
 					}
 				}
@@ -497,7 +498,7 @@ public partial class WelnetorCheckBox : CheckBox
 							//
 
 							int handle = Handle.ToInt32();
-							abmSetBackgroundImage(handle, null);
+							Module.abmSetBackgroundImage(handle, null);
 							return;
 						}
 					}
@@ -505,7 +506,7 @@ public partial class WelnetorCheckBox : CheckBox
 					if (!m_bUseAntialiasing)
 					{
 						int handle = Handle.ToInt32();
-						abmSetBackgroundImage(handle, null);
+						Module.abmSetBackgroundImage(handle, null);
 					}
 					else
 					{
@@ -529,7 +530,7 @@ public partial class WelnetorCheckBox : CheckBox
 								if (imgParent == null)
 								{
 									int handle = Handle.ToInt32();
-									abmSetBackgroundImage(handle, null);
+									Module.abmSetBackgroundImage(handle, null);
 
 									//
 									// no background image on the form and no background image on the parent control
@@ -538,7 +539,7 @@ public partial class WelnetorCheckBox : CheckBox
 									colorParent = ctrlParent.BackColor;
 									Color color = colorParent;
 									handle = Handle.ToInt32();
-									abmSetBackColorContainer(handle, color.ToArgb());
+									Module.abmSetBackColorContainer(handle, color.ToArgb());
 
 									return;
 								}
@@ -617,7 +618,7 @@ public partial class WelnetorCheckBox : CheckBox
 						bid.cyButton = szBtn.Height;
 
 						int handleButton = Handle.ToInt32();
-						abmSetBackgroundImage(handleButton, bid);
+						Module.abmSetBackgroundImage(handleButton, bid);
 					}
 				}
 			}
@@ -631,21 +632,21 @@ public partial class WelnetorCheckBox : CheckBox
 	protected void OnTimerNormal()
 	{
 		int handle = Handle.ToInt32();
-		abmAnimDisplayNextFrame(handle, 0, m_bAnimInvertPlay ? 1 : 0);
+		Module.abmAnimDisplayNextFrame(handle, 0, m_bAnimInvertPlay ? 1 : 0);
 		Invalidate(true);
 	}
 
 	protected void OnTimerMouseOver()
 	{
 		int handle = Handle.ToInt32();
-		abmAnimDisplayNextFrame(handle, 2, 0);
+		Module.abmAnimDisplayNextFrame(handle, 2, 0);
 		Invalidate(true);
 	}
 
 	protected void OnTimerPressed()
 	{
 		int handle = Handle.ToInt32();
-		abmAnimDisplayNextFrame(handle, 1, 0);
+		Module.abmAnimDisplayNextFrame(handle, 1, 0);
 		Invalidate(true);
 	}
 
@@ -670,12 +671,12 @@ public partial class WelnetorCheckBox : CheckBox
 				{
 					case 0:
 						// normal animation
-						if (Convert.ToBoolean(abmAnimExists(handle, 0)))
+						if (Convert.ToBoolean(Module.abmAnimExists(handle, 0)))
 						{
 							if (m_nActiveAnimation != 1)
 							{
-								abmKillTimer(handle, 11);
-								abmKillTimer(handle, 12);
+								Module.abmKillTimer(handle, 11);
+								Module.abmKillTimer(handle, 12);
 								m_nActiveAnimation = 1;
 								timer = 10;
 							}
@@ -692,12 +693,12 @@ public partial class WelnetorCheckBox : CheckBox
 
 					case 2:
 						// mouse over animation
-						if (Convert.ToBoolean(abmAnimExists(handle, 2)))
+						if (Convert.ToBoolean(Module.abmAnimExists(handle, 2)))
 						{
 							if (m_nActiveAnimation != 2)
 							{
-								abmKillTimer(handle, 10);
-								abmKillTimer(handle, 12);
+								Module.abmKillTimer(handle, 10);
+								Module.abmKillTimer(handle, 12);
 								m_nActiveAnimation = 2;
 								timer = 11;
 							}
@@ -714,12 +715,12 @@ public partial class WelnetorCheckBox : CheckBox
 
 					case 1:
 						// pressed animation
-						if (Convert.ToBoolean(abmAnimExists(handle, 1)))
+						if (Convert.ToBoolean(Module.abmAnimExists(handle, 1)))
 						{
 							if (m_nActiveAnimation != 3)
 							{
-								abmKillTimer(handle, 10);
-								abmKillTimer(handle, 11);
+								Module.abmKillTimer(handle, 10);
+								Module.abmKillTimer(handle, 11);
 								m_nActiveAnimation = 3;
 								timer = 12;
 							}
@@ -736,23 +737,23 @@ public partial class WelnetorCheckBox : CheckBox
 				}
 
 				anim = (short)nWhichAnim;
-				abmAnimResetFrames(handle, anim);
+				Module.abmAnimResetFrames(handle, anim);
 
 				// A single-frame animation needs no timer, so it only shows its first frame.
-				if (abmAnimGetFramesCount(handle, anim) > 1)
+				if (Module.abmAnimGetFramesCount(handle, anim) > 1)
 				{
 					// m_nAnimFramesRate -1 means use the frame rate stored in the animation
 					// itself.
 					if (m_nAnimFramesRate == -1)
 					{
-						sample = abmAnimGetFrameRate(handle, anim);
+						sample = Module.abmAnimGetFrameRate(handle, anim);
 					}
 					else
 					{
 						sample = m_nAnimFramesRate;
 					}
 
-					abmSetTimer(handle, timer, sample);
+					Module.abmSetTimer(handle, timer, sample);
 				}
 			}
 		}
@@ -765,7 +766,7 @@ public partial class WelnetorCheckBox : CheckBox
 		string strVersion = fvi.FileVersion;
 		string strCopyright = fvi.LegalCopyright;
 
-		abmAboutBox(strProductName, strVersion, strCopyright);
+		Module.abmAboutBox(strProductName, strVersion, strCopyright);
 	}
 
 	public void DoClick()
@@ -778,7 +779,7 @@ public partial class WelnetorCheckBox : CheckBox
 		if (m_bValidHandle)
 		{
 			int handle = Handle.ToInt32();
-			abmEnableSound(handle, (short)nSound, Convert.ToInt32(bEnable));
+			Module.abmEnableSound(handle, (short)nSound, Convert.ToInt32(bEnable));
 		}
 	}
 
@@ -787,7 +788,7 @@ public partial class WelnetorCheckBox : CheckBox
 		if (m_bValidHandle)
 		{
 			int handle = Handle.ToInt32();
-			abmSetSoundSync(handle, (short)nSound, Convert.ToInt32(bSync));
+			Module.abmSetSoundSync(handle, (short)nSound, Convert.ToInt32(bSync));
 		}
 	}
 
@@ -798,7 +799,7 @@ public partial class WelnetorCheckBox : CheckBox
 			return false;
 
 		int handle = Handle.ToInt32();
-		return Convert.ToBoolean(abmExportBtnImage(handle, (short)nImage, strFilename, (int)nFormat));
+		return Convert.ToBoolean(Module.abmExportBtnImage(handle, (short)nImage, strFilename, (int)nFormat));
 	}
 
 	public Bitmap GetControlBitmap(ExportImage nImage)
@@ -809,7 +810,7 @@ public partial class WelnetorCheckBox : CheckBox
 			return null;
 
 		int handle2 = Handle.ToInt32();
-		int hBitmap = abmGetControlBitmap(handle2, (short)nImage);
+		int hBitmap = Module.abmGetControlBitmap(handle2, (short)nImage);
 
 		handle = new IntPtr(hBitmap);
 		// Bitmap.FromHbitmap copies the pixels. The native HBITMAP is not freed here, and the
@@ -838,7 +839,7 @@ public partial class WelnetorCheckBox : CheckBox
 		WelneTorWrapper.UpdatePropDelegate pd = new WelneTorWrapper.UpdatePropDelegate(cs.UpdateProperties);
 
 		int handle = Handle.ToInt32();
-		int nRetVal = abmLoadTemplate(pd, handle, strFilename);
+		int nRetVal = Module.abmLoadTemplate(pd, handle, strFilename);
 
 		//
 		// refresh 
@@ -856,7 +857,7 @@ public partial class WelnetorCheckBox : CheckBox
 			return false;
 
 		int handle = Handle.ToInt32();
-		return Convert.ToBoolean(abmSaveTemplate(handle, strFilename));
+		return Convert.ToBoolean(Module.abmSaveTemplate(handle, strFilename));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -866,7 +867,7 @@ public partial class WelnetorCheckBox : CheckBox
 			return false;
 
 		int handle = Handle.ToInt32();
-		return Convert.ToBoolean(abmSaveTemplateEx(handle, strFilename));
+		return Convert.ToBoolean(Module.abmSaveTemplateEx(handle, strFilename));
 	}
 
 	/// <summary>
@@ -875,17 +876,17 @@ public partial class WelnetorCheckBox : CheckBox
 	/// </summary>
 	public void SetTemplateBinDir(TplBinTypes nType, string strDirPath)
 	{
-		abmSetTemplateBinDir((short)nType, strDirPath);
+		Module.abmSetTemplateBinDir((short)nType, strDirPath);
 	}
 
 	public void ClearButtonCache()
 	{
-		abmClearButtonCache();
+		Module.abmClearButtonCache();
 	}
 
 	public int GetButtonCacheSize()
 	{
-		return abmGetButtonCacheSize();
+		return Module.abmGetButtonCacheSize();
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -895,7 +896,7 @@ public partial class WelnetorCheckBox : CheckBox
 			return false;
 
 		int handle = Handle.ToInt32();
-		int nResult = abmSetPictureFromHandle(handle, (short)nPicture, hBitmap);
+		int nResult = Module.abmSetPictureFromHandle(handle, (short)nPicture, hBitmap);
 		Invalidate();
 
 		return Convert.ToBoolean(nResult);
@@ -911,7 +912,7 @@ public partial class WelnetorCheckBox : CheckBox
 		IntPtr hBitmap = bmp.GetHbitmap();
 
 		int handle = Handle.ToInt32();
-		int nResult = abmSetPictureFromHandle(handle, (short)nPicture, hBitmap.ToInt32());
+		int nResult = Module.abmSetPictureFromHandle(handle, (short)nPicture, hBitmap.ToInt32());
 		Invalidate();
 
 		return Convert.ToBoolean(nResult);
@@ -928,7 +929,7 @@ public partial class WelnetorCheckBox : CheckBox
 		SetBackgroundPicture();
 
 		int handle = Handle.ToInt32();
-		int nResult = abmRefreshTransparentControl(handle);
+		int nResult = Module.abmRefreshTransparentControl(handle);
 		Invalidate();
 
 		return Convert.ToBoolean(nResult);
@@ -941,7 +942,7 @@ public partial class WelnetorCheckBox : CheckBox
 			return false;
 
 		int handle = Handle.ToInt32();
-        int nResult = abmSetTotalTransparentFactor(handle, nFactor);
+        int nResult = Module.abmSetTotalTransparentFactor(handle, nFactor);
 		Invalidate();
 
 		return Convert.ToBoolean(nResult);
@@ -949,7 +950,7 @@ public partial class WelnetorCheckBox : CheckBox
 
 	public void EnableButtonCache([MarshalAs(UnmanagedType.U1)]bool bEnable)
 	{
-        abmEnableButtonCache(bEnable);
+        Module.abmEnableButtonCache(bEnable);
 	}
 
 	public void SetClipChildren([MarshalAs(UnmanagedType.U1)]bool bSet)
@@ -957,7 +958,7 @@ public partial class WelnetorCheckBox : CheckBox
 		// Unlike the other methods, this does not check m_bValidHandle, so reading Handle creates
 		// the window if it does not exist yet.
 		int handle = Handle.ToInt32();
-        abmSetClipChildren(handle, Convert.ToInt32(bSet));
+        Module.abmSetClipChildren(handle, Convert.ToInt32(bSet));
 	}
 
 	[Category("Appearance")]
@@ -977,7 +978,7 @@ public partial class WelnetorCheckBox : CheckBox
 				if (m_bValidHandle)
 				{
 					int handle = Handle.ToInt32();
-					abmSetShape(handle, (short)m_nShape);
+					Module.abmSetShape(handle, (short)m_nShape);
 					Invalidate(true);
 				}
 			}
@@ -1001,7 +1002,7 @@ public partial class WelnetorCheckBox : CheckBox
 			if (m_bValidHandle)
 			{
 				int handle = Handle.ToInt32();
-				abmSetSlant(handle, (short)m_nSlant);
+				Module.abmSetSlant(handle, (short)m_nSlant);
 				Invalidate(true);
 			}
 		}
@@ -1035,7 +1036,7 @@ public partial class WelnetorCheckBox : CheckBox
 						}
 
 						int handle = Handle.ToInt32();
-						abmSetSurface(handle, (short)m_nSurface);
+						Module.abmSetSurface(handle, (short)m_nSurface);
 						Invalidate(true);
 					}
 				}
@@ -1062,7 +1063,7 @@ public partial class WelnetorCheckBox : CheckBox
 				{
 					Color colorPictureTransp = m_colorPictureTransp;
 					int handle = Handle.ToInt32();
-					abmSetPictureTranspColor(handle, colorPictureTransp.ToArgb());
+					Module.abmSetPictureTranspColor(handle, colorPictureTransp.ToArgb());
 				}
 			}
 		}

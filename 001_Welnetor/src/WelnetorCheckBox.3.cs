@@ -179,7 +179,7 @@ namespace Welnetor
 			}
 		}
 
-		[CategoryAttribute("Appearance"), EditorAttribute(typeof(FileNameEditorMms), typeof(UITypeEditor)), Description("Sets the button picture")]
+		[CategoryAttribute("Appearance"), EditorAttribute(typeof(FileNameEditorRenvatec), typeof(UITypeEditor)), Description("Sets the button picture")]
 		public string Picture
 		{
 			get
@@ -212,7 +212,7 @@ namespace Welnetor
 			}
 		}
 
-		[CategoryAttribute("Appearance"), EditorAttribute(typeof(FileNameEditorMms), typeof(UITypeEditor)), Description("Sets the button picture for the state in which the mouse pointer is over the button surface")]
+		[CategoryAttribute("Appearance"), EditorAttribute(typeof(FileNameEditorRenvatec), typeof(UITypeEditor)), Description("Sets the button picture for the state in which the mouse pointer is over the button surface")]
 		public string PictureMouseOver
 		{
 			get
@@ -238,7 +238,7 @@ namespace Welnetor
 			}
 		}
 
-		[CategoryAttribute("Appearance"), EditorAttribute(typeof(FileNameEditorMms), typeof(UITypeEditor)), Description("Sets the button picture when the button is pressed")]
+		[CategoryAttribute("Appearance"), EditorAttribute(typeof(FileNameEditorRenvatec), typeof(UITypeEditor)), Description("Sets the button picture when the button is pressed")]
 		public string PicturePressed
 		{
 			get
@@ -264,7 +264,7 @@ namespace Welnetor
 			}
 		}
 
-		[CategoryAttribute("Appearance"), EditorAttribute(typeof(FileNameEditorMms), typeof(UITypeEditor)), Description("Picture used to define the custom button shape")]
+		[CategoryAttribute("Appearance"), EditorAttribute(typeof(FileNameEditorRenvatec), typeof(UITypeEditor)), Description("Picture used to define the custom button shape")]
 		public string PictureCustom
 		{
 			get
@@ -290,7 +290,7 @@ namespace Welnetor
 			}
 		}
 
-		[CategoryAttribute("Appearance"), EditorAttribute(typeof(FileNameEditorMms), typeof(UITypeEditor)), Description("Sets the texture picture to apply over the button surface")]
+		[CategoryAttribute("Appearance"), EditorAttribute(typeof(FileNameEditorRenvatec), typeof(UITypeEditor)), Description("Sets the texture picture to apply over the button surface")]
 		public string PictureTexture
 		{
 			get
@@ -316,7 +316,7 @@ namespace Welnetor
 			}
 		}
 
-		[CategoryAttribute("Appearance"), EditorAttribute(typeof(FileNameEditorMms), typeof(UITypeEditor)), Description("Sets the button picture for the disabled state")]
+		[CategoryAttribute("Appearance"), EditorAttribute(typeof(FileNameEditorRenvatec), typeof(UITypeEditor)), Description("Sets the button picture for the disabled state")]
 		public string PictureDisabled
 		{
 			get
@@ -342,7 +342,7 @@ namespace Welnetor
 			}
 		}
 
-		[CategoryAttribute("Button sounds"), EditorAttribute(typeof(FileNameEditorMms), typeof(UITypeEditor)), Description("Sets the sound to perform when the left mouse button is pressed over the button surface")]
+		[CategoryAttribute("Button sounds"), EditorAttribute(typeof(FileNameEditorRenvatec), typeof(UITypeEditor)), Description("Sets the sound to perform when the left mouse button is pressed over the button surface")]
 		public string SoundMouseDown
 		{
 			get
@@ -370,7 +370,7 @@ namespace Welnetor
 			}
 		}
 
-		[CategoryAttribute("Button sounds"), EditorAttribute(typeof(FileNameEditorMms), typeof(UITypeEditor)), Description("Sets the sound to perform when the left mouse button is released from the button surface")]
+		[CategoryAttribute("Button sounds"), EditorAttribute(typeof(FileNameEditorRenvatec), typeof(UITypeEditor)), Description("Sets the sound to perform when the left mouse button is released from the button surface")]
 		public string SoundMouseUp
 		{
 			get
@@ -396,7 +396,7 @@ namespace Welnetor
 			}
 		}
 
-		[CategoryAttribute("Button sounds"), EditorAttribute(typeof(FileNameEditorMms), typeof(UITypeEditor)), Description("Sets the sound to perform when the mouse pointer enters the button surface")]
+		[CategoryAttribute("Button sounds"), EditorAttribute(typeof(FileNameEditorRenvatec), typeof(UITypeEditor)), Description("Sets the sound to perform when the mouse pointer enters the button surface")]
 		public string SoundMouseOver
 		{
 			get
@@ -422,7 +422,7 @@ namespace Welnetor
 			}
 		}
 
-		[CategoryAttribute("Button sounds"), EditorAttribute(typeof(FileNameEditorMms), typeof(UITypeEditor)), Description("Sets the sound to perform when the mouse pointer leaves the button surface")]
+		[CategoryAttribute("Button sounds"), EditorAttribute(typeof(FileNameEditorRenvatec), typeof(UITypeEditor)), Description("Sets the sound to perform when the mouse pointer leaves the button surface")]
 		public string SoundMouseOut
 		{
 			get
@@ -448,7 +448,7 @@ namespace Welnetor
 			}
 		}
 
-		[CategoryAttribute("Appearance"), EditorAttribute(typeof(FileNameEditorMms), typeof(UITypeEditor)), Description("Sets the button cursor")]
+		[CategoryAttribute("Appearance"), EditorAttribute(typeof(FileNameEditorRenvatec), typeof(UITypeEditor)), Description("Sets the button cursor")]
 		public string CursorEx
 		{
 			get
@@ -824,7 +824,7 @@ namespace Welnetor
 					{
 						Color color2 = this.m_colorForeDisabled;
 						IntPtr handle = this.Handle;
-						Module.abmSetForeColorDisabled((int)handle, Module.ColorToRgb(color2));
+						Module.abmSetForeColorDisabled((int)handle, Module.colorref(color2));
 					}
 				}
 			}
@@ -851,7 +851,7 @@ namespace Welnetor
 					{
 						Color color2 = this.m_colorHighlight;
 						IntPtr handle = this.Handle;
-						Module.abmSetHighlightColor((int)handle, Module.ColorToRgb(color2));
+						Module.abmSetHighlightColor((int)handle, Module.colorref(color2));
 					}
 				}
 			}
@@ -878,7 +878,7 @@ namespace Welnetor
 					{
 						Color color2 = this.m_colorShadow;
 						IntPtr handle = this.Handle;
-						Module.abmSetShadowColor((int)handle, Module.ColorToRgb(color2));
+						Module.abmSetShadowColor((int)handle, Module.colorref(color2));
 					}
 				}
 			}

@@ -74,8 +74,8 @@ namespace Welnetor
 						SetBackgroundPicture();
 						System.Drawing.Color color = (System.Drawing.Color)m_colorContainer;
 						// The engine does not take a System.Drawing.Color. Every colour goes
-						// through Module.InnerToMBColor first.
-						Module.abmSetBackColorContainer((int)Handle, Module.InnerToMBColor(color));
+						// through Module.colorref first.
+						Module.abmSetBackColorContainer((int)Handle, Module.colorref(color));
 						Invalidate(true);
 					}
 				}
@@ -130,7 +130,7 @@ namespace Welnetor
 						// The colour is sent from the stored field, which at this point equals
 						// value.
 						Module.abmSetSpotlightColor((int)Handle,
-							Module.InnerToMBColor(
+							Module.colorref(
 							(System.Drawing.Color)m_colorLight));
 						Invalidate(true);
 					}
@@ -387,7 +387,7 @@ namespace Welnetor
 						// Each Vista colour setter follows the same pattern: store the colour,
 						// convert it with InnerToMBColor, send it, then repaint.
 						Module.abmSetVistaColorGlossyEffectUpper((int)Handle,
-							Module.InnerToMBColor(
+							Module.colorref(
 							(System.Drawing.Color)m_colorVistaGlossyEffectUpper));
 						Invalidate(true);
 					}
@@ -440,7 +440,7 @@ namespace Welnetor
 					if (m_bValidHandle)
 					{
 						Module.abmSetVistaColorGlossyEffectLower((int)Handle,
-							Module.InnerToMBColor(
+							Module.colorref(
 							(System.Drawing.Color)m_colorVistaGlossyEffectLower));
 						Invalidate(true);
 					}
@@ -492,7 +492,7 @@ namespace Welnetor
 					if (m_bValidHandle)
 					{
 						Module.abmSetVistaColorOuterBorder((int)Handle,
-							Module.InnerToMBColor(
+							Module.colorref(
 							(System.Drawing.Color)m_colorVistaOuterBorder));
 						Invalidate(true);
 					}
@@ -518,7 +518,7 @@ namespace Welnetor
 					if (m_bValidHandle)
 					{
 						Module.abmSetVistaColorInnerBorder((int)Handle,
-							Module.InnerToMBColor(
+							Module.colorref(
 							(System.Drawing.Color)m_colorVistaInnerBorder));
 						Invalidate(true);
 					}
@@ -546,7 +546,7 @@ namespace Welnetor
 						// This colour is for the pressed state. It is still sent immediately and
 						// followed by a repaint, whether or not the button is currently pressed.
 						Module.abmSetVistaColorInnerBorderPressed((int)Handle,
-							Module.InnerToMBColor(
+							Module.colorref(
 							(System.Drawing.Color)m_colorVistaInnerBorderPressed));
 						Invalidate(true);
 					}
@@ -572,7 +572,7 @@ namespace Welnetor
 					if (m_bValidHandle)
 					{
 						Module.abmSetVistaColorMiddleBorder((int)Handle,
-							Module.InnerToMBColor(
+							Module.colorref(
 							(System.Drawing.Color)m_colorVistaMiddleBorder));
 						Invalidate(true);
 					}
@@ -598,7 +598,7 @@ namespace Welnetor
 					if (m_bValidHandle)
 					{
 						Module.abmSetVistaColorGlossyEmphUpper((int)Handle,
-							Module.InnerToMBColor(
+							Module.colorref(
 							(System.Drawing.Color)m_colorVistaGlossyEmphUpper));
 						Invalidate(true);
 					}
@@ -650,7 +650,7 @@ namespace Welnetor
 					if (m_bValidHandle)
 					{
 						Module.abmSetVistaColorGlossyEmphLower((int)Handle,
-							Module.InnerToMBColor(
+							Module.colorref(
 							(System.Drawing.Color)m_colorVistaGlossyEmphLower));
 						Invalidate(true);
 					}
@@ -703,7 +703,7 @@ namespace Welnetor
 						// This is the pressed variant of the upper emphasis colour. It is pushed
 						// immediately, like the non-pressed one.
 						Module.abmSetVistaColorGlossyEmphUpperPressed((int)Handle,
-							Module.InnerToMBColor(
+							Module.colorref(
 							(System.Drawing.Color)m_colorVistaGlossyEmphUpperPressed));
 						Invalidate(true);
 					}
@@ -754,7 +754,7 @@ namespace Welnetor
 					if (m_bValidHandle)
 					{
 						Module.abmSetVistaColorGlossyEmphLowerPressed((int)Handle,
-							Module.InnerToMBColor(
+							Module.colorref(
 							(System.Drawing.Color)m_colorVistaGlossyEmphLowerPressed));
 						Invalidate(true);
 					}
@@ -805,7 +805,7 @@ namespace Welnetor
 					if (m_bValidHandle)
 					{
 						Module.abmSetVistaColorGlowBack((int)Handle,
-							Module.InnerToMBColor(
+							Module.colorref(
 							(System.Drawing.Color)m_colorVistaGlowBack));
 						Invalidate(true);
 					}
@@ -831,7 +831,7 @@ namespace Welnetor
 					if (m_bValidHandle)
 					{
 						Module.abmSetVistaColorGlow((int)Handle,
-							Module.InnerToMBColor(
+							Module.colorref(
 							(System.Drawing.Color)m_colorVistaGlow));
 						Invalidate(true);
 					}
@@ -859,7 +859,7 @@ namespace Welnetor
 						// The checked-state glow colour is sent now, even while the box is
 						// unchecked.
 						Module.abmSetVistaColorGlowChecked((int)Handle,
-							Module.InnerToMBColor(
+							Module.colorref(
 							(System.Drawing.Color)m_colorVistaGlowChecked));
 						Invalidate(true);
 					}
@@ -885,7 +885,7 @@ namespace Welnetor
 					if (m_bValidHandle)
 					{
 						Module.abmSetVistaColorGlowCheckedMouseOver((int)Handle,
-							Module.InnerToMBColor(
+							Module.colorref(
 							(System.Drawing.Color)m_colorVistaGlowCheckedMouseOver));
 						Invalidate(true);
 					}
@@ -915,7 +915,7 @@ namespace Welnetor
 						// The engine call is named after the property, but its value comes from
 						// m_colorVistaGlossyChecked.
 						Module.abmSetVistaColorBackgroundChecked((int)Handle,
-							Module.InnerToMBColor(
+							Module.colorref(
 							(System.Drawing.Color)m_colorVistaGlossyChecked));
 						Invalidate(true);
 					}
@@ -942,7 +942,7 @@ namespace Welnetor
 					if (m_bValidHandle)
 					{
 						Module.abmSetVistaColorBackgroundCheckedMouseOver((int)Handle,
-							Module.InnerToMBColor(
+							Module.colorref(
 							(System.Drawing.Color)m_colorVistaGlossyCheckedMouseOver));
 						Invalidate(true);
 					}

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Drawing;
 using System.Windows.Forms;
+using WelneTorWrapper;
 
 namespace Welnetor
 {
@@ -10,10 +11,7 @@ namespace Welnetor
 	/// A design-time checkbox. Its ComponentEditor passes a native settings block to
 	/// ApplyEditorChanges.
 	/// </summary>
-	[ToolboxBitmap(typeof(WelnetorCheckBoxStandard))]
-	[Editor(typeof(ControlEditor.WelnetorControlEditor), typeof(System.ComponentModel.ComponentEditor))]
-	[Designer(typeof(ButtonDesigner))]
-	public class WelnetorCheckBoxStandard : CheckBox
+	public partial class WelnetorCheckBoxStandard : CheckBox
 	{
 		/// <summary>
 		/// Copies one block of editor settings onto this control in a single pass. pSettings must
@@ -37,38 +35,38 @@ namespace Welnetor
 
 
 			// set the control properties
-			TextDescrCaption.Text = new string((char*)(*pSettings).captionText);
+			TextDescrCaption.Text = new string((char*)(*pSettings).wszCaptionText);
 			
 			// The stored integers are cast straight to the enums without a range check. A number
 			// that matches no named member still gets assigned.
-			Shape = (Welnetor.Shapes) ((*pSettings).shape);
-			Slant = (Welnetor.Grades)((*pSettings).slant);
-			Surface = (Welnetor.Surfaces) ((*pSettings).surface);
+			Shape = (Welnetor.Shapes) ((*pSettings).nShape);
+			Slant = (Welnetor.Grades)((*pSettings).nSlant);
+			Surface = (Welnetor.Surfaces) ((*pSettings).nSurface);
 
 			// The nine positions are the caption plus eight positions around the edges: three
 			// along the top, two in the middle and three along the bottom. Each position gets its
 			// own font block.
-			SetFontSettings(TextPositions.Caption, &(pSettings->captionFontSettings));
-			SetFontSettings(TextPositions.LeftTop, &(pSettings->leftTopFontSettings));
-			SetFontSettings(TextPositions.CenterTop, &(pSettings->centerTopFontSettings));
-			SetFontSettings(TextPositions.RightTop, &(pSettings->rightTopFontSettings));
-			SetFontSettings(TextPositions.LeftMiddle, &(pSettings->leftMiddleFontSettings));
-			SetFontSettings(TextPositions.RightMiddle, &(pSettings->rightMiddleFontSettings));
-			SetFontSettings(TextPositions.LeftBottom, &(pSettings->leftBottomFontSettings));
-			SetFontSettings(TextPositions.CenterBottom, &(pSettings->centerBottomFontSettings));
-			SetFontSettings(TextPositions.RightBottom, &(pSettings->rightBottomFontSettings));
+			SetFontSettings(TextPositions.Caption, &(pSettings->fontCaption));
+			SetFontSettings(TextPositions.LeftTop, &(pSettings->fontLT));
+			SetFontSettings(TextPositions.CenterTop, &(pSettings->fontCT));
+			SetFontSettings(TextPositions.RightTop, &(pSettings->fontRT));
+			SetFontSettings(TextPositions.LeftMiddle, &(pSettings->fontLM));
+			SetFontSettings(TextPositions.RightMiddle, &(pSettings->fontRM));
+			SetFontSettings(TextPositions.LeftBottom, &(pSettings->fontLB));
+			SetFontSettings(TextPositions.CenterBottom, &(pSettings->fontCB));
+			SetFontSettings(TextPositions.RightBottom, &(pSettings->fontRB));
 
-			PicturePosition = ((PictPositions)(pSettings->picturePosition));
-			PictureXOffset = pSettings->pictureXOffset;
-			PictureYOffset = pSettings->pictureYOffset;
-			PictureTranspMode = ((TranspModes)(pSettings->pictureTranspMode));
+			PicturePosition = ((PictPositions)(pSettings->nPicturePosition));
+			PictureXOffset = pSettings->nPictureXOffset;
+			PictureYOffset = pSettings->nPictureYOffset;
+			PictureTranspMode = ((TranspModes)(pSettings->nPictureTranspMode));
 			// Any nonzero value counts as true. This is the same rule for every flag below.
-			ButtonCustomRaised = (pSettings->buttonCustomRaised == 0 ? false : true);
+			ButtonCustomRaised = (pSettings->bButtonCustomRaised == 0 ? false : true);
 			// Colours are packed with red in the low byte, green in the next byte and blue in the
 			// third. For example, 0x00FF8040 gives red 0x40 (64), green 0x80 (128) and blue 0xFF
 			// (255). The top byte is discarded, and FromArgb(r, g, b) always produces an opaque
 			// colour.
-			icolor = pSettings->highlightColor;
+			icolor = pSettings->colorHighlight;
 			// The value -1 means "no colour given". Here that clears the highlight to Color.Empty
 			// instead of decoding 0xFFFFFFFF as white.
 			if (icolor != -1)
@@ -85,7 +83,7 @@ namespace Welnetor
 
                         // Uses the same -1 rule as the highlight colour: -1 leaves the shadow
                         // colour as Color.Empty.
-                        icolor = pSettings->shadowColor;
+                        icolor = pSettings->colorShadow;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -98,23 +96,23 @@ namespace Welnetor
 			ShadowColor = Color.Empty;
 
 
-			MovePictureOnPress = (pSettings->movePictureOnPress == 0 ? false : true);
-			ButtonRaiseFactor = pSettings->buttonRaiseFactor;
+			MovePictureOnPress = (pSettings->bMovePictureOnPress == 0 ? false : true);
+			ButtonRaiseFactor = pSettings->nButtonRaiseFactor;
 			// The hyperlink is copied the same way as the caption, up to the first null character.
-			Hyperlink = new string((char*)pSettings->hyperlink);
+			Hyperlink = new string((char*)pSettings->wszHyperlink);
 
-			SmoothEdges = ((Welnetor.Smooths) (pSettings->smoothEdges));
-			PictureKeepRatio = (pSettings->pictureKeepRatio == 0 ? false : true);
+			SmoothEdges = ((Welnetor.Smooths) (pSettings->nSmoothEdges));
+			PictureKeepRatio = (pSettings->bPictureKeepRatio == 0 ? false : true);
 
-			FocusMode = ((FocusModes)(pSettings->focusMode));
+			FocusMode = ((FocusModes)(pSettings->nFocusMode));
 			// The special effect value is passed as a raw integer rather than cast to an enum
 			// here.
-			SetSpecialEffect( ( pSettings->specialEffect ));
-			CaptionWordWrapPerc = pSettings->captionWordWrapPerc;
-			SpecialEffectFactor = ((SpecialEffectsFactors)(pSettings->specialEffectFactor));
+			SetSpecialEffect( ( pSettings->nSpecialEffect ));
+			CaptionWordWrapPerc = pSettings->nCaptionWordWrapPerc;
+			SpecialEffectFactor = ((SpecialEffectsFactors)(pSettings->nSpecialEffectFactor));
 
 			// When the value is -1, the fore colour falls back to Color.Black and not to Empty.
-			icolor = pSettings->foreColor;
+			icolor = pSettings->colorFore;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -127,7 +125,7 @@ namespace Welnetor
 			ForeColor = Color.Black;
 
 			// When the value is -1, the disabled text colour falls back to Color.DarkGray.
-			icolor = pSettings->foreColorDisabled;
+			icolor = pSettings->colorForeDisabled;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -140,21 +138,21 @@ namespace Welnetor
 			ForeColorDisabled = Color.DarkGray;
 
 
-			FlatPillowFactor = ((Grades) pSettings->flatPillowFactor);
-			ShadowMode = ((ShadowModes) pSettings->shadowMode);
-			Orientation = ((Orientations) (pSettings->orientation));
-			PictureVisible = (pSettings->pictureVisible == 0 ? false : true);
-			TextCaptionAlignment = ((CaptionAlign)(pSettings->textCaptionAlignment));
-			SpotlightOffsetX = pSettings->spotlightOffsetX;
-			SpotlightOffsetY = pSettings->spotlightOffsetY;
-			SpotlightResizeWidth = pSettings->spotlightResizeWidth;
-			SpotlightResizeHeight = pSettings->spotlightResizeHeight;
-			CornerFactor = pSettings->cornerFactor;
-			UseAntialiasing = (pSettings->useAntialiasing == 0 ? false : true);
-			Clickable = (pSettings->clickable == 0 ? false : true);
+			FlatPillowFactor = ((Grades) pSettings->nFlatPillowFactor);
+			ShadowMode = ((ShadowModes) pSettings->nShadowMode);
+			Orientation = ((Orientations) (pSettings->nOrientation));
+			PictureVisible = (pSettings->bPictureVisible == 0 ? false : true);
+			TextCaptionAlignment = ((CaptionAlign)(pSettings->nTextCaptionAlignment));
+			SpotlightOffsetX = pSettings->nSpotlightOffsetX;
+			SpotlightOffsetY = pSettings->nSpotlightOffsetY;
+			SpotlightResizeWidth = pSettings->nSpotlightResizeWidth;
+			SpotlightResizeHeight = pSettings->nSpotlightResizeHeight;
+			CornerFactor = pSettings->nRoundness;
+			UseAntialiasing = (pSettings->bUseAntialias == 0 ? false : true);
+			Clickable = (pSettings->bClickable == 0 ? false : true);
 
 			// When the value is -1, the spotlight colour falls back to Color.White.
-			icolor = pSettings->spotlightColor;
+			icolor = pSettings->colorLight;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -166,19 +164,19 @@ namespace Welnetor
 			else
 			SpotlightColor = Color.White;
 
-			LightDirection = ((LightDirections)(pSettings->lightDirection));
-			SpotlightVisible = (pSettings->spotlightVisible == 0 ? false : true);
-			PictureTranspFactor = pSettings->pictureTranspFactor;
-			SurfaceTransparentFactor = pSettings->surfaceTransparentFactor;
-			ShapeHeadFactor = pSettings->shapeHeadFactor;
-			ShapeLineFactor = pSettings->shapeLineFactor;
-			RectHardEdges = (pSettings->rectHardEdges == 0 ? false : true);
-			SwapEffectsColors = (pSettings->swapEffectsColors == 0 ? false : true);
-			SurfaceTransparentZone = ((TranspZones)(pSettings->surfaceTransparentZone));
+			LightDirection = ((LightDirections)(pSettings->nLightDirection));
+			SpotlightVisible = (pSettings->bSpotlightVisible == 0 ? false : true);
+			PictureTranspFactor = pSettings->nPictureTranspFactor;
+			SurfaceTransparentFactor = pSettings->nSurfaceTransparentFactor;
+			ShapeHeadFactor = pSettings->nShapeHeadFactor;
+			ShapeLineFactor = pSettings->nShapeLineFactor;
+			RectHardEdges = (pSettings->bRectHardEdges == 0 ? false : true);
+			SwapEffectsColors = (pSettings->bSwapEffectsColors == 0 ? false : true);
+			SurfaceTransparentZone = ((TranspZones)(pSettings->nSurfaceTransparentZone));
 
 			// For this colour and the similar blocks that follow, the assignment sits outside the
 			// if. The property is always set from whatever ired, igreen and iblue currently hold.
-			icolor = pSettings->vistaColorGlossyEffectUpper;
+			icolor = pSettings->colorVistaGlossyEffectUpper;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -188,9 +186,9 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			VistaColorGlossyEffectUpper = color;
 
-			VistaOpacityGlossyEffectUpper = pSettings->vistaOpacityGlossyEffectUpper;
+			VistaOpacityGlossyEffectUpper = pSettings->nVistaOpacityGlossyEffectUpper;
 
-			icolor = pSettings->vistaColorGlossyEffectLower;
+			icolor = pSettings->colorVistaGlossyEffectLower;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -200,8 +198,8 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			VistaColorGlossyEffectLower = color;
 
-			VistaOpacityGlossyEffectLower = pSettings->vistaOpacityGlossyEffectLower;
-			icolor = pSettings->vistaColorOuterBorder;
+			VistaOpacityGlossyEffectLower = pSettings->nVistaOpacityGlossyEffectLower;
+			icolor = pSettings->colorVistaColorOuterBorder;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -211,7 +209,7 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			VistaColorOuterBorder = color;
 
-			icolor = pSettings->vistaColorInnerBorder;
+			icolor = pSettings->colorVistaInnerBorder;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -221,7 +219,7 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			VistaColorInnerBorder = color;
 
-			icolor = pSettings->vistaColorInnerBorderPressed;
+			icolor = pSettings->colorVistaInnerBorderPressed;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -231,7 +229,7 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			VistaColorInnerBorderPressed = color;
 
-			icolor = pSettings->vistaColorMiddleBorder;
+			icolor = pSettings->colorVistaMiddleBorder;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -241,7 +239,7 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			VistaColorMiddleBorder = color;
 
-			icolor = pSettings->vistaColorGlossyEmphUpper;
+			icolor = pSettings->colorVistaGlossyEmphUpper;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -251,8 +249,8 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			VistaColorGlossyEmphUpper = color;
 
-			VistaOpacityGlossyEmphUpper = pSettings->vistaOpacityGlossyEmphUpper;
-			icolor = pSettings->vistaColorGlossyEmphLower;
+			VistaOpacityGlossyEmphUpper = pSettings->nVistaOpacityGlossyEmphUpper;
+			icolor = pSettings->colorVistaGlossyEmphLower;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -262,8 +260,8 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			VistaColorGlossyEmphLower = color;
 
-			VistaOpacityGlossyEmphLower = pSettings->vistaOpacityGlossyEmphLower;
-			icolor = pSettings->vistaColorGlossyEmphUpperPressed;
+			VistaOpacityGlossyEmphLower = pSettings->nVistaOpacityGlossyEmphLower;
+			icolor = pSettings->colorVistaGlossyEmphUpperPressed;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -273,8 +271,8 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			VistaColorGlossyEmphUpperPressed = color;
 
-			VistaOpacityGlossyEmphUpperPressed = pSettings->vistaOpacityGlossyEmphUpperPressed;
-			icolor = pSettings->vistaColorGlossyEmphLowerPressed;
+			VistaOpacityGlossyEmphUpperPressed = pSettings->nVistaOpacityGlossyEmphUpperPressed;
+			icolor = pSettings->colorVistaColorGlossyEmphLowerPressed;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -284,8 +282,8 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			VistaColorGlossyEmphLowerPressed = color;
 
-			VistaOpacityGlossyEmphLowerPressed = pSettings->vistaOpacityGlossyEmphLowerPressed;
-			icolor = pSettings->vistaColorGlowBack;
+			VistaOpacityGlossyEmphLowerPressed = pSettings->nVistaOpacityGlossyEmphLowerPressed;
+			icolor = pSettings->colorVistaGlowBack;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -295,7 +293,7 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			VistaColorGlowBack = color;
 
-			icolor = pSettings->vistaColorGlow;
+			icolor = pSettings->colorVistaGlow;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -305,7 +303,7 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			VistaColorGlow = color;
 
-			icolor = pSettings->vistaColorGlowChecked;
+			icolor = pSettings->colorVistaGlowChecked;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -315,7 +313,7 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			VistaColorGlowChecked = color;
 
-			icolor = pSettings->vistaColorGlowCheckedMouseOver;
+			icolor = pSettings->colorVistaGlowCheckedMouseOver;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -325,7 +323,7 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			VistaColorGlowCheckedMouseOver = color;
 
-			icolor = pSettings->vistaColorBackgroundChecked;
+			icolor = pSettings->colorVistaGlossyChecked;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -335,7 +333,7 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			VistaColorBackgroundChecked = color;
 
-			icolor = pSettings->vistaColorBackgroundCheckedMouseOver;
+			icolor = pSettings->colorVistaGlossyCheckedMouseOver;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -345,17 +343,17 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			VistaColorBackgroundCheckedMouseOver = color;
 
-			VistaLook = ((VistaLooks)(pSettings->vistaLook));
-			VistaGlossyShape = ((VistaGlossyShapes)(pSettings->vistaGlossyShape));
-			VistaGlossySmoothFactor = pSettings->vistaGlossySmoothFactor;
-			SpotlightType = ((SpotlightTypes)(pSettings->spotlightType));
+			VistaLook = ((VistaLooks)(pSettings->nVistaLook));
+			VistaGlossyShape = ((VistaGlossyShapes)(pSettings->nVistaGlossyShape));
+			VistaGlossySmoothFactor = pSettings->nVistaGlossySmoothFactor;
+			SpotlightType = ((SpotlightTypes)(pSettings->nSpotlightType));
 
-			PictureReflectivityEnabled = (pSettings->pictureReflectivityEnabled == 0 ? false : true);
+			PictureReflectivityEnabled = (pSettings->bPictureReflectivityEnabled == 0 ? false : true);
 			
-			PictureReflectivityPerc = pSettings->pictureReflectivityPerc;
-			PictureReflectHeightPerc = pSettings->pictureReflectHeightPerc;
+			PictureReflectivityPerc = pSettings->nPictureReflectivityPerc;
+			PictureReflectHeightPerc = pSettings->nPictureReflectHeightPerc;
 
-			icolor = pSettings->vistaColorGlowBottom;
+			icolor = pSettings->colorVistaGlowBottom;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -367,7 +365,7 @@ namespace Welnetor
 
 			// Like the highlight colour, a value of -1 here clears the border colour to
 			// Color.Empty.
-			icolor = pSettings->office2007ColorInnerBorder;
+			icolor = pSettings->colorOffice2007InnerBorder;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -379,7 +377,7 @@ namespace Welnetor
 			else
 			Office2007ColorInnerBorder = Color.Empty;
 
-			icolor = pSettings->office2007ColorOuterBorder;
+			icolor = pSettings->colorOffice2007OuterBorder;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -392,7 +390,7 @@ namespace Welnetor
 			Office2007ColorOuterBorder = Color.Empty;
 			
 			
-			icolor = pSettings->office2007ColorNorthTop;
+			icolor = pSettings->colorOffice2007NorthTop;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -402,7 +400,7 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			Office2007ColorNorthTop = color;
 
-			icolor = pSettings->office2007ColorNorthBottom;
+			icolor = pSettings->colorOffice2007NorthBottom;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -412,7 +410,7 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			Office2007ColorNorthBottom = color;
 
-			icolor = pSettings->office2007ColorSouthTop;
+			icolor = pSettings->colorOffice2007SouthTop;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -422,7 +420,7 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			Office2007ColorSouthTop = color;
 
-			icolor = pSettings->office2007ColorSouthBottom;
+			icolor = pSettings->colorOffice2007SouthBottom;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -433,7 +431,7 @@ namespace Welnetor
 			Office2007ColorSouthBottom = color;
 
 
-			icolor = pSettings->office2007ColorInnerBorderMouseOver;
+			icolor = pSettings->colorOffice2007InnerBorderMouseOver;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -445,7 +443,7 @@ namespace Welnetor
 			else
 			Office2007ColorInnerBorderMouseOver = Color.Empty;
 
-            icolor = pSettings->office2007ColorOuterBorderMouseOver;
+            icolor = pSettings->colorOffice2007OuterBorderMouseOver;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -457,7 +455,7 @@ namespace Welnetor
 			else
 			Office2007ColorOuterBorderMouseOver = Color.Empty;
 			
-			icolor = pSettings->office2007ColorNorthTopMouseOver;
+			icolor = pSettings->colorOffice2007NorthTopMouseOver;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -467,7 +465,7 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			Office2007ColorNorthTopMouseOver = color;
 
-			icolor = pSettings->office2007ColorNorthBottomMouseOver;
+			icolor = pSettings->colorOffice2007NorthBottomMouseOver;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -477,7 +475,7 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			Office2007ColorNorthBottomMouseOver = color;
 
-			icolor = pSettings->office2007ColorSouthTopMouseOver;
+			icolor = pSettings->colorOffice2007SouthTopMouseOver;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -487,7 +485,7 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			Office2007ColorSouthTopMouseOver = color;
 
-			icolor = pSettings->office2007ColorSouthBottomMouseOver;
+			icolor = pSettings->colorOffice2007SouthBottomMouseOver;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -498,7 +496,7 @@ namespace Welnetor
 			Office2007ColorSouthBottomMouseOver = color;
 
 
-			icolor = pSettings->office2007ColorInnerBorderPressed;
+			icolor = pSettings->colorOffice2007InnerBorderPressed;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -510,7 +508,7 @@ namespace Welnetor
 			else
 			Office2007ColorInnerBorderPressed = Color.Empty;
 
-            icolor = pSettings->office2007ColorOuterBorderPressed;
+            icolor = pSettings->colorOffice2007OuterBorderPressed;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -522,7 +520,7 @@ namespace Welnetor
 			else
 			Office2007ColorOuterBorderPressed = Color.Empty;
 			
-			icolor = pSettings->office2007ColorNorthTopPressed;
+			icolor = pSettings->colorOffice2007NorthTopPressed;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -532,7 +530,7 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			Office2007ColorNorthTopPressed = color;
 
-			icolor = pSettings->office2007ColorNorthBottomPressed;
+			icolor = pSettings->colorOffice2007NorthBottomPressed;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -542,7 +540,7 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			Office2007ColorNorthBottomPressed = color;
 
-			icolor = pSettings->office2007ColorSouthTopPressed;
+			icolor = pSettings->colorOffice2007SouthTopPressed;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -552,7 +550,7 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			Office2007ColorSouthTopPressed = color;
 
-			icolor = pSettings->office2007ColorSouthBottomPressed;
+			icolor = pSettings->colorOffice2007SouthBottomPressed;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -562,7 +560,7 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			Office2007ColorSouthBottomPressed = color;
 
-			icolor = pSettings->office2003ColorNorth;
+			icolor = pSettings->colorOffice2003North;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -572,7 +570,7 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			Office2003ColorNorth = color;
 
-			icolor = pSettings->office2003ColorSouth;
+			icolor = pSettings->colorOffice2003South;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -582,7 +580,7 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			Office2003ColorSouth = color;
 
-			icolor = pSettings->office2003ColorBorder;
+			icolor = pSettings->colorOffice2003Border;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -594,7 +592,7 @@ namespace Welnetor
 			else
 			Office2003ColorBorder = Color.Empty;
 
-			icolor = pSettings->office2003ColorNorthMouseOver;
+			icolor = pSettings->colorOffice2003NorthMouseOver;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -604,7 +602,7 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			Office2003ColorNorthMouseOver = color;
 
-			icolor = pSettings->office2003ColorSouthMouseOver;
+			icolor = pSettings->colorOffice2003SouthMouseOver;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -614,7 +612,7 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			Office2003ColorSouthMouseOver = color;
 
-			icolor = pSettings->office2003ColorBorderMouseOver;
+			icolor = pSettings->colorOffice2003BorderMouseOver;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -626,7 +624,7 @@ namespace Welnetor
 			else
 			Office2003ColorBorderMouseOver = Color.Empty;
 
-			icolor = pSettings->office2003ColorNorthPressed;
+			icolor = pSettings->colorOffice2003NorthPressed;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -636,7 +634,7 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			Office2003ColorNorthPressed = color;
 
-			icolor = pSettings->office2003ColorSouthPressed;
+			icolor = pSettings->colorOffice2003SouthPressed;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -646,7 +644,7 @@ namespace Welnetor
 			color = Color.FromArgb(ired, igreen, iblue);
 			Office2003ColorSouthPressed = color;
 
-			icolor = pSettings->office2003ColorBorderPressed;
+			icolor = pSettings->colorOffice2003BorderPressed;
 			if (icolor != -1)
 			{ 
 			ired = icolor & 0xFF;
@@ -660,33 +658,33 @@ namespace Welnetor
 
 
 			// Border widths are copied as raw numbers without clamping.
-			VistaOuterBorderWidth = pSettings->vistaOuterBorderWidth;
-			VistaMiddleBorderWidth = pSettings->vistaMiddleBorderWidth;
-			VistaInnerBorderWidth = pSettings->vistaInnerBorderWidth;
+			VistaOuterBorderWidth = pSettings->nVistaOuterBorderWidth;
+			VistaMiddleBorderWidth = pSettings->nVistaMiddleBorderWidth;
+			VistaInnerBorderWidth = pSettings->nVistaInnerBorderWidth;
 
-			Office2007OuterBorderWidth = pSettings->office2007OuterBorderWidth;
-			Office2007InnerBorderWidth = pSettings->office2007InnerBorderWidth;
-			Office2003BorderWidth = pSettings->office2003BorderWidth;
+			Office2007OuterBorderWidth = pSettings->nOffice2007OuterBorderWidth;
+			Office2007InnerBorderWidth = pSettings->nOffice2007InnerBorderWidth;
+			Office2003BorderWidth = pSettings->nOffice2003BorderWidth;
 
-			// A zero bitmask skips the sounds, cursor, pictures and minimum size. Those properties
+			// A zero bLastTplExtended skips the sounds, cursor, pictures and minimum size. Those properties
 			// keep the values they had before this call.
-			if (pSettings->bitmask != 0)
+			if (pSettings->bLastTplExtended != 0)
 			{
 
-				SoundMouseDown = new string((char*)pSettings->soundMouseDown);
-				SoundMouseUp = new string((char*)pSettings->soundMouseUp);
-				CursorEx = new string((char*)pSettings->cursor);
-				SoundMouseOver = new string((char*)pSettings->soundMouseOver);
-				SoundMouseOut = new string((char*)pSettings->soundMouseOut);
+				SoundMouseDown = new string((char*)pSettings->wszSoundMouseDown);
+				SoundMouseUp = new string((char*)pSettings->wszSoundMouseUp);
+				CursorEx = new string((char*)pSettings->wszCursor);
+				SoundMouseOver = new string((char*)pSettings->wszSoundMouseOver);
+				SoundMouseOut = new string((char*)pSettings->wszSoundMouseOut);
 
-				Picture = new string((char*)pSettings->picture);
-				PicturePressed = new string((char*)pSettings->picturePressed);
-				PictureMouseOver = new string((char*)pSettings->pictureMouseOver);
-				PictureCustom = new string((char*)pSettings->pictureCustom);
-				PictureDisabled = new string((char*)pSettings->pictureDisabled);
-				// The size is built from the minWidth and minHeight fields, so the control is
+				Picture = new string((char*)pSettings->wszPicture);
+				PicturePressed = new string((char*)pSettings->wszPicturePressed);
+				PictureMouseOver = new string((char*)pSettings->wszPictureMouseOver);
+				PictureCustom = new string((char*)pSettings->wszPictureCustom);
+				PictureDisabled = new string((char*)pSettings->wszPictureDisabled);
+				// The size is built from the cx and cy fields, so the control is
 				// resized to exactly those values.
-				newSize = new Size((*pSettings).minWidth, (*pSettings).minHeight);;
+				newSize = new Size((*pSettings).cx, (*pSettings).cy);;
 				
 				
 				// Sets the size through base.Size, which bypasses any Size override in this class.
@@ -695,28 +693,28 @@ namespace Welnetor
 
 			// surface color settings
 	
-			SetColorSettings(SurfaceColorElems.Back, &(pSettings->backElem));
-			SetColorSettings(SurfaceColorElems.MouseOver, &(pSettings->mouseOverElem));
-			SetColorSettings(SurfaceColorElems.Pressed, &(pSettings->pressedElem));
-			SetColorSettings(SurfaceColorElems.Focus, &(pSettings->focusElem));
-			SetColorSettings(SurfaceColorElems.Interior, &(pSettings->interiorElem));
-			SetColorSettings(SurfaceColorElems.Disabled, &(pSettings->disabledElem));
+			SetColorSettings(SurfaceColorElems.Back, &(pSettings->surfaceColorNormal));
+			SetColorSettings(SurfaceColorElems.MouseOver, &(pSettings->surfaceColorMO));
+			SetColorSettings(SurfaceColorElems.Pressed, &(pSettings->surfaceColorPressed));
+			SetColorSettings(SurfaceColorElems.Focus, &(pSettings->surfaceColorFocus));
+			SetColorSettings(SurfaceColorElems.Interior, &(pSettings->surfaceColorInternal));
+			SetColorSettings(SurfaceColorElems.Disabled, &(pSettings->surfaceColorDisabled));
 
 
 			// text settings
 	
-			SetTextSettings(TextPositions.Caption, &(pSettings->captionTextSettings));
-			SetTextSettings(TextPositions.LeftTop, &(pSettings->leftTopTextSettings));
-			SetTextSettings(TextPositions.CenterTop, &(pSettings->centerTopTextSettings));
-			SetTextSettings(TextPositions.RightTop, &(pSettings->rightTopTextSettings));
-			SetTextSettings(TextPositions.LeftMiddle, &(pSettings->leftMiddleTextSettings));
-			SetTextSettings(TextPositions.RightMiddle, &(pSettings->rightMiddleTextSettings));
-			SetTextSettings(TextPositions.LeftBottom, &(pSettings->leftBottomTextSettings));
-			SetTextSettings(TextPositions.CenterBottom, &(pSettings->centerBottomTextSettings));
-			SetTextSettings(TextPositions.RightBottom, &(pSettings->rightBottomTextSettings));
+			SetTextSettings(TextPositions.Caption, &(pSettings->textCaption));
+			SetTextSettings(TextPositions.LeftTop, &(pSettings->textLT));
+			SetTextSettings(TextPositions.CenterTop, &(pSettings->textCT));
+			SetTextSettings(TextPositions.RightTop, &(pSettings->textRT));
+			SetTextSettings(TextPositions.LeftMiddle, &(pSettings->textLM));
+			SetTextSettings(TextPositions.RightMiddle, &(pSettings->textRM));
+			SetTextSettings(TextPositions.LeftBottom, &(pSettings->textLB));
+			SetTextSettings(TextPositions.CenterBottom, &(pSettings->textCB));
+			SetTextSettings(TextPositions.RightBottom, &(pSettings->textRB));
 
 			// texture settings
-			SetTextureSettings(&(pSettings->textureSettings));
+			SetTextureSettings(&(pSettings->texture));
 
 		}
 	}

@@ -6,6 +6,7 @@ using System.Runtime.InteropServices;
 using ControlEditor;
 using System.ComponentModel;
 using System.Reflection;
+using WelneTorWrapper;
 
 namespace Welnetor
 {
@@ -57,7 +58,7 @@ namespace Welnetor
 
                 // Set colormode
 
-                nResult = pts->m_colorNormal;
+                nResult = pts->colorNormal;
                 // Colours arrive packed with red in the low byte, then green, then blue. For
                 // example, 0x00FF8040 gives R=0x40, G=0x80, B=0xFF. The value -1 means "not set"
                 // and maps to Color.Empty.
@@ -66,64 +67,64 @@ namespace Welnetor
                 else
                     tdesc.ColorNormal = System.Drawing.Color.Empty;
 
-                nResult = pts->m_colorMouseOver;
+                nResult = pts->colorMouseOver;
                 if (nResult != -1)
                     tdesc.ColorMouseOver = System.Drawing.Color.FromArgb(nResult & 0xFF, (nResult >> 8) & 0xFF, (nResult >> 16) & 0xFF);
                 else
                     tdesc.ColorMouseOver = System.Drawing.Color.Empty;
 
-                nResult = pts->m_colorPressed;
+                nResult = pts->colorPressed;
                 if (nResult != -1)
                     tdesc.ColorPressed = System.Drawing.Color.FromArgb(nResult & 0xFF, (nResult >> 8) & 0xFF, (nResult >> 16) & 0xFF);
                 else
                     tdesc.ColorPressed = System.Drawing.Color.Empty;
 
-                nResult = pts->m_colorSolidBack;
+                nResult = pts->colorSolidBack;
                 if (nResult != -1)
                     tdesc.ColorSolidBack = System.Drawing.Color.FromArgb(nResult & 0xFF, (nResult >> 8) & 0xFF, (nResult >> 16) & 0xFF);
                 else
                     tdesc.ColorSolidBack = System.Drawing.Color.Empty;
 
-                nResult = pts->m_colorBorder;
+                nResult = pts->colorBorder;
                 if (nResult != -1)
                     tdesc.ColorBorder = System.Drawing.Color.FromArgb(nResult & 0xFF, (nResult >> 8) & 0xFF, (nResult >> 16) & 0xFF);
                 else
                     tdesc.ColorBorder = System.Drawing.Color.Empty;
 
-                tdesc.OffsetX             = pts->m_offsetX;
-                tdesc.OffsetY             = pts->m_offsetY;
-                tdesc.SpecialEffect       = (TextEffects)pts->m_specialEffect;
-                tdesc.SpecialEffectFactor = (Grades)pts->m_specialEffectFactor;
-                tdesc.Angle               = pts->m_angle;
-                tdesc.TransparentFactor   = pts->m_transparentFactor;
+                tdesc.OffsetX             = pts->xOffset;
+                tdesc.OffsetY             = pts->yOffset;
+                tdesc.SpecialEffect       = (TextEffects)pts->iEffect;
+                tdesc.SpecialEffectFactor = (Grades)pts->nFactor;
+                tdesc.Angle               = pts->nAngle;
+                tdesc.TransparentFactor   = pts->nTransparentFactor;
                 
                 // Native flags are integers, and any non-zero value counts as true.
-                tdesc.Antialias           = (pts->m_bAntialias == 0) ? false : true;
-                tdesc.SolidBack           = (pts->m_bSolidBack == 0) ? false : true;
-                tdesc.Visible             = (pts->m_bVisible == 0) ? false : true;
-                tdesc.Border              = (pts->m_bBorder == 0) ? false : true;
-                tdesc.DoubleSpace         = (pts->m_bDoubleSpace == 0) ? false : true;
-                tdesc.SolidBackShadow     = (pts->m_bSolidBackShadow == 0) ? false : true;
+                tdesc.Antialias           = (pts->bAntialias == 0) ? false : true;
+                tdesc.SolidBack           = (pts->bSolidBack == 0) ? false : true;
+                tdesc.Visible             = (pts->bVisible == 0) ? false : true;
+                tdesc.Border              = (pts->bBorder == 0) ? false : true;
+                tdesc.DoubleSpace         = (pts->bDoubleSpace == 0) ? false : true;
+                tdesc.SolidBackShadow     = (pts->bSolidBackShadow == 0) ? false : true;
 
-                nResult = pts->m_colorHighlight;
+                nResult = pts->colorHighlight;
                 if (nResult != -1)
                     tdesc.ColorHighlight = System.Drawing.Color.FromArgb(nResult & 0xFF, (nResult >> 8) & 0xFF, (nResult >> 16) & 0xFF);
                 else
                     tdesc.ColorHighlight = System.Drawing.Color.Empty;
 
-                nResult = pts->m_colorShadow;
+                nResult = pts->colorShadow;
                 if (nResult != -1)
                     tdesc.ColorShadow = System.Drawing.Color.FromArgb(nResult & 0xFF, (nResult >> 8) & 0xFF, (nResult >> 16) & 0xFF);
                 else
                     tdesc.ColorShadow = System.Drawing.Color.Empty;
 
-                nResult = pts->m_colorHalo;
+                nResult = pts->colorHalo;
                 if (nResult != -1)
                     tdesc.ColorHalo = System.Drawing.Color.FromArgb(nResult & 0xFF, (nResult >> 8) & 0xFF, (nResult >> 16) & 0xFF);
                 else
                     tdesc.ColorHalo = System.Drawing.Color.Empty;
 
-                nResult = pts->m_colorSolidBackShadow;
+                nResult = pts->colorSolidBackShadow;
                 if (nResult != -1)
                     tdesc.ColorSolidBackShadow = System.Drawing.Color.FromArgb(nResult & 0xFF, (nResult >> 8) & 0xFF, (nResult >> 16) & 0xFF);
                 else
@@ -131,7 +132,7 @@ namespace Welnetor
 
                 // The text buffer is read as a null-terminated wide string, so anything after the
                 // first null character is ignored.
-                string str = new string(pts->m_cText);
+                string str = new string(pts->wszText);
                 tdesc.Text = str;
             }
         }
@@ -146,21 +147,21 @@ namespace Welnetor
                 // Underline=8. For example, bold plus underline gives 9.
                 int nResult = 0;
 
-                if (pfs->m_bBold != 0)
+                if (pfs->bBold != 0)
                     nResult = 1;
 
-                if (pfs->m_bItalic != 0)
+                if (pfs->bItalic != 0)
                     nResult |= 2;
 
-                if (pfs->m_bStrikeout != 0)
+                if (pfs->bStrikeOut != 0)
                     nResult |= 4;
 
-                if (pfs->m_bUnderline != 0)
+                if (pfs->bUnderline != 0)
                     nResult |= 8;
 
                 // A new Font is created on every call and assigned to the property for the chosen
                 // text position.
-                font = new Font(new string(pfs->m_strFacename), (float)pfs->m_ptSize, (FontStyle)nResult, GraphicsUnit.Point);
+                font = new Font(new string(pfs->wszFaceName), (float)pfs->nHeight, (FontStyle)nResult, GraphicsUnit.Point);
 
                 switch (nWhichText)
                 {
@@ -227,7 +228,7 @@ namespace Welnetor
 
                 int nResult;
 
-                nResult = pcs->m_color;
+                nResult = pcs->color;
                 if (nResult == -1)
                 {
                     // An unset Back colour also clears this.BackColor so the control falls back to
@@ -242,7 +243,7 @@ namespace Welnetor
                     // A Back colour equal to the parent's back colour is not copied into the
                     // surface or BackColor, so the control keeps following its parent's colour
                     // instead of holding a fixed copy.
-                    if (pcs->m_color != WelneTorWrapper.SpecialToDefaultColor(Parent.BackColor))
+                    if (pcs->color != Module.colorref(Parent.BackColor))
                     {
                         scolor.BackColor = System.Drawing.Color.FromArgb(nResult & 0xFF, (nResult >> 8) & 0xFF, (nResult >> 16) & 0xFF);
                         this.BackColor   = System.Drawing.Color.FromArgb(nResult & 0xFF, (nResult >> 8) & 0xFF, (nResult >> 16) & 0xFF);
@@ -251,11 +252,11 @@ namespace Welnetor
                 else
                     scolor.BackColor = System.Drawing.Color.FromArgb(nResult & 0xFF, (nResult >> 8) & 0xFF, (nResult >> 16) & 0xFF);
 
-                scolor.GradientType   = (ColorGradientType)pcs->m_nGradientType;
-                scolor.GradientFactor = pcs->m_gradientFactor;
-                scolor.Render3DType   = (ColorRenderType)pcs->m_nRender3DType;
+                scolor.GradientType   = (ColorGradientType)pcs->nGradientType;
+                scolor.GradientFactor = pcs->nGradientFactor;
+                scolor.Render3DType   = (ColorRenderType)pcs->nRender3D;
 
-                nResult = pcs->m_color2;
+                nResult = pcs->color2;
                 if (nResult != -1)
                     scolor.BackColor2 = System.Drawing.Color.FromArgb(nResult & 0xFF, (nResult >> 8) & 0xFF, (nResult >> 16) & 0xFF);
                 else
@@ -270,17 +271,17 @@ namespace Welnetor
                 // Texture is changed in place, so the settings land on the object the property
                 // already holds.
                 TextureDesc td = Texture;
-                td.Mode = (TextureModes)pts->m_nMode;
+                td.Mode = (TextureModes)pts->nMode;
 
-                int nResult = pts->m_colorToMix;
+                int nResult = pts->colorToMix;
                 if (nResult != -1)
                     td.ColorToMix = System.Drawing.Color.FromArgb(nResult & 0xFF, (nResult >> 8) & 0xFF, (nResult >> 16) & 0xFF);
                 else
                     td.ColorToMix = System.Drawing.Color.Empty;
 
-                td.PercentageColorMix = pts->m_percentageColorMix;
-                td.LightIntensity = pts->m_nLightIntensity;
-                td.Filepath = new string(pts->m_cFilepath);
+                td.PercentageColorMix = pts->nPercentageColorMix;
+                td.LightIntensity = pts->nLightIntensity;
+                td.Filepath = new string(pts->wszTextureFile);
             }
         }
 
@@ -292,7 +293,7 @@ namespace Welnetor
                 // so the engine's background image is cleared and the method returns.
                 if (m_colorContainer != Color.Empty && m_colorContainer != Color.Transparent)
                 {
-                    WelneTorWrapper.abmSetBackgroundImage(this.Handle, null);
+                    Module.abmSetBackgroundImage(this.Handle.ToInt32(), null);
                     return;
                 }
 
@@ -311,14 +312,14 @@ namespace Welnetor
                         // the engine then draws over a plain colour.
                         if (imgParent == null && backColor != Color.Transparent)
                         {
-                            WelneTorWrapper.abmSetBackgroundImage(this.Handle, null);
+                            Module.abmSetBackgroundImage(this.Handle.ToInt32(), null);
                             return;
                         }
 
                         // Without antialiasing the engine gets no background image, even when the
                         // parent has one.
                         if (!m_bUseAntialiasing)
-                            WelneTorWrapper.abmSetBackgroundImage(this.Handle, null);
+                            Module.abmSetBackgroundImage(this.Handle.ToInt32(), null);
                         else
                         {
                             // A transparent parent with no picture passes the lookup up one level.
@@ -331,10 +332,10 @@ namespace Welnetor
 
                                 if (imgParent == null)
                                 {
-                                    WelneTorWrapper.abmSetBackgroundImage(this.Handle, null);
+                                    Module.abmSetBackgroundImage(this.Handle.ToInt32(), null);
                                     backColor = parent.BackColor;
 
-                                    WelneTorWrapper.abmSetBackColorContainer(this.Handle, WelneTorWrapper.SpecialToDefaultColor(backColor));
+                                    Module.abmSetBackColorContainer(this.Handle.ToInt32(), Module.colorref(backColor));
                                     return;
                                 }
                             }
@@ -376,13 +377,13 @@ namespace Welnetor
                             bid.yOffset = 0;
                             bid.cxForm = sizeParent.Width;
                             bid.cyForm = sizeParent.Height;
-                            bid.colorFormBack = WelneTorWrapper.SpecialToDefaultColor(parent.BackColor);
+                            bid.colorFormBack = Module.colorref(parent.BackColor);
                             bid.xButton = ptButton.X;
                             bid.yButton = ptButton.Y;
                             bid.cxButton = sizeButton.Width;
                             bid.cyButton = sizeButton.Height;
 
-                            WelneTorWrapper.abmSetBackgroundImage(this.Handle, bid);
+                            Module.abmSetBackgroundImage(this.Handle.ToInt32(), bid);
                         }
                     }
                     else if (DesignMode || m_bPuoUsare)
@@ -391,7 +392,7 @@ namespace Welnetor
                         // given the parent window handle so it can take its background from that
                         // window.
                         if ((DesignMode && (parent.GetType() != typeof(WelnetorPanel))) || !DesignMode)
-                            WelneTorWrapper.abmSetBackgroundPicture(this.Handle, parent.Handle);
+                            Module.abmSetBackgroundPicture(this.Handle.ToInt32(), parent.Handle.ToInt32());
                     }
                 }
             }
@@ -401,7 +402,7 @@ namespace Welnetor
         {
             // Channel 0 is the normal animation and is the only one that can play backwards,
             // controlled by m_bAnimInvertPlay.
-            WelneTorWrapper.abmAnimDisplayNextFrame(this.Handle, 0, (m_bAnimInvertPlay == true) ? 1 : 0);
+            Module.abmAnimDisplayNextFrame(this.Handle.ToInt32(), 0, (m_bAnimInvertPlay == true) ? 1 : 0);
             // Each timer tick advances one frame in the engine and then repaints the control and
             // its children to show it.
             Invalidate(true);
@@ -409,13 +410,13 @@ namespace Welnetor
 
         protected void OnTimerMouseOver()
         {
-            WelneTorWrapper.abmAnimDisplayNextFrame(this.Handle, 2, 0);
+            Module.abmAnimDisplayNextFrame(this.Handle.ToInt32(), 2, 0);
             Invalidate(true);
         }
 
         protected void OnTimerPressed()
         {
-            WelneTorWrapper.abmAnimDisplayNextFrame(this.Handle, 1, 0);
+            Module.abmAnimDisplayNextFrame(this.Handle.ToInt32(), 1, 0);
             Invalidate(true);
         }
 
@@ -437,7 +438,7 @@ namespace Welnetor
                             
                                 // If the engine has no such animation, the active animation and
                                 // its timers stay as they are.
-                                if (WelneTorWrapper.abmAnimExists(Handle, 0) == 0)
+                                if (Module.abmAnimExists(Handle.ToInt32(), 0) == 0)
                                     return;
 
                                 // m_nActiveAnimation stores the number plus one for animation 0, 2
@@ -446,36 +447,36 @@ namespace Welnetor
                                 if (m_nActiveAnimation == 1)
                                     return;
 
-                                WelneTorWrapper.abmKillTimer(Handle, 11);
-                                WelneTorWrapper.abmKillTimer(Handle, 12);
+                                Module.abmKillTimer(Handle.ToInt32(), 11);
+                                Module.abmKillTimer(Handle.ToInt32(), 12);
                                 m_nActiveAnimation = 1;
 
                                 nTimerID = 10;
                                 break;
                         case 2:
                         
-                                if (WelneTorWrapper.abmAnimExists(Handle, 2) == 0)
+                                if (Module.abmAnimExists(Handle.ToInt32(), 2) == 0)
                                     return;
 
                                 if (m_nActiveAnimation == 2)
                                     return;
 
-                                WelneTorWrapper.abmKillTimer(Handle, 10);
-                                WelneTorWrapper.abmKillTimer(Handle, 12);
+                                Module.abmKillTimer(Handle.ToInt32(), 10);
+                                Module.abmKillTimer(Handle.ToInt32(), 12);
                                 m_nActiveAnimation = 2;
 
                                 nTimerID = 11;
                                 break;
                         case 1:
 
-                                if (WelneTorWrapper.abmAnimExists(Handle, 1) == 0)
+                                if (Module.abmAnimExists(Handle.ToInt32(), 1) == 0)
                                     return;
 
                                 if (m_nActiveAnimation == 3)
                                     return;
 
-                                WelneTorWrapper.abmKillTimer(Handle, 10);
-                                WelneTorWrapper.abmKillTimer(Handle, 11);
+                                Module.abmKillTimer(Handle.ToInt32(), 10);
+                                Module.abmKillTimer(Handle.ToInt32(), 11);
                                 m_nActiveAnimation = 3;
             
                                 nTimerID = 12;
@@ -485,19 +486,19 @@ namespace Welnetor
                     // Frames are always reset to the first one, but a timer is only started when
                     // there is more than one frame, so a single-frame animation shows a still
                     // picture.
-                    WelneTorWrapper.abmAnimResetFrames(Handle, (short)nWhichAnim);
-                    if (WelneTorWrapper.abmAnimGetFramesCount(Handle, (short)nWhichAnim) > 1)
+                    Module.abmAnimResetFrames(Handle.ToInt32(), (short)nWhichAnim);
+                    if (Module.abmAnimGetFramesCount(Handle.ToInt32(), (short)nWhichAnim) > 1)
                     {
                         int nTimerRate;
 
                         // -1 means the frame rate stored in the animation is used. Any other value
                         // overrides it for every animation.
                         if (m_nAnimFramesRate == -1)
-                            nTimerRate = WelneTorWrapper.abmAnimGetFrameRate(Handle, (short)nWhichAnim);
+                            nTimerRate = Module.abmAnimGetFrameRate(Handle.ToInt32(), (short)nWhichAnim);
                         else
                             nTimerRate = m_nAnimFramesRate;
 
-                        WelneTorWrapper.abmSetTimer(Handle, nTimerID, nTimerRate);
+                        Module.abmSetTimer(Handle.ToInt32(), nTimerID, nTimerRate);
                     }
                 }
             }
@@ -525,7 +526,7 @@ namespace Welnetor
                     // value once the handle is valid.
                     if (m_bValidHandle == true)
                     {
-                        WelneTorWrapper.abmSetShape(Handle, (short)m_nShape);
+                        Module.abmSetShape(Handle.ToInt32(), (short)m_nShape);
                         Invalidate(true);
                     }
                 }
@@ -550,7 +551,7 @@ namespace Welnetor
 
                 if (m_bValidHandle == true)
                 {
-                    WelneTorWrapper.abmSetSlant(Handle, (short)m_nSlant);
+                    Module.abmSetSlant(Handle.ToInt32(), (short)m_nSlant);
                     Invalidate(true);
                 }
             }
@@ -589,7 +590,7 @@ namespace Welnetor
                                 m_tdescCaption.ColorNormal = color;
                             }			
 
-                            WelneTorWrapper.abmSetSurface(Handle, (short)m_nSurface);
+                            Module.abmSetSurface(Handle.ToInt32(), (short)m_nSurface);
                             Invalidate(true);
                         }
                     }
@@ -610,7 +611,7 @@ namespace Welnetor
             set
             {
                 // The engine is only called when the colour actually changes. Special colours are
-                // converted by SpecialToDefaultColor before they are passed on.
+                // converted by Module.colorref before they are passed on.
                 if (m_colorPictureTransp != value)
                 {
                     m_colorPictureTransp = value;
@@ -619,7 +620,7 @@ namespace Welnetor
                     {
                         Color color = m_colorPictureTransp;
 
-                        WelneTorWrapper.abmSetPictureTranspColor(Handle, WelneTorWrapper.SpecialToDefaultColor(color));
+                        Module.abmSetPictureTranspColor(Handle.ToInt32(), Module.colorref(color));
                     }
                 }
             }
@@ -702,7 +703,7 @@ namespace Welnetor
             System.Reflection.Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
             FileVersionInfo fvi = FileVersionInfo.GetVersionInfo(assembly.Location);
            
-            WelneTorWrapper.abmAboutBox(fvi.ProductName, fvi.FileVersion, fvi.LegalCopyright);
+            Module.abmAboutBox(fvi.ProductName, fvi.FileVersion, fvi.LegalCopyright);
         }
 
         public void DoClick()
@@ -714,13 +715,13 @@ namespace Welnetor
         public void EnableSound(Sounds nSound, [MarshalAs(UnmanagedType.U1)] bool bEnable)
         {
             if (m_bValidHandle == true)
-                WelneTorWrapper.abmEnableSound(Handle, (short)nSound, bEnable == true ? 1 : 0);
+                Module.abmEnableSound(Handle.ToInt32(), (short)nSound, bEnable == true ? 1 : 0);
         }
 
         public void SetSoundSync(Sounds nSound, [MarshalAs(UnmanagedType.U1)] bool bSync)
         {
             if (m_bValidHandle == true)
-                WelneTorWrapper.abmSetSoundSync(Handle, (short)nSound, bSync == true ? 1 : 0);
+                Module.abmSetSoundSync(Handle.ToInt32(), (short)nSound, bSync == true ? 1 : 0);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -729,7 +730,7 @@ namespace Welnetor
             if (m_bValidHandle == false)
                 return false;
 
-            return WelneTorWrapper.abmExportBtnImage(Handle, (short)nImage, strFilename, (int)nFormat) == 0 ? false : true;
+            return Module.abmExportBtnImage(Handle.ToInt32(), (short)nImage, strFilename, (int)nFormat) == 0 ? false : true;
         }
 
         public Bitmap GetControlBitmap(ExportImage nImage)
@@ -738,7 +739,7 @@ namespace Welnetor
                 return null;
 
             // The engine returns the bitmap handle as an int and it is widened into an IntPtr.
-            int hbitmap = WelneTorWrapper.abmGetControlBitmap(Handle, (short)nImage);
+            int hbitmap = Module.abmGetControlBitmap(Handle.ToInt32(), (short)nImage);
             IntPtr ip = new IntPtr(hbitmap);
 
             // The returned Bitmap is also kept in m_bmpTempButton, so a later call replaces the
@@ -748,7 +749,7 @@ namespace Welnetor
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        public bool LoadTemplate(string strFilename)
+        public unsafe bool LoadTemplate(string strFilename)
         {
             // Loading a template is gated like the setters. Saving is not, and only needs a valid
             // handle.
@@ -766,7 +767,7 @@ namespace Welnetor
             cbc.m_pThis = this;
             WelneTorWrapper.UpdatePropDelegate uf = new WelneTorWrapper.UpdatePropDelegate(cbc.UpdateProperties);
 
-            int nResult = WelneTorWrapper.abmLoadTemplate(uf, Handle, strFilename);
+            int nResult = Module.abmLoadTemplate(uf, Handle.ToInt32(), strFilename);
             // The control is repainted whether or not loading succeeded. The engine's non-zero
             // result means success.
             Invalidate();
@@ -779,7 +780,7 @@ namespace Welnetor
             if (m_bValidHandle == false)
                 return false;
 
-            return WelneTorWrapper.abmSaveTemplate(Handle, strFilename) == 0 ? false : true;
+            return Module.abmSaveTemplate(Handle.ToInt32(), strFilename) == 0 ? false : true;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -788,7 +789,7 @@ namespace Welnetor
             if (m_bValidHandle == false)
                 return false;
 
-            return WelneTorWrapper.abmSaveTemplateEx(Handle, strFilename) == 0 ? false : true;
+            return Module.abmSaveTemplateEx(Handle.ToInt32(), strFilename) == 0 ? false : true;
         }
 
         /// <summary>
@@ -797,18 +798,18 @@ namespace Welnetor
         /// </summary>
         public void SetTemplateBinDir(TplBinTypes nType, string strDirPath)
         {
-            WelneTorWrapper.abmSetTemplateBinDir((short)nType, strDirPath);
+            Module.abmSetTemplateBinDir((short)nType, strDirPath);
         }
 
 
         public void ClearButtonCache()
         {
-            WelneTorWrapper.abmClearButtonCache();
+            Module.abmClearButtonCache();
         }
 
         public int GetButtonCacheSize()
         {
-            return WelneTorWrapper.abmGetButtonCacheSize();
+            return Module.abmGetButtonCacheSize();
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -817,7 +818,7 @@ namespace Welnetor
             if (m_bValidHandle == false)
                 return false;
 
-            int nResult = WelneTorWrapper.abmSetPictureFromHandle(Handle, (short)nPicture, hBitmap);
+            int nResult = Module.abmSetPictureFromHandle(Handle.ToInt32(), (short)nPicture, hBitmap);
             Invalidate();
             return nResult == 0 ? false : true;
         }
@@ -832,7 +833,7 @@ namespace Welnetor
             // truncated to 32 bits by ToInt32.
             IntPtr ip = bmp.GetHbitmap(); 
 
-            int nResult = WelneTorWrapper.abmSetPictureFromHandle(Handle, (short)nPicture, ip.ToInt32());
+            int nResult = Module.abmSetPictureFromHandle(Handle.ToInt32(), (short)nPicture, ip.ToInt32());
             Invalidate();
             return nResult == 0 ? false : true;
         }
@@ -846,7 +847,7 @@ namespace Welnetor
             // The background picture is pushed again before the engine refreshes transparency, so
             // the refresh uses the parent's current picture and position.
             SetBackgroundPicture();
-            int nResult = WelneTorWrapper.abmRefreshTransparentControl(Handle);
+            int nResult = Module.abmRefreshTransparentControl(Handle.ToInt32());
             Invalidate();
             return nResult == 0 ? false : true;
         }
@@ -857,21 +858,21 @@ namespace Welnetor
             if (m_bValidHandle == false)
                 return false;
 
-            int nResult = WelneTorWrapper.abmSetTotalTransparentFactor(Handle, nFactor);
+            int nResult = Module.abmSetTotalTransparentFactor(Handle.ToInt32(), nFactor);
             Invalidate();
             return nResult == 0 ? false : true;
         }
         
 		public void EnableButtonCache([MarshalAs(UnmanagedType.U1)] bool bEnable)
         {
-            WelneTorWrapper.abmEnableButtonCache(bEnable);
+            Module.abmEnableButtonCache(bEnable);
         }
 
         public void SetClipChildren([MarshalAs(UnmanagedType.U1)] bool bSet)
         {
             // This call uses Handle without checking m_bValidHandle, so reading it can create the
             // window.
-            WelneTorWrapper.abmSetClipChildren(Handle, bSet == true ? 1 : 0);
+            Module.abmSetClipChildren(Handle.ToInt32(), bSet == true ? 1 : 0);
         }
 
         #endregion

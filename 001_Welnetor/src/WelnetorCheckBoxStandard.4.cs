@@ -9,7 +9,7 @@ namespace Welnetor
 {
 	public partial class WelnetorCheckBoxStandard : CheckBox
 	{
-		[Editor(typeof(FileNameEditorMms), typeof(System.Drawing.Design.UITypeEditor))]
+		[Editor(typeof(FileNameEditorRenvatec), typeof(System.Drawing.Design.UITypeEditor))]
 		[Category("Button sounds")]
 		[Description("Sets the sound to perform when the left mouse button is pressed over the button surface")]
 		public string SoundMouseDown
@@ -34,7 +34,7 @@ namespace Welnetor
 		}
 	
 		[Category("Button sounds")]
-		[Editor(typeof(FileNameEditorMms), typeof(System.Drawing.Design.UITypeEditor))]
+		[Editor(typeof(FileNameEditorRenvatec), typeof(System.Drawing.Design.UITypeEditor))]
 		[Description("Sets the sound to perform when the left mouse button is released from the button surface")]
 		public string SoundMouseUp
 		{
@@ -49,7 +49,7 @@ namespace Welnetor
 			set { m_bbsSoundMouseUp = value; }
 		}
 	
-		[Editor(typeof(FileNameEditorMms), typeof(System.Drawing.Design.UITypeEditor))]
+		[Editor(typeof(FileNameEditorRenvatec), typeof(System.Drawing.Design.UITypeEditor))]
 		[Category("Button sounds")]
 		[Description("Sets the sound to perform when the mouse pointer enters the button surface")]
 		public string SoundMouseOver
@@ -65,7 +65,7 @@ namespace Welnetor
 			set { m_bbsSoundMouseOver = value; }
 		}
 	
-		[Editor(typeof(FileNameEditorMms), typeof(System.Drawing.Design.UITypeEditor))]
+		[Editor(typeof(FileNameEditorRenvatec), typeof(System.Drawing.Design.UITypeEditor))]
 		[Category("Button sounds")]
 		[Description("Sets the sound to perform when the mouse pointer leaves the button surface")]
 		public string SoundMouseOut
@@ -81,7 +81,7 @@ namespace Welnetor
 			set { m_bbsSoundMouseOut = value; }
 		}
 	
-		[Editor(typeof(FileNameEditorMms), typeof(System.Drawing.Design.UITypeEditor))]
+		[Editor(typeof(FileNameEditorRenvatec), typeof(System.Drawing.Design.UITypeEditor))]
 		[Category("Appearance")]
 		[Description("Sets the button cursor")]
 		public string CursorEx
@@ -420,8 +420,8 @@ namespace Welnetor
 					{
 						Color c = m_colorForeDisabled;
 						IntPtr Handle = this.Handle;
-						// Module.az converts the Color into the form the engine call takes.
-						Module.abmSetForeColorDisabled((int)Handle, Module.az(c));
+						// Module.colorref converts the Color into the form the engine call takes.
+						Module.abmSetForeColorDisabled((int)Handle, Module.colorref(c));
 					}
 				}
 			}
@@ -441,7 +441,7 @@ namespace Welnetor
 					{
 						Color c = m_colorHighlight;
 						IntPtr Handle = this.Handle;
-						Module.abmSetHighlightColor((int)Handle, Module.az(c));
+						Module.abmSetHighlightColor((int)Handle, Module.colorref(c));
 					}
 				}
 			}
@@ -461,7 +461,7 @@ namespace Welnetor
 					{
 						Color c = m_colorShadow;
 						IntPtr Handle = this.Handle;
-						Module.abmSetShadowColor((int)Handle, Module.az(c));
+						Module.abmSetShadowColor((int)Handle, Module.colorref(c));
 					}
 				}
 			}
@@ -829,7 +829,7 @@ namespace Welnetor
 
 		[Category("Appearance")]
 		[Description("Sets the button picture")]
-		[Editor(typeof(FileNameEditorMms), typeof(System.Drawing.Design.UITypeEditor))]
+		[Editor(typeof(FileNameEditorRenvatec), typeof(System.Drawing.Design.UITypeEditor))]
 		public string Picture
 		{
 			get { return m_strPicture; }
@@ -847,7 +847,7 @@ namespace Welnetor
 		}
 
 		[Category("Appearance")]
-		[Editor(typeof(FileNameEditorMms), typeof(System.Drawing.Design.UITypeEditor))]
+		[Editor(typeof(FileNameEditorRenvatec), typeof(System.Drawing.Design.UITypeEditor))]
 		[Description("Sets the button picture for the state in which the mouse pointer is over the button surface")]
 		public string PictureMouseOver
 		{
@@ -866,7 +866,7 @@ namespace Welnetor
 
 		[Description("Sets the button picture when the button is pressed")]
 		[Category("Appearance")]
-		[Editor(typeof(FileNameEditorMms), typeof(System.Drawing.Design.UITypeEditor))]
+		[Editor(typeof(FileNameEditorRenvatec), typeof(System.Drawing.Design.UITypeEditor))]
 		public string PicturePressed
 		{
 			get { return m_strPicturePressed; }
@@ -882,7 +882,7 @@ namespace Welnetor
 
 		[Description("Picture used to define the custom button shape")]
 		[Category("Appearance")]
-		[Editor(typeof(FileNameEditorMms), typeof(System.Drawing.Design.UITypeEditor))]
+		[Editor(typeof(FileNameEditorRenvatec), typeof(System.Drawing.Design.UITypeEditor))]
 		public string PictureCustom
 		{
 			get { return m_strPictureCustom; }
@@ -898,7 +898,7 @@ namespace Welnetor
 		}
 
 		[Category("Appearance")]
-		[Editor(typeof(FileNameEditorMms), typeof(System.Drawing.Design.UITypeEditor))]
+		[Editor(typeof(FileNameEditorRenvatec), typeof(System.Drawing.Design.UITypeEditor))]
 		[Description("Sets the texture picture to apply over the button surface")]
 		public string PictureTexture
 		{
@@ -915,7 +915,7 @@ namespace Welnetor
 		}
 
 		[Category("Appearance")]
-		[Editor(typeof(FileNameEditorMms), typeof(System.Drawing.Design.UITypeEditor))]
+		[Editor(typeof(FileNameEditorRenvatec), typeof(System.Drawing.Design.UITypeEditor))]
 		[Description("Sets the button picture for the disabled state")]
 		public string PictureDisabled
 		{

@@ -83,11 +83,11 @@ namespace Welnetor
                     // container colour.
                     SetBackgroundPicture();
 
-                    // The colour is passed through Module.az before the native call, as every
+                    // The colour is passed through Module.colorref before the native call, as every
                     // colour setter here does.
                     Color tmpColor = m_colorContainer;
                     IntPtr handle = Handle;
-                    Module.abmSetBackColorContainer((int)handle, Module.az(tmpColor));
+                    Module.abmSetBackColorContainer((int)handle, Module.colorref(tmpColor));
                     Invalidate(true);
                 }
             }
@@ -149,7 +149,7 @@ namespace Welnetor
                 {
                     Color tmpColor = m_colorLight;
                     IntPtr handle = Handle;
-                    Module.abmSetSpotlightColor((int)handle, Module.az(tmpColor));
+                    Module.abmSetSpotlightColor((int)handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -459,7 +459,7 @@ namespace Welnetor
                 {
                     Color tmpColor = m_colorVistaGlossyEffectUpper;
                     IntPtr handle = Handle;
-                    Module.abmSetVistaColorGlossyEffectUpper((int)handle, Module.az(tmpColor));
+                    Module.abmSetVistaColorGlossyEffectUpper((int)handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -524,7 +524,7 @@ namespace Welnetor
                 {
                     Color tmpColor = m_colorVistaGlossyEffectLower;
                     IntPtr handle = Handle;
-                    Module.abmSetVistaColorGlossyEffectLower((int)handle, Module.az(tmpColor));
+                    Module.abmSetVistaColorGlossyEffectLower((int)handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -587,7 +587,7 @@ namespace Welnetor
                 {
                     Color tmpColor = m_colorVistaOuterBorder;
                     IntPtr handle = Handle;
-                    Module.abmSetVistaColorOuterBorder((int)handle, Module.az(tmpColor));
+                    Module.abmSetVistaColorOuterBorder((int)handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -619,7 +619,7 @@ namespace Welnetor
                 {
                     Color tmpColor = m_colorVistaInnerBorder;
                     IntPtr handle = Handle;
-                    Module.abmSetVistaColorInnerBorder((int)handle, Module.az(tmpColor));
+                    Module.abmSetVistaColorInnerBorder((int)handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -651,7 +651,7 @@ namespace Welnetor
                 {
                     Color tmpColor = m_colorVistaInnerBorderPressed;
                     IntPtr handle = Handle;
-                    Module.abmSetVistaColorInnerBorderPressed((int)handle, Module.az(tmpColor));
+                    Module.abmSetVistaColorInnerBorderPressed((int)handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -683,7 +683,7 @@ namespace Welnetor
                 {
                     Color tmpColor = m_colorVistaMiddleBorder;
                     IntPtr handle = Handle;
-                    Module.abmSetVistaColorMiddleBorder((int)handle, Module.az(tmpColor));
+                    Module.abmSetVistaColorMiddleBorder((int)handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -715,7 +715,7 @@ namespace Welnetor
                 {
                     Color tmpColor = m_colorVistaGlossyEmphUpper;
                     IntPtr handle = Handle;
-                    Module.abmSetVistaColorGlossyEmphUpper((int)handle, Module.az(tmpColor));
+                    Module.abmSetVistaColorGlossyEmphUpper((int)handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -778,7 +778,7 @@ namespace Welnetor
                 {
                     Color tmpColor = m_colorVistaGlossyEmphLower;
                     IntPtr handle = Handle;
-                    Module.abmSetVistaColorGlossyEmphLower((int)handle, Module.az(tmpColor));
+                    Module.abmSetVistaColorGlossyEmphLower((int)handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -841,7 +841,7 @@ namespace Welnetor
                 {
                     Color tmpColor = m_colorVistaGlossyEmphUpperPressed;
                     IntPtr handle = Handle;
-                    Module.abmSetVistaColorGlossyEmphUpperPressed((int)handle, Module.az(tmpColor));
+                    Module.abmSetVistaColorGlossyEmphUpperPressed((int)handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -904,7 +904,7 @@ namespace Welnetor
                 {
                     Color tmpColor = m_colorVistaGlossyEmphLowerPressed;
                     IntPtr handle = Handle;
-                    Module.abmSetVistaColorGlossyEmphLowerPressed((int)handle, Module.az(tmpColor));
+                    Module.abmSetVistaColorGlossyEmphLowerPressed((int)handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -967,7 +967,7 @@ namespace Welnetor
                 {
                     Color tmpColor = m_colorVistaGlowBack;
                     IntPtr handle = Handle;
-                    Module.abmSetVistaColorGlowBack((int)handle, Module.az(tmpColor));
+                    Module.abmSetVistaColorGlowBack((int)handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -999,7 +999,7 @@ namespace Welnetor
                 {
                     Color tmpColor = m_colorVistaGlow;
                     IntPtr handle = Handle;
-                    Module.abmSetVistaColorGlow((int)handle, Module.az(tmpColor));
+                    Module.abmSetVistaColorGlow((int)handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -1031,7 +1031,7 @@ namespace Welnetor
                 {
                     Color tmpColor = m_colorVistaGlowChecked;
                     IntPtr handle = Handle;
-                    Module.abmSetVistaColorGlowChecked((int)handle, Module.az(tmpColor));
+                    Module.abmSetVistaColorGlowChecked((int)handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -1063,7 +1063,7 @@ namespace Welnetor
                 {
                     Color tmpColor = m_colorVistaGlowCheckedMouseOver;
                     IntPtr handle = Handle;
-                    Module.abmSetVistaColorGlowCheckedMouseOver((int)handle, Module.az(tmpColor));
+                    Module.abmSetVistaColorGlowCheckedMouseOver((int)handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -1098,7 +1098,7 @@ namespace Welnetor
                     Color tmpColor = m_colorVistaGlossyChecked;
                     IntPtr handle = Handle;
                     // The stored value goes to the renderer's BackgroundChecked entry point.
-                    Module.abmSetVistaColorBackgroundChecked((int)handle, Module.az(tmpColor));
+                    Module.abmSetVistaColorBackgroundChecked((int)handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -1131,7 +1131,7 @@ namespace Welnetor
                 {
                     Color tmpColor = m_colorVistaGlossyCheckedMouseOver;
                     IntPtr handle = Handle;
-                    Module.abmSetVistaColorBackgroundCheckedMouseOver((int)handle, Module.az(tmpColor));
+                    Module.abmSetVistaColorBackgroundCheckedMouseOver((int)handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }

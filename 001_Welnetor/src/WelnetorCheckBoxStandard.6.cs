@@ -26,9 +26,9 @@ namespace Welnetor
                     // Handle earlier would make Windows Forms create the window handle as a side
                     // effect.
                     if (this.m_bValidHandle) {
-                        // The colour is converted by Module.az before it is sent. The renderer
+                        // The colour is converted by Module.colorref before it is sent. The renderer
                         // identifies the control by its window handle, cast to int.
-                        Module.abmSetVistaColorGlowBottom((int)this.Handle, Module.az(this.m_colorVistaGlowBottom));
+                        Module.abmSetVistaColorGlowBottom((int)this.Handle, Module.colorref(this.m_colorVistaGlowBottom));
                         // Passing true also invalidates child controls, so the whole control is
                         // repainted with the new value.
                         this.Invalidate(true);
@@ -52,7 +52,7 @@ namespace Welnetor
                     if (this.m_bValidHandle) {
                         // The native call follows the same order as the Vista colour: store the
                         // field, then send the value to the renderer, then invalidate.
-                        Module.abmSetOffice2007ColorInnerBorder((int)this.Handle, Module.az(this.m_colorOffice2007InnerBorder));
+                        Module.abmSetOffice2007ColorInnerBorder((int)this.Handle, Module.colorref(this.m_colorOffice2007InnerBorder));
                         this.Invalidate(true);
                     }
                 }
@@ -75,7 +75,7 @@ namespace Welnetor
                         // Each Office 2007 colour has its own native setter. A new colour property
                         // needs a matching renderer call here, or the value will only be kept on
                         // the managed side.
-                        Module.abmSetOffice2007ColorOuterBorder((int)this.Handle, Module.az(this.m_colorOffice2007OuterBorder));
+                        Module.abmSetOffice2007ColorOuterBorder((int)this.Handle, Module.colorref(this.m_colorOffice2007OuterBorder));
                         this.Invalidate(true);
                     }
                 }
@@ -97,7 +97,7 @@ namespace Welnetor
                     if (this.m_bValidHandle) {
                         // North and South appear as Top and Bottom pairs, giving four colours per
                         // state for this style.
-                        Module.abmSetOffice2007ColorNorthTop((int)this.Handle, Module.az(this.m_colorOffice2007NorthTop));
+                        Module.abmSetOffice2007ColorNorthTop((int)this.Handle, Module.colorref(this.m_colorOffice2007NorthTop));
                         this.Invalidate(true);
                     }
                 }
@@ -117,7 +117,7 @@ namespace Welnetor
                     this.m_colorOffice2007NorthBottom = value;
 
                     if (this.m_bValidHandle) {
-                        Module.abmSetOffice2007ColorNorthBottom((int)this.Handle, Module.az(this.m_colorOffice2007NorthBottom));
+                        Module.abmSetOffice2007ColorNorthBottom((int)this.Handle, Module.colorref(this.m_colorOffice2007NorthBottom));
                         this.Invalidate(true);
                     }
                 }
@@ -137,7 +137,7 @@ namespace Welnetor
                     this.m_colorOffice2007SouthTop = value;
 
                     if (this.m_bValidHandle) {
-                        Module.abmSetOffice2007ColorSouthTop((int)this.Handle, Module.az(this.m_colorOffice2007SouthTop));
+                        Module.abmSetOffice2007ColorSouthTop((int)this.Handle, Module.colorref(this.m_colorOffice2007SouthTop));
                         this.Invalidate(true);
                     }
                 }
@@ -157,7 +157,7 @@ namespace Welnetor
                     this.m_colorOffice2007SouthBottom = value;
 
                     if (this.m_bValidHandle) {
-                        Module.abmSetOffice2007ColorSouthBottom((int)this.Handle, Module.az(this.m_colorOffice2007SouthBottom));
+                        Module.abmSetOffice2007ColorSouthBottom((int)this.Handle, Module.colorref(this.m_colorOffice2007SouthBottom));
                         this.Invalidate(true);
                     }
                 }
@@ -179,7 +179,7 @@ namespace Welnetor
                     if (this.m_bValidHandle) {
                         // The MouseOver colours are separate fields from the normal-state colours.
                         // Changing one set never changes the other.
-                        Module.abmSetOffice2007ColorInnerBorderMouseOver((int)this.Handle, Module.az(this.m_colorOffice2007InnerBorderMouseOver));
+                        Module.abmSetOffice2007ColorInnerBorderMouseOver((int)this.Handle, Module.colorref(this.m_colorOffice2007InnerBorderMouseOver));
                         this.Invalidate(true);
                     }
                 }
@@ -199,7 +199,7 @@ namespace Welnetor
                     this.m_colorOffice2007OuterBorderMouseOver = value;
 
                     if (this.m_bValidHandle) {
-                        Module.abmSetOffice2007ColorOuterBorderMouseOver((int)this.Handle, Module.az(this.m_colorOffice2007OuterBorderMouseOver));
+                        Module.abmSetOffice2007ColorOuterBorderMouseOver((int)this.Handle, Module.colorref(this.m_colorOffice2007OuterBorderMouseOver));
                         this.Invalidate(true);
                     }
                 }
@@ -219,7 +219,7 @@ namespace Welnetor
                     this.m_colorOffice2007NorthTopMouseOver = value;
 
                     if (this.m_bValidHandle) {
-                        Module.abmSetOffice2007ColorNorthTopMouseOver((int)this.Handle, Module.az(this.m_colorOffice2007NorthTopMouseOver));
+                        Module.abmSetOffice2007ColorNorthTopMouseOver((int)this.Handle, Module.colorref(this.m_colorOffice2007NorthTopMouseOver));
                         this.Invalidate(true);
                     }
                 }
@@ -239,7 +239,7 @@ namespace Welnetor
                     this.m_colorOffice2007NorthBottomMouseOver = value;
 
                     if (this.m_bValidHandle) {
-                        Module.abmSetOffice2007ColorNorthBottomMouseOver((int)this.Handle, Module.az(this.m_colorOffice2007NorthBottomMouseOver));
+                        Module.abmSetOffice2007ColorNorthBottomMouseOver((int)this.Handle, Module.colorref(this.m_colorOffice2007NorthBottomMouseOver));
                         this.Invalidate(true);
                     }
                 }
@@ -259,7 +259,7 @@ namespace Welnetor
                     this.m_colorOffice2007SouthTopMouseOver = value;
 
                     if (this.m_bValidHandle) {
-                        Module.abmSetOffice2007ColorSouthTopMouseOver((int)this.Handle, Module.az(this.m_colorOffice2007SouthTopMouseOver));
+                        Module.abmSetOffice2007ColorSouthTopMouseOver((int)this.Handle, Module.colorref(this.m_colorOffice2007SouthTopMouseOver));
                         this.Invalidate(true);
                     }
                 }
@@ -279,7 +279,7 @@ namespace Welnetor
                     this.m_colorOffice2007SouthBottomMouseOver = value;
 
                     if (this.m_bValidHandle) {
-                        Module.abmSetOffice2007ColorSouthBottomMouseOver((int)this.Handle, Module.az(this.m_colorOffice2007SouthBottomMouseOver));
+                        Module.abmSetOffice2007ColorSouthBottomMouseOver((int)this.Handle, Module.colorref(this.m_colorOffice2007SouthBottomMouseOver));
                         this.Invalidate(true);
                     }
                 }
@@ -301,7 +301,7 @@ namespace Welnetor
                     if (this.m_bValidHandle) {
                         // The Pressed colours follow the same rules: no call when the value is
                         // unchanged, and no call before the handle is valid.
-                        Module.abmSetOffice2007ColorInnerBorderPressed((int)this.Handle, Module.az(this.m_colorOffice2007InnerBorderPressed));
+                        Module.abmSetOffice2007ColorInnerBorderPressed((int)this.Handle, Module.colorref(this.m_colorOffice2007InnerBorderPressed));
                         this.Invalidate(true);
                     }
                 }
@@ -321,7 +321,7 @@ namespace Welnetor
                     this.m_colorOffice2007OuterBorderPressed = value;
 
                     if (this.m_bValidHandle) {
-                        Module.abmSetOffice2007ColorOuterBorderPressed((int)this.Handle, Module.az(this.m_colorOffice2007OuterBorderPressed));
+                        Module.abmSetOffice2007ColorOuterBorderPressed((int)this.Handle, Module.colorref(this.m_colorOffice2007OuterBorderPressed));
                         this.Invalidate(true);
                     }
                 }
@@ -341,7 +341,7 @@ namespace Welnetor
                     this.m_colorOffice2007NorthTopPressed = value;
 
                     if (this.m_bValidHandle) {
-                        Module.abmSetOffice2007ColorNorthTopPressed((int)this.Handle, Module.az(this.m_colorOffice2007NorthTopPressed));
+                        Module.abmSetOffice2007ColorNorthTopPressed((int)this.Handle, Module.colorref(this.m_colorOffice2007NorthTopPressed));
                         this.Invalidate(true);
                     }
                 }
@@ -361,7 +361,7 @@ namespace Welnetor
                     this.m_colorOffice2007NorthBottomPressed = value;
 
                     if (this.m_bValidHandle) {
-                        Module.abmSetOffice2007ColorNorthBottomPressed((int)this.Handle, Module.az(this.m_colorOffice2007NorthBottomPressed));
+                        Module.abmSetOffice2007ColorNorthBottomPressed((int)this.Handle, Module.colorref(this.m_colorOffice2007NorthBottomPressed));
                         this.Invalidate(true);
                     }
                 }
@@ -381,7 +381,7 @@ namespace Welnetor
                     this.m_colorOffice2007SouthTopPressed = value;
 
                     if (this.m_bValidHandle) {
-                        Module.abmSetOffice2007ColorSouthTopPressed((int)this.Handle, Module.az(this.m_colorOffice2007SouthTopPressed));
+                        Module.abmSetOffice2007ColorSouthTopPressed((int)this.Handle, Module.colorref(this.m_colorOffice2007SouthTopPressed));
                         this.Invalidate(true);
                     }
                 }
@@ -401,7 +401,7 @@ namespace Welnetor
                     this.m_colorOffice2007SouthBottomPressed = value;
 
                     if (this.m_bValidHandle) {
-                        Module.abmSetOffice2007ColorSouthBottomPressed((int)this.Handle, Module.az(this.m_colorOffice2007SouthBottomPressed));
+                        Module.abmSetOffice2007ColorSouthBottomPressed((int)this.Handle, Module.colorref(this.m_colorOffice2007SouthBottomPressed));
                         this.Invalidate(true);
                     }
                 }
@@ -423,7 +423,7 @@ namespace Welnetor
                     if (this.m_bValidHandle) {
                         // The Office 2003 colours follow the same store, send and repaint sequence
                         // as the other styles.
-                        Module.abmSetOffice2003ColorNorth((int)this.Handle, Module.az(this.m_colorOffice2003North));
+                        Module.abmSetOffice2003ColorNorth((int)this.Handle, Module.colorref(this.m_colorOffice2003North));
                         this.Invalidate(true);
                     }
                 }
@@ -443,7 +443,7 @@ namespace Welnetor
                     this.m_colorOffice2003South = value;
 
                     if (this.m_bValidHandle) {
-                        Module.abmSetOffice2003ColorSouth((int)this.Handle, Module.az(this.m_colorOffice2003South));
+                        Module.abmSetOffice2003ColorSouth((int)this.Handle, Module.colorref(this.m_colorOffice2003South));
                         this.Invalidate(true);
                     }
                 }
@@ -463,7 +463,7 @@ namespace Welnetor
                     this.m_colorOffice2003Border = value;
 
                     if (this.m_bValidHandle) {
-                        Module.abmSetOffice2003ColorBorder((int)this.Handle, Module.az(this.m_colorOffice2003Border));
+                        Module.abmSetOffice2003ColorBorder((int)this.Handle, Module.colorref(this.m_colorOffice2003Border));
                         this.Invalidate(true);
                     }
                 }
@@ -484,7 +484,7 @@ namespace Welnetor
 
                     if (this.m_bValidHandle) {
                         // These colours apply to the MouseOver state of the Office 2003 style.
-                        Module.abmSetOffice2003ColorNorthMouseOver((int)this.Handle, Module.az(this.m_colorOffice2003NorthMouseOver));
+                        Module.abmSetOffice2003ColorNorthMouseOver((int)this.Handle, Module.colorref(this.m_colorOffice2003NorthMouseOver));
                         this.Invalidate(true);
                     }
                 }
@@ -504,7 +504,7 @@ namespace Welnetor
                     this.m_colorOffice2003SouthMouseOver = value;
 
                     if (this.m_bValidHandle) {
-                        Module.abmSetOffice2003ColorSouthMouseOver((int)this.Handle, Module.az(this.m_colorOffice2003SouthMouseOver));
+                        Module.abmSetOffice2003ColorSouthMouseOver((int)this.Handle, Module.colorref(this.m_colorOffice2003SouthMouseOver));
                         this.Invalidate(true);
                     }
                 }
@@ -524,7 +524,7 @@ namespace Welnetor
                     this.m_colorOffice2003BorderMouseOver = value;
 
                     if (this.m_bValidHandle) {
-                        Module.abmSetOffice2003ColorBorderMouseOver((int)this.Handle, Module.az(this.m_colorOffice2003BorderMouseOver));
+                        Module.abmSetOffice2003ColorBorderMouseOver((int)this.Handle, Module.colorref(this.m_colorOffice2003BorderMouseOver));
                         this.Invalidate(true);
                     }
                 }
@@ -545,7 +545,7 @@ namespace Welnetor
 
                     if (this.m_bValidHandle) {
                         // These colours apply to the Pressed state of the Office 2003 style.
-                        Module.abmSetOffice2003ColorNorthPressed((int)this.Handle, Module.az(this.m_colorOffice2003NorthPressed));
+                        Module.abmSetOffice2003ColorNorthPressed((int)this.Handle, Module.colorref(this.m_colorOffice2003NorthPressed));
                         this.Invalidate(true);
                     }
                 }
@@ -565,7 +565,7 @@ namespace Welnetor
                     this.m_colorOffice2003SouthPressed = value;
 
                     if (this.m_bValidHandle) {
-                        Module.abmSetOffice2003ColorSouthPressed((int)this.Handle, Module.az(this.m_colorOffice2003SouthPressed));
+                        Module.abmSetOffice2003ColorSouthPressed((int)this.Handle, Module.colorref(this.m_colorOffice2003SouthPressed));
                         this.Invalidate(true);
                     }
                 }
@@ -585,7 +585,7 @@ namespace Welnetor
                     this.m_colorOffice2003BorderPressed = value;
 
                     if (this.m_bValidHandle) {
-                        Module.abmSetOffice2003ColorBorderPressed((int)this.Handle, Module.az(this.m_colorOffice2003BorderPressed));
+                        Module.abmSetOffice2003ColorBorderPressed((int)this.Handle, Module.colorref(this.m_colorOffice2003BorderPressed));
                         this.Invalidate(true);
                     }
                 }
@@ -602,7 +602,7 @@ namespace Welnetor
 
             set {
                 // The widths are short values and are passed to the renderer unchanged, without
-                // conversion through Module.az and without any range check in this setter.
+                // conversion through Module.colorref and without any range check in this setter.
                 if (this.m_nVistaOuterBorderWidth != value) {
                     this.m_nVistaOuterBorderWidth = value;
 

@@ -9,7 +9,7 @@ namespace Welnetor
 {
 	[System.ComponentModel.Designer(typeof(Welnetor.ButtonDesigner))]
 	[ToolboxBitmap(typeof(Welnetor.WelnetorCheckBoxStandard))]
-	[Editor(typeof(ControlEditor.WelnetorControlEditor), typeof(System.ComponentModel.ComponentEditor))]
+	[Editor(typeof(WelnetorControlEditor), typeof(System.ComponentModel.ComponentEditor))]
 	public partial class WelnetorCheckBoxStandard : System.Windows.Forms.CheckBox
     {
         #region Fields  
@@ -241,6 +241,11 @@ namespace Welnetor
 		protected short m_nOffice2003BorderWidth;
 
 		protected System.Drawing.Bitmap m_bmpTempButton;
+
+		private WelnetorCheckBoxStandard.__Delegate_SoundDone m_handlerSoundDone;
+		private WelnetorCheckBoxStandard.__Delegate_CellClick m_handlerCellClick;
+		private WelnetorCheckBoxStandard.__Delegate_PaintDone m_handlerPaintDone;
+		private WelnetorCheckBoxStandard.__Delegate_DoubleClickEx m_handlerDoubleClickEx;
 
         #endregion Fields
 

@@ -1,3 +1,4 @@
+using WelneTorWrapper;
 namespace Welnetor
 {
     public partial class WelnetorCheckBox : System.Windows.Forms.CheckBox
@@ -5,8 +6,8 @@ namespace Welnetor
         /// <summary>
         /// Copies every setting from the editor's unmanaged block onto this checkbox's properties.
         /// pSettings must point to a fully populated CONTROL_SETTINGS that stays valid for the
-        /// whole call. The string fields must be null-terminated byte buffers, because new
-        /// string(sbyte*) reads up to the first zero byte. The method reads the block and never
+        /// whole call. The string fields must be null-terminated UTF-16 buffers, because new
+        /// string(char*) reads up to the first zero character. The method reads the block and never
         /// writes to it.
         /// </summary>
         public unsafe void ApplyEditorChanges(CONTROL_SETTINGS* pSettings)
@@ -23,35 +24,35 @@ namespace Welnetor
             // IntPtr.Zero.
             if (Handle != nullHandle)
             {
-                // The byte buffer is decoded with the system's default ANSI code page, so an empty
+                // The UTF-16 buffer is copied up to its terminator, so an empty
                 // buffer yields an empty caption.
-                TextDescrCaption.Text = new string((sbyte*)pSettings->textDescrCaption);
-                Shape = pSettings->shape;
-                Slant = pSettings->slant;
-                Surface = pSettings->surface;
+                TextDescrCaption.Text = new string(pSettings->wszCaptionText);
+                Shape = (Shapes)pSettings->nShape;
+                Slant = (Grades)pSettings->nSlant;
+                Surface = (Surfaces)pSettings->nSurface;
 
                 // Fonts for all nine text positions are applied before any text settings.
                 // SetTextSettings for the same positions runs near the end of the method.
-                SetFontSettings(TextPositions.Caption, &(pSettings->caption_font));
-                SetFontSettings(TextPositions.LeftTop, &(pSettings->left_top_font));
-                SetFontSettings(TextPositions.CenterTop, &(pSettings->center_top_font));
-                SetFontSettings(TextPositions.RightTop, &(pSettings->right_top_font));
-                SetFontSettings(TextPositions.LeftMiddle, &(pSettings->left_middle_font));
-                SetFontSettings(TextPositions.RightMiddle, &(pSettings->right_middle_font));
-                SetFontSettings(TextPositions.LeftBottom, &(pSettings->left_bottom_font));
-                SetFontSettings(TextPositions.CenterBottom, &(pSettings->center_bottom_font));
-                SetFontSettings(TextPositions.RightBottom, &(pSettings->right_bottom_font));
+                SetFontSettings(TextPositions.Caption, &(pSettings->fontCaption));
+                SetFontSettings(TextPositions.LeftTop, &(pSettings->fontLT));
+                SetFontSettings(TextPositions.CenterTop, &(pSettings->fontCT));
+                SetFontSettings(TextPositions.RightTop, &(pSettings->fontRT));
+                SetFontSettings(TextPositions.LeftMiddle, &(pSettings->fontLM));
+                SetFontSettings(TextPositions.RightMiddle, &(pSettings->fontRM));
+                SetFontSettings(TextPositions.LeftBottom, &(pSettings->fontLB));
+                SetFontSettings(TextPositions.CenterBottom, &(pSettings->fontCB));
+                SetFontSettings(TextPositions.RightBottom, &(pSettings->fontRB));
 
-                PicturePosition = pSettings->picturePosition;
-                PictureXOffset = pSettings->pictureXOffset;
-                PictureYOffset = pSettings->pictureYOffset;
-                PictureTranspMode = pSettings->pictureTranspMode;
+                PicturePosition = (PictPositions)pSettings->nPicturePosition;
+                PictureXOffset = pSettings->nPictureXOffset;
+                PictureYOffset = pSettings->nPictureYOffset;
+                PictureTranspMode = (TranspModes)pSettings->nPictureTranspMode;
 
                 // The block stores flags as integers. Zero means false, and any other value, not
                 // just 1, means true.
-                ButtonCustomRaised = (pSettings->buttonCustomRaised == 0) ? false : true;
+                ButtonCustomRaised = (pSettings->bButtonCustomRaised == 0) ? false : true;
 
-                red = pSettings->colorHightlight;
+                red = pSettings->colorHighlight;
 
                 // A value of -1 means no highlight colour was chosen. Any other value is split
                 // into bytes, and the low byte goes into the red argument of FromArgb. For
@@ -78,20 +79,20 @@ namespace Welnetor
                 }
                 else ShadowColor = System.Drawing.Color.Empty;
 
-                MovePictureOnPress = (pSettings->movePictureOnPress == 0) ? false : true;
-                ButtonRaiseFactor = pSettings->buttonRaiseFactor;
-                // Like the other byte-buffer fields, this is copied as a new managed string, so
+                MovePictureOnPress = (pSettings->bMovePictureOnPress == 0) ? false : true;
+                ButtonRaiseFactor = pSettings->nButtonRaiseFactor;
+                // Like the other string fields, this is copied as a new managed string, so
                 // later changes to the block do not affect the property.
-                Hyperlink = new string((sbyte*)pSettings->hyperlink);
-                SmoothEdges = pSettings->smoothEdges;
-                PictureKeepRatio = (pSettings->pictureKeepRatio == 0) ? false : true;
-                FocusMode = pSettings->focusMode;
+                Hyperlink = new string(pSettings->wszHyperlink);
+                SmoothEdges = (Smooths)pSettings->nSmoothEdges;
+                PictureKeepRatio = (pSettings->bPictureKeepRatio == 0) ? false : true;
+                FocusMode = (FocusModes)pSettings->nFocusMode;
                 // The special effect is set through a method rather than a property.
                 // SpecialEffectFactor is assigned just after it.
-                SetSpecialEffect(pSettings->specialEffect);
-                CaptionWordWrapPerc = pSettings->captionWordwrapPerc;
-                SpecialEffectFactor = pSettings->specialEffectFact;
-                red = pSettings->colorForeFore;
+                SetSpecialEffect(pSettings->nSpecialEffect);
+                CaptionWordWrapPerc = pSettings->nCaptionWordWrapPerc;
+                SpecialEffectFactor = (SpecialEffectsFactors)pSettings->nSpecialEffectFactor;
+                red = pSettings->colorFore;
 
                 // Same byte split as above. Here -1 selects a fixed fallback colour instead of
                 // Color.Empty.
@@ -115,23 +116,23 @@ namespace Welnetor
                 }
                 else ForeColorDisabled = System.Drawing.Color.DarkGray;
 
-                FlatPillowFactor = pSettings->flatpillowFactor;
-                ShadowMode = pSettings->shadowMode;
-                Orientation = pSettings->orientation;
-                PictureVisible = (pSettings->pictureVisible == 0) ? false : true;
+                FlatPillowFactor = (Grades)pSettings->nFlatPillowFactor;
+                ShadowMode = (ShadowModes)pSettings->nShadowMode;
+                Orientation = (Orientations)pSettings->nOrientation;
+                PictureVisible = (pSettings->bPictureVisible == 0) ? false : true;
                 // The stored integer is cast straight to CaptionAlign without a range check.
                 // Values outside the enum's members are kept as they are.
-                TextCaptionAlignment = (Welnetor.CaptionAlign)pSettings->textCaptionAlignment;
-                SpotlightOffsetX = pSettings->spotlightOffsetX;
-                SpotlightOffsetY = pSettings->spotlightOffsetY;
-                SpotlightResizeWidth = pSettings->spotlightResizeWidth;
-                SpotlightResizeHeight = pSettings->spotlightResizeHeight;
-                CornerFactor = pSettings->cornerFactor;
-                UseAntialiasing = (pSettings->useAntialiasing == 0) ? false : true;
-                Clickable = (pSettings->clickable == 0) ? false : true;
+                TextCaptionAlignment = (Welnetor.CaptionAlign)pSettings->nTextCaptionAlignment;
+                SpotlightOffsetX = pSettings->nSpotlightOffsetX;
+                SpotlightOffsetY = pSettings->nSpotlightOffsetY;
+                SpotlightResizeWidth = pSettings->nSpotlightResizeWidth;
+                SpotlightResizeHeight = pSettings->nSpotlightResizeHeight;
+                CornerFactor = pSettings->nRoundness;
+                UseAntialiasing = (pSettings->bUseAntialias == 0) ? false : true;
+                Clickable = (pSettings->bClickable == 0) ? false : true;
                 // Same byte split as the other colours. Here -1 selects a fixed spotlight
                 // fallback.
-                red = pSettings->colorSpotlight;
+                red = pSettings->colorLight;
 
                 if (red != -1)
                 {
@@ -142,18 +143,18 @@ namespace Welnetor
                 }
                 else SpotlightColor = System.Drawing.Color.White;
 
-                LightDirection = pSettings->lightDirection;
-                SpotlightVisible = (pSettings->spotlightVisible == 0) ? false : true;
-                PictureTranspFactor = pSettings->pictureTranspFactor;
-                SurfaceTransparentFactor = pSettings->surfaceTransparentFactor;
-                ShapeHeadFactor = pSettings->shapeHeadFactor;
-                ShapeLineFactor = pSettings->shapeLineFactor;
-                RectHardEdges = (pSettings->rectHardEdges == 0) ? false : true;
-                SwapEffectsColors = (pSettings->swapEffectsColors == 0) ? false : true;
-                SurfaceTransparentZone = pSettings->surface_transparent_zone;
+                LightDirection = (LightDirections)pSettings->nLightDirection;
+                SpotlightVisible = (pSettings->bSpotlightVisible == 0) ? false : true;
+                PictureTranspFactor = pSettings->nPictureTranspFactor;
+                SurfaceTransparentFactor = pSettings->nSurfaceTransparentFactor;
+                ShapeHeadFactor = pSettings->nShapeHeadFactor;
+                ShapeLineFactor = pSettings->nShapeLineFactor;
+                RectHardEdges = (pSettings->bRectHardEdges == 0) ? false : true;
+                SwapEffectsColors = (pSettings->bSwapEffectsColors == 0) ? false : true;
+                SurfaceTransparentZone = (TranspZones)pSettings->nSurfaceTransparentZone;
                 // The glossy and border colours from here on use the same byte split as the
                 // highlight colour. Each one is assigned after its if block, not inside it.
-                red = pSettings->vistaColorGlossyEffectUpper;
+                red = pSettings->colorVistaGlossyEffectUpper;
 
                 if (red != -1)
                 {
@@ -162,8 +163,8 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 VistaColorGlossyEffectUpper = System.Drawing.Color.FromArgb(blue, green, value);
-                VistaOpacityGlossyEffectUpper = pSettings->vistaOpacityGlossyEffectUpper;
-                red = pSettings->vistaColorGlossyEffectLower;
+                VistaOpacityGlossyEffectUpper = pSettings->nVistaOpacityGlossyEffectUpper;
+                red = pSettings->colorVistaGlossyEffectLower;
 
                 if (red != -1)
                 {
@@ -172,8 +173,8 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 VistaColorGlossyEffectLower = System.Drawing.Color.FromArgb(blue, green, value);
-                VistaOpacityGlossyEffectLower = pSettings->vistaOpacityGlossyEffectLower;
-                red = pSettings->vistaColorOuterBorder;
+                VistaOpacityGlossyEffectLower = pSettings->nVistaOpacityGlossyEffectLower;
+                red = pSettings->colorVistaColorOuterBorder;
 
                 if (red != -1)
                 {
@@ -182,7 +183,7 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 VistaColorOuterBorder = System.Drawing.Color.FromArgb(blue, green, value);
-                red = pSettings->vistaColorInnerBorder;
+                red = pSettings->colorVistaInnerBorder;
 
                 if (red != -1)
                 {
@@ -191,7 +192,7 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 VistaColorInnerBorder = System.Drawing.Color.FromArgb(blue, green, value);
-                red = pSettings->vistaColorInnerBorderPressed;
+                red = pSettings->colorVistaInnerBorderPressed;
 
                 if (red != -1)
                 {
@@ -200,7 +201,7 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 VistaColorInnerBorderPressed = System.Drawing.Color.FromArgb(blue, green, value);
-                red = pSettings->vistaColorMiddleBorder;
+                red = pSettings->colorVistaMiddleBorder;
 
                 if (red != -1)
                 {
@@ -209,7 +210,7 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 VistaColorMiddleBorder = System.Drawing.Color.FromArgb(blue, green, value);
-                red = pSettings->vistaColorGlossyEmphUpper;
+                red = pSettings->colorVistaGlossyEmphUpper;
 
                 if (red != -1)
                 {
@@ -218,8 +219,8 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 VistaColorGlossyEmphUpper = System.Drawing.Color.FromArgb(blue, green, value);
-                VistaOpacityGlossyEmphUpper = pSettings->vistaOpacityGlossyEmphUpper;
-                red = pSettings->vistaColorGlossyEmphLower;
+                VistaOpacityGlossyEmphUpper = pSettings->nVistaOpacityGlossyEmphUpper;
+                red = pSettings->colorVistaGlossyEmphLower;
 
                 if (red != -1)
                 {
@@ -228,8 +229,8 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 VistaColorGlossyEmphLower = System.Drawing.Color.FromArgb(blue, green, value);
-                VistaOpacityGlossyEmphLower = pSettings->vistaOpacityGlossyEmphLower;
-                red = pSettings->vistaColorGlossyEmphUpperPressed;
+                VistaOpacityGlossyEmphLower = pSettings->nVistaOpacityGlossyEmphLower;
+                red = pSettings->colorVistaGlossyEmphUpperPressed;
 
                 if (red != -1)
                 {
@@ -238,8 +239,8 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 VistaColorGlossyEmphUpperPressed = System.Drawing.Color.FromArgb(blue, green, value);
-                VistaOpacityGlossyEmphUpperPressed = pSettings->vistaOpacityGlossyEmphUpperPressed;
-                red = pSettings->vistaColorGlossyEmphLowerPressed;
+                VistaOpacityGlossyEmphUpperPressed = pSettings->nVistaOpacityGlossyEmphUpperPressed;
+                red = pSettings->colorVistaColorGlossyEmphLowerPressed;
 
                 if (red != -1)
                 {
@@ -248,8 +249,8 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 VistaColorGlossyEmphLowerPressed = System.Drawing.Color.FromArgb(blue, green, value);
-                VistaOpacityGlossyEmphLowerPressed = pSettings->vistaOpacityGlossyEmphLowerPressed;
-                red = pSettings->vistaColorGlowBack;
+                VistaOpacityGlossyEmphLowerPressed = pSettings->nVistaOpacityGlossyEmphLowerPressed;
+                red = pSettings->colorVistaGlowBack;
 
                 if (red != -1)
                 {
@@ -258,7 +259,7 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 VistaColorGlowBack = System.Drawing.Color.FromArgb(blue, green, value);
-                red = pSettings->vistaColorGlow;
+                red = pSettings->colorVistaGlow;
 
                 if (red != -1)
                 {
@@ -267,7 +268,7 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 VistaColorGlow = System.Drawing.Color.FromArgb(blue, green, value);
-                red = pSettings->vistaColorGlowChecked;
+                red = pSettings->colorVistaGlowChecked;
 
                 if (red != -1)
                 {
@@ -276,7 +277,7 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 VistaColorGlowChecked = System.Drawing.Color.FromArgb(blue, green, value);
-                red = pSettings->vistaColorGlowCheckedMouseOver;
+                red = pSettings->colorVistaGlowCheckedMouseOver;
 
                 if (red != -1)
                 {
@@ -285,7 +286,7 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 VistaColorGlowCheckedMouseOver = System.Drawing.Color.FromArgb(blue, green, value);
-                red = pSettings->vistaColorBackgroundChecked;
+                red = pSettings->colorVistaGlossyChecked;
 
                 if (red != -1)
                 {
@@ -294,7 +295,7 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 VistaColorBackgroundChecked = System.Drawing.Color.FromArgb(blue, green, value);
-                red = pSettings->vistaColorBackgroundCheckedMouseOver;
+                red = pSettings->colorVistaGlossyCheckedMouseOver;
 
                 if (red != -1)
                 {
@@ -303,16 +304,14 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 VistaColorBackgroundCheckedMouseOver = System.Drawing.Color.FromArgb(blue, green, value);
-                VistaLook = pSettings->vistaLook;
-                VistaGlossyShape = pSettings->vistaGlossyShape;
-                VistaGlossySmoothFactor = pSettings->vistaGlossySmoothFactor;
-                SpotlightType = pSettings->spotlightType;
-                PictureReflectivityEnabled = (pSettings->pictureReflectivityEnabled == 0) ? false : true;
-                PictureReflectivityPerc = pSettings->pictureReflectivityPerc;
-                PictureReflectHeightPerc = pSettings->pictureReflectHeightPerc;
-                // The office2007 glow-bottom field is written to VistaColorGlowBottom, not to an
-                // Office2007 property.
-                red = pSettings->office2007ColorGlowBottom;
+                VistaLook = (VistaLooks)pSettings->nVistaLook;
+                VistaGlossyShape = (VistaGlossyShapes)pSettings->nVistaGlossyShape;
+                VistaGlossySmoothFactor = pSettings->nVistaGlossySmoothFactor;
+                SpotlightType = (SpotlightTypes)pSettings->nSpotlightType;
+                PictureReflectivityEnabled = (pSettings->bPictureReflectivityEnabled == 0) ? false : true;
+                PictureReflectivityPerc = pSettings->nPictureReflectivityPerc;
+                PictureReflectHeightPerc = pSettings->nPictureReflectHeightPerc;
+                red = pSettings->colorVistaGlowBottom;
 
                 if (red != -1)
                 {
@@ -321,7 +320,7 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 VistaColorGlowBottom = System.Drawing.Color.FromArgb(blue, green, value);
-                red = pSettings->office2007ColorInnerBorder;
+                red = pSettings->colorOffice2007InnerBorder;
 
                 // Inner, outer and border colours in the Office styles use -1 to mean Color.Empty,
                 // as the highlight and shadow colours do. The north and south gradient colours
@@ -334,7 +333,7 @@ namespace Welnetor
                     Office2007ColorInnerBorder = System.Drawing.Color.FromArgb(blue, green, value);
                 }
                 else Office2007ColorInnerBorder = System.Drawing.Color.Empty;
-                red = pSettings->office2007ColorOuterBorder;
+                red = pSettings->colorOffice2007OuterBorder;
 
                 if (red != -1)
                 {
@@ -344,7 +343,7 @@ namespace Welnetor
                     Office2007ColorOuterBorder = System.Drawing.Color.FromArgb(blue, green, value);
                 }
                 else Office2007ColorOuterBorder = System.Drawing.Color.Empty;
-                red = pSettings->office2007ColorNorthTop;
+                red = pSettings->colorOffice2007NorthTop;
 
                 if (red != -1)
                 {
@@ -353,7 +352,7 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 Office2007ColorNorthTop = System.Drawing.Color.FromArgb(blue, green, value);
-                red = pSettings->office2007ColorNorthBottom;
+                red = pSettings->colorOffice2007NorthBottom;
 
                 if (red != -1)
                 {
@@ -362,7 +361,7 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 Office2007ColorNorthBottom = System.Drawing.Color.FromArgb(blue, green, value);
-                red = pSettings->office2007ColorSouthTop;
+                red = pSettings->colorOffice2007SouthTop;
 
                 if (red != -1)
                 {
@@ -371,7 +370,7 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 Office2007ColorSouthTop = System.Drawing.Color.FromArgb(blue, green, value);
-                red = pSettings->office2007ColorSouthBottom;
+                red = pSettings->colorOffice2007SouthBottom;
 
                 if (red != -1)
                 {
@@ -380,7 +379,7 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 Office2007ColorSouthBottom = System.Drawing.Color.FromArgb(blue, green, value);
-                red = pSettings->office2007ColorInnerBorderMouseOver;
+                red = pSettings->colorOffice2007InnerBorderMouseOver;
 
                 if (red != -1)
                 {
@@ -390,7 +389,7 @@ namespace Welnetor
                     Office2007ColorInnerBorderMouseOver = System.Drawing.Color.FromArgb(blue, green, value);
                 }
                 else Office2007ColorInnerBorderMouseOver = System.Drawing.Color.Empty;
-                red = pSettings->office2007ColorOuterBorderMouseOver;
+                red = pSettings->colorOffice2007OuterBorderMouseOver;
 
                 if (red != -1)
                 {
@@ -400,7 +399,7 @@ namespace Welnetor
                     Office2007ColorOuterBorderMouseOver = System.Drawing.Color.FromArgb(blue, green, value);
                 }
                 else Office2007ColorOuterBorderMouseOver = System.Drawing.Color.Empty;
-                red = pSettings->office2007ColorNorthTopMouseOver;
+                red = pSettings->colorOffice2007NorthTopMouseOver;
 
                 if (red != -1)
                 {
@@ -409,7 +408,7 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 Office2007ColorNorthTopMouseOver = System.Drawing.Color.FromArgb(blue, green, value);
-                red = pSettings->office2007ColorNorthBottomMouseOver;
+                red = pSettings->colorOffice2007NorthBottomMouseOver;
 
                 if (red != -1)
                 {
@@ -418,7 +417,7 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 Office2007ColorNorthBottomMouseOver = System.Drawing.Color.FromArgb(blue, green, value);
-                red = pSettings->office2007ColorSouthTopMouseOver;
+                red = pSettings->colorOffice2007SouthTopMouseOver;
 
                 if (red != -1)
                 {
@@ -427,7 +426,7 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 Office2007ColorSouthTopMouseOver = System.Drawing.Color.FromArgb(blue, green, value);
-                red = pSettings->office2007ColorSouthBottomMouseOver;
+                red = pSettings->colorOffice2007SouthBottomMouseOver;
 
                 if (red != -1)
                 {
@@ -436,7 +435,7 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 Office2007ColorSouthBottomMouseOver = System.Drawing.Color.FromArgb(blue, green, value);
-                red = pSettings->office2007ColorInnerBorderPressed;
+                red = pSettings->colorOffice2007InnerBorderPressed;
 
                 if (red != -1)
                 {
@@ -446,7 +445,7 @@ namespace Welnetor
                     Office2007ColorInnerBorderPressed = System.Drawing.Color.FromArgb(blue, green, value);
                 }
                 else Office2007ColorInnerBorderPressed = System.Drawing.Color.Empty;
-                red = pSettings->office2007ColorOuterBorderPressed;
+                red = pSettings->colorOffice2007OuterBorderPressed;
 
                 if (red != -1)
                 {
@@ -456,7 +455,7 @@ namespace Welnetor
                     Office2007ColorOuterBorderPressed = System.Drawing.Color.FromArgb(blue, green, value);
                 }
                 else Office2007ColorOuterBorderPressed = System.Drawing.Color.Empty;
-                red = pSettings->office2007ColorNorthTopPressed;
+                red = pSettings->colorOffice2007NorthTopPressed;
 
                 if (red != -1)
                 {
@@ -465,7 +464,7 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 Office2007ColorNorthTopPressed = System.Drawing.Color.FromArgb(blue, green, value);
-                red = pSettings->office2007ColorNorthBottomPressed;
+                red = pSettings->colorOffice2007NorthBottomPressed;
 
                 if (red != -1)
                 {
@@ -474,7 +473,7 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 Office2007ColorNorthBottomPressed = System.Drawing.Color.FromArgb(blue, green, value);
-                red = pSettings->office2007ColorSouthTopPressed;
+                red = pSettings->colorOffice2007SouthTopPressed;
 
                 if (red != -1)
                 {
@@ -483,7 +482,7 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 Office2007ColorSouthTopPressed = System.Drawing.Color.FromArgb(blue, green, value);
-                red = pSettings->office2007ColorSouthBottomPressed;
+                red = pSettings->colorOffice2007SouthBottomPressed;
 
                 if (red != -1)
                 {
@@ -492,7 +491,7 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 Office2007ColorSouthBottomPressed = System.Drawing.Color.FromArgb(blue, green, value);
-                red = pSettings->office2003ColorNorth;
+                red = pSettings->colorOffice2003North;
 
                 if (red != -1)
                 {
@@ -501,7 +500,7 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 Office2003ColorNorth = System.Drawing.Color.FromArgb(blue, green, value);
-                red = pSettings->office2003ColorSouth;
+                red = pSettings->colorOffice2003South;
 
                 if (red != -1)
                 {
@@ -510,7 +509,7 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 Office2003ColorSouth = System.Drawing.Color.FromArgb(blue, green, value);
-                red = pSettings->office2003ColorBorder;
+                red = pSettings->colorOffice2003Border;
 
                 if (red != -1)
                 {
@@ -520,7 +519,7 @@ namespace Welnetor
                     Office2003ColorBorder = System.Drawing.Color.FromArgb(blue, green, value);
                 }
                 else Office2003ColorBorder = System.Drawing.Color.Empty;
-                red = pSettings->office2003ColorNorthMouseOver;
+                red = pSettings->colorOffice2003NorthMouseOver;
 
                 if (red != -1)
                 {
@@ -529,7 +528,7 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 Office2003ColorNorthMouseOver = System.Drawing.Color.FromArgb(blue, green, value);
-                red = pSettings->office2003ColorSouthMouseOver;
+                red = pSettings->colorOffice2003SouthMouseOver;
 
                 if (red != -1)
                 {
@@ -538,7 +537,7 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 Office2003ColorSouthMouseOver = System.Drawing.Color.FromArgb(blue, green, value);
-                red = pSettings->office2003ColorBorderMouseOver;
+                red = pSettings->colorOffice2003BorderMouseOver;
 
                 if (red != -1)
                 {
@@ -548,7 +547,7 @@ namespace Welnetor
                     Office2003ColorBorderMouseOver = System.Drawing.Color.FromArgb(blue, green, value);
                 }
                 else Office2003ColorBorderMouseOver = System.Drawing.Color.Empty;
-                red = pSettings->office2003ColorNorthPressed;
+                red = pSettings->colorOffice2003NorthPressed;
 
                 if (red != -1)
                 {
@@ -557,7 +556,7 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 Office2003ColorNorthPressed = System.Drawing.Color.FromArgb(blue, green, value);
-                red = pSettings->office2003ColorSouthPressed;
+                red = pSettings->colorOffice2003SouthPressed;
 
                 if (red != -1)
                 {
@@ -566,7 +565,7 @@ namespace Welnetor
                     value = (red >> 16) & 255;
                 }
                 Office2003ColorSouthPressed = System.Drawing.Color.FromArgb(blue, green, value);
-                red = pSettings->office2003ColorBorderPressed;
+                red = pSettings->colorOffice2003BorderPressed;
 
                 if (red != -1)
                 {
@@ -578,53 +577,53 @@ namespace Welnetor
                 else Office2003ColorBorderPressed = System.Drawing.Color.Empty;
                 // Border widths for the Vista, Office 2007 and Office 2003 looks are copied
                 // unchanged, with no limits applied here.
-                VistaOuterBorderWidth = pSettings->vistaOuterBorderWidth;
-                VistaMiddleBorderWidth = pSettings->vistaMiddleBorderWidth;
-                VistaInnerBorderWidth = pSettings->vistaInnerBorderWidth;
-                Office2007OuterBorderWidth = pSettings->office2007OuterBorderWidth;
-                Office2007InnerBorderWidth = pSettings->office2007InnerBorderWidth;
-                Office2003BorderWidth = pSettings->office2003BorderWidth;
+                VistaOuterBorderWidth = pSettings->nVistaOuterBorderWidth;
+                VistaMiddleBorderWidth = pSettings->nVistaMiddleBorderWidth;
+                VistaInnerBorderWidth = pSettings->nVistaInnerBorderWidth;
+                Office2007OuterBorderWidth = pSettings->nOffice2007OuterBorderWidth;
+                Office2007InnerBorderWidth = pSettings->nOffice2007InnerBorderWidth;
+                Office2003BorderWidth = pSettings->nOffice2003BorderWidth;
 
-                // This block runs only when setControlSize is nonzero. With zero, the sounds,
+                // This block runs only when bLastTplExtended is nonzero. With zero, the sounds,
                 // cursor, pictures and size all keep their current values, and only the styling
                 // below is applied.
-                if (pSettings->setControlSize != 0)
+                if (pSettings->bLastTplExtended != 0)
                 {
-                    SoundMouseDown = new string((sbyte*)pSettings->soundMouseDown);
-                    SoundMouseUp = new string((sbyte*)pSettings->soundMouseUp);
-                    CursorEx = new string((sbyte*)pSettings->cursor);
-                    SoundMouseOver = new string((sbyte*)pSettings->soundMouseOver);
-                    SoundMouseOut = new string((sbyte*)pSettings->soundMouseOut);
-                    Picture = new string((sbyte*)pSettings->picture);
-                    PicturePressed = new string((sbyte*)pSettings->picturePressed);
-                    PictureMouseOver = new string((sbyte*)pSettings->pictureMouseOver);
-                    PictureCustom = new string((sbyte*)pSettings->pictureCustom);
-                    PictureDisabled = new string((sbyte*)pSettings->pictureDisabled);
+                    SoundMouseDown = new string(pSettings->wszSoundMouseDown);
+                    SoundMouseUp = new string(pSettings->wszSoundMouseUp);
+                    CursorEx = new string(pSettings->wszCursor);
+                    SoundMouseOver = new string(pSettings->wszSoundMouseOver);
+                    SoundMouseOut = new string(pSettings->wszSoundMouseOut);
+                    Picture = new string(pSettings->wszPicture);
+                    PicturePressed = new string(pSettings->wszPicturePressed);
+                    PictureMouseOver = new string(pSettings->wszPictureMouseOver);
+                    PictureCustom = new string(pSettings->wszPictureCustom);
+                    PictureDisabled = new string(pSettings->wszPictureDisabled);
                     // Width and height are copied as given, so the control takes exactly the size
                     // stored by the editor.
-                    System.Drawing.Size size = new System.Drawing.Size(pSettings->width, pSettings->height);
+                    System.Drawing.Size size = new System.Drawing.Size(pSettings->cx, pSettings->cy);
                     Size = size;
                 }
 
                 // Surface colour sets are applied for each state: normal back, mouse over,
                 // pressed, focus, interior and disabled.
-                SetColorSettings(SurfaceColorElems.Back, &(pSettings->colorsBack));
-                SetColorSettings(SurfaceColorElems.MouseOver, &(pSettings->colorsMouseOver));
-                SetColorSettings(SurfaceColorElems.Pressed, &(pSettings->colorsPressed));
-                SetColorSettings(SurfaceColorElems.Focus, &(pSettings->colorsFocus));
-                SetColorSettings(SurfaceColorElems.Interior, &(pSettings->colorsInterior));
-                SetColorSettings(SurfaceColorElems.Disabled, &(pSettings->colorsDisabled));
+                SetColorSettings(SurfaceColorElems.Back, &(pSettings->surfaceColorNormal));
+                SetColorSettings(SurfaceColorElems.MouseOver, &(pSettings->surfaceColorMO));
+                SetColorSettings(SurfaceColorElems.Pressed, &(pSettings->surfaceColorPressed));
+                SetColorSettings(SurfaceColorElems.Focus, &(pSettings->surfaceColorFocus));
+                SetColorSettings(SurfaceColorElems.Interior, &(pSettings->surfaceColorInternal));
+                SetColorSettings(SurfaceColorElems.Disabled, &(pSettings->surfaceColorDisabled));
                 // Text settings are applied to all nine positions in the same order as the fonts
                 // above, after the colour sets.
-                SetTextSettings(TextPositions.Caption, &(pSettings->caption));
-                SetTextSettings(TextPositions.LeftTop, &(pSettings->left_top));
-                SetTextSettings(TextPositions.CenterTop, &(pSettings->center_top));
-                SetTextSettings(TextPositions.RightTop, &(pSettings->right_top));
-                SetTextSettings(TextPositions.LeftMiddle, &(pSettings->left_middle));
-                SetTextSettings(TextPositions.RightMiddle, &(pSettings->right_middle));
-                SetTextSettings(TextPositions.LeftBottom, &(pSettings->left_bottom));
-                SetTextSettings(TextPositions.CenterBottom, &(pSettings->center_bottom));
-                SetTextSettings(TextPositions.RightBottom, &(pSettings->right_bottom));
+                SetTextSettings(TextPositions.Caption, &(pSettings->textCaption));
+                SetTextSettings(TextPositions.LeftTop, &(pSettings->textLT));
+                SetTextSettings(TextPositions.CenterTop, &(pSettings->textCT));
+                SetTextSettings(TextPositions.RightTop, &(pSettings->textRT));
+                SetTextSettings(TextPositions.LeftMiddle, &(pSettings->textLM));
+                SetTextSettings(TextPositions.RightMiddle, &(pSettings->textRM));
+                SetTextSettings(TextPositions.LeftBottom, &(pSettings->textLB));
+                SetTextSettings(TextPositions.CenterBottom, &(pSettings->textCB));
+                SetTextSettings(TextPositions.RightBottom, &(pSettings->textRB));
 
                 // The texture is applied last, after every other setting on the control has been
                 // assigned.

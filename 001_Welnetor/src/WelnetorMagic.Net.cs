@@ -7,7 +7,7 @@ namespace Welnetor
 {
     [Designer(typeof(ButtonDesigner))]
     [ToolboxBitmap(typeof(WelnetorCheckBox))]
-    [Editor(typeof(ControlEditor.WelnetorControlEditor), typeof(ComponentEditor))]
+    [Editor(typeof(WelnetorControlEditor), typeof(ComponentEditor))]
     public partial class WelnetorCheckBox : System.Windows.Forms.CheckBox
     {
         /// <summary>
