@@ -385,7 +385,7 @@ namespace Welnetor
 					if (m_bValidHandle)
 					{
 						// Each Vista colour setter follows the same pattern: store the colour,
-						// convert it with InnerToMBColor, send it, then repaint.
+						// convert it with Module.colorref, send it, then repaint.
 						Module.abmSetVistaColorGlossyEffectUpper((int)Handle,
 							Module.colorref(
 							(System.Drawing.Color)m_colorVistaGlossyEffectUpper));
