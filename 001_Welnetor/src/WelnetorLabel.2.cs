@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using WelneTorWrapper;
 
 namespace Welnetor
 {
@@ -17,7 +18,7 @@ namespace Welnetor
 		/// </summary>
 		public unsafe void ApplyEditorChanges(CONTROL_SETTINGS* pSettings)
 		{
-			WelnetorLabel.CONTROL_SETTINGS* ptr = pSettings;
+			CONTROL_SETTINGS* ptr = pSettings;
 			// These three bytes live for the whole method, and the colour blocks from the Vista
 			// look onward read them even when their own field is -1. Until some colour field has
 			// been decoded, a -1 there produces opaque black. After that, a -1 reuses the
@@ -32,29 +33,28 @@ namespace Welnetor
 			if (this.Handle != IntPtr.Zero)
 			{
 				// The caption goes to TextDescrCaption, not to the label's own Text property.
-				string text = new string(ptr->Caption);
+				string text = new string(ptr->wszCaptionText);
 				this.TextDescrCaption.Text = text;
-				this.Shape = (WelnetorLabel.Shapes) ptr->ShapeCtl;
-				this.Slant = (WelnetorLabel.Grades) ptr->ShapeSlant;
-				this.Surface = (WelnetorLabel.Surfaces) ptr->ShapeSurface;
-				this.SetFontSettings(WelnetorLabel.TextPositions.Caption, &ptr->FontCaption);
-				this.SetFontSettings(WelnetorLabel.TextPositions.LeftTop, &ptr->FontCaptionLeftTop);
-				this.SetFontSettings(WelnetorLabel.TextPositions.CenterTop, &ptr->FontCaptionCenterTop);
-				this.SetFontSettings(WelnetorLabel.TextPositions.RightTop, &ptr->FontCaptionRightTop);
-				this.SetFontSettings(WelnetorLabel.TextPositions.LeftMiddle, &ptr->FontCaptionLeftMiddle);
-				this.SetFontSettings(WelnetorLabel.TextPositions.RightMiddle, &ptr->FontCaptionRightMiddle);
-				this.SetFontSettings(WelnetorLabel.TextPositions.LeftBottom, &ptr->FontCaptionLeftBottom);
-				this.SetFontSettings(WelnetorLabel.TextPositions.CenterBottom, &ptr->FontCaptionCenterBottom);
-				this.SetFontSettings(WelnetorLabel.TextPositions.RightBottom, &ptr->FontCaptionRightBottom);
-				this.PicturePosition = (WelnetorLabel.PictPositions) ptr->PicturePlacement;
-				this.PictureXOffset = ptr->PictureOffsetX;
-				this.PictureYOffset = ptr->PictureOffsetY;
-				this.PictureTranspMode = (WelnetorLabel.TranspModes) ptr->PictureTransparent;
-				this.ButtonCustomRaised = ptr->ButtonRaised != 0;
-				// The ShadowColor field sets HighlightColor here, and the GrayColor field below
-				// sets ShadowColor. Keep this pairing when renaming fields on either side. A -1
-				// clears the colour to Color.Empty.
-				int num = ptr->ShadowColor;
+				this.Shape = (Shapes) ptr->nShape;
+				this.Slant = (Grades) ptr->nSlant;
+				this.Surface = (Surfaces) ptr->nSurface;
+				this.SetFontSettings(TextPositions.Caption, &ptr->fontCaption);
+				this.SetFontSettings(TextPositions.LeftTop, &ptr->fontLT);
+				this.SetFontSettings(TextPositions.CenterTop, &ptr->fontCT);
+				this.SetFontSettings(TextPositions.RightTop, &ptr->fontRT);
+				this.SetFontSettings(TextPositions.LeftMiddle, &ptr->fontLM);
+				this.SetFontSettings(TextPositions.RightMiddle, &ptr->fontRM);
+				this.SetFontSettings(TextPositions.LeftBottom, &ptr->fontLB);
+				this.SetFontSettings(TextPositions.CenterBottom, &ptr->fontCB);
+				this.SetFontSettings(TextPositions.RightBottom, &ptr->fontRB);
+				this.PicturePosition = (PictPositions) ptr->nPicturePosition;
+				this.PictureXOffset = ptr->nPictureXOffset;
+				this.PictureYOffset = ptr->nPictureYOffset;
+				this.PictureTranspMode = (TranspModes) ptr->nPictureTranspMode;
+				this.ButtonCustomRaised = ptr->bButtonCustomRaised != 0;
+				// The colorHighlight field sets HighlightColor here, and the colorShadow field
+				// below sets ShadowColor. A -1 clears the colour to Color.Empty.
+				int num = ptr->colorHighlight;
 				if (num != -1)
 				{
 					// Decoding example: 0x0000FF00 gives red 0, green 255 and blue 0.
@@ -69,7 +69,7 @@ namespace Welnetor
 					Color highlightColor2 = Color.Empty;
 					this.HighlightColor = highlightColor2;
 				}
-				int num2 = ptr->GrayColor;
+				int num2 = ptr->colorShadow;
 				if (num2 != -1)
 				{
 					red = (byte) (num2 & 255);
@@ -83,21 +83,21 @@ namespace Welnetor
 					Color shadowColor2 = Color.Empty;
 					this.ShadowColor = shadowColor2;
 				}
-				this.MovePictureOnPress = (ptr->MovePictureOnPressed != 0);
-				this.ButtonRaiseFactor = ptr->ButtonShadowFactor;
-				string hyperlink = new string(ptr->Hyperlink);
+				this.MovePictureOnPress = (ptr->bMovePictureOnPress != 0);
+				this.ButtonRaiseFactor = ptr->nButtonRaiseFactor;
+				string hyperlink = new string(ptr->wszHyperlink);
 				this.Hyperlink = hyperlink;
-				this.SmoothEdges = (WelnetorLabel.Smooths) ptr->SmoothEdges;
-				this.PictureKeepRatio = (ptr->PictureKeepRatio != 0);
-				this.FocusMode = (WelnetorLabel.FocusModes)ptr->FocusMode;
+				this.SmoothEdges = (Smooths) ptr->nSmoothEdges;
+				this.PictureKeepRatio = (ptr->bPictureKeepRatio != 0);
+				this.FocusMode = (FocusModes)ptr->nFocusMode;
 				// The special effect goes through SetSpecialEffect instead of a property
 				// assignment. SpecialEffectFactor is set only after it, so that order is kept.
-				this.SetSpecialEffect(ptr->SpecialEffect);
-				this.CaptionWordWrapPerc = ptr->CaptionWordWrapPerc;
-				this.SpecialEffectFactor = (WelnetorLabel.SpecialEffectsFactors) ptr->SpecialEffectStrength;
+				this.SetSpecialEffect(ptr->nSpecialEffect);
+				this.CaptionWordWrapPerc = ptr->nCaptionWordWrapPerc;
+				this.SpecialEffectFactor = (SpecialEffectsFactors) ptr->nSpecialEffectFactor;
 				// When unset, the text colour falls back to black rather than Color.Empty, so the
 				// caption always has a concrete colour.
-				int num3 = ptr->TextColor;
+				int num3 = ptr->colorFore;
 				if (num3 != -1)
 				{
 					red = (byte) (num3 & 255);
@@ -112,7 +112,7 @@ namespace Welnetor
 					this.ForeColor = foreColor2;
 				}
 				// When unset, the disabled text colour falls back to dark gray.
-				int num4 = ptr->TextColorDisabled;
+				int num4 = ptr->colorForeDisabled;
 				if (num4 != -1)
 				{
 					red = (byte) (num4 & 255);
@@ -126,20 +126,20 @@ namespace Welnetor
 					Color foreColorDisabled2 = Color.DarkGray;
 					this.ForeColorDisabled = foreColorDisabled2;
 				}
-				this.FlatPillowFactor = (WelnetorLabel.Grades) ptr->FlatPillowFactor;
-				this.ShadowMode = (WelnetorLabel.ShadowModes) ptr->ShadowMode;
-				this.Orientation = (WelnetorLabel.Orientations) ptr->CaptionOrientation;
-				this.PictureVisible = (ptr->PictureVisible != 0);
-				this.TextCaptionAlignment = (WelnetorLabel.CaptionAlign) ptr->CaptionAlignmentTop;
-				this.SpotlightOffsetX = ptr->SpotlightOffsetX;
-				this.SpotlightOffsetY = ptr->SpotlightOffsetY;
-				this.SpotlightResizeWidth = ptr->SpotlightWidthPerc;
-				this.SpotlightResizeHeight = ptr->SpotlightHeightPerc;
-				this.CornerFactor = ptr->CornerItemsFactor;
-				this.UseAntialiasing = (ptr->UseAntialiasing != 0);
-				this.Clickable = (ptr->Clickable != 0);
+				this.FlatPillowFactor = (Grades) ptr->nFlatPillowFactor;
+				this.ShadowMode = (ShadowModes) ptr->nShadowMode;
+				this.Orientation = (Orientations) ptr->nOrientation;
+				this.PictureVisible = (ptr->bPictureVisible != 0);
+				this.TextCaptionAlignment = (CaptionAlign) ptr->nTextCaptionAlignment;
+				this.SpotlightOffsetX = ptr->nSpotlightOffsetX;
+				this.SpotlightOffsetY = ptr->nSpotlightOffsetY;
+				this.SpotlightResizeWidth = ptr->nSpotlightResizeWidth;
+				this.SpotlightResizeHeight = ptr->nSpotlightResizeHeight;
+				this.CornerFactor = ptr->nRoundness;
+				this.UseAntialiasing = (ptr->bUseAntialias != 0);
+				this.Clickable = (ptr->bClickable != 0);
 				// When unset, the spotlight colour falls back to white.
-				int num5 = ptr->SpotlightColor;
+				int num5 = ptr->colorLight;
 				if (num5 != -1)
 				{
 					red = (byte) (num5 & 255);
@@ -153,20 +153,20 @@ namespace Welnetor
 					Color spotlightColor2 = Color.White;
 					this.SpotlightColor = spotlightColor2;
 				}
-				this.LightDirection = (WelnetorLabel.LightDirections) ptr->LightDirection;
-				this.SpotlightVisible = (ptr->SpotlightVisible != 0L);
-				this.PictureTranspFactor = ptr->PictTranspFactor;
-				this.SurfaceTransparentFactor = ptr->SurfaceTransparFactor;
-				this.ShapeHeadFactor = ptr->ExtFrameFactor;
-				this.ShapeLineFactor = ptr->IntFrameFactor;
-				this.RectHardEdges = (ptr->RectHardEdges != 0);
-				this.SwapEffectsColors = (ptr->EffectColorsOpposite != 0);
-				this.SurfaceTransparentZone = (WelnetorLabel.TranspZones) ptr->SurfaceTransparentZone;
+				this.LightDirection = (LightDirections) ptr->nLightDirection;
+				this.SpotlightVisible = (ptr->bSpotlightVisible != 0L);
+				this.PictureTranspFactor = ptr->nPictureTranspFactor;
+				this.SurfaceTransparentFactor = ptr->nSurfaceTransparentFactor;
+				this.ShapeHeadFactor = ptr->nShapeHeadFactor;
+				this.ShapeLineFactor = ptr->nShapeLineFactor;
+				this.RectHardEdges = (ptr->bRectHardEdges != 0);
+				this.SwapEffectsColors = (ptr->bSwapEffectsColors != 0);
+				this.SurfaceTransparentZone = (TranspZones) ptr->nSurfaceTransparentZone;
 				// From here on, most colours have no -1 branch of their own. A -1 keeps whatever
 				// red, green and blue were decoded last, as described on the local bytes. Only the
 				// Office 2007 inner and outer borders and the Office 2003 borders, in their
 				// normal, mouse-over and pressed states, clear to Color.Empty instead.
-				int num6 = ptr->GlossyEffectUpper;
+				int num6 = ptr->colorVistaGlossyEffectUpper;
 				if (num6 != -1)
 				{
 					red = (byte) (num6 & 255);
@@ -176,8 +176,8 @@ namespace Welnetor
 				// This assignment runs whether or not the field was -1.
 				Color vistaColorGlossyEffectUpper = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.VistaColorGlossyEffectUpper = vistaColorGlossyEffectUpper;
-				this.VistaOpacityGlossyEffectUpper = ptr->GlossyEffectUpperOpacity;
-				int num7 = ptr->GlossyEffectLower;
+				this.VistaOpacityGlossyEffectUpper = ptr->nVistaOpacityGlossyEffectUpper;
+				int num7 = ptr->colorVistaGlossyEffectLower;
 				if (num7 != -1)
 				{
 					red = (byte) (num7 & 255);
@@ -186,8 +186,8 @@ namespace Welnetor
 				}
 				Color vistaColorGlossyEffectLower = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.VistaColorGlossyEffectLower = vistaColorGlossyEffectLower;
-				this.VistaOpacityGlossyEffectLower = ptr->GlossyEffectLowerOpacity;
-				int num8 = ptr->OuterBorder;
+				this.VistaOpacityGlossyEffectLower = ptr->nVistaOpacityGlossyEffectLower;
+				int num8 = ptr->colorVistaColorOuterBorder;
 				if (num8 != -1)
 				{
 					red = (byte) (num8 & 255);
@@ -196,7 +196,7 @@ namespace Welnetor
 				}
 				Color vistaColorOuterBorder = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.VistaColorOuterBorder = vistaColorOuterBorder;
-				int num9 = ptr->InnerBorder;
+				int num9 = ptr->colorVistaInnerBorder;
 				if (num9 != -1)
 				{
 					red = (byte) (num9 & 255);
@@ -205,7 +205,7 @@ namespace Welnetor
 				}
 				Color vistaColorInnerBorder = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.VistaColorInnerBorder = vistaColorInnerBorder;
-				int num10 = ptr->InnerBorderPressed;
+				int num10 = ptr->colorVistaInnerBorderPressed;
 				if (num10 != -1)
 				{
 					red = (byte) (num10 & 255);
@@ -214,7 +214,7 @@ namespace Welnetor
 				}
 				Color vistaColorInnerBorderPressed = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.VistaColorInnerBorderPressed = vistaColorInnerBorderPressed;
-				int num11 = ptr->MiddleBorder;
+				int num11 = ptr->colorVistaMiddleBorder;
 				if (num11 != -1)
 				{
 					red = (byte) (num11 & 255);
@@ -223,7 +223,7 @@ namespace Welnetor
 				}
 				Color vistaColorMiddleBorder = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.VistaColorMiddleBorder = vistaColorMiddleBorder;
-				int num12 = ptr->GlossyEmphasisUpper;
+				int num12 = ptr->colorVistaGlossyEmphUpper;
 				if (num12 != -1)
 				{
 					red = (byte) (num12 & 255);
@@ -232,8 +232,8 @@ namespace Welnetor
 				}
 				Color vistaColorGlossyEmphUpper = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.VistaColorGlossyEmphUpper = vistaColorGlossyEmphUpper;
-				this.VistaOpacityGlossyEmphUpper = ptr->GlossyEmphUpperOpacity;
-				int num13 = ptr->GlossyEmphasisLower;
+				this.VistaOpacityGlossyEmphUpper = ptr->nVistaOpacityGlossyEmphUpper;
+				int num13 = ptr->colorVistaGlossyEmphLower;
 				if (num13 != -1)
 				{
 					red = (byte) (num13 & 255);
@@ -242,8 +242,8 @@ namespace Welnetor
 				}
 				Color vistaColorGlossyEmphLower = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.VistaColorGlossyEmphLower = vistaColorGlossyEmphLower;
-				this.VistaOpacityGlossyEmphLower = ptr->GlossyEmphLowerOpacity;
-				int num14 = ptr->GlossyEmphasisUpperPressed;
+				this.VistaOpacityGlossyEmphLower = ptr->nVistaOpacityGlossyEmphLower;
+				int num14 = ptr->colorVistaGlossyEmphUpperPressed;
 				if (num14 != -1)
 				{
 					red = (byte) (num14 & 255);
@@ -252,8 +252,8 @@ namespace Welnetor
 				}
 				Color vistaColorGlossyEmphUpperPressed = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.VistaColorGlossyEmphUpperPressed = vistaColorGlossyEmphUpperPressed;
-				this.VistaOpacityGlossyEmphUpperPressed = ptr->GlossyEmphUpperOpacityPressed;
-				int num15 = ptr->GlossyEmphasisLowerPressed;
+				this.VistaOpacityGlossyEmphUpperPressed = ptr->nVistaOpacityGlossyEmphUpperPressed;
+				int num15 = ptr->colorVistaColorGlossyEmphLowerPressed;
 				if (num15 != -1)
 				{
 					red = (byte) (num15 & 255);
@@ -262,8 +262,8 @@ namespace Welnetor
 				}
 				Color vistaColorGlossyEmphLowerPressed = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.VistaColorGlossyEmphLowerPressed = vistaColorGlossyEmphLowerPressed;
-				this.VistaOpacityGlossyEmphLowerPressed = ptr->GlossyEmphLowerOpacityPressed;
-				int num16 = ptr->GlowBack;
+				this.VistaOpacityGlossyEmphLowerPressed = ptr->nVistaOpacityGlossyEmphLowerPressed;
+				int num16 = ptr->colorVistaGlowBack;
 				if (num16 != -1)
 				{
 					red = (byte) (num16 & 255);
@@ -272,7 +272,7 @@ namespace Welnetor
 				}
 				Color vistaColorGlowBack = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.VistaColorGlowBack = vistaColorGlowBack;
-				int num17 = ptr->Glow;
+				int num17 = ptr->colorVistaGlow;
 				if (num17 != -1)
 				{
 					red = (byte) (num17 & 255);
@@ -281,7 +281,7 @@ namespace Welnetor
 				}
 				Color vistaColorGlow = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.VistaColorGlow = vistaColorGlow;
-				int num18 = ptr->GlowChecked;
+				int num18 = ptr->colorVistaGlowChecked;
 				if (num18 != -1)
 				{
 					red = (byte) (num18 & 255);
@@ -290,7 +290,7 @@ namespace Welnetor
 				}
 				Color vistaColorGlowChecked = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.VistaColorGlowChecked = vistaColorGlowChecked;
-				int num19 = ptr->GlowCheckedMouseOver;
+				int num19 = ptr->colorVistaGlowCheckedMouseOver;
 				if (num19 != -1)
 				{
 					red = (byte) (num19 & 255);
@@ -299,7 +299,7 @@ namespace Welnetor
 				}
 				Color vistaColorGlowCheckedMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.VistaColorGlowCheckedMouseOver = vistaColorGlowCheckedMouseOver;
-				int num20 = ptr->BackgroundChecked;
+				int num20 = ptr->colorVistaGlossyChecked;
 				if (num20 != -1)
 				{
 					red = (byte) (num20 & 255);
@@ -308,7 +308,7 @@ namespace Welnetor
 				}
 				Color vistaColorBackgroundChecked = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.VistaColorBackgroundChecked = vistaColorBackgroundChecked;
-				int num21 = ptr->BackgroundCheckedMouseOver;
+				int num21 = ptr->colorVistaGlossyCheckedMouseOver;
 				if (num21 != -1)
 				{
 					red = (byte) (num21 & 255);
@@ -317,14 +317,14 @@ namespace Welnetor
 				}
 				Color vistaColorBackgroundCheckedMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.VistaColorBackgroundCheckedMouseOver = vistaColorBackgroundCheckedMouseOver;
-				this.VistaLook = (WelnetorLabel.VistaLooks) ptr->VistaLook;
-				this.VistaGlossyShape = (WelnetorLabel.VistaGlossyShapes) ptr->VistaGlossyShape;
-				this.VistaGlossySmoothFactor = ptr->VistaGlossySmoothFactor;
-				this.SpotlightType = (WelnetorLabel.SpotlightTypes) ptr->SpotlightType;
-				this.PictureReflectivityEnabled = (ptr->PictureReflectivityEnabled != 0);
-				this.PictureReflectivityPerc = ptr->PictureReflectivity;
-				this.PictureReflectHeightPerc = ptr->PictureReflectHeight;
-				int num22 = ptr->VistaColorGlowBottom;
+				this.VistaLook = (VistaLooks) ptr->nVistaLook;
+				this.VistaGlossyShape = (VistaGlossyShapes) ptr->nVistaGlossyShape;
+				this.VistaGlossySmoothFactor = ptr->nVistaGlossySmoothFactor;
+				this.SpotlightType = (SpotlightTypes) ptr->nSpotlightType;
+				this.PictureReflectivityEnabled = (ptr->bPictureReflectivityEnabled != 0);
+				this.PictureReflectivityPerc = ptr->nPictureReflectivityPerc;
+				this.PictureReflectHeightPerc = ptr->nPictureReflectHeightPerc;
+				int num22 = ptr->colorVistaGlowBottom;
 				if (num22 != -1)
 				{
 					red = (byte) (num22 & 255);
@@ -335,7 +335,7 @@ namespace Welnetor
 				this.VistaColorGlowBottom = vistaColorGlowBottom;
 				// Border colours for this look fall back to Color.Empty when unset. They also
 				// leave the carried red, green and blue untouched for the next block.
-				int num23 = ptr->Office2007ColorInnerBorder;
+				int num23 = ptr->colorOffice2007InnerBorder;
 				if (num23 != -1)
 				{
 					red = (byte) (num23 & 255);
@@ -349,7 +349,7 @@ namespace Welnetor
 					Color office2007ColorInnerBorder2 = Color.Empty;
 					this.Office2007ColorInnerBorder = office2007ColorInnerBorder2;
 				}
-				int num24 = ptr->Office2007ColorOuterBorder;
+				int num24 = ptr->colorOffice2007OuterBorder;
 				if (num24 != -1)
 				{
 					red = (byte) (num24 & 255);
@@ -365,7 +365,7 @@ namespace Welnetor
 				}
 				// The north and south gradient colours have no fallback, so a -1 here takes the
 				// colour last decoded above.
-				int num25 = ptr->Office2007ColorNorthTop;
+				int num25 = ptr->colorOffice2007NorthTop;
 				if (num25 != -1)
 				{
 					red = (byte) (num25 & 255);
@@ -374,7 +374,7 @@ namespace Welnetor
 				}
 				Color office2007ColorNorthTop = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.Office2007ColorNorthTop = office2007ColorNorthTop;
-				int num26 = ptr->Office2007ColorNorthBottom;
+				int num26 = ptr->colorOffice2007NorthBottom;
 				if (num26 != -1)
 				{
 					red = (byte) (num26 & 255);
@@ -383,7 +383,7 @@ namespace Welnetor
 				}
 				Color office2007ColorNorthBottom = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.Office2007ColorNorthBottom = office2007ColorNorthBottom;
-				int num27 = ptr->Office2007ColorSouthTop;
+				int num27 = ptr->colorOffice2007SouthTop;
 				if (num27 != -1)
 				{
 					red = (byte) (num27 & 255);
@@ -392,7 +392,7 @@ namespace Welnetor
 				}
 				Color office2007ColorSouthTop = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.Office2007ColorSouthTop = office2007ColorSouthTop;
-				int num28 = ptr->Office2007ColorSouthBottom;
+				int num28 = ptr->colorOffice2007SouthBottom;
 				if (num28 != -1)
 				{
 					red = (byte) (num28 & 255);
@@ -401,7 +401,7 @@ namespace Welnetor
 				}
 				Color office2007ColorSouthBottom = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.Office2007ColorSouthBottom = office2007ColorSouthBottom;
-				int num29 = ptr->Office2007ColorInnerBorderMouseOver;
+				int num29 = ptr->colorOffice2007InnerBorderMouseOver;
 				if (num29 != -1)
 				{
 					red = (byte) (num29 & 255);
@@ -415,7 +415,7 @@ namespace Welnetor
 					Color office2007ColorInnerBorderMouseOver2 = Color.Empty;
 					this.Office2007ColorInnerBorderMouseOver = office2007ColorInnerBorderMouseOver2;
 				}
-				int num30 = ptr->Office2007ColorOuterBorderMouseOver;
+				int num30 = ptr->colorOffice2007OuterBorderMouseOver;
 				if (num30 != -1)
 				{
 					red = (byte) (num30 & 255);
@@ -429,7 +429,7 @@ namespace Welnetor
 					Color office2007ColorOuterBorderMouseOver2 = Color.Empty;
 					this.Office2007ColorOuterBorderMouseOver = office2007ColorOuterBorderMouseOver2;
 				}
-				int num31 = ptr->Office2007ColorNorthTopMouseOver;
+				int num31 = ptr->colorOffice2007NorthTopMouseOver;
 				if (num31 != -1)
 				{
 					red = (byte) (num31 & 255);
@@ -438,7 +438,7 @@ namespace Welnetor
 				}
 				Color office2007ColorNorthTopMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.Office2007ColorNorthTopMouseOver = office2007ColorNorthTopMouseOver;
-				int num32 = ptr->Office2007ColorNorthBottomMouseOver;
+				int num32 = ptr->colorOffice2007NorthBottomMouseOver;
 				if (num32 != -1)
 				{
 					red = (byte) (num32 & 255);
@@ -447,7 +447,7 @@ namespace Welnetor
 				}
 				Color office2007ColorNorthBottomMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.Office2007ColorNorthBottomMouseOver = office2007ColorNorthBottomMouseOver;
-				int num33 = ptr->Office2007ColorSouthTopMouseOver;
+				int num33 = ptr->colorOffice2007SouthTopMouseOver;
 				if (num33 != -1)
 				{
 					red = (byte) (num33 & 255);
@@ -456,7 +456,7 @@ namespace Welnetor
 				}
 				Color office2007ColorSouthTopMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.Office2007ColorSouthTopMouseOver = office2007ColorSouthTopMouseOver;
-				int num34 = ptr->Office2007ColorSouthBottomMouseOver;
+				int num34 = ptr->colorOffice2007SouthBottomMouseOver;
 				if (num34 != -1)
 				{
 					red = (byte) (num34 & 255);
@@ -465,7 +465,7 @@ namespace Welnetor
 				}
 				Color office2007ColorSouthBottomMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.Office2007ColorSouthBottomMouseOver = office2007ColorSouthBottomMouseOver;
-				int num35 = ptr->Office2007ColorInnerBorderPressed;
+				int num35 = ptr->colorOffice2007InnerBorderPressed;
 				if (num35 != -1)
 				{
 					red = (byte) (num35 & 255);
@@ -479,7 +479,7 @@ namespace Welnetor
 					Color office2007ColorInnerBorderPressed2 = Color.Empty;
 					this.Office2007ColorInnerBorderPressed = office2007ColorInnerBorderPressed2;
 				}
-				int num36 = ptr->Office2007ColorOuterBorderPressed;
+				int num36 = ptr->colorOffice2007OuterBorderPressed;
 				if (num36 != -1)
 				{
 					red = (byte) (num36 & 255);
@@ -493,7 +493,7 @@ namespace Welnetor
 					Color office2007ColorOuterBorderPressed2 = Color.Empty;
 					this.Office2007ColorOuterBorderPressed = office2007ColorOuterBorderPressed2;
 				}
-				int num37 = ptr->Office2007ColorNorthTopPressed;
+				int num37 = ptr->colorOffice2007NorthTopPressed;
 				if (num37 != -1)
 				{
 					red = (byte) (num37 & 255);
@@ -502,7 +502,7 @@ namespace Welnetor
 				}
 				Color office2007ColorNorthTopPressed = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.Office2007ColorNorthTopPressed = office2007ColorNorthTopPressed;
-				int num38 = ptr->Office2007ColorNorthBottomPressed;
+				int num38 = ptr->colorOffice2007NorthBottomPressed;
 				if (num38 != -1)
 				{
 					red = (byte) (num38 & 255);
@@ -511,7 +511,7 @@ namespace Welnetor
 				}
 				Color office2007ColorNorthBottomPressed = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.Office2007ColorNorthBottomPressed = office2007ColorNorthBottomPressed;
-				int num39 = ptr->Office2007ColorSouthTopPressed;
+				int num39 = ptr->colorOffice2007SouthTopPressed;
 				if (num39 != -1)
 				{
 					red = (byte) (num39 & 255);
@@ -520,7 +520,7 @@ namespace Welnetor
 				}
 				Color office2007ColorSouthTopPressed = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.Office2007ColorSouthTopPressed = office2007ColorSouthTopPressed;
-				int num40 = ptr->Office2007ColorSouthBottomPressed;
+				int num40 = ptr->colorOffice2007SouthBottomPressed;
 				if (num40 != -1)
 				{
 					red = (byte) (num40 & 255);
@@ -531,7 +531,7 @@ namespace Welnetor
 				this.Office2007ColorSouthBottomPressed = office2007ColorSouthBottomPressed;
 				// The Office 2003 north and south colours follow the same carry-over rule. Only
 				// the border colours clear to Color.Empty.
-				int num41 = ptr->Office2003ColorNorth;
+				int num41 = ptr->colorOffice2003North;
 				if (num41 != -1)
 				{
 					red = (byte) (num41 & 255);
@@ -540,7 +540,7 @@ namespace Welnetor
 				}
 				Color office2003ColorNorth = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.Office2003ColorNorth = office2003ColorNorth;
-				int num42 = ptr->Office2003ColorSouth;
+				int num42 = ptr->colorOffice2003South;
 				if (num42 != -1)
 				{
 					red = (byte) (num42 & 255);
@@ -549,7 +549,7 @@ namespace Welnetor
 				}
 				Color office2003ColorSouth = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.Office2003ColorSouth = office2003ColorSouth;
-				int num43 = ptr->Office2003ColorBorder;
+				int num43 = ptr->colorOffice2003Border;
 				if (num43 != -1)
 				{
 					red = (byte) (num43 & 255);
@@ -563,7 +563,7 @@ namespace Welnetor
 					Color office2003ColorBorder2 = Color.Empty;
 					this.Office2003ColorBorder = office2003ColorBorder2;
 				}
-				int num44 = ptr->Office2003ColorNorthMouseOver;
+				int num44 = ptr->colorOffice2003NorthMouseOver;
 				if (num44 != -1)
 				{
 					red = (byte) (num44 & 255);
@@ -572,7 +572,7 @@ namespace Welnetor
 				}
 				Color office2003ColorNorthMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.Office2003ColorNorthMouseOver = office2003ColorNorthMouseOver;
-				int num45 = ptr->Office2003ColorSouthMouseOver;
+				int num45 = ptr->colorOffice2003SouthMouseOver;
 				if (num45 != -1)
 				{
 					red = (byte) (num45 & 255);
@@ -581,7 +581,7 @@ namespace Welnetor
 				}
 				Color office2003ColorSouthMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.Office2003ColorSouthMouseOver = office2003ColorSouthMouseOver;
-				int num46 = ptr->Office2003ColorBorderMouseOver;
+				int num46 = ptr->colorOffice2003BorderMouseOver;
 				if (num46 != -1)
 				{
 					red = (byte) (num46 & 255);
@@ -595,7 +595,7 @@ namespace Welnetor
 					Color office2003ColorBorderMouseOver2 = Color.Empty;
 					this.Office2003ColorBorderMouseOver = office2003ColorBorderMouseOver2;
 				}
-				int num47 = ptr->Office2003ColorNorthPressed;
+				int num47 = ptr->colorOffice2003NorthPressed;
 				if (num47 != -1)
 				{
 					red = (byte) (num47 & 255);
@@ -604,7 +604,7 @@ namespace Welnetor
 				}
 				Color office2003ColorNorthPressed = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.Office2003ColorNorthPressed = office2003ColorNorthPressed;
-				int num48 = ptr->Office2003ColorSouthPressed;
+				int num48 = ptr->colorOffice2003SouthPressed;
 				if (num48 != -1)
 				{
 					red = (byte) (num48 & 255);
@@ -613,7 +613,7 @@ namespace Welnetor
 				}
 				Color office2003ColorSouthPressed = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.Office2003ColorSouthPressed = office2003ColorSouthPressed;
-				int num49 = ptr->Office2003ColorBorderPressed;
+				int num49 = ptr->colorOffice2003BorderPressed;
 				if (num49 != -1)
 				{
 					red = (byte) (num49 & 255);
@@ -628,65 +628,65 @@ namespace Welnetor
 					this.Office2003ColorBorderPressed = office2003ColorBorderPressed2;
 				}
 				// Border widths are copied as given. No range check is done here.
-				this.VistaOuterBorderWidth = ptr->VistaOuterBorderWidth;
-				this.VistaMiddleBorderWidth = ptr->VistaMiddleBorderWidth;
-				this.VistaInnerBorderWidth = ptr->VistaInnerBorderWidth;
-				this.Office2007OuterBorderWidth = ptr->Office2007OuterBorderWidth;
-				this.Office2007InnerBorderWidth = ptr->Office2007InnerBorderWidth;
-				this.Office2003BorderWidth = ptr->Office2003BorderWidth;
+				this.VistaOuterBorderWidth = ptr->nVistaOuterBorderWidth;
+				this.VistaMiddleBorderWidth = ptr->nVistaMiddleBorderWidth;
+				this.VistaInnerBorderWidth = ptr->nVistaInnerBorderWidth;
+				this.Office2007OuterBorderWidth = ptr->nOffice2007OuterBorderWidth;
+				this.Office2007InnerBorderWidth = ptr->nOffice2007InnerBorderWidth;
+				this.Office2003BorderWidth = ptr->nOffice2003BorderWidth;
 				// Sounds, the cursor, the picture paths and the explicit size are applied only
-				// when UsePicture is non-zero. Otherwise the current values and the current size
+				// when bLastTplExtended is non-zero. Otherwise the current values and the current size
 				// stay in place. The size goes to base.Size, so any Size override on this class is
 				// bypassed.
-				if (ptr->UsePicture != 0)
+				if (ptr->bLastTplExtended != 0)
 				{
 					// One local holds each path in turn. Each one is copied from its own buffer,
 					// which must end in a null character.
-					string text2 = new string(ptr->SoundMouseDown);
+					string text2 = new string(ptr->wszSoundMouseDown);
 					this.SoundMouseDown = text2;
-					text2 = new string(ptr->SoundMouseUp);
+					text2 = new string(ptr->wszSoundMouseUp);
 					this.SoundMouseUp = text2;
-					text2 = new string(ptr->CursorEx);
+					text2 = new string(ptr->wszCursor);
 					this.CursorEx = text2;
-					text2 = new string(ptr->SoundMouseOver);
+					text2 = new string(ptr->wszSoundMouseOver);
 					this.SoundMouseOver = text2;
-					text2 = new string(ptr->SoundMouseOut);
+					text2 = new string(ptr->wszSoundMouseOut);
 					this.SoundMouseOut = text2;
-					text2 = new string(ptr->Picture);
+					text2 = new string(ptr->wszPicture);
 					this.Picture = text2;
-					text2 = new string(ptr->PicturePressed);
+					text2 = new string(ptr->wszPicturePressed);
 					this.PicturePressed = text2;
-					text2 = new string(ptr->PictureMouseOver);
+					text2 = new string(ptr->wszPictureMouseOver);
 					this.PictureMouseOver = text2;
-					text2 = new string(ptr->PictureCustom);
+					text2 = new string(ptr->wszPictureCustom);
 					this.PictureCustom = text2;
-					text2 = new string(ptr->PictureDisabled);
+					text2 = new string(ptr->wszPictureDisabled);
 					this.PictureDisabled = text2;
-					// Width and Height come straight from the settings block.
-					Size size = new Size(ptr->Width, ptr->Height);
+					// cx and cy come straight from the settings block.
+					Size size = new Size(ptr->cx, ptr->cy);
 					base.Size = size;
 				}
 				// Surface colour sets are applied after the look colours and the picture size, so
 				// they come last apart from text and texture.
-				this.SetColorSettings(WelnetorLabel.SurfaceColorElems.Back, &ptr->Surface2007);
-				this.SetColorSettings(WelnetorLabel.SurfaceColorElems.MouseOver, &ptr->Surface2007MouseOver);
-				this.SetColorSettings(WelnetorLabel.SurfaceColorElems.Pressed, &ptr->Surface2007Pressed);
-				this.SetColorSettings(WelnetorLabel.SurfaceColorElems.Focus, &ptr->SurfaceFocus);
-				this.SetColorSettings(WelnetorLabel.SurfaceColorElems.Interior, &ptr->Surface);
-				this.SetColorSettings(WelnetorLabel.SurfaceColorElems.Disabled, &ptr->SurfaceDisabled);
+				this.SetColorSettings(SurfaceColorElems.Back, &ptr->surfaceColorNormal);
+				this.SetColorSettings(SurfaceColorElems.MouseOver, &ptr->surfaceColorMO);
+				this.SetColorSettings(SurfaceColorElems.Pressed, &ptr->surfaceColorPressed);
+				this.SetColorSettings(SurfaceColorElems.Focus, &ptr->surfaceColorFocus);
+				this.SetColorSettings(SurfaceColorElems.Interior, &ptr->surfaceColorInternal);
+				this.SetColorSettings(SurfaceColorElems.Disabled, &ptr->surfaceColorDisabled);
 				// Text settings are applied for the same nine positions as the fonts above and in
 				// the same order, after all fonts and colours are set.
-				this.SetTextSettings(WelnetorLabel.TextPositions.Caption, &ptr->TextCaption);
-				this.SetTextSettings(WelnetorLabel.TextPositions.LeftTop, &ptr->TextCaptionLeftTop);
-				this.SetTextSettings(WelnetorLabel.TextPositions.CenterTop, &ptr->TextCaptionCenterTop);
-				this.SetTextSettings(WelnetorLabel.TextPositions.RightTop, &ptr->TextCaptionRightTop);
-				this.SetTextSettings(WelnetorLabel.TextPositions.LeftMiddle, &ptr->TextCaptionLeftMiddle);
-				this.SetTextSettings(WelnetorLabel.TextPositions.RightMiddle, &ptr->TextCaptionRightMiddle);
-				this.SetTextSettings(WelnetorLabel.TextPositions.LeftBottom, &ptr->TextCaptionLeftBottom);
-				this.SetTextSettings(WelnetorLabel.TextPositions.CenterBottom, &ptr->TextCaptionCenterBottom);
-				this.SetTextSettings(WelnetorLabel.TextPositions.RightBottom, &ptr->TextCaptionRightBottom);
+				this.SetTextSettings(TextPositions.Caption, &ptr->textCaption);
+				this.SetTextSettings(TextPositions.LeftTop, &ptr->textLT);
+				this.SetTextSettings(TextPositions.CenterTop, &ptr->textCT);
+				this.SetTextSettings(TextPositions.RightTop, &ptr->textRT);
+				this.SetTextSettings(TextPositions.LeftMiddle, &ptr->textLM);
+				this.SetTextSettings(TextPositions.RightMiddle, &ptr->textRM);
+				this.SetTextSettings(TextPositions.LeftBottom, &ptr->textLB);
+				this.SetTextSettings(TextPositions.CenterBottom, &ptr->textCB);
+				this.SetTextSettings(TextPositions.RightBottom, &ptr->textRB);
 				// The texture is applied last.
-				this.SetTextureSettings(&ptr->Texture);
+				this.SetTextureSettings(&ptr->texture);
 			}
 		}
 	}

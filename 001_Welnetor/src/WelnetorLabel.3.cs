@@ -14,6 +14,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Reflection;
+using WelneTorWrapper;
 
 namespace Welnetor
 {
@@ -72,14 +73,14 @@ namespace Welnetor
             }
             // A value of -1 means "no colour" and stores Color.Empty, so the ForeColor is used
             // instead. Any other value is unpacked below.
-            if (pts->nForeColorRGB != -1)
+            if (pts->colorNormal != -1)
             {
                 // The low byte goes into the red argument of Color.FromArgb(r, g, b), and bits
                 // 16-23 go into blue. For example, 0x0000FF gives red 255, and 0xFF0000 gives blue
                 // 255. The same unpacking is repeated for every colour in this method.
-                int blue = (pts->nForeColorRGB & 0x000000FF);
-                int green = ((pts->nForeColorRGB >> 8) & 0x000000FF);
-                int red = ((pts->nForeColorRGB >> 16) & 0x000000FF);
+                int blue = (pts->colorNormal & 0x000000FF);
+                int green = ((pts->colorNormal >> 8) & 0x000000FF);
+                int red = ((pts->colorNormal >> 16) & 0x000000FF);
                 Color color = Color.FromArgb(blue, green, red);
 
                 td.ColorNormal = color;
@@ -87,11 +88,11 @@ namespace Welnetor
             else
                 td.ColorNormal = Color.Empty;
 
-            if (pts->nForeColorRGBMO != -1)
+            if (pts->colorMouseOver != -1)
             {
-                int blue = (pts->nForeColorRGBMO & 0x000000FF);
-                int green = ((pts->nForeColorRGBMO >> 8) & 0x000000FF);
-                int red = ((pts->nForeColorRGBMO >> 16) & 0x000000FF);
+                int blue = (pts->colorMouseOver & 0x000000FF);
+                int green = ((pts->colorMouseOver >> 8) & 0x000000FF);
+                int red = ((pts->colorMouseOver >> 16) & 0x000000FF);
                 Color color = Color.FromArgb(blue, green, red);
 
                 td.ColorMouseOver = color;
@@ -99,11 +100,11 @@ namespace Welnetor
             else
                 td.ColorMouseOver = Color.Empty;
 
-            if (pts->nForeColorRGBDown != -1)
+            if (pts->colorPressed != -1)
             {
-                int blue = (pts->nForeColorRGBDown & 0x000000FF);
-                int green = ((pts->nForeColorRGBDown >> 8) & 0x000000FF);
-                int red = ((pts->nForeColorRGBDown >> 16) & 0x000000FF);
+                int blue = (pts->colorPressed & 0x000000FF);
+                int green = ((pts->colorPressed >> 8) & 0x000000FF);
+                int red = ((pts->colorPressed >> 16) & 0x000000FF);
                 Color color = Color.FromArgb(blue, green, red);
 
                 td.ColorPressed = color;
@@ -111,11 +112,11 @@ namespace Welnetor
             else
                 td.ColorPressed = Color.Empty;
 
-            if (pts->nSolidBackRGBColor != -1)
+            if (pts->colorSolidBack != -1)
             {
-                int blue = (pts->nSolidBackRGBColor & 0x000000FF);
-                int green = ((pts->nSolidBackRGBColor >> 8) & 0x000000FF);
-                int red = ((pts->nSolidBackRGBColor >> 16) & 0x000000FF);
+                int blue = (pts->colorSolidBack & 0x000000FF);
+                int green = ((pts->colorSolidBack >> 8) & 0x000000FF);
+                int red = ((pts->colorSolidBack >> 16) & 0x000000FF);
                 Color color = Color.FromArgb(blue, green, red);
 
                 td.ColorSolidBack = color;
@@ -123,11 +124,11 @@ namespace Welnetor
             else
                 td.ColorSolidBack = Color.Empty;
 
-            if (pts->nBorderRGBColor != -1)
+            if (pts->colorBorder != -1)
             {
-                int blue = (pts->nBorderRGBColor & 0x000000FF);
-                int green = ((pts->nBorderRGBColor >> 8) & 0x000000FF);
-                int red = ((pts->nBorderRGBColor >> 16) & 0x000000FF);
+                int blue = (pts->colorBorder & 0x000000FF);
+                int green = ((pts->colorBorder >> 8) & 0x000000FF);
+                int red = ((pts->colorBorder >> 16) & 0x000000FF);
                 Color color = Color.FromArgb(blue, green, red);
 
                 td.ColorBorder = color;
@@ -137,57 +138,57 @@ namespace Welnetor
 
             // The numeric fields are copied as they are and cast straight to the enums. Values
             // outside an enum's range are kept as unnamed enum values.
-            td.OffsetX = pts->nOffsetX;
-            td.OffsetY = pts->nOffsetY;
-            td.SpecialEffect = (TextEffects)pts->nSpecialEffect;
-            td.SpecialEffectFactor = (Grades)pts->nSpecialEffectFactor;
+            td.OffsetX = pts->xOffset;
+            td.OffsetY = pts->yOffset;
+            td.SpecialEffect = (TextEffects)pts->iEffect;
+            td.SpecialEffectFactor = (Grades)pts->nFactor;
             td.Angle = pts->nAngle;
             td.TransparentFactor = pts->nTransparentFactor;
             // Any non-zero flag counts as true.
-            td.Antialias = (pts->bUseAntialias == 0 ? false : true);
-            td.SolidBack = (pts->bUseSolidColor == 0 ? false : true);
+            td.Antialias = (pts->bAntialias == 0 ? false : true);
+            td.SolidBack = (pts->bSolidBack == 0 ? false : true);
             td.Visible = (pts->bVisible == 0 ? false : true);
-            td.Border = (pts->bUseBorder == 0 ? false : true);
-            td.DoubleSpace = (pts->bUseDoubleSpace == 0 ? false : true);
-            td.SolidBackShadow = (pts->bUseSolidBackShadow == 0 ? false : true);
-            if (pts->nHighlightRGBColor != -1)
+            td.Border = (pts->bBorder == 0 ? false : true);
+            td.DoubleSpace = (pts->bDoubleSpace == 0 ? false : true);
+            td.SolidBackShadow = (pts->bSolidBackShadow == 0 ? false : true);
+            if (pts->colorHighlight != -1)
             {
-                int blue = (pts->nHighlightRGBColor & 0x000000FF);
-                int green = ((pts->nHighlightRGBColor >> 8) & 0x000000FF);
-                int red = ((pts->nHighlightRGBColor >> 16) & 0x000000FF);
+                int blue = (pts->colorHighlight & 0x000000FF);
+                int green = ((pts->colorHighlight >> 8) & 0x000000FF);
+                int red = ((pts->colorHighlight >> 16) & 0x000000FF);
                 Color color = Color.FromArgb(blue, green, red);
 
                 td.ColorHighlight = color;
             }
             else
                 td.ColorHighlight = Color.Empty;
-            if (pts->nShadowRGBColor != -1)
+            if (pts->colorShadow != -1)
             {
-                int blue = (pts->nShadowRGBColor & 0x000000FF);
-                int green = ((pts->nShadowRGBColor >> 8) & 0x000000FF);
-                int red = ((pts->nShadowRGBColor >> 16) & 0x000000FF);
+                int blue = (pts->colorShadow & 0x000000FF);
+                int green = ((pts->colorShadow >> 8) & 0x000000FF);
+                int red = ((pts->colorShadow >> 16) & 0x000000FF);
                 Color color = Color.FromArgb(blue, green, red);
 
                 td.ColorShadow = color;
             }
             else
                 td.ColorShadow = Color.Empty;
-            if (pts->nHaloRGBColor != -1)
+            if (pts->colorHalo != -1)
             {
-                int blue = (pts->nHaloRGBColor & 0x000000FF);
-                int green = ((pts->nHaloRGBColor >> 8) & 0x000000FF);
-                int red = ((pts->nHaloRGBColor >> 16) & 0x000000FF);
+                int blue = (pts->colorHalo & 0x000000FF);
+                int green = ((pts->colorHalo >> 8) & 0x000000FF);
+                int red = ((pts->colorHalo >> 16) & 0x000000FF);
                 Color color = Color.FromArgb(blue, green, red);
 
                 td.ColorHalo = color;
             }
             else
                 td.ColorHalo = Color.Empty;
-            if (pts->nSolidBackShadowRGBColor != -1)
+            if (pts->colorSolidBackShadow != -1)
             {
-                int blue = (pts->nSolidBackShadowRGBColor & 0x000000FF);
-                int green = ((pts->nSolidBackShadowRGBColor >> 8) & 0x000000FF);
-                int red = ((pts->nSolidBackShadowRGBColor >> 16) & 0x000000FF);
+                int blue = (pts->colorSolidBackShadow & 0x000000FF);
+                int green = ((pts->colorSolidBackShadow >> 8) & 0x000000FF);
+                int red = ((pts->colorSolidBackShadow >> 16) & 0x000000FF);
                 Color color = Color.FromArgb(blue, green, red);
 
                 td.ColorSolidBackShadow = color;
@@ -195,8 +196,8 @@ namespace Welnetor
             else
                 td.ColorSolidBackShadow = Color.Empty;
 
-            // szText is read as a null-terminated char buffer.
-            td.Text = new string(pts->szText);
+            // wszText is read as a null-terminated char buffer.
+            td.Text = new string(pts->wszText);
             return;
         }
         /// <summary>
@@ -226,12 +227,12 @@ namespace Welnetor
                 nStyle |= (int)FontStyle.Italic;
             if (pfs->bUnderline != 0)
                 nStyle |= (int)FontStyle.Underline;
-            if (pfs->bStrikethrough != 0)
+            if (pfs->bStrikeOut != 0)
                 nStyle |= (int)FontStyle.Strikeout;
 
             // The size is taken in points, whatever the control's own unit is. A new Font is
             // created on every call and given to the property for the chosen position.
-            les_Font = new Font(new string(pfs->szFontName), pfs->nFontSize, (FontStyle)nStyle, GraphicsUnit.Point);
+            les_Font = new Font(new string(pfs->wszFaceName), pfs->nHeight, (FontStyle)nStyle, GraphicsUnit.Point);
 
             switch (nWhichText)
             {
@@ -307,11 +308,11 @@ namespace Welnetor
             }
             // -1 clears the colour to Color.Empty. Other values use the same byte unpacking as
             // SetTextSettings.
-            if (pcs->nRGBColor != -1)
+            if (pcs->color != -1)
             {
-                int blue = (pcs->nRGBColor & 0x000000FF);
-                int green = ((pcs->nRGBColor >> 8) & 0x000000FF);
-                int red = ((pcs->nRGBColor >> 16) & 0x000000FF);
+                int blue = (pcs->color & 0x000000FF);
+                int green = ((pcs->color >> 8) & 0x000000FF);
+                int red = ((pcs->color >> 16) & 0x000000FF);
                 Color color = Color.FromArgb(blue, green, red);
 
                 // the main surface color is applied also to the control when it differs from the parent's back color
@@ -319,11 +320,11 @@ namespace Welnetor
                 {
                     // This needs a non-null Parent. The raw packed value is compared with the
                     // parent's back colour in the form ColorToRgb returns.
-                    int nParentBackColor = WelnetorWrapper.ColorToRgb(Parent.BackColor);
+                    int nParentBackColor = Module.colorref(Parent.BackColor);
                     // If the Back colour equals the parent's back colour, neither the surface
                     // colour nor the control's BackColor is changed, so the earlier colour stays
                     // in place.
-                    if (pcs->nRGBColor != nParentBackColor)
+                    if (pcs->color != nParentBackColor)
                     {
                         sc.BackColor = color;
                         BackColor = color;
@@ -345,12 +346,12 @@ namespace Welnetor
             // unchanged above.
             sc.GradientType = (ColorGradientType)pcs->nGradientType;
             sc.GradientFactor = pcs->nGradientFactor;
-            sc.Render3DType = (ColorRenderType)pcs->n3DRenderType;
-            if (pcs->nRGBColor2 != -1)
+            sc.Render3DType = (ColorRenderType)pcs->nRender3D;
+            if (pcs->color2 != -1)
             {
-                int blue = (pcs->nRGBColor2 & 0x000000FF);
-                int green = ((pcs->nRGBColor2 >> 8) & 0x000000FF);
-                int red = ((pcs->nRGBColor2 >> 16) & 0x000000FF);
+                int blue = (pcs->color2 & 0x000000FF);
+                int green = ((pcs->color2 >> 8) & 0x000000FF);
+                int red = ((pcs->color2 >> 16) & 0x000000FF);
                 Color color = Color.FromArgb(blue, green, red);
                 sc.BackColor2 = color;
             }
@@ -377,11 +378,11 @@ namespace Welnetor
             t.Mode = (TextureModes)pts->nMode;
             // -1 clears the mix colour. Other values use the same byte unpacking as the colour
             // settings.
-            if (pts->nColorToMix != -1)
+            if (pts->colorToMix != -1)
             {
-                int blue = (pts->nColorToMix & 0x000000FF);
-                int green = ((pts->nColorToMix >> 8) & 0x000000FF);
-                int red = ((pts->nColorToMix >> 16) & 0x000000FF);
+                int blue = (pts->colorToMix & 0x000000FF);
+                int green = ((pts->colorToMix >> 8) & 0x000000FF);
+                int red = ((pts->colorToMix >> 16) & 0x000000FF);
                 Color color = Color.FromArgb(blue, green, red);
                 t.ColorToMix = color;
             }
@@ -392,8 +393,8 @@ namespace Welnetor
             }
             t.PercentageColorMix = pts->nPercentageColorMix;
             t.LightIntensity = pts->nLightIntensity;
-            // szFilename is read as a null-terminated char buffer.
-            t.Filepath = new string(pts->szFilename);
+            // wszTextureFile is read as a null-terminated char buffer.
+            t.Filepath = new string(pts->wszTextureFile);
 
             return;
         }
@@ -411,7 +412,7 @@ namespace Welnetor
                 // is needed, and any previous image is cleared.
                 if ((m_colorContainer != Color.Empty) && (m_colorContainer != Color.Transparent))
                 {
-                    WelnetorWrapper.abmSetBackgroundImage(this.Handle, null);
+                    Module.abmSetBackgroundImage((int)this.Handle, null);
                     return;
                 }
                 Control parent = this.Parent;
@@ -430,13 +431,13 @@ namespace Welnetor
                             // behind the control.
                             if ((imageBack == null) && (colorParentBack != Color.Transparent))
                             {
-                                WelnetorWrapper.abmSetBackgroundImage(this.Handle, null);
+                                Module.abmSetBackgroundImage((int)this.Handle, null);
                                 return;
                             }
                             // Without antialiasing, only the background image is cleared.
                             if (m_bUseAntialiasing == false)
                             {
-                                WelnetorWrapper.abmSetBackgroundImage(this.Handle, null);
+                                Module.abmSetBackgroundImage((int)this.Handle, null);
                             }
                             else
                             {
@@ -459,9 +460,9 @@ namespace Welnetor
                                         imageBack = parent.BackgroundImage;
                                         if (imageBack == null)
                                         {
-                                            WelnetorWrapper.abmSetBackgroundImage(this.Handle, null);
+                                            Module.abmSetBackgroundImage((int)this.Handle, null);
                                             colorParentBack = parent.BackColor;
-                                            WelnetorWrapper.abmSetBackColorContainer(this.Handle, WelnetorWrapper.ColorToRgb(colorParentBack));
+                                            Module.abmSetBackColorContainer((int)this.Handle, Module.colorref(colorParentBack));
                                             return;
                                         }
                                     } while (imageBack == null);
@@ -495,12 +496,12 @@ namespace Welnetor
                                 bid.yOffset = 0;
                                 bid.cxForm = szImage.Width;
                                 bid.cyForm = szImage.Height;
-                                bid.colorFormBack = WelnetorWrapper.ColorToRgb(parent.BackColor);
+                                bid.colorFormBack = Module.colorref(parent.BackColor);
                                 bid.xButton = ptButtonLocation.X;
                                 bid.yButton = ptButtonLocation.Y;
                                 bid.cxButton = szButton.Width;
                                 bid.cyButton = szButton.Height;
-                                WelnetorWrapper.abmSetBackgroundImage(this.Handle, bid);
+                                Module.abmSetBackgroundImage((int)this.Handle, bid);
                             }
                         }
                     }
@@ -511,7 +512,7 @@ namespace Welnetor
                         if ((this.DesignMode == true) || (m_bPuoUsare == true))
                         {
                             if ((!this.DesignMode) || (tParent != typeof(WelnetorPanel)))
-                            WelnetorWrapper.abmSetBackgroundPicture(this.Handle, parent.Handle);
+                            Module.abmSetBackgroundPicture((int)this.Handle, (int)parent.Handle);
                         }
                     }
                 }
@@ -524,7 +525,7 @@ namespace Welnetor
         protected void OnTimerNormal()
         {
             // Timer for animation 0. The last argument is 1 when the frames are played in reverse.
-            WelnetorWrapper.abmAnimDisplayNextFrame(this.Handle, 0, (m_bAnimInvertPlay ? 1 : 0));
+            Module.abmAnimDisplayNextFrame((int)this.Handle, 0, (m_bAnimInvertPlay ? 1 : 0));
             Invalidate(true);
         }
         /// <summary>
@@ -533,7 +534,7 @@ namespace Welnetor
         protected void OnTimerMouseOver()
         {
             // Timer for animation 2.
-            WelnetorWrapper.abmAnimDisplayNextFrame(this.Handle, 2, 0);
+            Module.abmAnimDisplayNextFrame((int)this.Handle, 2, 0);
             Invalidate(true);
         }
         /// <summary>
@@ -542,7 +543,7 @@ namespace Welnetor
         protected void OnTimerPressed()
         {
             // Timer for animation 1.
-            WelnetorWrapper.abmAnimDisplayNextFrame(this.Handle, 1, 0);
+            Module.abmAnimDisplayNextFrame((int)this.Handle, 1, 0);
             Invalidate(true);
         }
         /// <summary>
@@ -572,49 +573,49 @@ namespace Welnetor
                 // one, so starting it again does not restart it. Otherwise the other two timers
                 // are stopped, so only one animation runs at a time.
                 case 0:
-                    if (WelnetorWrapper.abmAnimExists(nAbmHandle, 0) == 0)
+                    if (Module.abmAnimExists(nAbmHandle, 0) == 0)
                         return;
                     if (m_nActiveAnimation == 1)
                         return;
-                    WelnetorWrapper.abmKillTimer(nAbmHandle, 11);
-                    WelnetorWrapper.abmKillTimer(nAbmHandle, 12);
+                    Module.abmKillTimer(nAbmHandle, 11);
+                    Module.abmKillTimer(nAbmHandle, 12);
                     m_nActiveAnimation = 1;
                     nTimer = 10;
                     break;
                 case 1:
-                    if (WelnetorWrapper.abmAnimExists(nAbmHandle, 1) == 0)
+                    if (Module.abmAnimExists(nAbmHandle, 1) == 0)
                         return;
                     if (m_nActiveAnimation == 3)
                         return;
-                    WelnetorWrapper.abmKillTimer(nAbmHandle, 10);
-                    WelnetorWrapper.abmKillTimer(nAbmHandle, 11);
+                    Module.abmKillTimer(nAbmHandle, 10);
+                    Module.abmKillTimer(nAbmHandle, 11);
                     m_nActiveAnimation = 3;
                     nTimer = 12;
                     break;
                 case 2:
-                    if (WelnetorWrapper.abmAnimExists(nAbmHandle, 2) == 0)
+                    if (Module.abmAnimExists(nAbmHandle, 2) == 0)
                         return;
                     if (m_nActiveAnimation == 2)
                         return;
-                    WelnetorWrapper.abmKillTimer(nAbmHandle, 10);
-                    WelnetorWrapper.abmKillTimer(nAbmHandle, 12);
+                    Module.abmKillTimer(nAbmHandle, 10);
+                    Module.abmKillTimer(nAbmHandle, 12);
                     m_nActiveAnimation = 2;
                     nTimer = 11;
                     break;
             }
 
             // Frames are reset first, so playback always starts from the first frame.
-            WelnetorWrapper.abmAnimResetFrames(this.Handle, (short)nWhichAnim);
+            Module.abmAnimResetFrames((int)this.Handle, (short)nWhichAnim);
             // A single frame needs no timer; the reset frame stays on display.
-            if (WelnetorWrapper.abmAnimGetFramesCount(this.Handle, (short)nWhichAnim) > 1)
+            if (Module.abmAnimGetFramesCount((int)this.Handle, (short)nWhichAnim) > 1)
             {
                 int nRate;
                 // An m_nAnimFramesRate of -1 means the rate stored with the animation is used.
                 if (m_nAnimFramesRate == -1)
-                    nRate = WelnetorWrapper.abmAnimGetFrameRate(this.Handle, (short)nWhichAnim);
+                    nRate = Module.abmAnimGetFrameRate((int)this.Handle, (short)nWhichAnim);
                 else
                     nRate = m_nAnimFramesRate;
-                WelnetorWrapper.abmSetTimer(this.Handle, nTimer, nRate);
+                Module.abmSetTimer((int)this.Handle, nTimer, nRate);
             }
         }
         /// <summary>
@@ -623,7 +624,7 @@ namespace Welnetor
         public void AboutBox()
         {
             FileVersionInfo info = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location);
-            WelnetorWrapper.abmAboutBox(info.ProductName, info.FileVersion, info.LegalCopyright);
+            Module.abmAboutBox(info.ProductName, info.FileVersion, info.LegalCopyright);
         }
         /// <summary>
         /// This method raises the click event for the component
@@ -642,7 +643,7 @@ namespace Welnetor
         {
             // The call is skipped when the native handle is not valid, and nothing is reported.
             if (m_bValidHandle)
-                WelnetorWrapper.abmEnableSound(this.Handle, (short)nSound, (bEnable ? 1 : 0));
+                Module.abmEnableSound((int)this.Handle, (short)nSound, (bEnable ? 1 : 0));
         }
         /// <summary>
         /// Specify if the sound for an action has to be played syncronous
@@ -653,7 +654,7 @@ namespace Welnetor
         bool bSync)
         {
             if (m_bValidHandle)
-                WelnetorWrapper.abmSetSoundSync(this.Handle, (short)nSound, (bSync ? 1 : 0));;
+                Module.abmSetSoundSync((int)this.Handle, (short)nSound, (bSync ? 1 : 0));;
         }
         /// <summary>
         /// Exports the control in a file in the specified format
@@ -668,7 +669,7 @@ namespace Welnetor
                 return (false);
             // Any non-zero result from the library counts as success. The same rule holds for the
             // other bool wrappers below.
-            return (WelnetorWrapper.abmExportBtnImage(this.Handle, (short)nImage, strFilename, (int)nFormat) == 0 ? false : true);
+            return (Module.abmExportBtnImage((int)this.Handle, (short)nImage, strFilename, (int)nFormat) == 0 ? false : true);
         }
         /// <summary>
         /// Returns the Bitmap image of the input control
@@ -684,7 +685,7 @@ namespace Welnetor
             {
                 // The library returns a GDI bitmap handle as an int. FromHbitmap creates a managed
                 // copy, which is kept in m_bmpTempButton and returned.
-                int bitmap = WelnetorWrapper.abmGetControlBitmap(this.Handle, (short)nImage);
+                int bitmap = Module.abmGetControlBitmap((int)this.Handle, (short)nImage);
                 IntPtr hbit = new IntPtr(bitmap);
                 IntPtr p = hbit;
                 m_bmpTempButton = Bitmap.FromHbitmap((System.IntPtr)p);
@@ -696,7 +697,7 @@ namespace Welnetor
         /// </summary>
         /// <param name="strFilename">Specifies the template file</param>
         /// <returns>true for success and false if the template couldn't be loaded</returns>
-        public bool LoadTemplate(string strFilename)
+        public unsafe bool LoadTemplate(string strFilename)
         {
             // Loading needs m_bPuoUsare outside the designer and a valid native handle.
             if ((this.DesignMode == false) && (m_bPuoUsare == false))
@@ -710,7 +711,7 @@ namespace Welnetor
                 WelneTorWrapper.CallBackClass cb = new WelneTorWrapper.CallBackClass();
                 cb.m_pThis = this;
                 WelneTorWrapper.UpdatePropDelegate u = new WelneTorWrapper.UpdatePropDelegate(cb.UpdateProperties);
-                int nRet = WelnetorWrapper.abmLoadTemplate(u, this.Handle, strFilename);
+                int nRet = Module.abmLoadTemplate(u, (int)this.Handle, strFilename);
                 // The control is repainted whether or not loading succeeded.
                 this.Invalidate();
                 return (nRet == 0 ? false : true);
@@ -725,7 +726,7 @@ namespace Welnetor
         {
             if (m_bValidHandle == false)
                 return (false);
-            return (WelnetorWrapper.abmSaveTemplate(this.Handle, strFilename) == 0 ? false : true);
+            return (Module.abmSaveTemplate((int)this.Handle, strFilename) == 0 ? false : true);
         }
         /// <summary>
         /// Saves the current template with all propeties and all images
@@ -736,7 +737,7 @@ namespace Welnetor
         {
             if (m_bValidHandle == false)
                 return (false);
-            return (WelnetorWrapper.abmSaveTemplateEx(this.Handle, strFilename) == 0 ? false : true);
+            return (Module.abmSaveTemplateEx((int)this.Handle, strFilename) == 0 ? false : true);
         }
         /// <summary>
         /// Sets the directory and file name from which to load
@@ -761,7 +762,7 @@ namespace Welnetor
         public void SetTemplateBinDir(TplBinTypes nType, string strDirPath)
         {
             // This is a process-wide setting and is not tied to this control's handle.
-            WelnetorWrapper.abmSetTemplateBinDir((short)nType, strDirPath);
+            Module.abmSetTemplateBinDir((short)nType, strDirPath);
         }
         /// <summary>
         /// Destroys all allocated images and frees memory
@@ -770,14 +771,14 @@ namespace Welnetor
         public void ClearButtonCache()
         {
             // The cache is shared, so this affects every control that uses the library.
-            WelnetorWrapper.abmClearButtonCache();
+            Module.abmClearButtonCache();
         }
         /// <summary>
         /// Returns the allocated memory for cache
         /// </summary>
         public int GetButtonCacheSize()
         {
-            return (WelnetorWrapper.abmGetButtonCacheSize());
+            return (Module.abmGetButtonCacheSize());
         }
         /// <summary>
         /// Sets the GDI bitmap for the specified picture
@@ -789,7 +790,7 @@ namespace Welnetor
         {
             if (m_bValidHandle == false)
                 return (false);
-            int nRet = WelnetorWrapper.abmSetPictureFromHandle(this.Handle, (short)nPicture, hBitmap);
+            int nRet = Module.abmSetPictureFromHandle((int)this.Handle, (short)nPicture, hBitmap);
             this.Invalidate();
             return (nRet == 0 ? false : true);
         }
@@ -807,7 +808,7 @@ namespace Welnetor
             // GetHbitmap creates a new GDI bitmap from bmp. Its handle is passed as a 32-bit
             // value.
             IntPtr nHbmp = bmp.GetHbitmap();
-            int nRet = WelnetorWrapper.abmSetPictureFromHandle(this.Handle, (short)nPicture, nHbmp.ToInt32());
+            int nRet = Module.abmSetPictureFromHandle((int)this.Handle, (short)nPicture, nHbmp.ToInt32());
             this.Invalidate();
             return (nRet == 0 ? false : true);
         }
@@ -822,7 +823,7 @@ namespace Welnetor
             // The background picture is updated before the library refreshes, so the refresh uses
             // the current parent image or colour.
             SetBackgroundPicture();
-            int nRet = WelnetorWrapper.abmRefreshTransparentControl(this.Handle);
+            int nRet = Module.abmRefreshTransparentControl((int)this.Handle);
             this.Invalidate();
             return (nRet == 0 ? false : true);
         }
@@ -841,7 +842,7 @@ namespace Welnetor
         {
             if (m_bValidHandle == false)
                 return (false);
-            int nRet = WelnetorWrapper.abmSetTotalTransparentFactor(this.Handle, nFactor);
+            int nRet = Module.abmSetTotalTransparentFactor((int)this.Handle, nFactor);
             this.Invalidate();
             return (nRet == 0 ? false : true);
         }
@@ -853,7 +854,7 @@ namespace Welnetor
         bool bEnable)
         {
             // This is a library-wide setting.
-            WelnetorWrapper.abmEnableButtonCache(bEnable);
+            Module.abmEnableButtonCache(bEnable);
             return;
         }
         /// <summary>
@@ -871,7 +872,7 @@ namespace Welnetor
         public void SetClipChildren([MarshalAs(UnmanagedType.U1)]
         bool bSet)
         {
-            WelnetorWrapper.abmSetClipChildren(this.Handle, (bSet ? 1 : 0));
+            Module.abmSetClipChildren((int)this.Handle, (bSet ? 1 : 0));
             return;
         }
 
@@ -898,7 +899,7 @@ namespace Welnetor
                 // other properties below.
                 if (m_bValidHandle)
                 {
-                    WelnetorWrapper.abmSetShape(this.Handle, (short)m_nShape);
+                    Module.abmSetShape((int)this.Handle, (short)m_nShape);
                     Invalidate(true);
                 }
             }
@@ -920,7 +921,7 @@ namespace Welnetor
                 m_nSlant = value;
                 if (m_bValidHandle)
                 {
-                    WelnetorWrapper.abmSetSlant(this.Handle, (short)m_nSlant);
+                    Module.abmSetSlant((int)this.Handle, (short)m_nSlant);
                     Invalidate(true);
                 }
             }
@@ -950,7 +951,7 @@ namespace Welnetor
                         //force for white text
                         if (m_nSurface == Surfaces.VistaAero)
                             m_tdescCaption.ColorNormal = Color.FromArgb(255,255,255);
-                        WelnetorWrapper.abmSetSurface(this.Handle, (short)m_nSurface);
+                        Module.abmSetSurface((int)this.Handle, (short)m_nSurface);
                         Invalidate(true);
                     }
                 }
@@ -976,7 +977,7 @@ namespace Welnetor
                     if (m_bValidHandle)
                     {
                         Color color = m_colorPictureTransp;
-                        WelnetorWrapper.abmSetPictureTranspColor(this.Handle, WelnetorWrapper.ColorToRgb(color));
+                        Module.abmSetPictureTranspColor((int)this.Handle, Module.colorref(color));
                     }
                 }
             }

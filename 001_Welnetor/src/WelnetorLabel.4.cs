@@ -946,9 +946,9 @@ namespace Welnetor
                     {
                         Color t = this.m_colorForeDisabled;
                         IntPtr e = Handle;
-                        // The color goes through Module.az before it reaches the engine, instead
+                        // The color goes through Module.colorref before it reaches the engine, instead
                         // of being passed as a Color.
-                        Module.abmSetForeColorDisabled((int)e, Module.az(t));
+                        Module.abmSetForeColorDisabled((int)e, Module.colorref(t));
                     }
                 }
             }
@@ -977,7 +977,7 @@ namespace Welnetor
                     {
                         Color t = this.m_colorHighlight;
                         IntPtr e = Handle;
-                        Module.abmSetHighlightColor((int)e, Module.az(t));
+                        Module.abmSetHighlightColor((int)e, Module.colorref(t));
                     }
                 }
             }
@@ -1006,7 +1006,7 @@ namespace Welnetor
                     {
                         Color t = this.m_colorShadow;
                         IntPtr e = Handle;
-                        Module.abmSetShadowColor((int)e, Module.az(t));
+                        Module.abmSetShadowColor((int)e, Module.colorref(t));
                     }
                 }
             }

@@ -59,9 +59,9 @@
 								    // gets the new container colour.
 								    SetBackgroundPicture();
 								    IntPtr handle=this.Handle;
-								    // The colour goes through Module.az before the engine receives
+								    // The colour goes through Module.colorref before the engine receives
 								    // it, as in every colour setter here.
-								    Module.abmSetBackColorContainer((int)handle,Module.az(m_colorContainer));
+								    Module.abmSetBackColorContainer((int)handle,Module.colorref(m_colorContainer));
 								    Invalidate(true);
 							    }
 						    }
@@ -97,7 +97,7 @@
 								    if (m_bValidHandle)
 								    {
 									    IntPtr handle=this.Handle;
-									    Module.abmSetSpotlightColor((int)handle,Module.az(m_colorLight));
+									    Module.abmSetSpotlightColor((int)handle,Module.colorref(m_colorLight));
 									    Invalidate(true);
 								    }
 							    }
@@ -301,8 +301,8 @@
 									    IntPtr handle=this.Handle;
 									    // Each glossy colour below follows this pattern: an equal
 									    // value is ignored, otherwise the value is stored,
-									    // converted with Module.az and sent while a handle exists.
-									    Module.abmSetVistaColorGlossyEffectUpper((int)handle,Module.az(m_colorVistaGlossyEffectUpper));
+									    // converted with Module.colorref and sent while a handle exists.
+									    Module.abmSetVistaColorGlossyEffectUpper((int)handle,Module.colorref(m_colorVistaGlossyEffectUpper));
 									    Invalidate(true);
 								    }
 							    }
@@ -341,7 +341,7 @@
 								    if (m_bValidHandle)
 								    {
 									    IntPtr handle=this.Handle;
-									    Module.abmSetVistaColorGlossyEffectLower((int)handle,Module.az(m_colorVistaGlossyEffectLower));
+									    Module.abmSetVistaColorGlossyEffectLower((int)handle,Module.colorref(m_colorVistaGlossyEffectLower));
 									    Invalidate(true);
 								    }
 							    }
@@ -379,7 +379,7 @@
 								    if (m_bValidHandle)
 								    {
 									    IntPtr handle=this.Handle;
-									    Module.abmSetVistaColorOuterBorder((int)handle,Module.az(m_colorVistaOuterBorder));
+									    Module.abmSetVistaColorOuterBorder((int)handle,Module.colorref(m_colorVistaOuterBorder));
 									    Invalidate(true);
 								    }
 							    }
@@ -397,7 +397,7 @@
 								    if (m_bValidHandle)
 								    {
 									    IntPtr handle=this.Handle;
-									    Module.abmSetVistaColorInnerBorder((int)handle,Module.az(m_colorVistaInnerBorder));
+									    Module.abmSetVistaColorInnerBorder((int)handle,Module.colorref(m_colorVistaInnerBorder));
 									    Invalidate(true);
 								    }
 							    }
@@ -417,7 +417,7 @@
 									    IntPtr handle=this.Handle;
 									    // The pressed-state colour has its own engine setter,
 									    // separate from the normal inner border.
-									    Module.abmSetVistaColorInnerBorderPressed((int)handle,Module.az(m_colorVistaInnerBorderPressed));
+									    Module.abmSetVistaColorInnerBorderPressed((int)handle,Module.colorref(m_colorVistaInnerBorderPressed));
 									    Invalidate(true);
 								    }
 							    }
@@ -435,7 +435,7 @@
 								    if (m_bValidHandle)
 								    {
 									    IntPtr handle=this.Handle;
-									    Module.abmSetVistaColorMiddleBorder((int)handle,Module.az(m_colorVistaMiddleBorder));
+									    Module.abmSetVistaColorMiddleBorder((int)handle,Module.colorref(m_colorVistaMiddleBorder));
 									    Invalidate(true);
 								    }
 							    }
@@ -453,7 +453,7 @@
 								    if (m_bValidHandle)
 								    {
 									    IntPtr handle=this.Handle;
-									    Module.abmSetVistaColorGlossyEmphUpper((int)handle,Module.az(m_colorVistaGlossyEmphUpper));
+									    Module.abmSetVistaColorGlossyEmphUpper((int)handle,Module.colorref(m_colorVistaGlossyEmphUpper));
 									    Invalidate(true);
 								    }
 							    }
@@ -490,7 +490,7 @@
 								    if (m_bValidHandle)
 								    {
 									    IntPtr handle=this.Handle;
-									    Module.abmSetVistaColorGlossyEmphLower((int)handle,Module.az(m_colorVistaGlossyEmphLower));
+									    Module.abmSetVistaColorGlossyEmphLower((int)handle,Module.colorref(m_colorVistaGlossyEmphLower));
 									    Invalidate(true);
 								    }
 							    }
@@ -528,7 +528,7 @@
 								    if (m_bValidHandle)
 								    {
 									    IntPtr handle=this.Handle;
-									    Module.abmSetVistaColorGlossyEmphUpperPressed((int)handle,Module.az(m_colorVistaGlossyEmphUpperPressed));
+									    Module.abmSetVistaColorGlossyEmphUpperPressed((int)handle,Module.colorref(m_colorVistaGlossyEmphUpperPressed));
 									    Invalidate(true);
 								    }
 							    }
@@ -565,7 +565,7 @@
 								    if (m_bValidHandle)
 								    {
 									    IntPtr handle=this.Handle;
-									    Module.abmSetVistaColorGlossyEmphLowerPressed((int)handle,Module.az(m_colorVistaGlossyEmphLowerPressed));
+									    Module.abmSetVistaColorGlossyEmphLowerPressed((int)handle,Module.colorref(m_colorVistaGlossyEmphLowerPressed));
 									    Invalidate(true);
 								    }
 							    }
@@ -603,7 +603,7 @@
 								    if (m_bValidHandle)
 								    {
 									    IntPtr handle=this.Handle;
-									    Module.abmSetVistaColorGlowBack((int)handle,Module.az(m_colorVistaGlowBack));
+									    Module.abmSetVistaColorGlowBack((int)handle,Module.colorref(m_colorVistaGlowBack));
 									    Invalidate(true);
 								    }
 							    }
@@ -621,7 +621,7 @@
 								    if (m_bValidHandle)
 								    {
 									    IntPtr handle=this.Handle;
-									    Module.abmSetVistaColorGlow((int)handle,Module.az(m_colorVistaGlow));
+									    Module.abmSetVistaColorGlow((int)handle,Module.colorref(m_colorVistaGlow));
 									    Invalidate(true);
 								    }
 							    }
@@ -640,7 +640,7 @@
 								    if (m_bValidHandle)
 								    {
 									    IntPtr handle=this.Handle;
-									    Module.abmSetVistaColorGlowChecked((int)handle,Module.az(m_colorVistaGlowChecked));
+									    Module.abmSetVistaColorGlowChecked((int)handle,Module.colorref(m_colorVistaGlowChecked));
 									    Invalidate(true);
 								    }
 							    }
@@ -659,7 +659,7 @@
 								    if (m_bValidHandle)
 								    {
 									    IntPtr handle=this.Handle;
-									    Module.abmSetVistaColorGlowCheckedMouseOver((int)handle,Module.az(m_colorVistaGlowCheckedMouseOver));
+									    Module.abmSetVistaColorGlowCheckedMouseOver((int)handle,Module.colorref(m_colorVistaGlowCheckedMouseOver));
 									    Invalidate(true);
 								    }
 							    }
@@ -682,7 +682,7 @@
 									    IntPtr handle=this.Handle;
 									    // The engine call uses the BackgroundChecked name while
 									    // the field is the GlossyChecked one.
-									    Module.abmSetVistaColorBackgroundChecked((int)handle,Module.az(m_colorVistaGlossyChecked));
+									    Module.abmSetVistaColorBackgroundChecked((int)handle,Module.colorref(m_colorVistaGlossyChecked));
 									    Invalidate(true);
 								    }
 							    }
@@ -702,7 +702,7 @@
 								    if (m_bValidHandle)
 								    {
 									    IntPtr handle=this.Handle;
-									    Module.abmSetVistaColorBackgroundCheckedMouseOver((int)handle,Module.az(m_colorVistaGlossyCheckedMouseOver));
+									    Module.abmSetVistaColorBackgroundCheckedMouseOver((int)handle,Module.colorref(m_colorVistaGlossyCheckedMouseOver));
 									    Invalidate(true);
 								    }
 							    }

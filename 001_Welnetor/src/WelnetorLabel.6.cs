@@ -33,11 +33,11 @@ namespace Welnetor
                     // Handle is read only after the guard, so this read refers to the window that
                     // already exists and does not create it.
                     IntPtr handle = this.Handle;
-                    // The colour is converted by Module.az before it reaches the renderer. The
+                    // The colour is converted by Module.colorref before it reaches the renderer. The
                     // renderer is given the stored field, not the local copy, so both always
                     // agree.
                     Module.abmSetVistaColorGlowBottom((int) handle,
-                        Module.az(m_colorVistaGlowBottom));
+                        Module.colorref(m_colorVistaGlowBottom));
                     // Invalidate(true) also repaints child controls, so the whole label area picks
                     // up the new skin colour at once.
                     Invalidate(true);
@@ -69,7 +69,7 @@ namespace Welnetor
                     return;
                 IntPtr handle = this.Handle;
                 Module.abmSetOffice2007ColorInnerBorder((int) handle,
-                    Module.az(m_colorOffice2007InnerBorder));
+                    Module.colorref(m_colorOffice2007InnerBorder));
                 // Repaint the label and its children with the new colour.
                 Invalidate(true);
             }
@@ -90,7 +90,7 @@ namespace Welnetor
                     return;
                 IntPtr handle = this.Handle;
                 Module.abmSetOffice2007ColorOuterBorder((int) handle,
-                    Module.az(m_colorOffice2007OuterBorder));
+                    Module.colorref(m_colorOffice2007OuterBorder));
                 Invalidate(true);
             }
         }
@@ -110,7 +110,7 @@ namespace Welnetor
                     return;
                 IntPtr handle = this.Handle;
                 Module.abmSetOffice2007ColorNorthTop((int) handle,
-                    Module.az(m_colorOffice2007NorthTop));
+                    Module.colorref(m_colorOffice2007NorthTop));
                 Invalidate(true);
             }
         }
@@ -130,7 +130,7 @@ namespace Welnetor
                     return;
                 IntPtr handle = this.Handle;
                 Module.abmSetOffice2007ColorNorthBottom((int) handle,
-                    Module.az(m_colorOffice2007NorthBottom));
+                    Module.colorref(m_colorOffice2007NorthBottom));
                 Invalidate(true);
             }
         }
@@ -153,7 +153,7 @@ namespace Welnetor
                 // there is no handle, push to the renderer, repaint. Keep that order, because
                 // storing the value after the handle guard would lose values set before the window
                 // exists.
-                Module.abmSetOffice2007ColorSouthTop((int) handle, Module.az(m_colorOffice2007SouthTop));
+                Module.abmSetOffice2007ColorSouthTop((int) handle, Module.colorref(m_colorOffice2007SouthTop));
                 Invalidate(true);
             }
         }
@@ -173,7 +173,7 @@ namespace Welnetor
                     return;
                 IntPtr handle = this.Handle;
                 Module.abmSetOffice2007ColorSouthBottom((int) handle,
-                    Module.az(m_colorOffice2007SouthBottom));
+                    Module.colorref(m_colorOffice2007SouthBottom));
                 Invalidate(true);
             }
         }
@@ -193,7 +193,7 @@ namespace Welnetor
                     return;
                 IntPtr handle = this.Handle;
                 Module.abmSetOffice2007ColorInnerBorderMouseOver((int) handle,
-                    Module.az(m_colorOffice2007InnerBorderMouseOver));
+                    Module.colorref(m_colorOffice2007InnerBorderMouseOver));
                 Invalidate(true);
             }
         }
@@ -213,7 +213,7 @@ namespace Welnetor
                     return;
                 IntPtr handle = this.Handle;
                 Module.abmSetOffice2007ColorOuterBorderMouseOver((int) handle,
-                    Module.az(m_colorOffice2007OuterBorderMouseOver));
+                    Module.colorref(m_colorOffice2007OuterBorderMouseOver));
                 Invalidate(true);
             }
         }
@@ -233,7 +233,7 @@ namespace Welnetor
                     return;
                 IntPtr handle = this.Handle;
                 Module.abmSetOffice2007ColorNorthTopMouseOver((int) handle,
-                    Module.az(m_colorOffice2007NorthTopMouseOver));
+                    Module.colorref(m_colorOffice2007NorthTopMouseOver));
                 Invalidate(true);
             }
         }
@@ -253,7 +253,7 @@ namespace Welnetor
                     return;
                 IntPtr handle = this.Handle;
                 Module.abmSetOffice2007ColorNorthBottomMouseOver((int) handle,
-                    Module.az(m_colorOffice2007NorthBottomMouseOver));
+                    Module.colorref(m_colorOffice2007NorthBottomMouseOver));
                 Invalidate(true);
             }
         }
@@ -273,7 +273,7 @@ namespace Welnetor
                     return;
                 IntPtr handle = this.Handle;
                 Module.abmSetOffice2007ColorSouthTopMouseOver((int) handle,
-                    Module.az(m_colorOffice2007SouthTopMouseOver));
+                    Module.colorref(m_colorOffice2007SouthTopMouseOver));
                 Invalidate(true);
             }
         }
@@ -293,7 +293,7 @@ namespace Welnetor
                     return;
                 IntPtr handle = this.Handle;
                 Module.abmSetOffice2007ColorSouthBottomMouseOver((int) handle,
-                    Module.az(m_colorOffice2007SouthBottomMouseOver));
+                    Module.colorref(m_colorOffice2007SouthBottomMouseOver));
                 Invalidate(true);
             }
         }
@@ -313,7 +313,7 @@ namespace Welnetor
                     return;
                 IntPtr handle = this.Handle;
                 Module.abmSetOffice2007ColorInnerBorderPressed((int) handle,
-                    Module.az(m_colorOffice2007InnerBorderPressed));
+                    Module.colorref(m_colorOffice2007InnerBorderPressed));
                 Invalidate(true);
             }
         }
@@ -333,7 +333,7 @@ namespace Welnetor
                     return;
                 IntPtr handle = this.Handle;
                 Module.abmSetOffice2007ColorOuterBorderPressed((int) handle,
-                    Module.az(m_colorOffice2007OuterBorderPressed));
+                    Module.colorref(m_colorOffice2007OuterBorderPressed));
                 Invalidate(true);
             }
         }
@@ -353,7 +353,7 @@ namespace Welnetor
                     return;
                 IntPtr handle = this.Handle;
                 Module.abmSetOffice2007ColorNorthTopPressed((int) handle,
-                    Module.az(m_colorOffice2007NorthTopPressed));
+                    Module.colorref(m_colorOffice2007NorthTopPressed));
                 Invalidate(true);
             }
         }
@@ -373,7 +373,7 @@ namespace Welnetor
                     return;
                 IntPtr handle = this.Handle;
                 Module.abmSetOffice2007ColorNorthBottomPressed((int) handle,
-                    Module.az(m_colorOffice2007NorthBottomPressed));
+                    Module.colorref(m_colorOffice2007NorthBottomPressed));
                 Invalidate(true);
             }
         }
@@ -393,7 +393,7 @@ namespace Welnetor
                     return;
                 IntPtr handle = this.Handle;
                 Module.abmSetOffice2007ColorSouthTopPressed((int) handle,
-                    Module.az(m_colorOffice2007SouthTopPressed));
+                    Module.colorref(m_colorOffice2007SouthTopPressed));
                 Invalidate(true);
             }
         }
@@ -413,7 +413,7 @@ namespace Welnetor
                     return;
                 IntPtr handle = this.Handle;
                 Module.abmSetOffice2007ColorSouthBottomPressed((int) handle,
-                    Module.az(m_colorOffice2007SouthBottomPressed));
+                    Module.colorref(m_colorOffice2007SouthBottomPressed));
                 Invalidate(true);
             }
         }
@@ -439,9 +439,9 @@ namespace Welnetor
                 if (!m_bValidHandle)
                     return;
                 IntPtr handle = this.Handle;
-                // The renderer receives the colour after conversion by Module.az, keyed by the
+                // The renderer receives the colour after conversion by Module.colorref, keyed by the
                 // window handle.
-                Module.abmSetOffice2003ColorNorth((int) handle, Module.az(m_colorOffice2003North));
+                Module.abmSetOffice2003ColorNorth((int) handle, Module.colorref(m_colorOffice2003North));
                 Invalidate(true);
             }
         }
@@ -460,7 +460,7 @@ namespace Welnetor
                 if (!m_bValidHandle)
                     return;
                 IntPtr handle = this.Handle;
-                Module.abmSetOffice2003ColorSouth((int) handle, Module.az(m_colorOffice2003South));
+                Module.abmSetOffice2003ColorSouth((int) handle, Module.colorref(m_colorOffice2003South));
                 Invalidate(true);
             }
         }
@@ -479,7 +479,7 @@ namespace Welnetor
                 if (!m_bValidHandle)
                     return;
                 IntPtr handle = this.Handle;
-                Module.abmSetOffice2003ColorBorder((int) handle, Module.az(m_colorOffice2003Border));
+                Module.abmSetOffice2003ColorBorder((int) handle, Module.colorref(m_colorOffice2003Border));
                 Invalidate(true);
             }
         }
@@ -499,7 +499,7 @@ namespace Welnetor
                     return;
                 IntPtr handle = this.Handle;
                 Module.abmSetOffice2003ColorNorthMouseOver((int) handle,
-                    Module.az(m_colorOffice2003NorthMouseOver));
+                    Module.colorref(m_colorOffice2003NorthMouseOver));
                 Invalidate(true);
             }
         }
@@ -518,7 +518,7 @@ namespace Welnetor
                 if (!m_bValidHandle)
                     return;
                 IntPtr handle = this.Handle;
-                Module.abmSetOffice2003ColorSouthMouseOver((int) handle, Module.az(m_colorOffice2003SouthMouseOver));
+                Module.abmSetOffice2003ColorSouthMouseOver((int) handle, Module.colorref(m_colorOffice2003SouthMouseOver));
                 Invalidate(true);
             }
         }
@@ -537,7 +537,7 @@ namespace Welnetor
                 if (!m_bValidHandle)
                     return;
                 IntPtr handle = this.Handle;
-                Module.abmSetOffice2003ColorBorderMouseOver((int) handle, Module.az(m_colorOffice2003BorderMouseOver));
+                Module.abmSetOffice2003ColorBorderMouseOver((int) handle, Module.colorref(m_colorOffice2003BorderMouseOver));
                 Invalidate(true);
             }
         }
@@ -556,7 +556,7 @@ namespace Welnetor
                 if (!m_bValidHandle)
                     return;
                 IntPtr handle = this.Handle;
-                Module.abmSetOffice2003ColorNorthPressed((int) handle, Module.az(m_colorOffice2003NorthPressed));
+                Module.abmSetOffice2003ColorNorthPressed((int) handle, Module.colorref(m_colorOffice2003NorthPressed));
                 Invalidate(true);
             }
         }
@@ -575,7 +575,7 @@ namespace Welnetor
                 if (!m_bValidHandle)
                     return;
                 IntPtr handle = this.Handle;
-                Module.abmSetOffice2003ColorSouthPressed((int) handle, Module.az(m_colorOffice2003SouthPressed));
+                Module.abmSetOffice2003ColorSouthPressed((int) handle, Module.colorref(m_colorOffice2003SouthPressed));
                 Invalidate(true);
             }
         }
@@ -594,7 +594,7 @@ namespace Welnetor
                 if (!m_bValidHandle)
                     return;
                 IntPtr handle = this.Handle;
-                Module.abmSetOffice2003ColorBorderPressed((int) handle, Module.az(m_colorOffice2003BorderPressed));
+                Module.abmSetOffice2003ColorBorderPressed((int) handle, Module.colorref(m_colorOffice2003BorderPressed));
                 Invalidate(true);
             }
         }
@@ -621,9 +621,8 @@ namespace Welnetor
                 if (!m_bValidHandle)
                     return;
                 IntPtr handle = this.Handle;
-                // The width is widened to int for the native setter; any short value, for example
-                // 3, arrives as the same number.
-                Module.abmSetVistaOuterBorderWidth((int) handle, (int) m_nVistaOuterBorderWidth);
+                // The width goes to the native setter as the same short; for example 3 arrives as 3.
+                Module.abmSetVistaOuterBorderWidth((int) handle, m_nVistaOuterBorderWidth);
                 // Repaint with children so the new border width is drawn.
                 Invalidate(true);
             }
@@ -642,7 +641,7 @@ namespace Welnetor
                 if (!m_bValidHandle)
                     return;
                 IntPtr handle = this.Handle;
-                Module.abmSetVistaMiddleBorderWidth((int) handle, (int) m_nVistaMiddleBorderWidth);
+                Module.abmSetVistaMiddleBorderWidth((int) handle, m_nVistaMiddleBorderWidth);
                 Invalidate(true);
             }
         }
@@ -660,7 +659,7 @@ namespace Welnetor
                 if (!m_bValidHandle)
                     return;
                 IntPtr handle = this.Handle;
-                Module.abmSetVistaInnerBorderWidth((int) handle, (int) m_nVistaInnerBorderWidth);
+                Module.abmSetVistaInnerBorderWidth((int) handle, m_nVistaInnerBorderWidth);
                 Invalidate(true);
             }
         }
@@ -684,7 +683,7 @@ namespace Welnetor
                 if (!m_bValidHandle)
                     return;
                 IntPtr handle = this.Handle;
-                Module.abmSetOffice2007OuterBorderWidth((int) handle, (int) m_nOffice2007OuterBorderWidth);
+                Module.abmSetOffice2007OuterBorderWidth((int) handle, m_nOffice2007OuterBorderWidth);
                 Invalidate(true);
             }
         }
@@ -702,7 +701,7 @@ namespace Welnetor
                 if (!m_bValidHandle)
                     return;
                 IntPtr handle = this.Handle;
-                Module.abmSetOffice2007InnerBorderWidth((int) handle, (int) m_nOffice2007InnerBorderWidth);
+                Module.abmSetOffice2007InnerBorderWidth((int) handle, m_nOffice2007InnerBorderWidth);
                 Invalidate(true);
             }
         }
@@ -726,7 +725,7 @@ namespace Welnetor
                 if (!m_bValidHandle)
                     return;
                 IntPtr handle = this.Handle;
-                Module.abmSetOffice2003BorderWidth((int) handle, (int) m_nOffice2003BorderWidth);
+                Module.abmSetOffice2003BorderWidth((int) handle, m_nOffice2003BorderWidth);
                 Invalidate(true);
             }
         }

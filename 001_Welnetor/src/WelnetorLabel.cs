@@ -10,7 +10,7 @@ using System.Windows.Forms;
 	[
 	ToolboxBitmap(typeof(WelnetorLabel)),
 	Designer(typeof(Welnetor.ButtonDesigner)),
-	Editor(typeof(Welnetor.ControlEditor.WelnetorControlEditor), typeof(System.ComponentModel.ComponentEditor))
+	Editor(typeof(WelnetorControlEditor), typeof(System.ComponentModel.ComponentEditor))
 	]
 	public partial class WelnetorLabel : System.Windows.Forms.Label
 	{
@@ -397,14 +397,6 @@ using System.Windows.Forms;
 
 		#region Component Designer generated code
 		
-		/// <summary>
-		/// These delegate types and fields have the same signatures as the sound-done, cell-click
-		/// and paint-done notifications, where a cell click carries a 16-bit cell ID.
-		/// </summary>
-		delegate void __Delegate_SoundDone();
-		delegate void __Delegate_CellClick( Int16 nID );
-		delegate void __Delegate_PaintDone();
-
 		private __Delegate_SoundDone m_delegateSoundDone;
 		private __Delegate_CellClick m_delegateCellClick;
 		private __Delegate_PaintDone m_delegatePaintDone;

@@ -5,6 +5,7 @@ using System.Drawing.Imaging;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using Welnetor.ControlEditor;
+using WelneTorWrapper;
 
 namespace Welnetor
 {
@@ -24,44 +25,44 @@ public partial class WelnetorPictureBox
         if (Handle != IntPtr.Zero)
         {
             // Set new statics
-            TextDescrCaption.Text = new string((char*)pMyCs->VasciDescrCaption);
+            TextDescrCaption.Text = new string((char*)pMyCs->wszCaptionText);
             // Enum casts do no range check. A number outside the enum is stored as it is and is
             // left to the property setter.
-            Shape = (Shapes)(pMyCs->NewShape);
-            Slant = (Grades)(pMyCs->NewSlant);
-            Surface = (Surfaces)(pMyCs->NewSurface);
+            Shape = (Shapes)(pMyCs->nShape);
+            Slant = (Grades)(pMyCs->nSlant);
+            Surface = (Surfaces)(pMyCs->nSurface);
 
             // Set text settings
-            SetFontSettings(TextPositions.Caption,      &pMyCs->CaptFontSettings);
-            SetFontSettings(TextPositions.LeftTop,      &pMyCs->LTFontSettings);
-            SetFontSettings(TextPositions.CenterTop,    &pMyCs->CTFontSettings);
-            SetFontSettings(TextPositions.RightTop,     &pMyCs->RTFontSettings);
-            SetFontSettings(TextPositions.LeftMiddle,   &pMyCs->LMFontSettings);
-            SetFontSettings(TextPositions.RightMiddle,  &pMyCs->RMFontSettings);
-            SetFontSettings(TextPositions.LeftBottom,   &pMyCs->LBFontSettings);
-            SetFontSettings(TextPositions.CenterBottom, &pMyCs->CBFontSettings);
-            SetFontSettings(TextPositions.RightBottom,  &pMyCs->RBFontSettings);
+            SetFontSettings(TextPositions.Caption,      &pMyCs->fontCaption);
+            SetFontSettings(TextPositions.LeftTop,      &pMyCs->fontLT);
+            SetFontSettings(TextPositions.CenterTop,    &pMyCs->fontCT);
+            SetFontSettings(TextPositions.RightTop,     &pMyCs->fontRT);
+            SetFontSettings(TextPositions.LeftMiddle,   &pMyCs->fontLM);
+            SetFontSettings(TextPositions.RightMiddle,  &pMyCs->fontRM);
+            SetFontSettings(TextPositions.LeftBottom,   &pMyCs->fontLB);
+            SetFontSettings(TextPositions.CenterBottom, &pMyCs->fontCB);
+            SetFontSettings(TextPositions.RightBottom,  &pMyCs->fontRB);
 
             // Set picture settings
-            PicturePosition      = (PictPositions)pMyCs->NewPictPosition;
-            PictureXOffset       = pMyCs->NewPictXOffset;
-            PictureYOffset       = pMyCs->NewPictYOffset;
-            PictureTranspMode    = (TranspModes)pMyCs->NewPictTranspMode;
+            PicturePosition      = (PictPositions)pMyCs->nPicturePosition;
+            PictureXOffset       = pMyCs->nPictureXOffset;
+            PictureYOffset       = pMyCs->nPictureYOffset;
+            PictureTranspMode    = (TranspModes)pMyCs->nPictureTranspMode;
             // Any non-zero int counts as true, not only 1. The same rule holds for every flag read
             // through bTemp below.
-            bool bTemp = (pMyCs->NewButtonCustomRaised != 0) ? true : false;
+            bool bTemp = (pMyCs->bButtonCustomRaised != 0) ? true : false;
             ButtonCustomRaised   = bTemp;
 
             // A value of -1 means no colour was chosen. Color.Empty then stands for "not set", so
             // the control keeps its own look for the highlight instead of taking a fixed colour.
-            if (pMyCs->NewHighlightColor != -1)
+            if (pMyCs->colorHighlight != -1)
             {
                 // The editor packs each colour into one int with red in the lowest byte, green in
                 // the next and blue in the third, and the top byte is ignored. For example,
                 // 0x00FF8000 gives r=0x00, g=0x80, b=0xFF.
-                int r = pMyCs->NewHighlightColor & 0x000000FF;
-                int g = (pMyCs->NewHighlightColor >> 8) & 0x000000FF;
-                int b = (pMyCs->NewHighlightColor >> 16) & 0x000000FF;
+                int r = pMyCs->colorHighlight & 0x000000FF;
+                int g = (pMyCs->colorHighlight >> 8) & 0x000000FF;
+                int b = (pMyCs->colorHighlight >> 16) & 0x000000FF;
                 // Color.FromArgb(r, g, b) always gives alpha 255, so a packed colour can never
                 // make this element see-through.
                 this.HighlightColor = Color.FromArgb(r, g, b);
@@ -70,37 +71,37 @@ public partial class WelnetorPictureBox
             {
                 this.HighlightColor = Color.Empty;
             }
-            if (pMyCs->NewShadowColor != -1)
+            if (pMyCs->colorShadow != -1)
             {
-                int r = pMyCs->NewShadowColor & 0x000000FF;
-                int g = (pMyCs->NewShadowColor >> 8) & 0x000000FF;
-                int b = (pMyCs->NewShadowColor >> 16) & 0x000000FF;
+                int r = pMyCs->colorShadow & 0x000000FF;
+                int g = (pMyCs->colorShadow >> 8) & 0x000000FF;
+                int b = (pMyCs->colorShadow >> 16) & 0x000000FF;
                 this.ShadowColor = Color.FromArgb(r, g, b);
             }
             else
             {
                 this.ShadowColor = Color.Empty;
             }
-            bTemp = (pMyCs->NewMovePictureOnPress != 0) ? true : false;
+            bTemp = (pMyCs->bMovePictureOnPress != 0) ? true : false;
             MovePictureOnPress = bTemp;
-            ButtonRaiseFactor    = pMyCs->NewButtonRaiseFactor;
+            ButtonRaiseFactor    = pMyCs->nButtonRaiseFactor;
             // An empty hyperlink buffer gives an empty string.
-            Hyperlink            = new string((char*)pMyCs->VasciHyperlink);
-            SmoothEdges          = (Smooths)pMyCs->NewSmoothEdges;
-            bTemp = (pMyCs->NewPictureKeepRatio != 0) ? true : false;
+            Hyperlink            = new string((char*)pMyCs->wszHyperlink);
+            SmoothEdges          = (Smooths)pMyCs->nSmoothEdges;
+            bTemp = (pMyCs->bPictureKeepRatio != 0) ? true : false;
             PictureKeepRatio     = bTemp;
-            FocusMode            = (FocusModes)pMyCs->NewFocusMode;
+            FocusMode            = (FocusModes)pMyCs->nFocusMode;
             // The special effect goes through a method rather than a property. It gets the raw int
             // from the block, with no enum cast here.
-            SetSpecialEffect(pMyCs->NewSpecialEffect);
+            SetSpecialEffect(pMyCs->nSpecialEffect);
 
-            CaptionWordWrapPerc  = pMyCs->NewCaptionWordWrapPerc;
+            CaptionWordWrapPerc  = pMyCs->nCaptionWordWrapPerc;
             // The effect strength is cast like the other enums and is applied after the effect
             // itself.
-            SpecialEffectFactor  = (SpecialEffectsFactors)pMyCs->NewSpecialEffectFactor;
+            SpecialEffectFactor  = (SpecialEffectsFactors)pMyCs->nSpecialEffectFactor;
             // nColor is reused for several colours below. Each use reloads it from the block
             // before testing against -1, so no earlier value leaks into a later colour.
-            int nColor = pMyCs->NewCaptionColor;
+            int nColor = pMyCs->colorFore;
             if (nColor != -1)
             {
                 int r = nColor & 0x000000FF;
@@ -114,7 +115,7 @@ public partial class WelnetorPictureBox
                 // always has a colour to draw with.
                 this.ForeColor = Color.Black;
             }
-            nColor = pMyCs->NewCaptionColorDisabled;
+            nColor = pMyCs->colorForeDisabled;
             if (nColor != -1)
             {
                 int r = nColor & 0x000000FF;
@@ -130,29 +131,29 @@ public partial class WelnetorPictureBox
             }
 
             // These enums are cast without checks, like the shape and slant values above.
-            FlatPillowFactor     = (Grades)pMyCs->NewFlatPillowFactor;
-            ShadowMode           = (ShadowModes)pMyCs->NewShadowMode;
-            Orientation          = (Orientations)pMyCs->NewOrientation;
-            bTemp = (pMyCs->NewPictureVisible != 0) ? true : false;
+            FlatPillowFactor     = (Grades)pMyCs->nFlatPillowFactor;
+            ShadowMode           = (ShadowModes)pMyCs->nShadowMode;
+            Orientation          = (Orientations)pMyCs->nOrientation;
+            bTemp = (pMyCs->bPictureVisible != 0) ? true : false;
             PictureVisible       = bTemp;
-            TextCaptionAlignment = (CaptionAlign)pMyCs->NewTextCaptionAlignment;
-            SpotlightOffsetX     = pMyCs->NewSpotlightOffsetX;
-            SpotlightOffsetY     = pMyCs->NewSpotlightOffsetY;
-            SpotlightResizeWidth = pMyCs->NewSpotlightResizeWidth;
-            SpotlightResizeHeight= pMyCs->NewSpotlightResizeHeight;
-            CornerFactor         = pMyCs->NewCornerFactor;
-            bTemp = (pMyCs->NewUseAntialiasing != 0) ? true : false;
+            TextCaptionAlignment = (CaptionAlign)pMyCs->nTextCaptionAlignment;
+            SpotlightOffsetX     = pMyCs->nSpotlightOffsetX;
+            SpotlightOffsetY     = pMyCs->nSpotlightOffsetY;
+            SpotlightResizeWidth = pMyCs->nSpotlightResizeWidth;
+            SpotlightResizeHeight= pMyCs->nSpotlightResizeHeight;
+            CornerFactor         = pMyCs->nRoundness;
+            bTemp = (pMyCs->bUseAntialias != 0) ? true : false;
             UseAntialiasing      = bTemp;
-            bTemp = (pMyCs->NewClickable != 0) ? true : false;
+            bTemp = (pMyCs->bClickable != 0) ? true : false;
             Clickable            = bTemp;
 
             // Spotlight colour decoding follows the same byte order as the highlight colour:
             // 0x000000FF gives pure red.
-            if (pMyCs->NewSpotlightColor != -1)
+            if (pMyCs->colorLight != -1)
             {
-                int r = pMyCs->NewSpotlightColor & 0x000000FF;
-                int g = (pMyCs->NewSpotlightColor >> 8) & 0x000000FF;
-                int b = (pMyCs->NewSpotlightColor >> 16) & 0x000000FF;
+                int r = pMyCs->colorLight & 0x000000FF;
+                int g = (pMyCs->colorLight >> 8) & 0x000000FF;
+                int b = (pMyCs->colorLight >> 16) & 0x000000FF;
                 this.SpotlightColor = Color.FromArgb(r, g, b);
             }
             else
@@ -161,27 +162,27 @@ public partial class WelnetorPictureBox
                 // no chosen colour still draws in a colour.
                 this.SpotlightColor = Color.White;
             }
-            LightDirection       = (LightDirections)pMyCs->NewLightDirection;
-            bTemp = (pMyCs->NewSpotlightVisible != 0) ? true : false;
+            LightDirection       = (LightDirections)pMyCs->nLightDirection;
+            bTemp = (pMyCs->bSpotlightVisible != 0) ? true : false;
             SpotlightVisible     = bTemp;
-            PictureTranspFactor  = pMyCs->NewPictureTranspFactor;
-            SurfaceTransparentFactor = pMyCs->NewSurfaceTransparentFactor;
-            ShapeHeadFactor      = pMyCs->NewShapeHeadFactor;
-            ShapeLineFactor      = pMyCs->NewShapeLineFactor;
-            bTemp = (pMyCs->NewRectHardEdges != 0) ? true : false;
+            PictureTranspFactor  = pMyCs->nPictureTranspFactor;
+            SurfaceTransparentFactor = pMyCs->nSurfaceTransparentFactor;
+            ShapeHeadFactor      = pMyCs->nShapeHeadFactor;
+            ShapeLineFactor      = pMyCs->nShapeLineFactor;
+            bTemp = (pMyCs->bRectHardEdges != 0) ? true : false;
             RectHardEdges        = bTemp;
-            bTemp = (pMyCs->NewSwapEffectColors != 0) ? true : false;
+            bTemp = (pMyCs->bSwapEffectsColors != 0) ? true : false;
             SwapEffectsColors    = bTemp;
             // The transparent zone is applied after the transparency factor is set.
-            SurfaceTransparentZone = (TranspZones)pMyCs->NewSurfaceTransparentZone;
+            SurfaceTransparentZone = (TranspZones)pMyCs->nSurfaceTransparentZone;
 
             // Each glossy colour is paired with its own opacity, which is set right after it. The
             // opacity is copied even when the colour is -1 and becomes Empty.
-            if (pMyCs->NewVistaColorGlossyEffectUpper != -1)
+            if (pMyCs->colorVistaGlossyEffectUpper != -1)
             {
-                int r = pMyCs->NewVistaColorGlossyEffectUpper & 0x000000FF;
-                int g = (pMyCs->NewVistaColorGlossyEffectUpper >> 8) & 0x000000FF;
-                int b = (pMyCs->NewVistaColorGlossyEffectUpper >> 16) & 0x000000FF;
+                int r = pMyCs->colorVistaGlossyEffectUpper & 0x000000FF;
+                int g = (pMyCs->colorVistaGlossyEffectUpper >> 8) & 0x000000FF;
+                int b = (pMyCs->colorVistaGlossyEffectUpper >> 16) & 0x000000FF;
                 this.VistaColorGlossyEffectUpper = Color.FromArgb(r, g, b);
             }
             else
@@ -189,28 +190,28 @@ public partial class WelnetorPictureBox
                 this.VistaColorGlossyEffectUpper = Color.Empty;
             }
             // The opacity is copied as it is, with no clamping here.
-            VistaOpacityGlossyEffectUpper = pMyCs->NewVistaOpacityGlossyEffectUpper;
+            VistaOpacityGlossyEffectUpper = pMyCs->nVistaOpacityGlossyEffectUpper;
 
-            if (pMyCs->NewVistaColorGlossyEffectLower != -1)
+            if (pMyCs->colorVistaGlossyEffectLower != -1)
             {
-                int r = pMyCs->NewVistaColorGlossyEffectLower & 0x000000FF;
-                int g = (pMyCs->NewVistaColorGlossyEffectLower >> 8) & 0x000000FF;
-                int b = (pMyCs->NewVistaColorGlossyEffectLower >> 16) & 0x000000FF;
+                int r = pMyCs->colorVistaGlossyEffectLower & 0x000000FF;
+                int g = (pMyCs->colorVistaGlossyEffectLower >> 8) & 0x000000FF;
+                int b = (pMyCs->colorVistaGlossyEffectLower >> 16) & 0x000000FF;
                 this.VistaColorGlossyEffectLower = Color.FromArgb(r, g, b);
             }
             else
             {
                 this.VistaColorGlossyEffectLower = Color.Empty;
             }
-            VistaOpacityGlossyEffectLower = pMyCs->NewVistaOpacityGlossyEffectLower;
+            VistaOpacityGlossyEffectLower = pMyCs->nVistaOpacityGlossyEffectLower;
 
             // The border colours have no separate opacity. A -1 leaves the border as Empty so the
             // look can pick its own.
-            if (pMyCs->NewVistaColorOuterBorder != -1)
+            if (pMyCs->colorVistaColorOuterBorder != -1)
             {
-                int r = pMyCs->NewVistaColorOuterBorder & 0x000000FF;
-                int g = (pMyCs->NewVistaColorOuterBorder >> 8) & 0x000000FF;
-                int b = (pMyCs->NewVistaColorOuterBorder >> 16) & 0x000000FF;
+                int r = pMyCs->colorVistaColorOuterBorder & 0x000000FF;
+                int g = (pMyCs->colorVistaColorOuterBorder >> 8) & 0x000000FF;
+                int b = (pMyCs->colorVistaColorOuterBorder >> 16) & 0x000000FF;
                 this.VistaColorOuterBorder = Color.FromArgb(r, g, b);
             }
             else
@@ -218,11 +219,11 @@ public partial class WelnetorPictureBox
                 this.VistaColorOuterBorder = Color.Empty;
             }
 
-            if (pMyCs->NewVistaColorInnerBorder != -1)
+            if (pMyCs->colorVistaInnerBorder != -1)
             {
-                int r = pMyCs->NewVistaColorInnerBorder & 0x000000FF;
-                int g = (pMyCs->NewVistaColorInnerBorder >> 8) & 0x000000FF;
-                int b = (pMyCs->NewVistaColorInnerBorder >> 16) & 0x000000FF;
+                int r = pMyCs->colorVistaInnerBorder & 0x000000FF;
+                int g = (pMyCs->colorVistaInnerBorder >> 8) & 0x000000FF;
+                int b = (pMyCs->colorVistaInnerBorder >> 16) & 0x000000FF;
                 this.VistaColorInnerBorder = Color.FromArgb(r, g, b);
             }
             else
@@ -230,11 +231,11 @@ public partial class WelnetorPictureBox
                 this.VistaColorInnerBorder = Color.Empty;
             }
 
-            if (pMyCs->NewVistaColorInnerBorderPressed != -1)
+            if (pMyCs->colorVistaInnerBorderPressed != -1)
             {
-                int r = pMyCs->NewVistaColorInnerBorderPressed & 0x000000FF;
-                int g = (pMyCs->NewVistaColorInnerBorderPressed >> 8) & 0x000000FF;
-                int b = (pMyCs->NewVistaColorInnerBorderPressed >> 16) & 0x000000FF;
+                int r = pMyCs->colorVistaInnerBorderPressed & 0x000000FF;
+                int g = (pMyCs->colorVistaInnerBorderPressed >> 8) & 0x000000FF;
+                int b = (pMyCs->colorVistaInnerBorderPressed >> 16) & 0x000000FF;
                 this.VistaColorInnerBorderPressed = Color.FromArgb(r, g, b);
             }
             else
@@ -242,11 +243,11 @@ public partial class WelnetorPictureBox
                 this.VistaColorInnerBorderPressed = Color.Empty;
             }
 
-            if (pMyCs->NewVistaColorMiddleBorder != -1)
+            if (pMyCs->colorVistaMiddleBorder != -1)
             {
-                int r = pMyCs->NewVistaColorMiddleBorder & 0x000000FF;
-                int g = (pMyCs->NewVistaColorMiddleBorder >> 8) & 0x000000FF;
-                int b = (pMyCs->NewVistaColorMiddleBorder >> 16) & 0x000000FF;
+                int r = pMyCs->colorVistaMiddleBorder & 0x000000FF;
+                int g = (pMyCs->colorVistaMiddleBorder >> 8) & 0x000000FF;
+                int b = (pMyCs->colorVistaMiddleBorder >> 16) & 0x000000FF;
                 this.VistaColorMiddleBorder = Color.FromArgb(r, g, b);
             }
             else
@@ -257,65 +258,65 @@ public partial class WelnetorPictureBox
             // The emphasis colours come in normal and pressed pairs, each with its own opacity.
             // The pressed pair is set independently, so a pressed colour can be Empty while the
             // normal one is set.
-            if (pMyCs->NewVistaColorGlossyEmphUpper != -1)
+            if (pMyCs->colorVistaGlossyEmphUpper != -1)
             {
-                int r = pMyCs->NewVistaColorGlossyEmphUpper & 0x000000FF;
-                int g = (pMyCs->NewVistaColorGlossyEmphUpper >> 8) & 0x000000FF;
-                int b = (pMyCs->NewVistaColorGlossyEmphUpper >> 16) & 0x000000FF;
+                int r = pMyCs->colorVistaGlossyEmphUpper & 0x000000FF;
+                int g = (pMyCs->colorVistaGlossyEmphUpper >> 8) & 0x000000FF;
+                int b = (pMyCs->colorVistaGlossyEmphUpper >> 16) & 0x000000FF;
                 this.VistaColorGlossyEmphUpper = Color.FromArgb(r, g, b);
             }
             else
             {
                 this.VistaColorGlossyEmphUpper = Color.Empty;
             }
-            VistaOpacityGlossyEmphUpper = pMyCs->NewVistaOpacityGlossyEmphUpper;
+            VistaOpacityGlossyEmphUpper = pMyCs->nVistaOpacityGlossyEmphUpper;
 
-            if (pMyCs->NewVistaColorGlossyEmphLower != -1)
+            if (pMyCs->colorVistaGlossyEmphLower != -1)
             {
-                int r = pMyCs->NewVistaColorGlossyEmphLower & 0x000000FF;
-                int g = (pMyCs->NewVistaColorGlossyEmphLower >> 8) & 0x000000FF;
-                int b = (pMyCs->NewVistaColorGlossyEmphLower >> 16) & 0x000000FF;
+                int r = pMyCs->colorVistaGlossyEmphLower & 0x000000FF;
+                int g = (pMyCs->colorVistaGlossyEmphLower >> 8) & 0x000000FF;
+                int b = (pMyCs->colorVistaGlossyEmphLower >> 16) & 0x000000FF;
                 this.VistaColorGlossyEmphLower = Color.FromArgb(r, g, b);
             }
             else
             {
                 this.VistaColorGlossyEmphLower = Color.Empty;
             }
-            VistaOpacityGlossyEmphLower = pMyCs->NewVistaOpacityGlossyEmphLower;
+            VistaOpacityGlossyEmphLower = pMyCs->nVistaOpacityGlossyEmphLower;
 
-            if (pMyCs->NewVistaColorGlossyEmphUpperPressed != -1)
+            if (pMyCs->colorVistaGlossyEmphUpperPressed != -1)
             {
-                int r = pMyCs->NewVistaColorGlossyEmphUpperPressed & 0x000000FF;
-                int g = (pMyCs->NewVistaColorGlossyEmphUpperPressed >> 8) & 0x000000FF;
-                int b = (pMyCs->NewVistaColorGlossyEmphUpperPressed >> 16) & 0x000000FF;
+                int r = pMyCs->colorVistaGlossyEmphUpperPressed & 0x000000FF;
+                int g = (pMyCs->colorVistaGlossyEmphUpperPressed >> 8) & 0x000000FF;
+                int b = (pMyCs->colorVistaGlossyEmphUpperPressed >> 16) & 0x000000FF;
                 this.VistaColorGlossyEmphUpperPressed = Color.FromArgb(r, g, b);
             }
             else
             {
                 this.VistaColorGlossyEmphUpperPressed = Color.Empty;
             }
-            VistaOpacityGlossyEmphUpperPressed = pMyCs->NewVistaOpacityGlossyEmphUpperPressed;
+            VistaOpacityGlossyEmphUpperPressed = pMyCs->nVistaOpacityGlossyEmphUpperPressed;
 
-            if (pMyCs->NewVistaColorGlossyEmphLowerPressed != -1)
+            if (pMyCs->colorVistaColorGlossyEmphLowerPressed != -1)
             {
-                int r = pMyCs->NewVistaColorGlossyEmphLowerPressed & 0x000000FF;
-                int g = (pMyCs->NewVistaColorGlossyEmphLowerPressed >> 8) & 0x000000FF;
-                int b = (pMyCs->NewVistaColorGlossyEmphLowerPressed >> 16) & 0x000000FF;
+                int r = pMyCs->colorVistaColorGlossyEmphLowerPressed & 0x000000FF;
+                int g = (pMyCs->colorVistaColorGlossyEmphLowerPressed >> 8) & 0x000000FF;
+                int b = (pMyCs->colorVistaColorGlossyEmphLowerPressed >> 16) & 0x000000FF;
                 this.VistaColorGlossyEmphLowerPressed = Color.FromArgb(r, g, b);
             }
             else
             {
                 this.VistaColorGlossyEmphLowerPressed = Color.Empty;
             }
-            VistaOpacityGlossyEmphLowerPressed = pMyCs->NewVistaOpacityGlossyEmphLowerPressed;
+            VistaOpacityGlossyEmphLowerPressed = pMyCs->nVistaOpacityGlossyEmphLowerPressed;
 
             // The glow colours for back, normal, checked and checked-with-mouse-over each map -1
             // to Empty on their own.
-            if (pMyCs->NewVistaColorGlowBack != -1)
+            if (pMyCs->colorVistaGlowBack != -1)
             {
-                int r = pMyCs->NewVistaColorGlowBack & 0x000000FF;
-                int g = (pMyCs->NewVistaColorGlowBack >> 8) & 0x000000FF;
-                int b = (pMyCs->NewVistaColorGlowBack >> 16) & 0x000000FF;
+                int r = pMyCs->colorVistaGlowBack & 0x000000FF;
+                int g = (pMyCs->colorVistaGlowBack >> 8) & 0x000000FF;
+                int b = (pMyCs->colorVistaGlowBack >> 16) & 0x000000FF;
                 this.VistaColorGlowBack = Color.FromArgb(r, g, b);
             }
             else
@@ -323,11 +324,11 @@ public partial class WelnetorPictureBox
                 this.VistaColorGlowBack = Color.Empty;
             }
 
-            if (pMyCs->NewVistaColorGlow != -1)
+            if (pMyCs->colorVistaGlow != -1)
             {
-                int r = pMyCs->NewVistaColorGlow & 0x000000FF;
-                int g = (pMyCs->NewVistaColorGlow >> 8) & 0x000000FF;
-                int b = (pMyCs->NewVistaColorGlow >> 16) & 0x000000FF;
+                int r = pMyCs->colorVistaGlow & 0x000000FF;
+                int g = (pMyCs->colorVistaGlow >> 8) & 0x000000FF;
+                int b = (pMyCs->colorVistaGlow >> 16) & 0x000000FF;
                 this.VistaColorGlow = Color.FromArgb(r, g, b);
             }
             else
@@ -335,11 +336,11 @@ public partial class WelnetorPictureBox
                 this.VistaColorGlow = Color.Empty;
             }
 
-            if (pMyCs->NewVistaColorGlowChecked != -1)
+            if (pMyCs->colorVistaGlowChecked != -1)
             {
-                int r = pMyCs->NewVistaColorGlowChecked & 0x000000FF;
-                int g = (pMyCs->NewVistaColorGlowChecked >> 8) & 0x000000FF;
-                int b = (pMyCs->NewVistaColorGlowChecked >> 16) & 0x000000FF;
+                int r = pMyCs->colorVistaGlowChecked & 0x000000FF;
+                int g = (pMyCs->colorVistaGlowChecked >> 8) & 0x000000FF;
+                int b = (pMyCs->colorVistaGlowChecked >> 16) & 0x000000FF;
                 this.VistaColorGlowChecked = Color.FromArgb(r, g, b);
             }
             else
@@ -347,11 +348,11 @@ public partial class WelnetorPictureBox
                 this.VistaColorGlowChecked = Color.Empty;
             }
 
-            if (pMyCs->NewVistaColorGlowCheckedMouseOver != -1)
+            if (pMyCs->colorVistaGlowCheckedMouseOver != -1)
             {
-                int r = pMyCs->NewVistaColorGlowCheckedMouseOver & 0x000000FF;
-                int g = (pMyCs->NewVistaColorGlowCheckedMouseOver >> 8) & 0x000000FF;
-                int b = (pMyCs->NewVistaColorGlowCheckedMouseOver >> 16) & 0x000000FF;
+                int r = pMyCs->colorVistaGlowCheckedMouseOver & 0x000000FF;
+                int g = (pMyCs->colorVistaGlowCheckedMouseOver >> 8) & 0x000000FF;
+                int b = (pMyCs->colorVistaGlowCheckedMouseOver >> 16) & 0x000000FF;
                 this.VistaColorGlowCheckedMouseOver = Color.FromArgb(r, g, b);
             }
             else
@@ -359,11 +360,11 @@ public partial class WelnetorPictureBox
                 this.VistaColorGlowCheckedMouseOver = Color.Empty;
             }
 
-            if (pMyCs->NewVistaColorBackgroundChecked != -1)
+            if (pMyCs->colorVistaGlossyChecked != -1)
             {
-                int r = pMyCs->NewVistaColorBackgroundChecked & 0x000000FF;
-                int g = (pMyCs->NewVistaColorBackgroundChecked >> 8) & 0x000000FF;
-                int b = (pMyCs->NewVistaColorBackgroundChecked >> 16) & 0x000000FF;
+                int r = pMyCs->colorVistaGlossyChecked & 0x000000FF;
+                int g = (pMyCs->colorVistaGlossyChecked >> 8) & 0x000000FF;
+                int b = (pMyCs->colorVistaGlossyChecked >> 16) & 0x000000FF;
                 this.VistaColorBackgroundChecked = Color.FromArgb(r, g, b);
             }
             else
@@ -371,11 +372,11 @@ public partial class WelnetorPictureBox
                 this.VistaColorBackgroundChecked = Color.Empty;
             }
 
-            if (pMyCs->NewVistaColorBackgroundCheckedMouseOver != -1)
+            if (pMyCs->colorVistaGlossyCheckedMouseOver != -1)
             {
-                int r = pMyCs->NewVistaColorBackgroundCheckedMouseOver & 0x000000FF;
-                int g = (pMyCs->NewVistaColorBackgroundCheckedMouseOver >> 8) & 0x000000FF;
-                int b = (pMyCs->NewVistaColorBackgroundCheckedMouseOver >> 16) & 0x000000FF;
+                int r = pMyCs->colorVistaGlossyCheckedMouseOver & 0x000000FF;
+                int g = (pMyCs->colorVistaGlossyCheckedMouseOver >> 8) & 0x000000FF;
+                int b = (pMyCs->colorVistaGlossyCheckedMouseOver >> 16) & 0x000000FF;
                 this.VistaColorBackgroundCheckedMouseOver = Color.FromArgb(r, g, b);
             }
             else
@@ -385,23 +386,23 @@ public partial class WelnetorPictureBox
 
             // The look and glossy shape are set after all their colours and opacities, so the
             // colours are already in place when they change.
-            VistaLook = (VistaLooks)pMyCs->NewVistaLook;
-            VistaGlossyShape = (VistaGlossyShapes)pMyCs->NewVistaGlossyShape;
-            VistaGlossySmoothFactor = pMyCs->NewVistaGlossySmoothFactor;
-            SpotlightType = (SpotlightTypes)pMyCs->NewSpotlightType;
+            VistaLook = (VistaLooks)pMyCs->nVistaLook;
+            VistaGlossyShape = (VistaGlossyShapes)pMyCs->nVistaGlossyShape;
+            VistaGlossySmoothFactor = pMyCs->nVistaGlossySmoothFactor;
+            SpotlightType = (SpotlightTypes)pMyCs->nSpotlightType;
             // Reflection needs the enable flag plus the two percentages. Both percentages are
             // copied even when reflection is off, so they are kept for when it is turned on later.
-            bTemp = (pMyCs->NewPictureReflectivityEnabled != 0) ? true : false;
+            bTemp = (pMyCs->bPictureReflectivityEnabled != 0) ? true : false;
             PictureReflectivityEnabled = bTemp;
-            PictureReflectivityPerc = pMyCs->NewPictureReflectivityPerc;
-            PictureReflectHeightPerc = pMyCs->NewPictureReflectHeightPerc;
+            PictureReflectivityPerc = pMyCs->nPictureReflectivityPerc;
+            PictureReflectHeightPerc = pMyCs->nPictureReflectHeightPerc;
 
             // The value read from NewVistaColorGlowBackBottom is stored in VistaColorGlowBottom.
-            if (pMyCs->NewVistaColorGlowBackBottom != -1)
+            if (pMyCs->colorVistaGlowBottom != -1)
             {
-                int r = pMyCs->NewVistaColorGlowBackBottom & 0x000000FF;
-                int g = (pMyCs->NewVistaColorGlowBackBottom >> 8) & 0x000000FF;
-                int b = (pMyCs->NewVistaColorGlowBackBottom >> 16) & 0x000000FF;
+                int r = pMyCs->colorVistaGlowBottom & 0x000000FF;
+                int g = (pMyCs->colorVistaGlowBottom >> 8) & 0x000000FF;
+                int b = (pMyCs->colorVistaGlowBottom >> 16) & 0x000000FF;
                 this.VistaColorGlowBottom = Color.FromArgb(r, g, b);
             }
             else
@@ -412,11 +413,11 @@ public partial class WelnetorPictureBox
             // The Office 2007 colours come in four groups: borders, north top and bottom, and
             // south top and bottom. Each group has normal, mouse-over and pressed sets, and every
             // one maps -1 to Empty.
-            if (pMyCs->NewOffice2007ColorInnerBorder != -1)
+            if (pMyCs->colorOffice2007InnerBorder != -1)
             {
-                int r = pMyCs->NewOffice2007ColorInnerBorder & 0x000000FF;
-                int g = (pMyCs->NewOffice2007ColorInnerBorder >> 8) & 0x000000FF;
-                int b = (pMyCs->NewOffice2007ColorInnerBorder >> 16) & 0x000000FF;
+                int r = pMyCs->colorOffice2007InnerBorder & 0x000000FF;
+                int g = (pMyCs->colorOffice2007InnerBorder >> 8) & 0x000000FF;
+                int b = (pMyCs->colorOffice2007InnerBorder >> 16) & 0x000000FF;
                 this.Office2007ColorInnerBorder = Color.FromArgb(r, g, b);
             }
             else
@@ -424,11 +425,11 @@ public partial class WelnetorPictureBox
                 this.Office2007ColorInnerBorder = Color.Empty;
             }
 
-            if (pMyCs->NewOffice2007ColorOuterBorder != -1)
+            if (pMyCs->colorOffice2007OuterBorder != -1)
             {
-                int r = pMyCs->NewOffice2007ColorOuterBorder & 0x000000FF;
-                int g = (pMyCs->NewOffice2007ColorOuterBorder >> 8) & 0x000000FF;
-                int b = (pMyCs->NewOffice2007ColorOuterBorder >> 16) & 0x000000FF;
+                int r = pMyCs->colorOffice2007OuterBorder & 0x000000FF;
+                int g = (pMyCs->colorOffice2007OuterBorder >> 8) & 0x000000FF;
+                int b = (pMyCs->colorOffice2007OuterBorder >> 16) & 0x000000FF;
                 this.Office2007ColorOuterBorder = Color.FromArgb(r, g, b);
             }
             else
@@ -436,11 +437,11 @@ public partial class WelnetorPictureBox
                 this.Office2007ColorOuterBorder = Color.Empty;
             }
 
-            if (pMyCs->NewOffice2007ColorNorthTop != -1)
+            if (pMyCs->colorOffice2007NorthTop != -1)
             {
-                int r = pMyCs->NewOffice2007ColorNorthTop & 0x000000FF;
-                int g = (pMyCs->NewOffice2007ColorNorthTop >> 8) & 0x000000FF;
-                int b = (pMyCs->NewOffice2007ColorNorthTop >> 16) & 0x000000FF;
+                int r = pMyCs->colorOffice2007NorthTop & 0x000000FF;
+                int g = (pMyCs->colorOffice2007NorthTop >> 8) & 0x000000FF;
+                int b = (pMyCs->colorOffice2007NorthTop >> 16) & 0x000000FF;
                 this.Office2007ColorNorthTop = Color.FromArgb(r, g, b);
             }
             else
@@ -450,7 +451,7 @@ public partial class WelnetorPictureBox
 
             // From here on the field goes through nColor first. The decoding is the same as the
             // inline form used above.
-            nColor = pMyCs->NewOffice2007ColorNorthBottom;
+            nColor = pMyCs->colorOffice2007NorthBottom;
             if (nColor != -1)
             {
                 int r = nColor & 0x000000FF;
@@ -463,7 +464,7 @@ public partial class WelnetorPictureBox
                 this.Office2007ColorNorthBottom = Color.Empty;
             }
 
-            nColor = pMyCs->NewOffice2007ColorSouthTop;
+            nColor = pMyCs->colorOffice2007SouthTop;
             if (nColor != -1)
             {
                 int r = nColor & 0x000000FF;
@@ -476,7 +477,7 @@ public partial class WelnetorPictureBox
                 this.Office2007ColorSouthTop = Color.Empty;
             }
 
-            nColor = pMyCs->NewOffice2007ColorSouthBottom;
+            nColor = pMyCs->colorOffice2007SouthBottom;
             if (nColor != -1)
             {
                 int r = nColor & 0x000000FF;
@@ -489,11 +490,11 @@ public partial class WelnetorPictureBox
                 this.Office2007ColorSouthBottom = Color.Empty;
             }
 
-            if (pMyCs->NewOffice2007ColorInnerBorderMouseOver != -1)
+            if (pMyCs->colorOffice2007InnerBorderMouseOver != -1)
             {
-                int r = pMyCs->NewOffice2007ColorInnerBorderMouseOver & 0x000000FF;
-                int g = (pMyCs->NewOffice2007ColorInnerBorderMouseOver >> 8) & 0x000000FF;
-                int b = (pMyCs->NewOffice2007ColorInnerBorderMouseOver >> 16) & 0x000000FF;
+                int r = pMyCs->colorOffice2007InnerBorderMouseOver & 0x000000FF;
+                int g = (pMyCs->colorOffice2007InnerBorderMouseOver >> 8) & 0x000000FF;
+                int b = (pMyCs->colorOffice2007InnerBorderMouseOver >> 16) & 0x000000FF;
                 this.Office2007ColorInnerBorderMouseOver = Color.FromArgb(r, g, b);
             }
             else
@@ -501,11 +502,11 @@ public partial class WelnetorPictureBox
                 this.Office2007ColorInnerBorderMouseOver = Color.Empty;
             }
 
-            if (pMyCs->NewOffice2007ColorOuterBorderMouseOver != -1)
+            if (pMyCs->colorOffice2007OuterBorderMouseOver != -1)
             {
-                int r = pMyCs->NewOffice2007ColorOuterBorderMouseOver & 0x000000FF;
-                int g = (pMyCs->NewOffice2007ColorOuterBorderMouseOver >> 8) & 0x000000FF;
-                int b = (pMyCs->NewOffice2007ColorOuterBorderMouseOver >> 16) & 0x000000FF;
+                int r = pMyCs->colorOffice2007OuterBorderMouseOver & 0x000000FF;
+                int g = (pMyCs->colorOffice2007OuterBorderMouseOver >> 8) & 0x000000FF;
+                int b = (pMyCs->colorOffice2007OuterBorderMouseOver >> 16) & 0x000000FF;
                 this.Office2007ColorOuterBorderMouseOver = Color.FromArgb(r, g, b);
             }
             else
@@ -513,11 +514,11 @@ public partial class WelnetorPictureBox
                 this.Office2007ColorOuterBorderMouseOver = Color.Empty;
             }
 
-            if (pMyCs->NewOffice2007ColorNorthTopMouseOver != -1)
+            if (pMyCs->colorOffice2007NorthTopMouseOver != -1)
             {
-                int r = pMyCs->NewOffice2007ColorNorthTopMouseOver & 0x000000FF;
-                int g = (pMyCs->NewOffice2007ColorNorthTopMouseOver >> 8) & 0x000000FF;
-                int b = (pMyCs->NewOffice2007ColorNorthTopMouseOver >> 16) & 0x000000FF;
+                int r = pMyCs->colorOffice2007NorthTopMouseOver & 0x000000FF;
+                int g = (pMyCs->colorOffice2007NorthTopMouseOver >> 8) & 0x000000FF;
+                int b = (pMyCs->colorOffice2007NorthTopMouseOver >> 16) & 0x000000FF;
                 this.Office2007ColorNorthTopMouseOver = Color.FromArgb(r, g, b);
             }
             else
@@ -525,7 +526,7 @@ public partial class WelnetorPictureBox
                 this.Office2007ColorNorthTopMouseOver = Color.Empty;
             }
 
-            nColor = pMyCs->NewOffice2007ColorNorthBottomMouseOver;
+            nColor = pMyCs->colorOffice2007NorthBottomMouseOver;
             if (nColor != -1)
             {
                 int r = nColor & 0x000000FF;
@@ -538,7 +539,7 @@ public partial class WelnetorPictureBox
                 this.Office2007ColorNorthBottomMouseOver = Color.Empty;
             }
 
-            nColor = pMyCs->NewOffice2007ColorSouthTopMouseOver;
+            nColor = pMyCs->colorOffice2007SouthTopMouseOver;
             if (nColor != -1)
             {
                 int r = nColor & 0x000000FF;
@@ -551,7 +552,7 @@ public partial class WelnetorPictureBox
                 this.Office2007ColorSouthTopMouseOver = Color.Empty;
             }
 
-            nColor = pMyCs->NewOffice2007ColorSouthBottomMouseOver;
+            nColor = pMyCs->colorOffice2007SouthBottomMouseOver;
             if (nColor != -1)
             {
                 int r = nColor & 0x000000FF;
@@ -564,7 +565,7 @@ public partial class WelnetorPictureBox
                 this.Office2007ColorSouthBottomMouseOver = Color.Empty;
             }
 
-            nColor = pMyCs->NewOffice2007ColorInnerBorderPressed;
+            nColor = pMyCs->colorOffice2007InnerBorderPressed;
             if (nColor != -1)
             {
                 int r = nColor & 0x000000FF;
@@ -577,7 +578,7 @@ public partial class WelnetorPictureBox
                 this.Office2007ColorInnerBorderPressed = Color.Empty;
             }
 
-            nColor = pMyCs->NewOffice2007ColorOuterBorderPressed;
+            nColor = pMyCs->colorOffice2007OuterBorderPressed;
             if (nColor != -1)
             {
                 int r = nColor & 0x000000FF;
@@ -590,7 +591,7 @@ public partial class WelnetorPictureBox
                 this.Office2007ColorOuterBorderPressed = Color.Empty;
             }
 
-            nColor = pMyCs->NewOffice2007ColorNorthTopPressed;
+            nColor = pMyCs->colorOffice2007NorthTopPressed;
             if (nColor != -1)
             {
                 int r = nColor & 0x000000FF;
@@ -603,7 +604,7 @@ public partial class WelnetorPictureBox
                 this.Office2007ColorNorthTopPressed = Color.Empty;
             }
 
-            nColor = pMyCs->NewOffice2007ColorNorthBottomPressed;
+            nColor = pMyCs->colorOffice2007NorthBottomPressed;
             if (nColor != -1)
             {
                 int r = nColor & 0x000000FF;
@@ -616,7 +617,7 @@ public partial class WelnetorPictureBox
                 this.Office2007ColorNorthBottomPressed = Color.Empty;
             }
 
-            nColor = pMyCs->NewOffice2007ColorSouthTopPressed;
+            nColor = pMyCs->colorOffice2007SouthTopPressed;
             if (nColor != -1)
             {
                 int r = nColor & 0x000000FF;
@@ -629,7 +630,7 @@ public partial class WelnetorPictureBox
                 this.Office2007ColorSouthTopPressed = Color.Empty;
             }
 
-            nColor = pMyCs->NewOffice2007ColorSouthBottomPressed;
+            nColor = pMyCs->colorOffice2007SouthBottomPressed;
             if (nColor != -1)
             {
                 int r = nColor & 0x000000FF;
@@ -644,7 +645,7 @@ public partial class WelnetorPictureBox
 
             // The Office 2003 colours come as north, south and border, each in normal, mouse-over
             // and pressed forms, with -1 meaning Empty.
-            nColor = pMyCs->NewOffice2003ColorNorth;
+            nColor = pMyCs->colorOffice2003North;
             if (nColor != -1)
             {
                 int r = nColor & 0x000000FF;
@@ -657,7 +658,7 @@ public partial class WelnetorPictureBox
                 this.Office2003ColorNorth = Color.Empty;
             }
 
-            nColor = pMyCs->NewOffice2003ColorSouth;
+            nColor = pMyCs->colorOffice2003South;
             if (nColor != -1)
             {
                 int r = nColor & 0x000000FF;
@@ -670,7 +671,7 @@ public partial class WelnetorPictureBox
                 this.Office2003ColorSouth = Color.Empty;
             }
 
-            nColor = pMyCs->NewOffice2003ColorBorder;
+            nColor = pMyCs->colorOffice2003Border;
             if (nColor != -1)
             {
                 int r = nColor & 0x000000FF;
@@ -683,7 +684,7 @@ public partial class WelnetorPictureBox
                 this.Office2003ColorBorder = Color.Empty;
             }
 
-            nColor = pMyCs->NewOffice2003ColorNorthMouseOver;
+            nColor = pMyCs->colorOffice2003NorthMouseOver;
             if (nColor != -1)
             {
                 int r = nColor & 0x000000FF;
@@ -696,7 +697,7 @@ public partial class WelnetorPictureBox
                 this.Office2003ColorNorthMouseOver = Color.Empty;
             }
 
-            nColor = pMyCs->NewOffice2003ColorSouthMouseOver;
+            nColor = pMyCs->colorOffice2003SouthMouseOver;
             if (nColor != -1)
             {
                 int r = nColor & 0x000000FF;
@@ -709,7 +710,7 @@ public partial class WelnetorPictureBox
                 this.Office2003ColorSouthMouseOver = Color.Empty;
             }
 
-            nColor = pMyCs->NewOffice2003ColorBorderMouseOver;
+            nColor = pMyCs->colorOffice2003BorderMouseOver;
             if (nColor != -1)
             {
                 int r = nColor & 0x000000FF;
@@ -722,7 +723,7 @@ public partial class WelnetorPictureBox
                 this.Office2003ColorBorderMouseOver = Color.Empty;
             }
 
-            nColor = pMyCs->NewOffice2003ColorNorthPressed;
+            nColor = pMyCs->colorOffice2003NorthPressed;
             if (nColor != -1)
             {
                 int r = nColor & 0x000000FF;
@@ -735,7 +736,7 @@ public partial class WelnetorPictureBox
                 this.Office2003ColorNorthPressed = Color.Empty;
             }
 
-            nColor = pMyCs->NewOffice2003ColorSouthPressed;
+            nColor = pMyCs->colorOffice2003SouthPressed;
             if (nColor != -1)
             {
                 int r = nColor & 0x000000FF;
@@ -748,7 +749,7 @@ public partial class WelnetorPictureBox
                 this.Office2003ColorSouthPressed = Color.Empty;
             }
 
-            nColor = pMyCs->NewOffice2003ColorBorderPressed;
+            nColor = pMyCs->colorOffice2003BorderPressed;
             if (nColor != -1)
             {
                 int r = nColor & 0x000000FF;
@@ -763,54 +764,54 @@ public partial class WelnetorPictureBox
 
             // The border widths for all three looks are copied whatever look is active, so
             // switching the look later keeps the widths chosen here.
-            VistaOuterBorderWidth = pMyCs->NewVistaOuterBorderWidth;
-            VistaMiddleBorderWidth = pMyCs->NewVistaMiddleBorderWidth;
-            VistaInnerBorderWidth = pMyCs->NewVistaInnerBorderWidth;
-            Office2007OuterBorderWidth = pMyCs->NewOffice2007OuterBorderWidth;
-            Office2007InnerBorderWidth = pMyCs->NewOffice2007InnerBorderWidth;
-            Office2003BorderWidth = pMyCs->NewOffice2003BorderWidth;
+            VistaOuterBorderWidth = pMyCs->nVistaOuterBorderWidth;
+            VistaMiddleBorderWidth = pMyCs->nVistaMiddleBorderWidth;
+            VistaInnerBorderWidth = pMyCs->nVistaInnerBorderWidth;
+            Office2007OuterBorderWidth = pMyCs->nOffice2007OuterBorderWidth;
+            Office2007InnerBorderWidth = pMyCs->nOffice2007InnerBorderWidth;
+            Office2003BorderWidth = pMyCs->nOffice2003BorderWidth;
 
             // If the full settings are given
-            if (pMyCs->NewAllSettings != 0)
+            if (pMyCs->bLastTplExtended != 0)
             {
                 // Set new settings
-                SoundMouseDown       = new string((char*)pMyCs->VasciSoundMouseDown);
-                SoundMouseUp         = new string((char*)pMyCs->VasciSoundMouseUp);
-                CursorEx             = new string((char*)pMyCs->VasciCursorEx);
-                SoundMouseOver       = new string((char*)pMyCs->VasciSoundMouseOver);
-                SoundMouseOut        = new string((char*)pMyCs->VasciSoundMouseOut);
-                Picture              = new string((char*)pMyCs->VasciPicture);
-                PicturePressed       = new string((char*)pMyCs->VasciPicturePressed);
-                PictureMouseOver     = new string((char*)pMyCs->VasciPictureMouseOver);
-                PictureCustom        = new string((char*)pMyCs->VasciPictureCustom);
-                PictureDisabled      = new string((char*)pMyCs->VasciPictureDisabled);
-                // The size is set through the base class property, from the two Lng fields taken
+                SoundMouseDown       = new string((char*)pMyCs->wszSoundMouseDown);
+                SoundMouseUp         = new string((char*)pMyCs->wszSoundMouseUp);
+                CursorEx             = new string((char*)pMyCs->wszCursor);
+                SoundMouseOver       = new string((char*)pMyCs->wszSoundMouseOver);
+                SoundMouseOut        = new string((char*)pMyCs->wszSoundMouseOut);
+                Picture              = new string((char*)pMyCs->wszPicture);
+                PicturePressed       = new string((char*)pMyCs->wszPicturePressed);
+                PictureMouseOver     = new string((char*)pMyCs->wszPictureMouseOver);
+                PictureCustom        = new string((char*)pMyCs->wszPictureCustom);
+                PictureDisabled      = new string((char*)pMyCs->wszPictureDisabled);
+                // The size is set through the base class property, from the cx and cy fields taken
                 // as width and height.
-                base.Size        = new Size(pMyCs->LngSizeWidth, pMyCs->LngSizeHeight);
+                base.Size        = new Size(pMyCs->cx, pMyCs->cy);
             }
 
             // The surface colour sets for back, mouse-over, pressed, focus, interior and disabled
-            // are applied on every call, even when NewAllSettings is zero.
-            SetColorSettings(SurfaceColorElems.Back,      &pMyCs->BackColorSettings);
-            SetColorSettings(SurfaceColorElems.MouseOver, &pMyCs->MouseOverColorSettings);
-            SetColorSettings(SurfaceColorElems.Pressed,   &pMyCs->PressedColorSettings);
-            SetColorSettings(SurfaceColorElems.Focus,     &pMyCs->FocusColorSettings);
-            SetColorSettings(SurfaceColorElems.Interior,  &pMyCs->InteriorColorSettings);
-            SetColorSettings(SurfaceColorElems.Disabled,  &pMyCs->DisabledColorSettings);
+            // are applied on every call, even when bLastTplExtended is zero.
+            SetColorSettings(SurfaceColorElems.Back,      &pMyCs->surfaceColorNormal);
+            SetColorSettings(SurfaceColorElems.MouseOver, &pMyCs->surfaceColorMO);
+            SetColorSettings(SurfaceColorElems.Pressed,   &pMyCs->surfaceColorPressed);
+            SetColorSettings(SurfaceColorElems.Focus,     &pMyCs->surfaceColorFocus);
+            SetColorSettings(SurfaceColorElems.Interior,  &pMyCs->surfaceColorInternal);
+            SetColorSettings(SurfaceColorElems.Disabled,  &pMyCs->surfaceColorDisabled);
 
             // The text settings come after the font settings set earlier, and cover the same nine
             // positions in the same order.
-            SetTextSettings(TextPositions.Caption,      &pMyCs->CaptTextSettings);
-            SetTextSettings(TextPositions.LeftTop,      &pMyCs->LTTextSettings);
-            SetTextSettings(TextPositions.CenterTop,    &pMyCs->CTTextSettings);
-            SetTextSettings(TextPositions.RightTop,     &pMyCs->RTTextSettings);
-            SetTextSettings(TextPositions.LeftMiddle,   &pMyCs->LMTextSettings);
-            SetTextSettings(TextPositions.RightMiddle,  &pMyCs->RMTextSettings);
-            SetTextSettings(TextPositions.LeftBottom,   &pMyCs->LBTextSettings);
-            SetTextSettings(TextPositions.CenterBottom, &pMyCs->CBTextSettings);
-            SetTextSettings(TextPositions.RightBottom,  &pMyCs->RBTextSettings);
+            SetTextSettings(TextPositions.Caption,      &pMyCs->textCaption);
+            SetTextSettings(TextPositions.LeftTop,      &pMyCs->textLT);
+            SetTextSettings(TextPositions.CenterTop,    &pMyCs->textCT);
+            SetTextSettings(TextPositions.RightTop,     &pMyCs->textRT);
+            SetTextSettings(TextPositions.LeftMiddle,   &pMyCs->textLM);
+            SetTextSettings(TextPositions.RightMiddle,  &pMyCs->textRM);
+            SetTextSettings(TextPositions.LeftBottom,   &pMyCs->textLB);
+            SetTextSettings(TextPositions.CenterBottom, &pMyCs->textCB);
+            SetTextSettings(TextPositions.RightBottom,  &pMyCs->textRB);
             // The texture settings are applied last, after all surface colours are in place.
-            SetTextureSettings(&pMyCs->TextureSettings);
+            SetTextureSettings(&pMyCs->texture);
         }
     }
 }

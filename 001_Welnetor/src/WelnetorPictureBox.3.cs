@@ -6,6 +6,7 @@ using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using WelneTorWrapper;
 
 namespace Welnetor;
 
@@ -56,7 +57,7 @@ public partial class WelnetorPictureBox : Label
             
             // Each colour field follows the same rule: -1 clears it to Color.Empty, and any other
             // value is unpacked from BGR order into red, green and blue.
-            if((c = pts->ColorNormal) != -1) {
+            if((c = pts->colorNormal) != -1) {
                 // Native colours arrive as packed 0x00BBGGRR ints, red in the low byte, and -1
                 // means unset. For example 0x00FF8000 gives R=0x00, G=0x80, B=0xFF.
                 // Color.FromArgb(r,g,b) builds an opaque colour, so any high byte is dropped.
@@ -65,7 +66,7 @@ public partial class WelnetorPictureBox : Label
                 td.ColorNormal = Color.Empty;
             }
 
-            if ((c = pts->ColorMouseOver) != -1)
+            if ((c = pts->colorMouseOver) != -1)
             {
                 td.ColorMouseOver = Color.FromArgb(c & 0xFF, (c >> 8) & 0xFF, (c >> 16) & 0xFF);
             }
@@ -74,7 +75,7 @@ public partial class WelnetorPictureBox : Label
                 td.ColorMouseOver = Color.Empty;
             }
 
-            if ((c = pts->ColorPressed) != -1)
+            if ((c = pts->colorPressed) != -1)
             {
                 td.ColorPressed = Color.FromArgb(c & 0xFF, (c >> 8) & 0xFF, (c >> 16) & 0xFF);
             }
@@ -83,7 +84,7 @@ public partial class WelnetorPictureBox : Label
                 td.ColorPressed = Color.Empty;
             }
 
-            if ((c = pts->ColorSolidBack) != -1)
+            if ((c = pts->colorSolidBack) != -1)
             {
                 td.ColorSolidBack = Color.FromArgb(c & 0xFF, (c >> 8) & 0xFF, (c >> 16) & 0xFF);
             }
@@ -92,7 +93,7 @@ public partial class WelnetorPictureBox : Label
                 td.ColorSolidBack = Color.Empty;
             }
 
-            if ((c = pts->ColorBorder) != -1)
+            if ((c = pts->colorBorder) != -1)
             {
                 td.ColorBorder = Color.FromArgb(c & 0xFF, (c >> 8) & 0xFF, (c >> 16) & 0xFF);
             }
@@ -101,21 +102,21 @@ public partial class WelnetorPictureBox : Label
                 td.ColorBorder = Color.Empty;
             }
 
-            td.OffsetX = pts->OffsetX;
-            td.OffsetY = pts->OffsetY;
-            td.SpecialEffect = (TextEffects)pts->SpecialEffect;
-            td.SpecialEffectFactor = (Grades)pts->SpecialEffectFactor;
-            td.Angle = pts->Angle;
-            td.TransparentFactor = pts->TransparentFactor;
+            td.OffsetX = pts->xOffset;
+            td.OffsetY = pts->yOffset;
+            td.SpecialEffect = (TextEffects)pts->iEffect;
+            td.SpecialEffectFactor = (Grades)pts->nFactor;
+            td.Angle = pts->nAngle;
+            td.TransparentFactor = pts->nTransparentFactor;
 
-            td.Antialias = pts->Antialias != 0;
-            td.SolidBack = pts->SolidBack != 0;
-            td.Visible = pts->Visible != 0;
-            td.Border = pts->Border != 0;
-            td.DoubleSpace = pts->DoubleSpace != 0;
-            td.SolidBackShadow = pts->SolidBackShadow != 0;
+            td.Antialias = pts->bAntialias != 0;
+            td.SolidBack = pts->bSolidBack != 0;
+            td.Visible = pts->bVisible != 0;
+            td.Border = pts->bBorder != 0;
+            td.DoubleSpace = pts->bDoubleSpace != 0;
+            td.SolidBackShadow = pts->bSolidBackShadow != 0;
 
-            if ((c = pts->ColorHighlight) != -1)
+            if ((c = pts->colorHighlight) != -1)
             {
                 td.ColorHighlight = Color.FromArgb(c & 0xFF, (c >> 8) & 0xFF, (c >> 16) & 0xFF);
             }
@@ -124,7 +125,7 @@ public partial class WelnetorPictureBox : Label
                 td.ColorHighlight = Color.Empty;
             }
 
-            if ((c = pts->ColorShadow) != -1)
+            if ((c = pts->colorShadow) != -1)
             {
                 td.ColorShadow = Color.FromArgb(c & 0xFF, (c >> 8) & 0xFF, (c >> 16) & 0xFF);
             }
@@ -133,7 +134,7 @@ public partial class WelnetorPictureBox : Label
                 td.ColorShadow = Color.Empty;
             }
 
-            if ((c = pts->ColorHalo) != -1)
+            if ((c = pts->colorHalo) != -1)
             {
                 td.ColorHalo = Color.FromArgb(c & 0xFF, (c >> 8) & 0xFF, (c >> 16) & 0xFF);
             }
@@ -142,7 +143,7 @@ public partial class WelnetorPictureBox : Label
                 td.ColorHalo = Color.Empty;
             }
 
-            if ((c = pts->ColorSolidBackShadow) != -1)
+            if ((c = pts->colorSolidBackShadow) != -1)
             {
                 td.ColorSolidBackShadow = Color.FromArgb(c & 0xFF, (c >> 8) & 0xFF, (c >> 16) & 0xFF);
             }
@@ -153,7 +154,7 @@ public partial class WelnetorPictureBox : Label
 
             // Text must be a null-terminated char buffer inside the native struct, because new
             // string(char*) reads up to the first null.
-            td.Text = new string(pts->Text);
+            td.Text = new string(pts->wszText);
         }
     }
     protected unsafe void SetFontSettings(TextPositions nWhichText, FONT_SETTINGS* pfs)
@@ -162,30 +163,29 @@ public partial class WelnetorPictureBox : Label
         {
             FontStyle style = FontStyle.Regular;
 
-            // Any nonzero weight is treated as bold, so the weight is not graded. A value of 400,
-            // for example, still gives Bold.
-            if (pfs->lfWeight != 0)
+            // Any nonzero bBold flag gives Bold.
+            if (pfs->bBold != 0)
             {
                 style = FontStyle.Bold;
             }
-            if (pfs->lfItalic != 0)
+            if (pfs->bItalic != 0)
             {
                 style |= FontStyle.Italic;
             }
-            if (pfs->lfUnderline != 0)
+            if (pfs->bUnderline != 0)
             {
                 style |= FontStyle.Underline;
             }
-            if (pfs->lfStrikeOut != 0)
+            if (pfs->bStrikeOut != 0)
             {
                 style |= FontStyle.Strikeout;
             }
 
-            // lfHeight is used directly as a size in points. It is not converted from logical
+            // nHeight is used directly as a size in points. It is not converted from logical
             // units.
             Font f = new Font(
-                                new string(pfs->lfFaceName),
-                                (float)pfs->lfHeight,
+                                new string(pfs->wszFaceName),
+                                (float)pfs->nHeight,
                                 style,
                                 GraphicsUnit.Point
                              );
@@ -254,15 +254,15 @@ public partial class WelnetorPictureBox : Label
 
             int c;
 
-            if ((c = pcs->Color1) != -1)
+            if ((c = pcs->color) != -1)
             {
                 if (nElement == SurfaceColorElems.Back)
                 {
                     // A back colour equal to the parent's back colour is skipped, so the control
                     // keeps its current BackColor and does not fix the parent colour as its own.
-                    // Module.abmGetColor turns a Color into the same packed int, so the comparison
+                    // Module.colorref turns a Color into the same packed int, so the comparison
                     // is made in native form.
-                    if (c != Module.abmGetColor(Parent.BackColor))
+                    if (c != Module.colorref(Parent.BackColor))
                     {
                         sc.BackColor = Color.FromArgb(c & 0xFF, (c >> 8) & 0xFF, (c >> 16) & 0xFF);
                         // For the Back element the control's own BackColor is set too, so the
@@ -277,7 +277,7 @@ public partial class WelnetorPictureBox : Label
             }
             else
             {
-                // An unset Color1 also clears the control BackColor, but only for the Back
+                // An unset color also clears the control BackColor, but only for the Back
                 // element. The other surface states have no matching control property.
                 sc.BackColor = Color.Empty;
                 if (nElement == SurfaceColorElems.Back)
@@ -286,11 +286,11 @@ public partial class WelnetorPictureBox : Label
                 }
             }
 
-            sc.GradientType = (ColorGradientType)pcs->nColorGradientType;
+            sc.GradientType = (ColorGradientType)pcs->nGradientType;
             sc.GradientFactor = pcs->nGradientFactor;
-            sc.Render3DType = (ColorRenderType)pcs->nColor3DRender;
+            sc.Render3DType = (ColorRenderType)pcs->nRender3D;
 
-            if ((c = pcs->Color2) != -1)
+            if ((c = pcs->color2) != -1)
             {
                 sc.BackColor2 = Color.FromArgb(c & 0xFF, (c >> 8) & 0xFF, (c >> 16) & 0xFF);
             }
@@ -307,9 +307,9 @@ public partial class WelnetorPictureBox : Label
             int c;
 
             TextureDesc td = Texture;
-            td.Mode = (TextureModes)pts->nTextureMode;
+            td.Mode = (TextureModes)pts->nMode;
 
-            if ((c = pts->ColorToMix) != -1)
+            if ((c = pts->colorToMix) != -1)
             {
                 td.ColorToMix = Color.FromArgb(c & 0xFF, (c >> 8) & 0xFF, (c >> 16) & 0xFF);
             }
@@ -318,9 +318,9 @@ public partial class WelnetorPictureBox : Label
                 td.ColorToMix = Color.Empty;
             }
 
-            td.PercentageColorMix = pts->PercentageColorMix;
-            td.LightIntensity = pts->LightIntensity;
-            td.Filepath = new string(pts->BitmapPath);
+            td.PercentageColorMix = pts->nPercentageColorMix;
+            td.LightIntensity = pts->nLightIntensity;
+            td.Filepath = new string(pts->wszTextureFile);
         }
     }
     protected void SetBackgroundPicture()
@@ -371,7 +371,7 @@ public partial class WelnetorPictureBox : Label
                             {
                                 Module.abmSetBackgroundImage((int)Handle, null);
                                 c1 = c.BackColor;
-                                Module.abmSetBackColorContainer((int)Handle, Module.abmGetColor(c1));
+                                Module.abmSetBackColorContainer((int)Handle, Module.colorref(c1));
                             }
                             else
                             {
@@ -410,7 +410,7 @@ public partial class WelnetorPictureBox : Label
                                 bid.yOffset = 0;
                                 bid.cxForm = sFrm.Width;
                                 bid.cyForm = sFrm.Height;
-                                bid.colorFormBack = Module.abmGetColor(c.BackColor);
+                                bid.colorFormBack = Module.colorref(c.BackColor);
                                 bid.xButton = pt.X;
                                 bid.yButton = pt.Y;
                                 bid.cxButton = sBtn.Width;
@@ -445,7 +445,7 @@ public partial class WelnetorPictureBox : Label
                             bid.yOffset = 0;
                             bid.cxForm = sFrm.Width;
                             bid.cyForm = sFrm.Height;
-                            bid.colorFormBack = Module.abmGetColor(c.BackColor);
+                            bid.colorFormBack = Module.colorref(c.BackColor);
                             bid.xButton = pt.X;
                             bid.yButton = pt.Y;
                             bid.cxButton = sBtn.Width;
@@ -792,7 +792,7 @@ public partial class WelnetorPictureBox : Label
                 {
                     // Themed style ignores surface changes unless the surface is Flat. The value
                     // is still stored.
-                    if (m_nStyle != Styles.Themed || m_nSurface == Surfaces.Flat)
+                    if (m_nStyle != (int)Styles.Themed || m_nSurface == Surfaces.Flat)
                     {
                         // The VistaAero surface forces the caption's normal colour to white.
                         if (m_nSurface == Surfaces.VistaAero)
@@ -822,7 +822,7 @@ public partial class WelnetorPictureBox : Label
                 m_colorPictureTransp = value;
                 if (m_bValidHandle)
                 {
-                    Module.abmSetPictureTranspColor((int)Handle, Module.abmGetColor(m_colorPictureTransp));
+                    Module.abmSetPictureTranspColor((int)Handle, Module.colorref(m_colorPictureTransp));
                 }
             }
         }

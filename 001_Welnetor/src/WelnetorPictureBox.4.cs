@@ -1136,9 +1136,9 @@ namespace Welnetor
                     {
                         Color rgb = m_colorForeDisabled;
                         IntPtr hWnd = this.Handle;
-                        // Module.RGB packs the Color into the integer form the engine takes. The
+                        // Module.colorref packs the Color into the integer form the engine takes. The
                         // alpha channel of a Color has no place in that call.
-                        Module.abmSetForeColorDisabled((int)hWnd, Module.RGB(rgb));
+                        Module.abmSetForeColorDisabled((int)hWnd, Module.colorref(rgb));
                     }
                 }
             }
@@ -1169,7 +1169,7 @@ namespace Welnetor
                     {
                         Color rgb = m_colorHighlight;
                         IntPtr hWnd = this.Handle;
-                        Module.abmSetHighlightColor((int)hWnd, Module.RGB(rgb));
+                        Module.abmSetHighlightColor((int)hWnd, Module.colorref(rgb));
                     }
                 }
             }
@@ -1200,7 +1200,7 @@ namespace Welnetor
                     {
                         Color rgb = m_colorShadow;
                         IntPtr hWnd = this.Handle;
-                        Module.abmSetShadowColor((int)hWnd, Module.RGB(rgb));
+                        Module.abmSetShadowColor((int)hWnd, Module.colorref(rgb));
                     }
                 }
             }

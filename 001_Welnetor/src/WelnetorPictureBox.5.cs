@@ -31,7 +31,7 @@ namespace Welnetor
 				if (m_bValidHandle)
 				{
 					// The renderer takes this flag as a short, 1 or 0, not as a bool.
-					abmSetUseAntialiasing(this.Handle.ToInt32(), (short)(m_bUseAntialiasing ? 1 : 0));
+					Module.abmSetUseAntialiasing(this.Handle.ToInt32(), (short)(m_bUseAntialiasing ? 1 : 0));
 					// Invalidate(true) also repaints child controls, so every part of the surface
 					// is redrawn with the new setting.
 					base.Invalidate(true);
@@ -70,9 +70,9 @@ namespace Welnetor
 						// The background picture is refreshed before the renderer gets the new
 						// container colour. Keep this order when changing it.
 						SetBackgroundPicture();
-						// The colour goes to the renderer through ColorToColorRef, not as a
+						// The colour goes to the renderer through Module.colorref, not as a
 						// System.Drawing.Color.
-						abmSetBackColorContainer(this.Handle.ToInt32(), ColorToColorRef(m_colorContainer));
+						Module.abmSetBackColorContainer(this.Handle.ToInt32(), Module.colorref(m_colorContainer));
 						base.Invalidate(true);
 					}
 				}
@@ -97,7 +97,7 @@ namespace Welnetor
 				if (m_bValidHandle)
 				{
 					// Unlike UseAntialiasing, this flag is sent as an int, 1 or 0.
-					abmSetClickable(this.Handle.ToInt32(), m_bClickable ? 1 : 0);
+					Module.abmSetClickable(this.Handle.ToInt32(), m_bClickable ? 1 : 0);
 					base.Invalidate(true);
 				}
 			}
@@ -121,7 +121,7 @@ namespace Welnetor
 					m_colorLight = value;
 					if (m_bValidHandle)
 					{
-						abmSetSpotlightColor(this.Handle.ToInt32(), ColorToColorRef(m_colorLight));
+						Module.abmSetSpotlightColor(this.Handle.ToInt32(), Module.colorref(m_colorLight));
 						base.Invalidate(true);
 					}
 				}
@@ -148,7 +148,7 @@ namespace Welnetor
 					{
 						// The enum is cast to short. Any LightDirections value must fit in a short
 						// to reach the renderer intact.
-						abmSetLightDirection(this.Handle.ToInt32(), (short)m_nLightDirection);
+						Module.abmSetLightDirection(this.Handle.ToInt32(), (short)m_nLightDirection);
 						base.Invalidate(true);
 					}
 				}
@@ -173,7 +173,7 @@ namespace Welnetor
 					if (m_bValidHandle)
 					{
 						// This bool is passed straight to the renderer, with no 1/0 conversion.
-						abmSetSpotlightVisible(this.Handle.ToInt32(), value);
+						Module.abmSetSpotlightVisible(this.Handle.ToInt32(), value);
 						base.Invalidate(true);
 					}
 				}
@@ -197,7 +197,7 @@ namespace Welnetor
 				m_nPictureTranspFactor = value;
 				if (m_bValidHandle)
 				{
-					abmSetPictureTranspFactor(this.Handle.ToInt32(), value);
+					Module.abmSetPictureTranspFactor(this.Handle.ToInt32(), value);
 					base.Invalidate(true);
 				}
 			}
@@ -221,7 +221,7 @@ namespace Welnetor
 					m_nShapeHeadFactor = value;
 					if (m_bValidHandle)
 					{
-						abmSetShapeHeadFactor(this.Handle.ToInt32(), value);
+						Module.abmSetShapeHeadFactor(this.Handle.ToInt32(), value);
 						base.Invalidate(true);
 					}
 				}
@@ -246,7 +246,7 @@ namespace Welnetor
 					m_nShapeLineFactor = value;
 					if (m_bValidHandle)
 					{
-						abmSetShapeLineFactor(this.Handle.ToInt32(), value);
+						Module.abmSetShapeLineFactor(this.Handle.ToInt32(), value);
 						base.Invalidate(true);
 					}
 				}
@@ -270,7 +270,7 @@ namespace Welnetor
 				m_nSurfaceTransparentFactor = value;
 				if (m_bValidHandle)
 				{
-					abmSetSurfaceTransparentFactor(this.Handle.ToInt32(), value);
+					Module.abmSetSurfaceTransparentFactor(this.Handle.ToInt32(), value);
 					base.Invalidate(true);
 				}
 			}
@@ -294,7 +294,7 @@ namespace Welnetor
 					m_bRectHardEdges = value;
 					if (m_bValidHandle)
 					{
-						abmSetRectHardEdges(this.Handle.ToInt32(), value);
+						Module.abmSetRectHardEdges(this.Handle.ToInt32(), value);
 						base.Invalidate(true);
 					}
 				}
@@ -319,7 +319,7 @@ namespace Welnetor
 					m_bSwapEffectsColors = value;
 					if (m_bValidHandle)
 					{
-						abmSetSwapEffectsColors(this.Handle.ToInt32(), value);
+						Module.abmSetSwapEffectsColors(this.Handle.ToInt32(), value);
 						base.Invalidate(true);
 					}
 				}
@@ -345,7 +345,7 @@ namespace Welnetor
 					{
 						// The zone enum is cast to short for the renderer, so its values must fit
 						// in a short.
-						abmSetSurfaceTransparentZone(this.Handle.ToInt32(), (short)value);
+						Module.abmSetSurfaceTransparentZone(this.Handle.ToInt32(), (short)value);
 						base.Invalidate(true);
 					}
 				}
@@ -372,7 +372,7 @@ namespace Welnetor
 					m_colorVistaGlossyEffectUpper = value;
 					if (m_bValidHandle)
 					{
-						abmSetVistaColorGlossyEffectUpper(this.Handle.ToInt32(), ColorToColorRef(m_colorVistaGlossyEffectUpper));
+						Module.abmSetVistaColorGlossyEffectUpper(this.Handle.ToInt32(), Module.colorref(m_colorVistaGlossyEffectUpper));
 						base.Invalidate(true);
 					}
 				}
@@ -398,7 +398,7 @@ namespace Welnetor
 					if (m_bValidHandle)
 					{
 						// The stored field, which equals value here, is what gets sent.
-						abmSetVistaOpacityGlossyEffectUpper(this.Handle.ToInt32(), m_nVistaOpacityGlossyEffectUpper);
+						Module.abmSetVistaOpacityGlossyEffectUpper(this.Handle.ToInt32(), m_nVistaOpacityGlossyEffectUpper);
 						base.Invalidate(true);
 					}
 				}
@@ -422,7 +422,7 @@ namespace Welnetor
 					m_colorVistaGlossyEffectLower = value;
 					if (m_bValidHandle)
 					{
-						abmSetVistaColorGlossyEffectLower(this.Handle.ToInt32(), ColorToColorRef(m_colorVistaGlossyEffectLower));
+						Module.abmSetVistaColorGlossyEffectLower(this.Handle.ToInt32(), Module.colorref(m_colorVistaGlossyEffectLower));
 						base.Invalidate(true);
 					}
 				}
@@ -447,7 +447,7 @@ namespace Welnetor
 					m_nVistaOpacityGlossyEffectLower = value;
 					if (m_bValidHandle)
 					{
-						abmSetVistaOpacityGlossyEffectLower(this.Handle.ToInt32(), m_nVistaOpacityGlossyEffectLower);
+						Module.abmSetVistaOpacityGlossyEffectLower(this.Handle.ToInt32(), m_nVistaOpacityGlossyEffectLower);
 						base.Invalidate(true);
 					}
 				}
@@ -471,7 +471,7 @@ namespace Welnetor
 					m_colorVistaOuterBorder = value;
 					if (m_bValidHandle)
 					{
-						abmSetVistaColorOuterBorder(this.Handle.ToInt32(), ColorToColorRef(m_colorVistaOuterBorder));
+						Module.abmSetVistaColorOuterBorder(this.Handle.ToInt32(), Module.colorref(m_colorVistaOuterBorder));
 						base.Invalidate(true);
 					}
 				}
@@ -495,7 +495,7 @@ namespace Welnetor
 					m_colorVistaInnerBorder = value;
 					if (m_bValidHandle)
 					{
-						abmSetVistaColorInnerBorder(this.Handle.ToInt32(), ColorToColorRef(m_colorVistaInnerBorder));
+						Module.abmSetVistaColorInnerBorder(this.Handle.ToInt32(), Module.colorref(m_colorVistaInnerBorder));
 						base.Invalidate(true);
 					}
 				}
@@ -519,7 +519,7 @@ namespace Welnetor
 					m_colorVistaInnerBorderPressed = value;
 					if (m_bValidHandle)
 					{
-						abmSetVistaColorInnerBorderPressed(this.Handle.ToInt32(), ColorToColorRef(m_colorVistaInnerBorderPressed));
+						Module.abmSetVistaColorInnerBorderPressed(this.Handle.ToInt32(), Module.colorref(m_colorVistaInnerBorderPressed));
 						base.Invalidate(true);
 					}
 				}
@@ -543,7 +543,7 @@ namespace Welnetor
 					m_colorVistaMiddleBorder = value;
 					if (m_bValidHandle)
 					{
-						abmSetVistaColorMiddleBorder(this.Handle.ToInt32(), ColorToColorRef(m_colorVistaMiddleBorder));
+						Module.abmSetVistaColorMiddleBorder(this.Handle.ToInt32(), Module.colorref(m_colorVistaMiddleBorder));
 						base.Invalidate(true);
 					}
 				}
@@ -567,7 +567,7 @@ namespace Welnetor
 					m_colorVistaGlossyEmphUpper = value;
 					if (m_bValidHandle)
 					{
-						abmSetVistaColorGlossyEmphUpper(this.Handle.ToInt32(), ColorToColorRef(m_colorVistaGlossyEmphUpper));
+						Module.abmSetVistaColorGlossyEmphUpper(this.Handle.ToInt32(), Module.colorref(m_colorVistaGlossyEmphUpper));
 						base.Invalidate(true);
 					}
 				}
@@ -592,7 +592,7 @@ namespace Welnetor
 					m_nVistaOpacityGlossyEmphUpper = value;
 					if (m_bValidHandle)
 					{
-						abmSetVistaOpacityGlossyEmphUpper(this.Handle.ToInt32(), m_nVistaOpacityGlossyEmphUpper);
+						Module.abmSetVistaOpacityGlossyEmphUpper(this.Handle.ToInt32(), m_nVistaOpacityGlossyEmphUpper);
 						base.Invalidate(true);
 					}
 				}
@@ -616,7 +616,7 @@ namespace Welnetor
 					m_colorVistaGlossyEmphLower = value;
 					if (m_bValidHandle)
 					{
-						abmSetVistaColorGlossyEmphLower(this.Handle.ToInt32(), ColorToColorRef(m_colorVistaGlossyEmphLower));
+						Module.abmSetVistaColorGlossyEmphLower(this.Handle.ToInt32(), Module.colorref(m_colorVistaGlossyEmphLower));
 						base.Invalidate(true);
 					}
 				}
@@ -641,7 +641,7 @@ namespace Welnetor
 					m_nVistaOpacityGlossyEmphLower = value;
 					if (m_bValidHandle)
 					{
-						abmSetVistaOpacityGlossyEmphLower(this.Handle.ToInt32(), m_nVistaOpacityGlossyEmphLower);
+						Module.abmSetVistaOpacityGlossyEmphLower(this.Handle.ToInt32(), m_nVistaOpacityGlossyEmphLower);
 						base.Invalidate(true);
 					}
 				}
@@ -665,7 +665,7 @@ namespace Welnetor
 					m_colorVistaGlossyEmphUpperPressed = value;
 					if (m_bValidHandle)
 					{
-						abmSetVistaColorGlossyEmphUpperPressed(this.Handle.ToInt32(), ColorToColorRef(m_colorVistaGlossyEmphUpperPressed));
+						Module.abmSetVistaColorGlossyEmphUpperPressed(this.Handle.ToInt32(), Module.colorref(m_colorVistaGlossyEmphUpperPressed));
 						base.Invalidate(true);
 					}
 				}
@@ -690,7 +690,7 @@ namespace Welnetor
 					m_nVistaOpacityGlossyEmphUpperPressed = value;
 					if (m_bValidHandle)
 					{
-						abmSetVistaOpacityGlossyEmphUpperPressed(this.Handle.ToInt32(), m_nVistaOpacityGlossyEmphUpperPressed);
+						Module.abmSetVistaOpacityGlossyEmphUpperPressed(this.Handle.ToInt32(), m_nVistaOpacityGlossyEmphUpperPressed);
 						base.Invalidate(true);
 					}
 				}
@@ -714,7 +714,7 @@ namespace Welnetor
 					m_colorVistaGlossyEmphLowerPressed = value;
 					if (m_bValidHandle)
 					{
-						abmSetVistaColorGlossyEmphLowerPressed(this.Handle.ToInt32(), ColorToColorRef(m_colorVistaGlossyEmphLowerPressed));
+						Module.abmSetVistaColorGlossyEmphLowerPressed(this.Handle.ToInt32(), Module.colorref(m_colorVistaGlossyEmphLowerPressed));
 						base.Invalidate(true);
 					}
 				}
@@ -739,7 +739,7 @@ namespace Welnetor
 					m_nVistaOpacityGlossyEmphLowerPressed = value;
 					if (m_bValidHandle)
 					{
-						abmSetVistaOpacityGlossyEmphLowerPressed(this.Handle.ToInt32(), m_nVistaOpacityGlossyEmphLowerPressed);
+						Module.abmSetVistaOpacityGlossyEmphLowerPressed(this.Handle.ToInt32(), m_nVistaOpacityGlossyEmphLowerPressed);
 						base.Invalidate(true);
 					}
 				}
@@ -763,7 +763,7 @@ namespace Welnetor
 					m_colorVistaGlowBack = value;
 					if (m_bValidHandle)
 					{
-						abmSetVistaColorGlowBack(this.Handle.ToInt32(), ColorToColorRef(m_colorVistaGlowBack));
+						Module.abmSetVistaColorGlowBack(this.Handle.ToInt32(), Module.colorref(m_colorVistaGlowBack));
 						base.Invalidate(true);
 					}
 				}
@@ -787,7 +787,7 @@ namespace Welnetor
 					m_colorVistaGlow = value;
 					if (m_bValidHandle)
 					{
-						abmSetVistaColorGlow(this.Handle.ToInt32(), ColorToColorRef(m_colorVistaGlow));
+						Module.abmSetVistaColorGlow(this.Handle.ToInt32(), Module.colorref(m_colorVistaGlow));
 						base.Invalidate(true);
 					}
 				}
@@ -816,7 +816,7 @@ namespace Welnetor
 					m_colorVistaGlowChecked = value;
 					if (m_bValidHandle)
 					{
-						abmSetVistaColorGlowChecked(this.Handle.ToInt32(), ColorToColorRef(m_colorVistaGlowChecked));
+						Module.abmSetVistaColorGlowChecked(this.Handle.ToInt32(), Module.colorref(m_colorVistaGlowChecked));
 						base.Invalidate(true);
 					}
 				}
@@ -840,7 +840,7 @@ namespace Welnetor
 					m_colorVistaGlowCheckedMouseOver = value;
 					if (m_bValidHandle)
 					{
-						abmSetVistaColorGlowCheckedMouseOver(this.Handle.ToInt32(), ColorToColorRef(m_colorVistaGlowCheckedMouseOver));
+						Module.abmSetVistaColorGlowCheckedMouseOver(this.Handle.ToInt32(), Module.colorref(m_colorVistaGlowCheckedMouseOver));
 						base.Invalidate(true);
 					}
 				}
@@ -866,7 +866,7 @@ namespace Welnetor
 					m_colorVistaGlossyChecked = value;
 					if (m_bValidHandle)
 					{
-						abmSetVistaColorBackgroundChecked(this.Handle.ToInt32(), ColorToColorRef(m_colorVistaGlossyChecked));
+						Module.abmSetVistaColorBackgroundChecked(this.Handle.ToInt32(), Module.colorref(m_colorVistaGlossyChecked));
 						base.Invalidate(true);
 					}
 				}
@@ -892,7 +892,7 @@ namespace Welnetor
 					m_colorVistaGlossyCheckedMouseOver = value;
 					if (m_bValidHandle)
 					{
-						abmSetVistaColorBackgroundCheckedMouseOver(this.Handle.ToInt32(), ColorToColorRef(m_colorVistaGlossyCheckedMouseOver));
+						Module.abmSetVistaColorBackgroundCheckedMouseOver(this.Handle.ToInt32(), Module.colorref(m_colorVistaGlossyCheckedMouseOver));
 						base.Invalidate(true);
 					}
 				}
@@ -917,7 +917,7 @@ namespace Welnetor
 					if (m_bValidHandle)
 					{
 						// The look enum is cast to short, so its values must fit in a short.
-						abmSetVistaLook(this.Handle.ToInt32(), (short)m_nVistaLook);
+						Module.abmSetVistaLook(this.Handle.ToInt32(), (short)m_nVistaLook);
 						base.Invalidate(true);
 					}
 				}
@@ -942,7 +942,7 @@ namespace Welnetor
 					if (m_bValidHandle)
 					{
 						// The shape enum is cast to short, so its values must fit in a short.
-						abmSetVistaGlossyShape(this.Handle.ToInt32(), (short)m_nVistaGlossyShape);
+						Module.abmSetVistaGlossyShape(this.Handle.ToInt32(), (short)m_nVistaGlossyShape);
 						base.Invalidate(true);
 					}
 				}
@@ -968,7 +968,7 @@ namespace Welnetor
 					m_nVistaGlossySmoothFactor = value;
 					if (m_bValidHandle)
 					{
-						abmSetVistaGlossySmoothFactor(this.Handle.ToInt32(), m_nVistaGlossySmoothFactor);
+						Module.abmSetVistaGlossySmoothFactor(this.Handle.ToInt32(), m_nVistaGlossySmoothFactor);
 						base.Invalidate(true);
 					}
 				}
@@ -995,7 +995,7 @@ namespace Welnetor
 					{
 						// The spotlight type enum is cast to short, so its values must fit in a
 						// short.
-						abmSetSpotlightType(this.Handle.ToInt32(), (short)m_nSpotlightType);
+						Module.abmSetSpotlightType(this.Handle.ToInt32(), (short)m_nSpotlightType);
 						base.Invalidate(true);
 					}
 				}
@@ -1020,7 +1020,7 @@ namespace Welnetor
 					if (m_bValidHandle)
 					{
 						// This bool is passed straight to the renderer.
-						abmSetPictureReflectivityEnabled(this.Handle.ToInt32(), m_bPictureReflectivityEnabled);
+						Module.abmSetPictureReflectivityEnabled(this.Handle.ToInt32(), m_bPictureReflectivityEnabled);
 						base.Invalidate(true);
 					}
 				}
@@ -1046,7 +1046,7 @@ namespace Welnetor
 					m_nPictureReflectivityPerc = value;
 					if (m_bValidHandle)
 					{
-						abmSetPictureReflectivityPerc(this.Handle.ToInt32(), m_nPictureReflectivityPerc);
+						Module.abmSetPictureReflectivityPerc(this.Handle.ToInt32(), m_nPictureReflectivityPerc);
 						base.Invalidate(true);
 					}
 				}
@@ -1072,7 +1072,7 @@ namespace Welnetor
 					m_nPictureReflectHeightPerc = value;
 					if (m_bValidHandle)
 					{
-						abmSetPictureReflectHeightPerc(this.Handle.ToInt32(), m_nPictureReflectHeightPerc);
+						Module.abmSetPictureReflectHeightPerc(this.Handle.ToInt32(), m_nPictureReflectHeightPerc);
 						base.Invalidate(true);
 					}
 				}

@@ -36,10 +36,10 @@ namespace Welnetor
                     // told. The cached value is what the native code needs once a handle exists.
                     if (m_bValidHandle)
                     {
-                        // Module.az turns the Color into the int the native setter takes. Every
+                        // Module.colorref turns the Color into the int the native setter takes. Every
                         // colour property goes through this same conversion before crossing to
                         // native code.
-                        int color = Module.az(m_colorVistaGlowBottom);
+                        int color = Module.colorref(m_colorVistaGlowBottom);
                         // The window handle is narrowed to int for the native call, so the native
                         // state is keyed by this control's window.
                         Module.abmSetVistaColorGlowBottom((int)Handle, color);
@@ -69,7 +69,7 @@ namespace Welnetor
                     m_colorOffice2007InnerBorder = value;
                     if (m_bValidHandle)
                     {
-                        int color = Module.az(m_colorOffice2007InnerBorder);
+                        int color = Module.colorref(m_colorOffice2007InnerBorder);
                         Module.abmSetOffice2007ColorInnerBorder((int)Handle, color);
                         Invalidate(true);
                     }
@@ -95,7 +95,7 @@ namespace Welnetor
                     m_colorOffice2007OuterBorder = value;
                     if (m_bValidHandle)
                     {
-                        int color = Module.az(m_colorOffice2007OuterBorder);
+                        int color = Module.colorref(m_colorOffice2007OuterBorder);
                         Module.abmSetOffice2007ColorOuterBorder((int)Handle, color);
                         Invalidate(true);
                     }
@@ -121,7 +121,7 @@ namespace Welnetor
                     m_colorOffice2007NorthTop = value;
                     if (m_bValidHandle)
                     {
-                        int color = Module.az(m_colorOffice2007NorthTop);
+                        int color = Module.colorref(m_colorOffice2007NorthTop);
                         Module.abmSetOffice2007ColorNorthTop((int)Handle, color);
                         Invalidate(true);
                     }
@@ -147,7 +147,7 @@ namespace Welnetor
                     m_colorOffice2007NorthBottom = value;
                     if (m_bValidHandle)
                     {
-                        int color = Module.az(m_colorOffice2007NorthBottom);
+                        int color = Module.colorref(m_colorOffice2007NorthBottom);
                         Module.abmSetOffice2007ColorNorthBottom((int)Handle, color);
                         Invalidate(true);
                     }
@@ -173,7 +173,7 @@ namespace Welnetor
                     m_colorOffice2007SouthTop = value;
                     if (m_bValidHandle)
                     {
-                        int color = Module.az(m_colorOffice2007SouthTop);
+                        int color = Module.colorref(m_colorOffice2007SouthTop);
                         Module.abmSetOffice2007ColorSouthTop((int)Handle, color);
                         Invalidate(true);
                     }
@@ -199,7 +199,7 @@ namespace Welnetor
                     m_colorOffice2007SouthBottom = value;
                     if (m_bValidHandle)
                     {
-                        int color = Module.az(m_colorOffice2007SouthBottom);
+                        int color = Module.colorref(m_colorOffice2007SouthBottom);
                         Module.abmSetOffice2007ColorSouthBottom((int)Handle, color);
                         Invalidate(true);
                     }
@@ -225,7 +225,7 @@ namespace Welnetor
                     m_colorOffice2007InnerBorderMouseOver = value;
                     if (m_bValidHandle)
                     {
-                        int color = Module.az(m_colorOffice2007InnerBorderMouseOver);
+                        int color = Module.colorref(m_colorOffice2007InnerBorderMouseOver);
                         Module.abmSetOffice2007ColorInnerBorderMouseOver((int)Handle, color);
                         Invalidate(true);
                     }
@@ -251,7 +251,7 @@ namespace Welnetor
                     m_colorOffice2007OuterBorderMouseOver = value;
                     if (m_bValidHandle)
                     {
-                        int color = Module.az(m_colorOffice2007OuterBorderMouseOver);
+                        int color = Module.colorref(m_colorOffice2007OuterBorderMouseOver);
                         Module.abmSetOffice2007ColorOuterBorderMouseOver((int)Handle, color);
                         Invalidate(true);
                     }
@@ -277,7 +277,7 @@ namespace Welnetor
                     m_colorOffice2007NorthTopMouseOver = value;
                     if (m_bValidHandle)
                     {
-                        int color = Module.az(m_colorOffice2007NorthTopMouseOver);
+                        int color = Module.colorref(m_colorOffice2007NorthTopMouseOver);
                         Module.abmSetOffice2007ColorNorthTopMouseOver((int)Handle, color);
                         Invalidate(true);
                     }
@@ -303,7 +303,7 @@ namespace Welnetor
                     m_colorOffice2007NorthBottomMouseOver = value;
                     if (m_bValidHandle)
                     {
-                        int color = Module.az(m_colorOffice2007NorthBottomMouseOver);
+                        int color = Module.colorref(m_colorOffice2007NorthBottomMouseOver);
                         Module.abmSetOffice2007ColorNorthBottomMouseOver((int)Handle, color);
                         Invalidate(true);
                     }
@@ -329,7 +329,7 @@ namespace Welnetor
                     m_colorOffice2007SouthTopMouseOver = value;
                     if (m_bValidHandle)
                     {
-                        int color = Module.az(m_colorOffice2007SouthTopMouseOver);
+                        int color = Module.colorref(m_colorOffice2007SouthTopMouseOver);
                         Module.abmSetOffice2007ColorSouthTopMouseOver((int)Handle, color);
                         Invalidate(true);
                     }
@@ -355,7 +355,7 @@ namespace Welnetor
                     m_colorOffice2007SouthBottomMouseOver = value;
                     if (m_bValidHandle)
                     {
-                        int color = Module.az(m_colorOffice2007SouthBottomMouseOver);
+                        int color = Module.colorref(m_colorOffice2007SouthBottomMouseOver);
                         Module.abmSetOffice2007ColorSouthBottomMouseOver((int)Handle, color);
                         Invalidate(true);
                     }
@@ -381,7 +381,7 @@ namespace Welnetor
                     m_colorOffice2007InnerBorderPressed = value;
                     if (m_bValidHandle)
                     {
-                        int color = Module.az(m_colorOffice2007InnerBorderPressed);
+                        int color = Module.colorref(m_colorOffice2007InnerBorderPressed);
                         Module.abmSetOffice2007ColorInnerBorderPressed((int)Handle, color);
                         Invalidate(true);
                     }
@@ -407,7 +407,7 @@ namespace Welnetor
                     m_colorOffice2007OuterBorderPressed = value;
                     if (m_bValidHandle)
                     {
-                        int color = Module.az(m_colorOffice2007OuterBorderPressed);
+                        int color = Module.colorref(m_colorOffice2007OuterBorderPressed);
                         Module.abmSetOffice2007ColorOuterBorderPressed((int)Handle, color);
                         Invalidate(true);
                     }
@@ -433,7 +433,7 @@ namespace Welnetor
                     m_colorOffice2007NorthTopPressed =value;
                     if (m_bValidHandle)
                     {
-                        int color = Module.az(m_colorOffice2007NorthTopPressed);
+                        int color = Module.colorref(m_colorOffice2007NorthTopPressed);
                         Module.abmSetOffice2007ColorNorthTopPressed((int)Handle,color);
                         Invalidate(true);
                     }
@@ -459,7 +459,7 @@ namespace Welnetor
                     m_colorOffice2007NorthBottomPressed = value;
                     if (m_bValidHandle)
                     {
-                        int color = Module.az(m_colorOffice2007NorthBottomPressed);
+                        int color = Module.colorref(m_colorOffice2007NorthBottomPressed);
                         Module.abmSetOffice2007ColorNorthBottomPressed((int)Handle, color);
                         Invalidate(true);
                     }
@@ -485,7 +485,7 @@ namespace Welnetor
                     m_colorOffice2007SouthTopPressed = value;
                     if (m_bValidHandle)
                     {
-                        int color = Module.az(m_colorOffice2007SouthTopPressed);
+                        int color = Module.colorref(m_colorOffice2007SouthTopPressed);
                         Module.abmSetOffice2007ColorSouthTopPressed((int)Handle, color);
                         Invalidate(true);
                     }
@@ -511,7 +511,7 @@ namespace Welnetor
                     m_colorOffice2007SouthBottomPressed = value;
                     if (m_bValidHandle)
                     {
-                        int color = Module.az(m_colorOffice2007SouthBottomPressed);
+                        int color = Module.colorref(m_colorOffice2007SouthBottomPressed);
                         Module.abmSetOffice2007ColorSouthBottomPressed((int)Handle, color);
                         Invalidate(true);
                     }
@@ -537,7 +537,7 @@ namespace Welnetor
                     m_colorOffice2003North = value;
                     if (m_bValidHandle)
                     {
-                        int color = Module.az(m_colorOffice2003North);
+                        int color = Module.colorref(m_colorOffice2003North);
                         Module.abmSetOffice2003ColorNorth((int)Handle, color);
                         Invalidate(true);
                     }
@@ -563,7 +563,7 @@ namespace Welnetor
                     m_colorOffice2003South = value;
                     if (m_bValidHandle)
                     {
-                        int color = Module.az(m_colorOffice2003South);
+                        int color = Module.colorref(m_colorOffice2003South);
                         Module.abmSetOffice2003ColorSouth((int)Handle, color);
                         Invalidate(true);
                     }
@@ -589,7 +589,7 @@ namespace Welnetor
                     m_colorOffice2003Border = value;
                     if (m_bValidHandle)
                     {
-                        int color = Module.az(m_colorOffice2003Border);
+                        int color = Module.colorref(m_colorOffice2003Border);
                         Module.abmSetOffice2003ColorBorder((int)Handle, color);
                         Invalidate(true);
                     }
@@ -615,7 +615,7 @@ namespace Welnetor
                     m_colorOffice2003NorthMouseOver = value;
                     if (m_bValidHandle)
                     {
-                        int color = Module.az(m_colorOffice2003NorthMouseOver);
+                        int color = Module.colorref(m_colorOffice2003NorthMouseOver);
                         Module.abmSetOffice2003ColorNorthMouseOver((int)Handle, color);
                         Invalidate(true);
                     }
@@ -641,7 +641,7 @@ namespace Welnetor
                     m_colorOffice2003SouthMouseOver = value;
                     if (m_bValidHandle)
                     {
-                        int color = Module.az(m_colorOffice2003SouthMouseOver);
+                        int color = Module.colorref(m_colorOffice2003SouthMouseOver);
                         Module.abmSetOffice2003ColorSouthMouseOver((int)Handle, color);
                         Invalidate(true);
                     }
@@ -667,7 +667,7 @@ namespace Welnetor
                     m_colorOffice2003BorderMouseOver = value;
                     if (m_bValidHandle)
                     {
-                        int color = Module.az(m_colorOffice2003BorderMouseOver);
+                        int color = Module.colorref(m_colorOffice2003BorderMouseOver);
                         Module.abmSetOffice2003ColorBorderMouseOver((int)Handle, color);
                         Invalidate(true);
                     }
@@ -693,7 +693,7 @@ namespace Welnetor
                     m_colorOffice2003NorthPressed = value;
                     if (m_bValidHandle)
                     {
-                        int color = Module.az(m_colorOffice2003NorthPressed);
+                        int color = Module.colorref(m_colorOffice2003NorthPressed);
                         Module.abmSetOffice2003ColorNorthPressed((int)Handle, color);
                         Invalidate(true);
                     }
@@ -719,7 +719,7 @@ namespace Welnetor
                     m_colorOffice2003SouthPressed = value;
                     if (m_bValidHandle)
                     {
-                        int color = Module.az(m_colorOffice2003SouthPressed);
+                        int color = Module.colorref(m_colorOffice2003SouthPressed);
                         Module.abmSetOffice2003ColorSouthPressed((int)Handle, color);
                         Invalidate(true);
                     }
@@ -745,7 +745,7 @@ namespace Welnetor
                     m_colorOffice2003BorderPressed = value;
                     if (m_bValidHandle)
                     {
-                        int color = Module.az(m_colorOffice2003BorderPressed);
+                        int color = Module.colorref(m_colorOffice2003BorderPressed);
                         Module.abmSetOffice2003ColorBorderPressed((int)Handle, color);
                         Invalidate(true);
                     }

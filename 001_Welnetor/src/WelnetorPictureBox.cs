@@ -14,7 +14,7 @@ namespace Welnetor
 {
 	#region Public resources
 	[ToolboxBitmapAttribute(typeof(WelnetorPictureBox))]
-	[EditorAttribute(typeof(ControlEditor.WelnetorControlEditor), typeof(System.ComponentModel.ComponentEditor))]
+	[EditorAttribute(typeof(WelnetorControlEditor), typeof(System.ComponentModel.ComponentEditor))]
 	[DesignerAttribute(typeof(FrameDesigner))]
 	public partial class WelnetorPictureBox: System.Windows.Forms.Label
 	{
@@ -273,14 +273,6 @@ namespace Welnetor
 
 
 		// Elements management
-		public delegate void __Delegate_SoundDone( object sender);
-		/// <summary>
-		/// nCell identifies which surface cell received the click, alongside the usual mouse
-		/// arguments.
-		/// </summary>
-		public delegate void __Delegate_CellClick(object sender, MouseEventArgs e, int nCell);
-		public delegate void __Delegate_PaintDone(object sender);
-
 		/// <summary>
 		/// These handlers are held privately. A null field means no listener is attached, so
 		/// callers must check before invoking.
@@ -334,7 +326,7 @@ namespace Welnetor
 						// The enum is narrowed to short for the native call, so the enum values
 						// must fit in a short. Invalidate(true) repaints child controls as well as
 						// this one.
-						Module.abmSetSpecialEffect( (IntPtr) Handle, (short) m_nSpecialEffect); 
+						Module.abmSetSpecialEffect( (int) Handle, (short) m_nSpecialEffect); 
 						Invalidate(true);
 					}
 				}
