@@ -6,6 +6,7 @@
  * bitmap calls give 0 (no region); the init info is never given, so the licence check refuses;
  * boxing a file hands its bytes back unchanged and unboxing does the reverse; templates can be
  * neither loaded nor saved; PostMessage (User32.dll) returns 0.
+ * One exception to the setters: the cells of a control keep their places and sizes.
  */
 #include <stdint.h>
 #include <stdio.h>
@@ -101,6 +102,51 @@ void abmFreeControlSettings(int32_t hWnd) { free(settings); settings = NULL; }
 int32_t abmGetSoundDoneMsgValue(void) { return SOUND_DONE_MESSAGE; }
 
 int32_t PostMessage(int32_t hWnd, int32_t msg, int32_t wParam, int32_t lParam) { return 0; }
+
+/* The cells of each control keep their places and sizes (in the control's scale unit); a cell
+ * that was never added, or is added twice, is refused. */
+typedef struct { int32_t hWnd; int16_t nID; float x, y, cx, cy; } CELL;
+static CELL cells[256];
+static int ncells;
+
+static CELL *cell_find(int32_t hWnd, int16_t nID)
+{
+    int i;
+    for (i = 0; i < ncells; i++)
+        if (cells[i].hWnd == hWnd && cells[i].nID == nID)
+            return &cells[i];
+    return NULL;
+}
+
+static int32_t cell_add(int32_t hWnd, int16_t nID, float x, float y, float cx, float cy)
+{
+    CELL *c;
+    if (cell_find(hWnd, nID) != NULL || ncells == sizeof cells / sizeof cells[0])
+        return 0;
+    c = &cells[ncells++];
+    c->hWnd = hWnd; c->nID = nID; c->x = x; c->y = y; c->cx = cx; c->cy = cy;
+    return 1;
+}
+
+static int32_t cell_set(int32_t hWnd, int16_t nID, int size, float a, float b)
+{
+    CELL *c = cell_find(hWnd, nID);
+    if (c == NULL)
+        return 0;
+    if (size) { c->cx = a; c->cy = b; } else { c->x = a; c->y = b; }
+    return 1;
+}
+
+int32_t abmCellsAddCell(int32_t hWnd, int16_t nID, int16_t x, int16_t y, int16_t cx, int16_t cy, const uint16_t *pstrText) { return cell_add(hWnd, nID, x, y, cx, cy); }
+int32_t abmCellsAddCellEx(int32_t hWnd, int16_t nID, float x, float y, float cx, float cy, const uint16_t *pstrText) { return cell_add(hWnd, nID, x, y, cx, cy); }
+int32_t abmCellsSetCellPos(int32_t hWnd, int16_t nID, int16_t x, int16_t y) { return cell_set(hWnd, nID, 0, x, y); }
+int32_t abmCellsSetCellPosEx(int32_t hWnd, int16_t nID, float x, float y) { return cell_set(hWnd, nID, 0, x, y); }
+int32_t abmCellsSetCellSize(int32_t hWnd, int16_t nID, int16_t cx, int16_t cy) { return cell_set(hWnd, nID, 1, cx, cy); }
+int32_t abmCellsSetCellSizeEx(int32_t hWnd, int16_t nID, float cx, float cy) { return cell_set(hWnd, nID, 1, cx, cy); }
+int32_t abmCellsGetCellPos(int32_t hWnd, int16_t nID, int16_t *x, int16_t *y) { CELL *c = cell_find(hWnd, nID); if (c == NULL) return 0; *x = (int16_t)c->x; *y = (int16_t)c->y; return 1; }
+int32_t abmCellsGetCellPosEx(int32_t hWnd, int16_t nID, float *x, float *y) { CELL *c = cell_find(hWnd, nID); if (c == NULL) return 0; *x = c->x; *y = c->y; return 1; }
+int32_t abmCellsGetCellSize(int32_t hWnd, int16_t nID, int16_t *cx, int16_t *cy) { CELL *c = cell_find(hWnd, nID); if (c == NULL) return 0; *cx = (int16_t)c->cx; *cy = (int16_t)c->cy; return 1; }
+int32_t abmCellsGetCellSizeEx(int32_t hWnd, int16_t nID, float *cx, float *cy) { CELL *c = cell_find(hWnd, nID); if (c == NULL) return 0; *cx = c->cx; *cy = c->cy; return 1; }
 
 /* Everything else: setters that do nothing and queries that have nothing to give. */
 void abmDeleteRgn(int32_t hRgn) { }
@@ -304,18 +350,12 @@ int32_t abmCellsSetText(int32_t __unnamed000, int16_t __unnamed001, const uint16
 int32_t abmCellsSetVisible(int32_t __unnamed000, int16_t __unnamed001, int32_t __unnamed002) { return 0; }
 int32_t abmCellsGetVisible(int32_t __unnamed000, int16_t __unnamed001) { return 0; }
 int32_t abmCellsSetPictureFromHandle(int32_t __unnamed000, int16_t __unnamed001, int16_t __unnamed002, int32_t __unnamed003) { return 0; }
-int32_t abmCellsSetCellSize(int32_t __unnamed000, int16_t __unnamed001, int16_t __unnamed002, int16_t __unnamed003) { return 0; }
-int32_t abmCellsSetCellSizeEx(int32_t __unnamed000, int16_t __unnamed001, float __unnamed002, float __unnamed003) { return 0; }
-int32_t abmCellsSetCellPos(int32_t __unnamed000, int16_t __unnamed001, int16_t __unnamed002, int16_t __unnamed003) { return 0; }
-int32_t abmCellsSetCellPosEx(int32_t __unnamed000, int16_t __unnamed001, float __unnamed002, float __unnamed003) { return 0; }
 int16_t abmCellsGetCellUniqueID(int32_t __unnamed000, int16_t __unnamed001) { return 0; }
 int32_t abmCellsSetLogFont(int32_t __unnamed000, int16_t __unnamed001, void *lplf) { return 0; }
 int32_t abmCellsGetLogFont(int32_t __unnamed000, int16_t __unnamed001, void *lplf) { return 0; }
 int32_t abmCellsFindCell(int32_t __unnamed000, int16_t __unnamed001) { return 0; }
 int16_t abmCellsGetCount(int32_t __unnamed000) { return 0; }
 int32_t abmCellsDeleteCell(int32_t __unnamed000, int16_t __unnamed001) { return 0; }
-int32_t abmCellsAddCell(int32_t __unnamed000, int16_t __unnamed001, int16_t __unnamed002, int16_t __unnamed003, int16_t __unnamed004, int16_t __unnamed005, const uint16_t *__unnamed006) { return 0; }
-int32_t abmCellsAddCellEx(int32_t __unnamed000, int16_t __unnamed001, float __unnamed002, float __unnamed003, float __unnamed004, float __unnamed005, const uint16_t *__unnamed006) { return 0; }
 int32_t abmSetTextureDesc(int32_t hWnd, void *lptd) { return 0; }
 int32_t abmGetTextureDesc(int32_t hWnd, void *lptd) { return 0; }
 void abmSetTextSettingOnPos(int32_t hWnd, int16_t nPos, void *lptd) { }
