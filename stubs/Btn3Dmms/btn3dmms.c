@@ -318,6 +318,7 @@ int32_t abmAnimResetFrames(int32_t hWnd, int16_t nPicture) { return 0; }
 void abmKillTimer(int32_t hWnd, int32_t idTimer) { }
 int32_t abmAnimExists(int32_t hWnd, int16_t nPicture) { return 0; }
 int32_t abmAnimDisplayNextFrame(int32_t hWnd, int16_t nPicture, int32_t bInvertPlay) { return 0; }
+int32_t abmAnimDisplayFrame(int32_t hWnd, int16_t nPicture, int16_t nFrame) { return 0; }
 void abmSetBackColorContainer(int32_t hWnd, int32_t color) { }
 int32_t abmSetBackgroundPicture(int32_t hWnd, int32_t hWndParent) { return 0; }
 int32_t abmSetBackgroundImage(int32_t hWnd, void *lpbid) { return 0; }
