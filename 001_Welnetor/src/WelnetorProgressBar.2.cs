@@ -5,6 +5,7 @@ namespace Welnetor
     using System.Windows.Forms;
     using System.ComponentModel.Design;
     using ControlEditor;
+    using WelneTorWrapper;
 
     public partial class WelnetorProgressBar : Button
     {
@@ -22,49 +23,49 @@ namespace Welnetor
             int            G = 0;
             Size           size;
 
-            // A zero identifier means the block holds no settings for a control. In that case the
+            // A zero handle means there is no control for the settings. In that case the
             // whole method returns with the control unchanged.
-            if (pSettings->hControlUniqueIdentifier != IntPtr.Zero)
+            if (this.Handle != IntPtr.Zero)
             {
                 // new String(char*) reads until the first null character, so each fixed text field
                 // in the block must be null-terminated or the read runs past it.
-                TextDescrCaption.Text = new String(pSettings->ControlDescription);
+                TextDescrCaption.Text = new String(pSettings->wszCaptionText);
                
                 // The integer fields are cast to enums without range checks. An out-of-range
                 // number is kept as an undefined enum value rather than rejected.
-                Shape = (Shapes) pSettings->Shape;
-                Slant = (Grades) pSettings->Slant;
-                Surface = (Surfaces) pSettings->Surface;
+                Shape = (Shapes) pSettings->nShape;
+                Slant = (Grades) pSettings->nSlant;
+                Surface = (Surfaces) pSettings->nSurface;
      
-                SetFontSettings(TextPositions.Caption, &(pSettings->FontCaption));
-                SetFontSettings(TextPositions.LeftTop, &(pSettings->FontLeftTop));
-                SetFontSettings(TextPositions.CenterTop, &(pSettings->FontCenterTop));
-                SetFontSettings(TextPositions.RightTop, &(pSettings->FontRightTop));
-                SetFontSettings(TextPositions.LeftMiddle, &(pSettings->FontLeftMiddle));
-                SetFontSettings(TextPositions.RightMiddle, &(pSettings->FontRightMiddle));
-                SetFontSettings(TextPositions.LeftBottom, &(pSettings->FontLeftBottom));
-                SetFontSettings(TextPositions.CenterBottom, &(pSettings->FontCenterBottom));
-                SetFontSettings(TextPositions.RightBottom, &(pSettings->FontRightBottom));
+                SetFontSettings(TextPositions.Caption, &(pSettings->fontCaption));
+                SetFontSettings(TextPositions.LeftTop, &(pSettings->fontLT));
+                SetFontSettings(TextPositions.CenterTop, &(pSettings->fontCT));
+                SetFontSettings(TextPositions.RightTop, &(pSettings->fontRT));
+                SetFontSettings(TextPositions.LeftMiddle, &(pSettings->fontLM));
+                SetFontSettings(TextPositions.RightMiddle, &(pSettings->fontRM));
+                SetFontSettings(TextPositions.LeftBottom, &(pSettings->fontLB));
+                SetFontSettings(TextPositions.CenterBottom, &(pSettings->fontCB));
+                SetFontSettings(TextPositions.RightBottom, &(pSettings->fontRB));
 
-                PicturePosition = (PictPositions) pSettings->PicturePosition;
-                PictureXOffset = pSettings->PictureXOffset;
-                PictureYOffset = pSettings->PictureYOffset;
+                PicturePosition = (PictPositions) pSettings->nPicturePosition;
+                PictureXOffset = pSettings->nPictureXOffset;
+                PictureYOffset = pSettings->nPictureYOffset;
 
-                PictureTranspMode = (TranspModes) pSettings->PictureTranspMode;
+                PictureTranspMode = (TranspModes) pSettings->nPictureTranspMode;
                 // Any non-zero value counts as true, not only 1. The same holds for every flag
                 // converted with "!= 0" or "== 0 ? false : true" below.
-                ButtonCustomRaised = (pSettings->ButtonCustomRaised == 0 ? false : true);
+                ButtonCustomRaised = (pSettings->bButtonCustomRaised == 0 ? false : true);
 
                 // -1 is the marker for "no colour chosen". Here it leaves the highlight as
                 // Color.Empty instead of decoding a colour.
-                if (pSettings->HighlightColor != (int) -1)
+                if (pSettings->colorHighlight != (int) -1)
                 {
                   // The packed value is split by byte. The lowest byte goes into B, the next into
                   // G, the third into R, and the top byte is never read. Example: 0x00336699 gives
                   // B = 0x99, G = 0x66, R = 0x33.
-                  B = ( pSettings->HighlightColor & 0x000000FF);
-                  G = ((pSettings->HighlightColor & 0x0000FF00) >> 8);
-                  R = ((pSettings->HighlightColor & 0x00FF0000) >> 16);
+                  B = ( pSettings->colorHighlight & 0x000000FF);
+                  G = ((pSettings->colorHighlight & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorHighlight & 0x00FF0000) >> 16);
 
                   // Color.FromArgb takes (red, green, blue) and sets alpha to 255. Passing (B, G,
                   // R) therefore makes the lowest byte the red channel. For 0x00336699 the result
@@ -79,11 +80,11 @@ namespace Welnetor
                   HighlightColor = Color.Empty;                
                 }
     
-                if (pSettings->ShadowColor != (int) -1)
+                if (pSettings->colorShadow != (int) -1)
                 {
-                  B = ( pSettings->ShadowColor & 0x000000FF);
-                  G = ((pSettings->ShadowColor & 0x0000FF00) >> 8);
-                  R = ((pSettings->ShadowColor & 0x00FF0000) >> 16);
+                  B = ( pSettings->colorShadow & 0x000000FF);
+                  G = ((pSettings->colorShadow & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorShadow & 0x00FF0000) >> 16);
 
                   ShadowColor = Color.FromArgb(B, G, R);
                 }
@@ -92,29 +93,27 @@ namespace Welnetor
                   ShadowColor = Color.Empty;
                 }
 
-                MovePictureOnPress = (pSettings->MovePictureOnPress == 0 ? false : true); 
+                MovePictureOnPress = (pSettings->bMovePictureOnPress == 0 ? false : true); 
                 // This narrowing cast keeps only the low 16 bits, so values outside the short
                 // range wrap. For example, 40000 becomes -25536.
-                ButtonRaiseFactor = (short) pSettings->ButtonRaiseFactor;
-                Hyperlink = new String(pSettings->sHyperlink);
-                SmoothEdges = (Smooths) pSettings->SmoothEdges;
+                ButtonRaiseFactor = (short) pSettings->nButtonRaiseFactor;
+                Hyperlink = new String(pSettings->wszHyperlink);
+                SmoothEdges = (Smooths) pSettings->nSmoothEdges;
 
-                PictureKeepRatio = pSettings->PictureKeepRatio != 0 ? true : false;
-                FocusMode = (FocusModes) pSettings->FocusMode;
+                PictureKeepRatio = pSettings->bPictureKeepRatio != 0 ? true : false;
+                FocusMode = (FocusModes) pSettings->nFocusMode;
 
                 // SpecialEffect goes through a setter method rather than a property. The value is
                 // truncated to 16 bits first.
-                SetSpecialEffect((ushort) pSettings->SpecialEffect);
-                // The ushort casts on this and later fields wrap negative input. For example, -1
-                // becomes 65535.
-                CaptionWordWrapPerc = (ushort) pSettings->CaptionWordWrapPerc;
-                SpecialEffectFactor = (SpecialEffectsFactors) pSettings->SpecialEffectFactor;
+                SetSpecialEffect((short) pSettings->nSpecialEffect);
+                CaptionWordWrapPerc = (short) pSettings->nCaptionWordWrapPerc;
+                SpecialEffectFactor = (SpecialEffectsFactors) pSettings->nSpecialEffectFactor;
 
-                if (pSettings->ForeGroundSelected != (int) -1)
+                if (pSettings->colorFore != (int) -1)
                 {
-                  B = ( pSettings->ForeGroundSelected & 0x000000FF);
-                  G = ((pSettings->ForeGroundSelected & 0x0000FF00) >> 8);
-                  R = ((pSettings->ForeGroundSelected & 0x00FF0000) >> 16);
+                  B = ( pSettings->colorFore & 0x000000FF);
+                  G = ((pSettings->colorFore & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorFore & 0x00FF0000) >> 16);
 
                   this.ForeColor = Color.FromArgb(B, G, R);
                 }
@@ -125,11 +124,11 @@ namespace Welnetor
                   this.ForeColor = Color.Black;
                 }
 
-                if (pSettings->ForeGroundDisabled != (int) -1)
+                if (pSettings->colorForeDisabled != (int) -1)
                 {
-                  B = ( pSettings->ForeGroundDisabled & 0x000000FF);
-                  G = ((pSettings->ForeGroundDisabled & 0x0000FF00) >> 8);
-                  R = ((pSettings->ForeGroundDisabled & 0x00FF0000) >> 16);
+                  B = ( pSettings->colorForeDisabled & 0x000000FF);
+                  G = ((pSettings->colorForeDisabled & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorForeDisabled & 0x00FF0000) >> 16);
 
                   ForeColorDisabled = Color.FromArgb(B, G, R);
                 }
@@ -139,31 +138,31 @@ namespace Welnetor
                   ForeColorDisabled = Color.DarkGray;
                 }
 
-                FlatPillowFactor = (Grades) pSettings->FlatPillowFactor;
-                ShadowMode = (ShadowModes) pSettings->ShadowMode;
-                Orientation = (Orientations) pSettings->Orientation;
-                PictureVisible = (pSettings->PictureVisible != 0 ? true : false);
-                TextCaptionAlignment = (CaptionAlign) pSettings->TextCaptionAlignment;
-                SpotlightOffsetX = pSettings->SpotlightOffsetX;
-                SpotlightOffsetY = pSettings->SpotlightOffsetY;
-                SpotlightResizeWidth = pSettings->SpotlightResizeWidth;
-                SpotlightResizeHeight = pSettings->SpotlightResizeHeight;
-                CornerFactor = pSettings->CornerFactor;
-                UseAntialiasing = pSettings->UseAntialiasing != 0 ? true : false;
+                FlatPillowFactor = (Grades) pSettings->nFlatPillowFactor;
+                ShadowMode = (ShadowModes) pSettings->nShadowMode;
+                Orientation = (Orientations) pSettings->nOrientation;
+                PictureVisible = (pSettings->bPictureVisible != 0 ? true : false);
+                TextCaptionAlignment = (CaptionAlign) pSettings->nTextCaptionAlignment;
+                SpotlightOffsetX = pSettings->nSpotlightOffsetX;
+                SpotlightOffsetY = pSettings->nSpotlightOffsetY;
+                SpotlightResizeWidth = pSettings->nSpotlightResizeWidth;
+                SpotlightResizeHeight = pSettings->nSpotlightResizeHeight;
+                CornerFactor = pSettings->nRoundness;
+                UseAntialiasing = pSettings->bUseAntialias != 0 ? true : false;
                 //
                 //Don't change the value of Clickable via the control editor when running as a designer, because that could set
                 //enabled = false during the interactive designing process, inadvertently.
                 //
                 if (!CustomClickableEnabledBehaviorDesigner)
                 {
-                  Clickable = pSettings->Clickable != 0 ? true : false;
+                  Clickable = pSettings->bClickable != 0 ? true : false;
                 }
                
-                if (pSettings->SpotlightColor != (int) -1)
+                if (pSettings->colorLight != (int) -1)
                 {
-                  B = ( pSettings->SpotlightColor & 0x000000FF);
-                  G = ((pSettings->SpotlightColor & 0x0000FF00) >> 8);
-                  R = ((pSettings->SpotlightColor & 0x00FF0000) >> 16);
+                  B = ( pSettings->colorLight & 0x000000FF);
+                  G = ((pSettings->colorLight & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorLight & 0x00FF0000) >> 16);
 
                   SpotlightColor = Color.FromArgb(B, G, R);
                 }
@@ -173,26 +172,26 @@ namespace Welnetor
                   SpotlightColor = Color.White;
                 }
 
-                LightDirection = (LightDirections) pSettings->LightDirection;
-                SpotlightVisible = pSettings->SpotlightVisible != 0 ? true : false;
-                PictureTranspFactor = (ushort) pSettings->PictureTranspFactor;
-                SurfaceTransparentFactor = (ushort) pSettings->SurfaceTransparentFactor;
-                ShapeHeadFactor = (ushort) pSettings->ShapeHeadFactor;
-                ShapeLineFactor = (ushort) pSettings->ShapeLineFactor;
-                RectHardEdges = pSettings->RectHardEdges != 0 ? true : false;
-                SwapEffectsColors = pSettings->SwapEffectsColors != 0 ? true : false;
-                SurfaceTransparentZone = (TranspZones) pSettings->SurfaceTransparentZone;
+                LightDirection = (LightDirections) pSettings->nLightDirection;
+                SpotlightVisible = pSettings->bSpotlightVisible != 0 ? true : false;
+                PictureTranspFactor = (short) pSettings->nPictureTranspFactor;
+                SurfaceTransparentFactor = (short) pSettings->nSurfaceTransparentFactor;
+                ShapeHeadFactor = (short) pSettings->nShapeHeadFactor;
+                ShapeLineFactor = (short) pSettings->nShapeLineFactor;
+                RectHardEdges = pSettings->bRectHardEdges != 0 ? true : false;
+                SwapEffectsColors = pSettings->bSwapEffectsColors != 0 ? true : false;
+                SurfaceTransparentZone = (TranspZones) pSettings->nSurfaceTransparentZone;
 
                 // From here on, most colour blocks have no else branch. On -1, B, G and R keep
                 // whatever the last decoded colour left in them, and that colour is assigned
                 // again. If no colour has been decoded yet, all three are still 0 and the result
                 // is black. Reordering these blocks, or adding or removing one, changes what a -1
                 // field produces.
-                if (pSettings->VistaColorGlossyEffectUpper != (int)-1)
+                if (pSettings->colorVistaGlossyEffectUpper != (int)-1)
                 {
-                  B = (pSettings->VistaColorGlossyEffectUpper & 0x000000FF);
-                  G = ((pSettings->VistaColorGlossyEffectUpper & 0x0000FF00) >> 8);
-                  R = ((pSettings->VistaColorGlossyEffectUpper & 0x00FF0000) >> 16);
+                  B = (pSettings->colorVistaGlossyEffectUpper & 0x000000FF);
+                  G = ((pSettings->colorVistaGlossyEffectUpper & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorVistaGlossyEffectUpper & 0x00FF0000) >> 16);
                 }
 
                 // This assignment runs whether or not the field was -1, so the property is always
@@ -200,172 +199,172 @@ namespace Welnetor
                 VistaColorGlossyEffectUpper = Color.FromArgb(B, G, R);
                 // The byte cast keeps only the low 8 bits, so the opacity wraps. For example, 300
                 // becomes 44 and 256 becomes 0. The same applies to every byte cast below.
-                VistaOpacityGlossyEffectUpper = (byte) pSettings->VistaOpacityGlossyEffectUpper;
+                VistaOpacityGlossyEffectUpper = (byte) pSettings->nVistaOpacityGlossyEffectUpper;
 
-                if (pSettings->VistaColorGlossyEffectLower != (int)-1)
+                if (pSettings->colorVistaGlossyEffectLower != (int)-1)
                 {
-                  B = (pSettings->VistaColorGlossyEffectLower & 0x000000FF);
-                  G = ((pSettings->VistaColorGlossyEffectLower & 0x0000FF00) >> 8);
-                  R = ((pSettings->VistaColorGlossyEffectLower & 0x00FF0000) >> 16);
+                  B = (pSettings->colorVistaGlossyEffectLower & 0x000000FF);
+                  G = ((pSettings->colorVistaGlossyEffectLower & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorVistaGlossyEffectLower & 0x00FF0000) >> 16);
                 }
 
                 VistaColorGlossyEffectLower = Color.FromArgb(B, G, R);
-                VistaOpacityGlossyEffectLower = (byte)pSettings->VistaOpacityGlossyEffectLower;
+                VistaOpacityGlossyEffectLower = (byte)pSettings->nVistaOpacityGlossyEffectLower;
 
-                if (pSettings->VistaColorOuterBorder != (int)-1)
+                if (pSettings->colorVistaColorOuterBorder != (int)-1)
                 {
-                  B = (pSettings->VistaColorOuterBorder & 0x000000FF);
-                  G = ((pSettings->VistaColorOuterBorder & 0x0000FF00) >> 8);
-                  R = ((pSettings->VistaColorOuterBorder & 0x00FF0000) >> 16);
+                  B = (pSettings->colorVistaColorOuterBorder & 0x000000FF);
+                  G = ((pSettings->colorVistaColorOuterBorder & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorVistaColorOuterBorder & 0x00FF0000) >> 16);
                 }
 
                 VistaColorOuterBorder = Color.FromArgb(B, G, R);
     
-                if (pSettings->VistaColorInnerBorder != (int)-1)
+                if (pSettings->colorVistaInnerBorder != (int)-1)
                 {
-                  B = (pSettings->VistaColorInnerBorder & 0x000000FF);
-                  G = ((pSettings->VistaColorInnerBorder & 0x0000FF00) >> 8);
-                  R = ((pSettings->VistaColorInnerBorder & 0x00FF0000) >> 16);
+                  B = (pSettings->colorVistaInnerBorder & 0x000000FF);
+                  G = ((pSettings->colorVistaInnerBorder & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorVistaInnerBorder & 0x00FF0000) >> 16);
                 }
 
                 VistaColorInnerBorder = Color.FromArgb(B, G, R);
 
-                if (pSettings->VistaColorInnerBorderPressed != (int)-1)
+                if (pSettings->colorVistaInnerBorderPressed != (int)-1)
                 {
-                  B = (pSettings->VistaColorInnerBorderPressed & 0x000000FF);
-                  G = ((pSettings->VistaColorInnerBorderPressed & 0x0000FF00) >> 8);
-                  R = ((pSettings->VistaColorInnerBorderPressed & 0x00FF0000) >> 16);
+                  B = (pSettings->colorVistaInnerBorderPressed & 0x000000FF);
+                  G = ((pSettings->colorVistaInnerBorderPressed & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorVistaInnerBorderPressed & 0x00FF0000) >> 16);
                 }
 
                 VistaColorInnerBorderPressed = Color.FromArgb(B, G, R);
-                if (pSettings->VistaColorMiddleBorder != (int)-1)
+                if (pSettings->colorVistaMiddleBorder != (int)-1)
                 {
-                  B = (pSettings->VistaColorMiddleBorder & 0x000000FF);
-                  G = ((pSettings->VistaColorMiddleBorder & 0x0000FF00) >> 8);
-                  R = ((pSettings->VistaColorMiddleBorder & 0x00FF0000) >> 16);
+                  B = (pSettings->colorVistaMiddleBorder & 0x000000FF);
+                  G = ((pSettings->colorVistaMiddleBorder & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorVistaMiddleBorder & 0x00FF0000) >> 16);
                 }
 
                 VistaColorMiddleBorder = Color.FromArgb(B, G, R);
                 
-                if (pSettings->VistaColorGlossyEmphUpper != (int)-1)
+                if (pSettings->colorVistaGlossyEmphUpper != (int)-1)
                 {
-                  B = (pSettings->VistaColorGlossyEmphUpper & 0x000000FF);
-                  G = ((pSettings->VistaColorGlossyEmphUpper & 0x0000FF00) >> 8);
-                  R = ((pSettings->VistaColorGlossyEmphUpper & 0x00FF0000) >> 16);
+                  B = (pSettings->colorVistaGlossyEmphUpper & 0x000000FF);
+                  G = ((pSettings->colorVistaGlossyEmphUpper & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorVistaGlossyEmphUpper & 0x00FF0000) >> 16);
                 }
 
                 VistaColorGlossyEmphUpper = Color.FromArgb(B, G, R);
-                VistaOpacityGlossyEmphUpper = (byte)pSettings->VistaOpacityGlossyEmphUpper;
+                VistaOpacityGlossyEmphUpper = (byte)pSettings->nVistaOpacityGlossyEmphUpper;
 
-                if (pSettings->VistaColorGlossyEmphLower != (int)-1)
+                if (pSettings->colorVistaGlossyEmphLower != (int)-1)
                 {
-                  B = (pSettings->VistaColorGlossyEmphLower & 0x000000FF);
-                  G = ((pSettings->VistaColorGlossyEmphLower & 0x0000FF00) >> 8);
-                  R = ((pSettings->VistaColorGlossyEmphLower & 0x00FF0000) >> 16);
+                  B = (pSettings->colorVistaGlossyEmphLower & 0x000000FF);
+                  G = ((pSettings->colorVistaGlossyEmphLower & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorVistaGlossyEmphLower & 0x00FF0000) >> 16);
                 }
 
                 VistaColorGlossyEmphLower = Color.FromArgb(B, G, R);
-                VistaOpacityGlossyEmphLower = (byte)pSettings->VistaOpacityGlossyEmphLower;
+                VistaOpacityGlossyEmphLower = (byte)pSettings->nVistaOpacityGlossyEmphLower;
 
-                if (pSettings->VistaColorGlossyEmphUpperPressed != (int)-1)
+                if (pSettings->colorVistaGlossyEmphUpperPressed != (int)-1)
                 {
-                  B = (pSettings->VistaColorGlossyEmphUpperPressed & 0x000000FF);
-                  G = ((pSettings->VistaColorGlossyEmphUpperPressed & 0x0000FF00) >> 8);
-                  R = ((pSettings->VistaColorGlossyEmphUpperPressed & 0x00FF0000) >> 16);
+                  B = (pSettings->colorVistaGlossyEmphUpperPressed & 0x000000FF);
+                  G = ((pSettings->colorVistaGlossyEmphUpperPressed & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorVistaGlossyEmphUpperPressed & 0x00FF0000) >> 16);
                 }
 
                 VistaColorGlossyEmphUpperPressed = Color.FromArgb(B, G, R);
-                VistaOpacityGlossyEmphUpperPressed = (byte)pSettings->VistaOpacityGlossyEmphUpperPressed;
+                VistaOpacityGlossyEmphUpperPressed = (byte)pSettings->nVistaOpacityGlossyEmphUpperPressed;
 
-                if (pSettings->VistaColorGlossyEmphLowerPressed != (int)-1)
+                if (pSettings->colorVistaColorGlossyEmphLowerPressed != (int)-1)
                 {
-                  B = (pSettings->VistaColorGlossyEmphLowerPressed & 0x000000FF);
-                  G = ((pSettings->VistaColorGlossyEmphLowerPressed & 0x0000FF00) >> 8);
-                  R = ((pSettings->VistaColorGlossyEmphLowerPressed & 0x00FF0000) >> 16);
+                  B = (pSettings->colorVistaColorGlossyEmphLowerPressed & 0x000000FF);
+                  G = ((pSettings->colorVistaColorGlossyEmphLowerPressed & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorVistaColorGlossyEmphLowerPressed & 0x00FF0000) >> 16);
                 }
 
                 VistaColorGlossyEmphLowerPressed = Color.FromArgb(B, G, R);
-                VistaOpacityGlossyEmphLowerPressed = (byte)pSettings->VistaOpacityGlossyEmphLowerPressed;
+                VistaOpacityGlossyEmphLowerPressed = (byte)pSettings->nVistaOpacityGlossyEmphLowerPressed;
 
-                if (pSettings->VistaColorGlowBack != (int)-1)
+                if (pSettings->colorVistaGlowBack != (int)-1)
                 {
-                  B = (pSettings->VistaColorGlowBack & 0x000000FF);
-                  G = ((pSettings->VistaColorGlowBack & 0x0000FF00) >> 8);
-                  R = ((pSettings->VistaColorGlowBack & 0x00FF0000) >> 16);
+                  B = (pSettings->colorVistaGlowBack & 0x000000FF);
+                  G = ((pSettings->colorVistaGlowBack & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorVistaGlowBack & 0x00FF0000) >> 16);
                 }
 
                 VistaColorGlowBack = Color.FromArgb(B, G, R);
-                if (pSettings->VistaColorGlow != (int)-1)
+                if (pSettings->colorVistaGlow != (int)-1)
                 {
-                  B = (pSettings->VistaColorGlow & 0x000000FF);
-                  G = ((pSettings->VistaColorGlow & 0x0000FF00) >> 8);
-                  R = ((pSettings->VistaColorGlow & 0x00FF0000) >> 16);
+                  B = (pSettings->colorVistaGlow & 0x000000FF);
+                  G = ((pSettings->colorVistaGlow & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorVistaGlow & 0x00FF0000) >> 16);
                 }
 
                 VistaColorGlow = Color.FromArgb(B, G, R);
 
-                if (pSettings->VistaColorGlowChecked != (int)-1)
+                if (pSettings->colorVistaGlowChecked != (int)-1)
                 {
-                  B = (pSettings->VistaColorGlowChecked & 0x000000FF);
-                  G = ((pSettings->VistaColorGlowChecked & 0x0000FF00) >> 8);
-                  R = ((pSettings->VistaColorGlowChecked & 0x00FF0000) >> 16);
+                  B = (pSettings->colorVistaGlowChecked & 0x000000FF);
+                  G = ((pSettings->colorVistaGlowChecked & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorVistaGlowChecked & 0x00FF0000) >> 16);
                 }
 
                 VistaColorGlowChecked = Color.FromArgb(B, G, R);
 
-                if (pSettings->VistaColorGlowCheckedMouseOver != (int)-1)
+                if (pSettings->colorVistaGlowCheckedMouseOver != (int)-1)
                 {
-                  B = (pSettings->VistaColorGlowCheckedMouseOver & 0x000000FF);
-                  G = ((pSettings->VistaColorGlowCheckedMouseOver & 0x0000FF00) >> 8);
-                  R = ((pSettings->VistaColorGlowCheckedMouseOver & 0x00FF0000) >> 16);
+                  B = (pSettings->colorVistaGlowCheckedMouseOver & 0x000000FF);
+                  G = ((pSettings->colorVistaGlowCheckedMouseOver & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorVistaGlowCheckedMouseOver & 0x00FF0000) >> 16);
                 }
 
                 VistaColorGlowCheckedMouseOver = Color.FromArgb(B, G, R);
 
-                if (pSettings->VistaColorBackgroundChecked != (int)-1)
+                if (pSettings->colorVistaGlossyChecked != (int)-1)
                 {
-                  B = (pSettings->VistaColorBackgroundChecked & 0x000000FF);
-                  G = ((pSettings->VistaColorBackgroundChecked & 0x0000FF00) >> 8);
-                  R = ((pSettings->VistaColorBackgroundChecked & 0x00FF0000) >> 16);
+                  B = (pSettings->colorVistaGlossyChecked & 0x000000FF);
+                  G = ((pSettings->colorVistaGlossyChecked & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorVistaGlossyChecked & 0x00FF0000) >> 16);
                 }
 
                 VistaColorBackgroundChecked = Color.FromArgb(B, G, R);
 
-                if (pSettings->VistaColorBackgroundCheckedMouseOver != (int)-1)
+                if (pSettings->colorVistaGlossyCheckedMouseOver != (int)-1)
                 {
-                  B = (pSettings->VistaColorBackgroundCheckedMouseOver & 0x000000FF);
-                  G = ((pSettings->VistaColorBackgroundCheckedMouseOver & 0x0000FF00) >> 8);
-                  R = ((pSettings->VistaColorBackgroundCheckedMouseOver & 0x00FF0000) >> 16);
+                  B = (pSettings->colorVistaGlossyCheckedMouseOver & 0x000000FF);
+                  G = ((pSettings->colorVistaGlossyCheckedMouseOver & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorVistaGlossyCheckedMouseOver & 0x00FF0000) >> 16);
                 }
 
                 VistaColorBackgroundCheckedMouseOver = Color.FromArgb(B, G, R);
 
-                VistaLook = (VistaLooks) pSettings->VistaLook;
-                VistaGlossyShape = (VistaGlossyShapes) pSettings->VistaGlossyShape;
-                VistaGlossySmoothFactor = (byte) pSettings->VistaGlossySmoothFactor;
-                SpotlightType = (SpotlightTypes) pSettings->SpotlightType;
-                PictureReflectivityEnabled = pSettings->PictureReflectivityEnabled != 0 ? true : false;
+                VistaLook = (VistaLooks) pSettings->nVistaLook;
+                VistaGlossyShape = (VistaGlossyShapes) pSettings->nVistaGlossyShape;
+                VistaGlossySmoothFactor = (byte) pSettings->nVistaGlossySmoothFactor;
+                SpotlightType = (SpotlightTypes) pSettings->nSpotlightType;
+                PictureReflectivityEnabled = pSettings->bPictureReflectivityEnabled != 0 ? true : false;
                 // Percentages are only narrowed to short here. No 0 to 100 range is enforced by
                 // this method.
-                PictureReflectivityPerc = (short)pSettings->PictureReflectivityPerc;
-                PictureReflectHeightPerc = (short)pSettings->PictureReflectHeightPerc;
+                PictureReflectivityPerc = (short)pSettings->nPictureReflectivityPerc;
+                PictureReflectHeightPerc = (short)pSettings->nPictureReflectHeightPerc;
 
                 // The Office 2007 fill colours also lack an else branch. They inherit the previous
                 // components on -1, as the Vista colours do.
-                if (pSettings->Office2007ColorBottom != (int)-1)
+                if (pSettings->colorVistaGlowBottom != (int)-1)
                 {
-                  B = (pSettings->Office2007ColorBottom & 0x000000FF);
-                  G = ((pSettings->Office2007ColorBottom & 0x0000FF00) >> 8);
-                  R = ((pSettings->Office2007ColorBottom & 0x00FF0000) >> 16);
+                  B = (pSettings->colorVistaGlowBottom & 0x000000FF);
+                  G = ((pSettings->colorVistaGlowBottom & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorVistaGlowBottom & 0x00FF0000) >> 16);
                 }
 
-                Office2007ColorBottom = Color.FromArgb(B, G, R);
+                VistaColorGlowBottom = Color.FromArgb(B, G, R);
 
-                if (pSettings->Office2007ColorInnerBorder != (int)-1)
+                if (pSettings->colorOffice2007InnerBorder != (int)-1)
                 {
-                  B = (pSettings->Office2007ColorInnerBorder & 0x000000FF);
-                  G = ((pSettings->Office2007ColorInnerBorder & 0x0000FF00) >> 8);
-                  R = ((pSettings->Office2007ColorInnerBorder & 0x00FF0000) >> 16);
+                  B = (pSettings->colorOffice2007InnerBorder & 0x000000FF);
+                  G = ((pSettings->colorOffice2007InnerBorder & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorOffice2007InnerBorder & 0x00FF0000) >> 16);
 
                   // Office 2007 and Office 2003 border colours use an explicit else. A -1 there
                   // gives Color.Empty, while a -1 in the fill colours gives a reused colour.
@@ -376,11 +375,11 @@ namespace Welnetor
                   Office2007ColorInnerBorder = Color.Empty;
                 }
 
-                if (pSettings->Office2007ColorOuterBorder != (int)-1)
+                if (pSettings->colorOffice2007OuterBorder != (int)-1)
                 {
-                  B = (pSettings->Office2007ColorOuterBorder & 0x000000FF);
-                  G = ((pSettings->Office2007ColorOuterBorder & 0x0000FF00) >> 8);
-                  R = ((pSettings->Office2007ColorOuterBorder & 0x00FF0000) >> 16);
+                  B = (pSettings->colorOffice2007OuterBorder & 0x000000FF);
+                  G = ((pSettings->colorOffice2007OuterBorder & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorOffice2007OuterBorder & 0x00FF0000) >> 16);
 
                   Office2007ColorOuterBorder = Color.FromArgb(B, G, R);
                 }
@@ -389,47 +388,47 @@ namespace Welnetor
                   Office2007ColorOuterBorder = Color.Empty;
                 }
 
-                if (pSettings->Office2007ColorNorthTop != (int)-1)
+                if (pSettings->colorOffice2007NorthTop != (int)-1)
                 {
-                  B = (pSettings->Office2007ColorNorthTop & 0x000000FF);
-                  G = ((pSettings->Office2007ColorNorthTop & 0x0000FF00) >> 8);
-                  R = ((pSettings->Office2007ColorNorthTop & 0x00FF0000) >> 16);
+                  B = (pSettings->colorOffice2007NorthTop & 0x000000FF);
+                  G = ((pSettings->colorOffice2007NorthTop & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorOffice2007NorthTop & 0x00FF0000) >> 16);
                 }
 
                 Office2007ColorNorthTop = Color.FromArgb(B, G, R);
 
-                if (pSettings->Office2007ColorNorthBottom != (int)-1)
+                if (pSettings->colorOffice2007NorthBottom != (int)-1)
                 {
-                  B = (pSettings->Office2007ColorNorthBottom & 0x000000FF);
-                  G = ((pSettings->Office2007ColorNorthBottom & 0x0000FF00) >> 8);
-                  R = ((pSettings->Office2007ColorNorthBottom & 0x00FF0000) >> 16);
+                  B = (pSettings->colorOffice2007NorthBottom & 0x000000FF);
+                  G = ((pSettings->colorOffice2007NorthBottom & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorOffice2007NorthBottom & 0x00FF0000) >> 16);
                 }
 
                 Office2007ColorNorthBottom = Color.FromArgb(B, G, R);
 
-                if (pSettings->Office2007ColorSouthTop != (int)-1)
+                if (pSettings->colorOffice2007SouthTop != (int)-1)
                 {
-                  B = (pSettings->Office2007ColorSouthTop & 0x000000FF);
-                  G = ((pSettings->Office2007ColorSouthTop & 0x0000FF00) >> 8);
-                  R = ((pSettings->Office2007ColorSouthTop & 0x00FF0000) >> 16);
+                  B = (pSettings->colorOffice2007SouthTop & 0x000000FF);
+                  G = ((pSettings->colorOffice2007SouthTop & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorOffice2007SouthTop & 0x00FF0000) >> 16);
                 }
 
                 Office2007ColorSouthTop = Color.FromArgb(B, G, R);
 
-                if (pSettings->Office2007ColorSouthBottom != (int)-1)
+                if (pSettings->colorOffice2007SouthBottom != (int)-1)
                 {
-                  B = (pSettings->Office2007ColorSouthBottom & 0x000000FF);
-                  G = ((pSettings->Office2007ColorSouthBottom & 0x0000FF00) >> 8);
-                  R = ((pSettings->Office2007ColorSouthBottom & 0x00FF0000) >> 16);
+                  B = (pSettings->colorOffice2007SouthBottom & 0x000000FF);
+                  G = ((pSettings->colorOffice2007SouthBottom & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorOffice2007SouthBottom & 0x00FF0000) >> 16);
                 }
 
                 Office2007ColorSouthBottom = Color.FromArgb(B, G, R);
 
-                if (pSettings->Office2007ColorInnerBorderMouseOver != (int)-1)
+                if (pSettings->colorOffice2007InnerBorderMouseOver != (int)-1)
                 {
-                  B = (pSettings->Office2007ColorInnerBorderMouseOver & 0x000000FF);
-                  G = ((pSettings->Office2007ColorInnerBorderMouseOver & 0x0000FF00) >> 8);
-                  R = ((pSettings->Office2007ColorInnerBorderMouseOver & 0x00FF0000) >> 16);
+                  B = (pSettings->colorOffice2007InnerBorderMouseOver & 0x000000FF);
+                  G = ((pSettings->colorOffice2007InnerBorderMouseOver & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorOffice2007InnerBorderMouseOver & 0x00FF0000) >> 16);
 
                   Office2007ColorInnerBorderMouseOver = Color.FromArgb(B, G, R);
                 }
@@ -438,11 +437,11 @@ namespace Welnetor
                   Office2007ColorInnerBorderMouseOver = Color.Empty;
                 }
 
-                if (pSettings->Office2007ColorOuterBorderMouseOver != (int)-1)
+                if (pSettings->colorOffice2007OuterBorderMouseOver != (int)-1)
                 {
-                  B = (pSettings->Office2007ColorOuterBorderMouseOver & 0x000000FF);
-                  G = ((pSettings->Office2007ColorOuterBorderMouseOver & 0x0000FF00) >> 8);
-                  R = ((pSettings->Office2007ColorOuterBorderMouseOver & 0x00FF0000) >> 16);
+                  B = (pSettings->colorOffice2007OuterBorderMouseOver & 0x000000FF);
+                  G = ((pSettings->colorOffice2007OuterBorderMouseOver & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorOffice2007OuterBorderMouseOver & 0x00FF0000) >> 16);
 
                   Office2007ColorOuterBorderMouseOver = Color.FromArgb(B, G, R);
                 }
@@ -451,47 +450,47 @@ namespace Welnetor
                   Office2007ColorOuterBorderMouseOver = Color.Empty;
                 }
 
-                if (pSettings->Office2007ColorNorthTopMouseOver != (int)-1)
+                if (pSettings->colorOffice2007NorthTopMouseOver != (int)-1)
                 {
-                  B = (pSettings->Office2007ColorNorthTopMouseOver & 0x000000FF);
-                  G = ((pSettings->Office2007ColorNorthTopMouseOver & 0x0000FF00) >> 8);
-                  R = ((pSettings->Office2007ColorNorthTopMouseOver & 0x00FF0000) >> 16);
+                  B = (pSettings->colorOffice2007NorthTopMouseOver & 0x000000FF);
+                  G = ((pSettings->colorOffice2007NorthTopMouseOver & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorOffice2007NorthTopMouseOver & 0x00FF0000) >> 16);
                 }
 
                 Office2007ColorNorthTopMouseOver = Color.FromArgb(B, G, R);
 
-                if (pSettings->Office2007ColorNorthBottomMouseOver != (int)-1)
+                if (pSettings->colorOffice2007NorthBottomMouseOver != (int)-1)
                 {
-                  B = (pSettings->Office2007ColorNorthBottomMouseOver & 0x000000FF);
-                  G = ((pSettings->Office2007ColorNorthBottomMouseOver & 0x0000FF00) >> 8);
-                  R = ((pSettings->Office2007ColorNorthBottomMouseOver & 0x00FF0000) >> 16);
+                  B = (pSettings->colorOffice2007NorthBottomMouseOver & 0x000000FF);
+                  G = ((pSettings->colorOffice2007NorthBottomMouseOver & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorOffice2007NorthBottomMouseOver & 0x00FF0000) >> 16);
                 }
 
                 Office2007ColorNorthBottomMouseOver = Color.FromArgb(B, G, R);
 
-                if (pSettings->Office2007ColorSouthTopMouseOver != (int)-1)
+                if (pSettings->colorOffice2007SouthTopMouseOver != (int)-1)
                 {
-                  B = (pSettings->Office2007ColorSouthTopMouseOver & 0x000000FF);
-                  G = ((pSettings->Office2007ColorSouthTopMouseOver & 0x0000FF00) >> 8);
-                  R = ((pSettings->Office2007ColorSouthTopMouseOver & 0x00FF0000) >> 16);
+                  B = (pSettings->colorOffice2007SouthTopMouseOver & 0x000000FF);
+                  G = ((pSettings->colorOffice2007SouthTopMouseOver & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorOffice2007SouthTopMouseOver & 0x00FF0000) >> 16);
                 }
 
                 Office2007ColorSouthTopMouseOver = Color.FromArgb(B, G, R);
 
-                if (pSettings->Office2007ColorSouthBottomMouseOver != (int)-1)
+                if (pSettings->colorOffice2007SouthBottomMouseOver != (int)-1)
                 {
-                  B = (pSettings->Office2007ColorSouthBottomMouseOver & 0x000000FF);
-                  G = ((pSettings->Office2007ColorSouthBottomMouseOver & 0x0000FF00) >> 8);
-                  R = ((pSettings->Office2007ColorSouthBottomMouseOver & 0x00FF0000) >> 16);
+                  B = (pSettings->colorOffice2007SouthBottomMouseOver & 0x000000FF);
+                  G = ((pSettings->colorOffice2007SouthBottomMouseOver & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorOffice2007SouthBottomMouseOver & 0x00FF0000) >> 16);
                 }
 
                 Office2007ColorSouthBottomMouseOver = Color.FromArgb(B, G, R);
 
-                if (pSettings->Office2007ColorInnerBorderPressed != (int)-1)
+                if (pSettings->colorOffice2007InnerBorderPressed != (int)-1)
                 {
-                  B = (pSettings->Office2007ColorInnerBorderPressed & 0x000000FF);
-                  G = ((pSettings->Office2007ColorInnerBorderPressed & 0x0000FF00) >> 8);
-                  R = ((pSettings->Office2007ColorInnerBorderPressed & 0x00FF0000) >> 16);
+                  B = (pSettings->colorOffice2007InnerBorderPressed & 0x000000FF);
+                  G = ((pSettings->colorOffice2007InnerBorderPressed & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorOffice2007InnerBorderPressed & 0x00FF0000) >> 16);
 
                   Office2007ColorInnerBorderPressed = Color.FromArgb(B, G, R);
                 }
@@ -500,11 +499,11 @@ namespace Welnetor
                   Office2007ColorInnerBorderPressed = Color.Empty;
                 }
 
-                if (pSettings->Office2007ColorOuterBorderPressed != (int)-1)
+                if (pSettings->colorOffice2007OuterBorderPressed != (int)-1)
                 {
-                  B = (pSettings->Office2007ColorOuterBorderPressed & 0x000000FF);
-                  G = ((pSettings->Office2007ColorOuterBorderPressed & 0x0000FF00) >> 8);
-                  R = ((pSettings->Office2007ColorOuterBorderPressed & 0x00FF0000) >> 16);
+                  B = (pSettings->colorOffice2007OuterBorderPressed & 0x000000FF);
+                  G = ((pSettings->colorOffice2007OuterBorderPressed & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorOffice2007OuterBorderPressed & 0x00FF0000) >> 16);
 
                   Office2007ColorOuterBorderPressed = Color.FromArgb(B, G, R);
                 }
@@ -513,67 +512,67 @@ namespace Welnetor
                   Office2007ColorOuterBorderPressed = Color.Empty;
                 }
 
-                if (pSettings->Office2007ColorNorthTopPressed != (int)-1)
+                if (pSettings->colorOffice2007NorthTopPressed != (int)-1)
                 {
-                  B = (pSettings->Office2007ColorNorthTopPressed & 0x000000FF);
-                  G = ((pSettings->Office2007ColorNorthTopPressed & 0x0000FF00) >> 8);
-                  R = ((pSettings->Office2007ColorNorthTopPressed & 0x00FF0000) >> 16);
+                  B = (pSettings->colorOffice2007NorthTopPressed & 0x000000FF);
+                  G = ((pSettings->colorOffice2007NorthTopPressed & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorOffice2007NorthTopPressed & 0x00FF0000) >> 16);
                 }
 
                 Office2007ColorNorthTopPressed = Color.FromArgb(B, G, R);
 
-                if (pSettings->Office2007ColorNorthBottomPressed != (int)-1)
+                if (pSettings->colorOffice2007NorthBottomPressed != (int)-1)
                 {
-                  B = (pSettings->Office2007ColorNorthBottomPressed & 0x000000FF);
-                  G = ((pSettings->Office2007ColorNorthBottomPressed & 0x0000FF00) >> 8);
-                  R = ((pSettings->Office2007ColorNorthBottomPressed & 0x00FF0000) >> 16);
+                  B = (pSettings->colorOffice2007NorthBottomPressed & 0x000000FF);
+                  G = ((pSettings->colorOffice2007NorthBottomPressed & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorOffice2007NorthBottomPressed & 0x00FF0000) >> 16);
                 }
 
                 Office2007ColorNorthBottomPressed = Color.FromArgb(B, G, R);
 
-                if (pSettings->Office2007ColorSouthTopPressed != (int)-1)
+                if (pSettings->colorOffice2007SouthTopPressed != (int)-1)
                 {
-                  B = (pSettings->Office2007ColorSouthTopPressed & 0x000000FF);
-                  G = ((pSettings->Office2007ColorSouthTopPressed & 0x0000FF00) >> 8);
-                  R = ((pSettings->Office2007ColorSouthTopPressed & 0x00FF0000) >> 16);
+                  B = (pSettings->colorOffice2007SouthTopPressed & 0x000000FF);
+                  G = ((pSettings->colorOffice2007SouthTopPressed & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorOffice2007SouthTopPressed & 0x00FF0000) >> 16);
                 }
 
                 Office2007ColorSouthTopPressed = Color.FromArgb(B, G, R);
 
-                if (pSettings->Office2007ColorSouthBottomPressed != (int)-1)
+                if (pSettings->colorOffice2007SouthBottomPressed != (int)-1)
                 {
-                  B = (pSettings->Office2007ColorSouthBottomPressed & 0x000000FF);
-                  G = ((pSettings->Office2007ColorSouthBottomPressed & 0x0000FF00) >> 8);
-                  R = ((pSettings->Office2007ColorSouthBottomPressed & 0x00FF0000) >> 16);
+                  B = (pSettings->colorOffice2007SouthBottomPressed & 0x000000FF);
+                  G = ((pSettings->colorOffice2007SouthBottomPressed & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorOffice2007SouthBottomPressed & 0x00FF0000) >> 16);
                 }
 
                 Office2007ColorSouthBottomPressed = Color.FromArgb(B, G, R);
 
                 // The first Office 2003 colour inherits its components from the last Office 2007
                 // colour decoded above it, whenever its own field is -1.
-                if (pSettings->Office2003ColorNorth != (int)-1)
+                if (pSettings->colorOffice2003North != (int)-1)
                 {
-                  B = (pSettings->Office2003ColorNorth & 0x000000FF);
-                  G = ((pSettings->Office2003ColorNorth & 0x0000FF00) >> 8);
-                  R = ((pSettings->Office2003ColorNorth & 0x00FF0000) >> 16);
+                  B = (pSettings->colorOffice2003North & 0x000000FF);
+                  G = ((pSettings->colorOffice2003North & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorOffice2003North & 0x00FF0000) >> 16);
                 }
 
                 Office2003ColorNorth = Color.FromArgb(B, G, R);
 
-                if (pSettings->Office2003ColorSouth != (int)-1)
+                if (pSettings->colorOffice2003South != (int)-1)
                 {
-                  B = (pSettings->Office2003ColorSouth & 0x000000FF);
-                  G = ((pSettings->Office2003ColorSouth & 0x0000FF00) >> 8);
-                  R = ((pSettings->Office2003ColorSouth & 0x00FF0000) >> 16);
+                  B = (pSettings->colorOffice2003South & 0x000000FF);
+                  G = ((pSettings->colorOffice2003South & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorOffice2003South & 0x00FF0000) >> 16);
                 }
 
                 Office2003ColorSouth = Color.FromArgb(B, G, R);
 
-                if (pSettings->Office2003ColorBorder != (int)-1)
+                if (pSettings->colorOffice2003Border != (int)-1)
                 {
-                  B = (pSettings->Office2003ColorBorder & 0x000000FF);
-                  G = ((pSettings->Office2003ColorBorder & 0x0000FF00) >> 8);
-                  R = ((pSettings->Office2003ColorBorder & 0x00FF0000) >> 16);
+                  B = (pSettings->colorOffice2003Border & 0x000000FF);
+                  G = ((pSettings->colorOffice2003Border & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorOffice2003Border & 0x00FF0000) >> 16);
 
                   Office2003ColorBorder = Color.FromArgb(B, G, R);
                 }
@@ -582,29 +581,29 @@ namespace Welnetor
                   Office2003ColorBorder = Color.Empty;
                 }
 
-                if (pSettings->Office2003ColorNorthMouseOver != (int)-1)
+                if (pSettings->colorOffice2003NorthMouseOver != (int)-1)
                 {
-                  B = (pSettings->Office2003ColorNorthMouseOver & 0x000000FF);
-                  G = ((pSettings->Office2003ColorNorthMouseOver & 0x0000FF00) >> 8);
-                  R = ((pSettings->Office2003ColorNorthMouseOver & 0x00FF0000) >> 16);
+                  B = (pSettings->colorOffice2003NorthMouseOver & 0x000000FF);
+                  G = ((pSettings->colorOffice2003NorthMouseOver & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorOffice2003NorthMouseOver & 0x00FF0000) >> 16);
                 }
 
                 Office2003ColorNorthMouseOver = Color.FromArgb(B, G, R);
 
-                if (pSettings->Office2003ColorSouthMouseOver != (int)-1)
+                if (pSettings->colorOffice2003SouthMouseOver != (int)-1)
                 {
-                  B = (pSettings->Office2003ColorSouthMouseOver & 0x000000FF);
-                  G = ((pSettings->Office2003ColorSouthMouseOver & 0x0000FF00) >> 8);
-                  R = ((pSettings->Office2003ColorSouthMouseOver & 0x00FF0000) >> 16);
+                  B = (pSettings->colorOffice2003SouthMouseOver & 0x000000FF);
+                  G = ((pSettings->colorOffice2003SouthMouseOver & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorOffice2003SouthMouseOver & 0x00FF0000) >> 16);
                 }
 
                 Office2003ColorSouthMouseOver = Color.FromArgb(B, G, R);
 
-                if (pSettings->Office2003ColorBorderMouseOver != (int)-1)
+                if (pSettings->colorOffice2003BorderMouseOver != (int)-1)
                 {
-                  B = (pSettings->Office2003ColorBorderMouseOver & 0x000000FF);
-                  G = ((pSettings->Office2003ColorBorderMouseOver & 0x0000FF00) >> 8);
-                  R = ((pSettings->Office2003ColorBorderMouseOver & 0x00FF0000) >> 16);
+                  B = (pSettings->colorOffice2003BorderMouseOver & 0x000000FF);
+                  G = ((pSettings->colorOffice2003BorderMouseOver & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorOffice2003BorderMouseOver & 0x00FF0000) >> 16);
 
                   Office2003ColorBorderMouseOver = Color.FromArgb(B, G, R);
                 }
@@ -613,29 +612,29 @@ namespace Welnetor
                   Office2003ColorBorderMouseOver = Color.Empty;
                 }
 
-                if (pSettings->Office2003ColorNorthPressed != (int)-1)
+                if (pSettings->colorOffice2003NorthPressed != (int)-1)
                 {
-                  B = (pSettings->Office2003ColorNorthPressed & 0x000000FF);
-                  G = ((pSettings->Office2003ColorNorthPressed & 0x0000FF00) >> 8);
-                  R = ((pSettings->Office2003ColorNorthPressed & 0x00FF0000) >> 16);
+                  B = (pSettings->colorOffice2003NorthPressed & 0x000000FF);
+                  G = ((pSettings->colorOffice2003NorthPressed & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorOffice2003NorthPressed & 0x00FF0000) >> 16);
                 }
 
                 Office2003ColorNorthPressed = Color.FromArgb(B, G, R);
 
-                if (pSettings->Office2003ColorSouthPressed != (int)-1)
+                if (pSettings->colorOffice2003SouthPressed != (int)-1)
                 {
-                  B = (pSettings->Office2003ColorSouthPressed & 0x000000FF);
-                  G = ((pSettings->Office2003ColorSouthPressed & 0x0000FF00) >> 8);
-                  R = ((pSettings->Office2003ColorSouthPressed & 0x00FF0000) >> 16);
+                  B = (pSettings->colorOffice2003SouthPressed & 0x000000FF);
+                  G = ((pSettings->colorOffice2003SouthPressed & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorOffice2003SouthPressed & 0x00FF0000) >> 16);
                 }
 
                 Office2003ColorSouthPressed = Color.FromArgb(B, G, R);
 
-                if (pSettings->Office2003ColorBorderPressed != (int)-1)
+                if (pSettings->colorOffice2003BorderPressed != (int)-1)
                 {
-                  B = (pSettings->Office2003ColorBorderPressed & 0x000000FF);
-                  G = ((pSettings->Office2003ColorBorderPressed & 0x0000FF00) >> 8);
-                  R = ((pSettings->Office2003ColorBorderPressed & 0x00FF0000) >> 16);
+                  B = (pSettings->colorOffice2003BorderPressed & 0x000000FF);
+                  G = ((pSettings->colorOffice2003BorderPressed & 0x0000FF00) >> 8);
+                  R = ((pSettings->colorOffice2003BorderPressed & 0x00FF0000) >> 16);
 
                   Office2003ColorBorderPressed = Color.FromArgb(B, G, R);
                 }
@@ -646,31 +645,31 @@ namespace Welnetor
 
                 // Border widths are copied as they come, with no clamping. Zero and negative
                 // values reach the properties as is.
-                VistaOuterBorderWidth = pSettings->VistaOuterBorderWidth;
-                VistaMiddleBorderWidth = pSettings->VistaMiddleBorderWidth;
-                VistaInnerBorderWidth = pSettings->VistaInnerBorderWidth;
+                VistaOuterBorderWidth = pSettings->nVistaOuterBorderWidth;
+                VistaMiddleBorderWidth = pSettings->nVistaMiddleBorderWidth;
+                VistaInnerBorderWidth = pSettings->nVistaInnerBorderWidth;
 
-                Office2007OuterBorderWidth = pSettings->Office2007OuterBorderWidth;
-                Office2007InnerBorderWidth = pSettings->Office2007InnerBorderWidth;
-                Office2003BorderWidth = pSettings->Office2003BorderWidth;
+                Office2007OuterBorderWidth = pSettings->nOffice2007OuterBorderWidth;
+                Office2007InnerBorderWidth = pSettings->nOffice2007InnerBorderWidth;
+                Office2003BorderWidth = pSettings->nOffice2003BorderWidth;
        
-                // The sound, cursor, picture and size fields are read only when oSettings is
+                // The sound, cursor, picture and size fields are read only when bLastTplExtended is
                 // non-zero. When it is zero, those properties keep their current values and the
-                // fixed string buffers are never read.
-                if (pSettings->oSettings != 0)
+                // string pointers are never read.
+                if (pSettings->bLastTplExtended != 0)
                 {
                   // Each path string is built from a null-terminated buffer. An empty buffer gives
                   // an empty string, not null.
-                  SoundMouseDown = new String(pSettings->sSoundMouseDown);
-                  SoundMouseUp = new String(pSettings->sSoundMouseUp);
-                  CursorEx = new String(pSettings->sCursor);
-                  SoundMouseOver = new String(pSettings->sSoundMouseOver);
-                  SoundMouseOut = new String(pSettings->sSoundMouseOut);
-                  Picture = new String(pSettings->sPicture);
-                  PicturePressed = new String(pSettings->sPicturePressed);
-                  PictureMouseOver = new String(pSettings->sPictureMouseOver);
-                  PictureCustom = new String(pSettings->sPictureCustom);
-                  PictureDisabled = new String(pSettings->sPictureDisabled);
+                  SoundMouseDown = new String(pSettings->wszSoundMouseDown);
+                  SoundMouseUp = new String(pSettings->wszSoundMouseUp);
+                  CursorEx = new String(pSettings->wszCursor);
+                  SoundMouseOver = new String(pSettings->wszSoundMouseOver);
+                  SoundMouseOut = new String(pSettings->wszSoundMouseOut);
+                  Picture = new String(pSettings->wszPicture);
+                  PicturePressed = new String(pSettings->wszPicturePressed);
+                  PictureMouseOver = new String(pSettings->wszPictureMouseOver);
+                  PictureCustom = new String(pSettings->wszPictureCustom);
+                  PictureDisabled = new String(pSettings->wszPictureDisabled);
 
                   // The size follows the same designer guard as Clickable. While that flag is set,
                   // the editor never resizes the control.
@@ -679,7 +678,7 @@ namespace Welnetor
                      // Width and height are taken as is. Assigning Size lets Windows Forms apply
                      // its own minimum and maximum limits, and this can raise resize and layout
                      // events before the remaining settings are applied.
-                     size = new Size(pSettings->ControlSizeWidth, pSettings->ControlSizeHeight);
+                     size = new Size(pSettings->cx, pSettings->cy);
                
                      this.Size = size;
                   }
@@ -687,29 +686,29 @@ namespace Welnetor
                 }
 
                 // Surface colours, text settings and texture are applied after the size change.
-                // They are applied for every call with a non-zero identifier, regardless of
-                // oSettings. Each helper receives a pointer into the same block, so that block
+                // They are applied for every call with a non-zero handle, regardless of
+                // bLastTplExtended. Each helper receives a pointer into the same block, so that block
                 // must stay alive until these calls return.
-                SetColorSettings(SurfaceColorElems.Back, &(pSettings->BackSurface));
-                SetColorSettings(SurfaceColorElems.MouseOver, &(pSettings->MouseOverSurface));
-                SetColorSettings(SurfaceColorElems.Pressed, &(pSettings->PressedSurface));
-                SetColorSettings(SurfaceColorElems.Focus, &(pSettings->FocusSurface));
-                SetColorSettings(SurfaceColorElems.Interior, &(pSettings->InteriorSurface));
-                SetColorSettings(SurfaceColorElems.Disabled, &(pSettings->DisabledSurface));
+                SetColorSettings(SurfaceColorElems.Back, &(pSettings->surfaceColorNormal));
+                SetColorSettings(SurfaceColorElems.MouseOver, &(pSettings->surfaceColorMO));
+                SetColorSettings(SurfaceColorElems.Pressed, &(pSettings->surfaceColorPressed));
+                SetColorSettings(SurfaceColorElems.Focus, &(pSettings->surfaceColorFocus));
+                SetColorSettings(SurfaceColorElems.Interior, &(pSettings->surfaceColorInternal));
+                SetColorSettings(SurfaceColorElems.Disabled, &(pSettings->surfaceColorDisabled));
      
                 // One text entry is passed per position. Each position matches the font set
                 // earlier for the same TextPositions value.
-                SetTextSettings(TextPositions.Caption, &(pSettings->TextSuraceCaption));
-                SetTextSettings(TextPositions.LeftTop, &(pSettings->TextSuraceLeftTop));
-                SetTextSettings(TextPositions.CenterTop, &(pSettings->TextSuraceCenterTop));
-                SetTextSettings(TextPositions.RightTop, &(pSettings->TextSuraceRightTop));
-                SetTextSettings(TextPositions.LeftMiddle, &(pSettings->TextSuraceLeftMiddle));
-                SetTextSettings(TextPositions.RightMiddle, &(pSettings->TextSuraceRightMiddle));
-                SetTextSettings(TextPositions.LeftBottom, &(pSettings->TextSuraceLeftBottom));
-                SetTextSettings(TextPositions.CenterBottom, &(pSettings->TextSuraceCenterBottom));
-                SetTextSettings(TextPositions.RightBottom, &(pSettings->TextSuraceRightBottom));
+                SetTextSettings(TextPositions.Caption, &(pSettings->textCaption));
+                SetTextSettings(TextPositions.LeftTop, &(pSettings->textLT));
+                SetTextSettings(TextPositions.CenterTop, &(pSettings->textCT));
+                SetTextSettings(TextPositions.RightTop, &(pSettings->textRT));
+                SetTextSettings(TextPositions.LeftMiddle, &(pSettings->textLM));
+                SetTextSettings(TextPositions.RightMiddle, &(pSettings->textRM));
+                SetTextSettings(TextPositions.LeftBottom, &(pSettings->textLB));
+                SetTextSettings(TextPositions.CenterBottom, &(pSettings->textCB));
+                SetTextSettings(TextPositions.RightBottom, &(pSettings->textRB));
        
-                SetTextureSettings(&(pSettings->TextureSettings));
+                SetTextureSettings(&(pSettings->texture));
 
                 // The control-specific step runs last, so it sees all of the shared settings
                 // already applied and can override any of them.

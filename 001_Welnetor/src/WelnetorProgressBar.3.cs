@@ -3,11 +3,20 @@ using System.Drawing;
 using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
+using WelneTorWrapper;
 
 namespace Welnetor
 {
 	public partial class WelnetorProgressBar : System.Windows.Forms.Button
 	{
+		// A native colour (red in the low byte) as a Color
+		private static unsafe Color RGBtoColor(int rgb)
+		{
+			int r, g, b;
+			Module.get_color_part_values(rgb, &r, &g, &b);
+			return Color.FromArgb(r, g, b);
+		}
+
 		// Rilevo i codici di caratteri da impostare per il testo 
 		protected unsafe void SetTextSettings(TextPositions nWhichText, TEXT_SETTINGS* pts)
 		{
@@ -50,19 +59,19 @@ namespace Welnetor
 				// The native struct is read by byte offset, so every offset below must match its
 				// layout exactly; -1 in a colour slot means "no colour" and maps to Color.Empty,
 				// any other value is converted from an RGB integer.
-				if ((*(Int32 *)pts) != -1) tdescr.ColorNormal = ColorUtilsNet.ColorsUtils.RGBtoColor((*(Int32 *)pts));
+				if ((*(Int32 *)pts) != -1) tdescr.ColorNormal = RGBtoColor((*(Int32 *)pts));
 				else tdescr.ColorNormal = Color.Empty;
 		
-				if ((*(Int32 *)((byte *)pts + 4)) != -1) tdescr.ColorMouseOver = ColorUtilsNet.ColorsUtils.RGBtoColor((*(Int32 *)((byte *)pts + 4)));
+				if ((*(Int32 *)((byte *)pts + 4)) != -1) tdescr.ColorMouseOver = RGBtoColor((*(Int32 *)((byte *)pts + 4)));
 				else tdescr.ColorMouseOver = Color.Empty;
 
-				if ((*(Int32 *)((byte *)pts + 8)) != -1) tdescr.ColorPressed = ColorUtilsNet.ColorsUtils.RGBtoColor((*(Int32 *)((byte *)pts + 8)));
+				if ((*(Int32 *)((byte *)pts + 8)) != -1) tdescr.ColorPressed = RGBtoColor((*(Int32 *)((byte *)pts + 8)));
 				else tdescr.ColorPressed = Color.Empty;
 
-				if ((*(Int32 *)((byte *)pts + 24)) != -1) tdescr.ColorSolidBack = ColorUtilsNet.ColorsUtils.RGBtoColor((*(Int32 *)((byte *)pts + 24)));
+				if ((*(Int32 *)((byte *)pts + 24)) != -1) tdescr.ColorSolidBack = RGBtoColor((*(Int32 *)((byte *)pts + 24)));
 				else tdescr.ColorSolidBack = Color.Empty;
 
-				if ((*(Int32 *)((byte *)pts + 28)) != -1) tdescr.ColorBorder = ColorUtilsNet.ColorsUtils.RGBtoColor((*(Int32 *)((byte *)pts + 28)));
+				if ((*(Int32 *)((byte *)pts + 28)) != -1) tdescr.ColorBorder = RGBtoColor((*(Int32 *)((byte *)pts + 28)));
 				else tdescr.ColorBorder = Color.Empty;
 
 				// Offsets, effect, grade, angle and transparency are 16-bit fields packed in
@@ -81,16 +90,16 @@ namespace Welnetor
 				tdescr.DoubleSpace = (*(Int32 *)((byte *)pts + 52)) != 0 ? true : false;
 				tdescr.SolidBackShadow = (*(Int32 *)((byte *)pts + 56)) != 0 ? true : false;
 		
-				if ((*(Int32 *)((byte *)pts + 60)) != -1) tdescr.ColorHighlight = ColorUtilsNet.ColorsUtils.RGBtoColor((*(Int32 *)((byte *)pts + 60)));
+				if ((*(Int32 *)((byte *)pts + 60)) != -1) tdescr.ColorHighlight = RGBtoColor((*(Int32 *)((byte *)pts + 60)));
 				else tdescr.ColorHighlight = Color.Empty;
 
-				if ((*(Int32 *)((byte *)pts + 64)) != -1) tdescr.ColorShadow = ColorUtilsNet.ColorsUtils.RGBtoColor((*(Int32 *)((byte *)pts + 64)));
+				if ((*(Int32 *)((byte *)pts + 64)) != -1) tdescr.ColorShadow = RGBtoColor((*(Int32 *)((byte *)pts + 64)));
 				else tdescr.ColorShadow = Color.Empty;
 
-				if ((*(Int32 *)((byte *)pts + 68)) != -1) tdescr.ColorHalo = ColorUtilsNet.ColorsUtils.RGBtoColor((*(Int32 *)((byte *)pts + 68)));
+				if ((*(Int32 *)((byte *)pts + 68)) != -1) tdescr.ColorHalo = RGBtoColor((*(Int32 *)((byte *)pts + 68)));
 				else tdescr.ColorHalo = Color.Empty;
 
-				if ((*(Int32 *)((byte *)pts + 72)) != -1) tdescr.ColorSolidBackShadow = ColorUtilsNet.ColorsUtils.RGBtoColor((*(Int32 *)((byte *)pts + 72)));
+				if ((*(Int32 *)((byte *)pts + 72)) != -1) tdescr.ColorSolidBackShadow = RGBtoColor((*(Int32 *)((byte *)pts + 72)));
 				else tdescr.ColorSolidBackShadow = Color.Empty;
 
 				// The last field holds a pointer to a null-terminated wide-character string, read
@@ -190,15 +199,15 @@ namespace Welnetor
 						// Verifico se il colore di background del pulsante è stato modificato
 						// in rapporto al background del parent, in tal caso ricopio tale colore
 						// anche nella proprietà corrispondente del controllo .NET
-						if ((*(Int32 *)pcs) != ColorUtilsNet.ColorsUtils.ColorToRGB(this.Parent.BackColor))
+						if ((*(Int32 *)pcs) != Module.colorref(this.Parent.BackColor))
 						{
-							sc.BackColor = ColorUtilsNet.ColorsUtils.RGBtoColor((*(Int32 *)pcs));
-							this.BackColor = ColorUtilsNet.ColorsUtils.RGBtoColor((*(Int32 *)pcs));
+							sc.BackColor = RGBtoColor((*(Int32 *)pcs));
+							this.BackColor = RGBtoColor((*(Int32 *)pcs));
 						}
 					}
 					else
 					{
-						sc.BackColor = ColorUtilsNet.ColorsUtils.RGBtoColor((*(Int32 *)pcs));
+						sc.BackColor = RGBtoColor((*(Int32 *)pcs));
 					}
 				}
 				else
@@ -215,7 +224,7 @@ namespace Welnetor
 				sc.Render3DType = (ColorRenderType)(*(Int16 *)((byte *)pcs + 6));
 
 				// The second gradient colour uses the same -1 convention as the main colour.
-				if ((*(Int32 *)((byte *)pcs + 12)) != -1) sc.BackColor2 = ColorUtilsNet.ColorsUtils.RGBtoColor((*(Int32 *)((byte *)pcs + 12)));
+				if ((*(Int32 *)((byte *)pcs + 12)) != -1) sc.BackColor2 = RGBtoColor((*(Int32 *)((byte *)pcs + 12)));
 				else sc.BackColor2 = Color.Empty;
 			}
 		}
@@ -229,7 +238,7 @@ namespace Welnetor
 				// Mode is the 16-bit field at byte 0 and light intensity the one at byte 2; the
 				// mix colour follows at 4 and the file path pointer at 12.
 				t.Mode = (TextureModes)(*(Int16 *)pts);
-				if ((*(Int32 *)((byte *)pts + 4)) != -1) t.ColorToMix = ColorUtilsNet.ColorsUtils.RGBtoColor((*(Int32 *)((byte *)pts + 4)));
+				if ((*(Int32 *)((byte *)pts + 4)) != -1) t.ColorToMix = RGBtoColor((*(Int32 *)((byte *)pts + 4)));
 				else t.ColorToMix = Color.Empty;
 
 				t.PercentageColorMix = *(Int16 *)((byte *)pts + 8);
@@ -246,7 +255,7 @@ namespace Welnetor
 				// Con un colore del contenitore impostato non serve l'immagine di sfondo
 				if (m_colorContainer != Color.Empty && m_colorContainer != Color.Transparent)
 				{
-					WelneTorWrapper.abmSetBackgroundImage(this.Handle, null);
+					Module.abmSetBackgroundImage(this.Handle.ToInt32(), null);
 					return;
 				}
 
@@ -262,12 +271,12 @@ namespace Welnetor
 						// With no parent image and an opaque parent colour there is nothing to
 						// show through, so no image is passed.
 						if (img == null && col != Color.Transparent)
-							WelneTorWrapper.abmSetBackgroundImage(this.Handle, null);
+							Module.abmSetBackgroundImage(this.Handle.ToInt32(), null);
 						else 
 						{
 							if (!m_bUseAntialiasing)
 							{
-								WelneTorWrapper.abmSetBackgroundImage(this.Handle, null);
+								Module.abmSetBackgroundImage(this.Handle.ToInt32(), null);
 							}
 							else
 							{
@@ -280,9 +289,9 @@ namespace Welnetor
 									img = c.BackgroundImage;
 									if (img == null)
 									{
-										WelneTorWrapper.abmSetBackgroundImage(this.Handle, null);
+										Module.abmSetBackgroundImage(this.Handle.ToInt32(), null);
 										col = c.BackColor;
-										WelneTorWrapper.abmSetBackColorContainer(this.Handle, ColorUtilsNet.ColorsUtils.ColorToRGB(col));
+										Module.abmSetBackColorContainer(this.Handle.ToInt32(), Module.colorref(col));
 										return;
 									}
 								}
@@ -320,13 +329,13 @@ namespace Welnetor
 								b.yOffset = 0;
 								b.cxForm = szp.Width;
 								b.cyForm = szp.Height;
-								b.colorFormBack = ColorUtilsNet.ColorsUtils.ColorToRGB(c.BackColor);
+								b.colorFormBack = Module.colorref(c.BackColor);
 								b.xButton = pt.X;
 								b.yButton = pt.Y;
 								b.cxButton = szb.Width;
 								b.cyButton = szb.Height;
 
-								WelneTorWrapper.abmSetBackgroundImage(this.Handle, (WelneTorWrapper.BACKGROUND_IMAGE_DESC)b);
+								Module.abmSetBackgroundImage(this.Handle.ToInt32(), (WelneTorWrapper.BACKGROUND_IMAGE_DESC)b);
 							}
 						}
 					}
@@ -335,7 +344,7 @@ namespace Welnetor
 						// Per picture box e pannelli lo sfondo viene preso dal contenitore,
 						// salvo i pannelli in modalità design
 						if ((DesignMode || m_bPuoUsare) && (!DesignMode || c.GetType() != typeof(WelnetorPanel)))
-							WelneTorWrapper.abmSetBackgroundPicture(this.Handle, c.Handle);
+							Module.abmSetBackgroundPicture(this.Handle.ToInt32(), c.Handle.ToInt32());
 					}
 				}
 			}
@@ -346,19 +355,19 @@ namespace Welnetor
 		{
 			// Frame group 0 is the normal animation and is the only one that honours the
 			// invert-play flag; 2 is mouse-over and 1 is pressed.
-			WelneTorWrapper.abmAnimDisplayNextFrame(this.Handle, 0, m_bAnimInvertPlay == true ? 1 : 0);
+			Module.abmAnimDisplayNextFrame(this.Handle.ToInt32(), 0, m_bAnimInvertPlay == true ? 1 : 0);
 			base.Invalidate(true);
 		}
 
 		protected void OnTimerMouseOver()
 		{
-			WelneTorWrapper.abmAnimDisplayNextFrame(this.Handle, 2, 0);
+			Module.abmAnimDisplayNextFrame(this.Handle.ToInt32(), 2, 0);
 			base.Invalidate(true);
 		}
 
 		protected void OnTimerPressed()
 		{
-			WelneTorWrapper.abmAnimDisplayNextFrame(this.Handle, 1, 0);
+			Module.abmAnimDisplayNextFrame(this.Handle.ToInt32(), 1, 0);
 			base.Invalidate(true);
 		}
 
@@ -379,10 +388,10 @@ namespace Welnetor
 							// active, and stops the other two timers first so only one animation
 							// runs at a time; m_nActiveAnimation uses 1 for normal, 3 for pressed
 							// and 2 for hover.
-							if (WelneTorWrapper.abmAnimExists(Handle, 0) != 0 && m_nActiveAnimation != 1)
+							if (Module.abmAnimExists(Handle.ToInt32(), 0) != 0 && m_nActiveAnimation != 1)
 							{
-								WelneTorWrapper.abmKillTimer(Handle, (int)TimerIds.TIMER_HOVER);
-								WelneTorWrapper.abmKillTimer(Handle, (int)TimerIds.TIMER_PUSHED);
+								Module.abmKillTimer(Handle.ToInt32(), (int)TimerIds.TIMER_HOVER);
+								Module.abmKillTimer(Handle.ToInt32(), (int)TimerIds.TIMER_PUSHED);
 								m_nActiveAnimation = 1;
 								nEvent = (int)TimerIds.TIMER_ANIM;
 							}
@@ -391,10 +400,10 @@ namespace Welnetor
 						}
 						case 1:
 						{
-							if (WelneTorWrapper.abmAnimExists(Handle, 1) != 0 && m_nActiveAnimation != 3)
+							if (Module.abmAnimExists(Handle.ToInt32(), 1) != 0 && m_nActiveAnimation != 3)
 							{
-								WelneTorWrapper.abmKillTimer(Handle, (int)TimerIds.TIMER_HOVER);
-								WelneTorWrapper.abmKillTimer(Handle, (int)TimerIds.TIMER_ANIM);
+								Module.abmKillTimer(Handle.ToInt32(), (int)TimerIds.TIMER_HOVER);
+								Module.abmKillTimer(Handle.ToInt32(), (int)TimerIds.TIMER_ANIM);
 								m_nActiveAnimation = 3;
 								nEvent = (int)TimerIds.TIMER_PUSHED;
 							}
@@ -403,10 +412,10 @@ namespace Welnetor
 						}
 						case 2:
 						{
-							if (WelneTorWrapper.abmAnimExists(Handle, 2) != 0 && m_nActiveAnimation != 2)
+							if (Module.abmAnimExists(Handle.ToInt32(), 2) != 0 && m_nActiveAnimation != 2)
 							{
-								WelneTorWrapper.abmKillTimer(Handle, (int)TimerIds.TIMER_ANIM);
-								WelneTorWrapper.abmKillTimer(Handle, (int)TimerIds.TIMER_PUSHED);
+								Module.abmKillTimer(Handle.ToInt32(), (int)TimerIds.TIMER_ANIM);
+								Module.abmKillTimer(Handle.ToInt32(), (int)TimerIds.TIMER_PUSHED);
 								m_nActiveAnimation = 2;
 								nEvent = (int)TimerIds.TIMER_HOVER;
 							}
@@ -420,18 +429,18 @@ namespace Welnetor
 
 					// Frames are reset before counting so the animation always restarts from its
 					// first frame.
-					WelneTorWrapper.abmAnimResetFrames(this.Handle, nAnim);
-					nRetVal = WelneTorWrapper.abmAnimGetFramesCount(this.Handle, nAnim);
+					Module.abmAnimResetFrames(this.Handle.ToInt32(), nAnim);
+					nRetVal = Module.abmAnimGetFramesCount(this.Handle.ToInt32(), nAnim);
 					// A single-frame animation needs no timer; -1 in m_nAnimFramesRate means the
 					// rate stored with the animation is used.
 					if (nRetVal > 1)
 					{
 						if (m_nAnimFramesRate == -1)
-							nTimerValue = WelneTorWrapper.abmAnimGetFrameRate(this.Handle, nAnim);
+							nTimerValue = Module.abmAnimGetFrameRate(this.Handle.ToInt32(), nAnim);
 						else
 							nTimerValue = m_nAnimFramesRate;
 
-						WelneTorWrapper.abmSetTimer(this.Handle, nEvent, nTimerValue);
+						Module.abmSetTimer(this.Handle.ToInt32(), nEvent, nTimerValue);
 					}
 				}
 			}
@@ -443,7 +452,7 @@ namespace Welnetor
 			string str1 = vi.ProductName;
 			string str2 = vi.FileVersion;
 			string str3 = vi.LegalCopyright;
-			Welnetor.WelneTorWrapper.abmAboutBox(str1, str2, str3);
+			Module.abmAboutBox(str1, str2, str3);
 		}
 
 		// Esegue una routine di click del Form/Container
@@ -458,13 +467,13 @@ namespace Welnetor
 		public void EnableSound(Sounds nSound, bool bEnable)
 		{
 			if (m_bValidHandle) 
-				WelneTorWrapper.abmEnableSound(this.Handle, (short)nSound, bEnable == true ? 1 : 0);
+				Module.abmEnableSound(this.Handle.ToInt32(), (short)nSound, bEnable == true ? 1 : 0);
 		}
 		// Imposto la modalita sincrona del suono
 		public void SetSoundSync(Sounds nSound, bool bSync)
 		{
 			if (m_bValidHandle) 
-				WelneTorWrapper.abmSetSoundSync(this.Handle, (short)nSound, bSync == true ? 1 : 0);
+				Module.abmSetSoundSync(this.Handle.ToInt32(), (short)nSound, bSync == true ? 1 : 0);
 		}
 
 		// Permette di esportare l'immagine delle stati del pulsante (se fermo piuttosto
@@ -472,7 +481,7 @@ namespace Welnetor
 		public bool ExportBtnImage(ExportImage nImage, string strFilename, ExportFormat nFormat)
 		{
 			if (!m_bValidHandle) return false;
-			return (WelneTorWrapper.abmExportBtnImage(this.Handle, (short)nImage, strFilename, (int)nFormat) == 0 ? false : true);
+			return (Module.abmExportBtnImage(this.Handle.ToInt32(), (short)nImage, strFilename, (int)nFormat) == 0 ? false : true);
 		}
 
 		public System.Drawing.Bitmap GetControlBitmap(ExportImage nImage)
@@ -482,14 +491,14 @@ namespace Welnetor
 			int h;
 			// The native call returns a bitmap handle as an integer; the resulting Bitmap is also
 			// kept in m_bmpTempButton.
-			h = WelneTorWrapper.abmGetControlBitmap(this.Handle, (short)nImage);
+			h = Module.abmGetControlBitmap(this.Handle.ToInt32(), (short)nImage);
 			img = new IntPtr(h);
 			m_bmpTempButton = System.Drawing.Image.FromHbitmap(img);
 			return m_bmpTempButton;
 		}
 
 		// Carica i parametri di un template salvato su file
-		public bool LoadTemplate(string strFilename)
+		public unsafe bool LoadTemplate(string strFilename)
 		{
 			if (!(DesignMode  || m_bPuoUsare)) return false;
 			if (!m_bValidHandle) return false;
@@ -505,7 +514,7 @@ namespace Welnetor
 			cb.m_pThis = this;
 			WelneTorWrapper.UpdatePropDelegate ef = new WelneTorWrapper.UpdatePropDelegate(cb.UpdateProperties);
 
-			int nRetVal = WelneTorWrapper.abmLoadTemplate(ef, this.Handle, strFilename);
+			int nRetVal = Module.abmLoadTemplate(ef, this.Handle.ToInt32(), strFilename);
 			// Repainting happens even when loading fails; the return value only reports the native
 			// result.
 			Invalidate();
@@ -516,36 +525,36 @@ namespace Welnetor
 		public bool SaveTemplate(string strFilename)
 		{
 			if (!m_bValidHandle) return false;
-			return (WelneTorWrapper.abmSaveTemplate(this.Handle, strFilename) == 0 ? false : true);
+			return (Module.abmSaveTemplate(this.Handle.ToInt32(), strFilename) == 0 ? false : true);
 		}
 
 		// Salva i parametri di un template con resource su file
 		public bool SaveTemplateEx(string strFilename)
 		{
 			if (!m_bValidHandle) return false;
-			return (WelneTorWrapper.abmSaveTemplateEx(this.Handle, strFilename) == 0 ? false : true);
+			return (Module.abmSaveTemplateEx(this.Handle.ToInt32(), strFilename) == 0 ? false : true);
 		}
 
 		// Imposta la directory associata al tipo di binari utilizzati dal template caricato
 		public void SetTemplateBinDir(TplBinTypes nType, string strDirPath)
 		{
-			WelneTorWrapper.abmSetTemplateBinDir((short)nType, strDirPath);
+			Module.abmSetTemplateBinDir((short)nType, strDirPath);
 		}
 
 		public void ClearButtonCache()
 		{
-			WelneTorWrapper.abmClearButtonCache();
+			Module.abmClearButtonCache();
 		}
 
 		public int GetButtonCacheSize()
 		{
-			return WelneTorWrapper.abmGetButtonCacheSize();
+			return Module.abmGetButtonCacheSize();
 		}
 
 		public bool SetPictureFromHandle(Pictures nPicture, Int32 hBitmap)
 		{
 			if (!m_bValidHandle) return false;
-			int nRet = WelneTorWrapper.abmSetPictureFromHandle(this.Handle, (short)nPicture, hBitmap);
+			int nRet = Module.abmSetPictureFromHandle(this.Handle.ToInt32(), (short)nPicture, hBitmap);
 			Invalidate();
 			return (nRet == 0 ? false : true);
 		}
@@ -557,7 +566,7 @@ namespace Welnetor
 			// GetHbitmap creates a GDI bitmap from the managed one, passed on as a 32-bit handle.
 			IntPtr hmd = bmp.GetHbitmap();
 			h = hmd;
-			int nRet = WelneTorWrapper.abmSetPictureFromHandle(this.Handle, (short)nPicture, h.ToInt32());
+			int nRet = Module.abmSetPictureFromHandle(this.Handle.ToInt32(), (short)nPicture, h.ToInt32());
 			Invalidate();
 			return (nRet == 0 ? false : true);
 		}
@@ -568,7 +577,7 @@ namespace Welnetor
 			// The background is rebuilt before the native refresh so the refresh works on the
 			// current parent image or colour.
 			SetBackgroundPicture();
-			int nRet = WelneTorWrapper.abmRefreshTransparentControl(this.Handle);
+			int nRet = Module.abmRefreshTransparentControl(this.Handle.ToInt32());
 			Invalidate();
 			return (nRet == 0 ? false : true);
 		}
@@ -576,19 +585,19 @@ namespace Welnetor
 		public bool SetTotalTransparentFactor(short nFactor)
 		{
 			if (!m_bValidHandle) return false;
-			int nRet = WelneTorWrapper.abmSetTotalTransparentFactor(this.Handle, nFactor);
+			int nRet = Module.abmSetTotalTransparentFactor(this.Handle.ToInt32(), nFactor);
 			Invalidate();
 			return (nRet == 0 ? false : true);
 		}
 
 		public void EnableButtonCache(bool bEnable)
 		{
-			WelneTorWrapper.abmEnableButtonCache(bEnable);
+			Module.abmEnableButtonCache(bEnable);
 		}
 
 		public void SetClipChildren(bool bSet)
 		{
-			WelneTorWrapper.abmSetClipChildren(this.Handle, (bSet == true ? 1 : 0));
+			Module.abmSetClipChildren(this.Handle.ToInt32(), (bSet == true ? 1 : 0));
 		}
 
 		// Forma del pulsante - rettangolare, rettangolare in version smooth, a losanga
@@ -608,7 +617,7 @@ namespace Welnetor
 					m_nShape = value;
 					if (m_bValidHandle)
 					{
-						WelneTorWrapper.abmSetShape(this.Handle, (short)m_nShape);
+						Module.abmSetShape(this.Handle.ToInt32(), (short)m_nShape);
 						Invalidate(true);
 					}
 				}
@@ -630,7 +639,7 @@ namespace Welnetor
 				m_nSlant = value;
 				if (m_bValidHandle)
 				{
-					WelneTorWrapper.abmSetSlant(this.Handle, (short)m_nSlant);
+					Module.abmSetSlant(this.Handle.ToInt32(), (short)m_nSlant);
 					Invalidate(true);
 				}
 			}
@@ -663,7 +672,7 @@ namespace Welnetor
 							Color d = Color.FromArgb(255, 255, 255);
 							m_tdescCaption.ColorNormal = d;
 						}
-						WelneTorWrapper.abmSetSurface(this.Handle, (short)m_nSurface);
+						Module.abmSetSurface(this.Handle.ToInt32(), (short)m_nSurface);
 						Invalidate(true);
 					}
 				}
@@ -691,8 +700,8 @@ namespace Welnetor
 					if (m_bValidHandle)
 					{
 						c = m_colorPictureTransp;
-						int d = ColorUtilsNet.ColorsUtils.ColorToRGB(c);
-						WelneTorWrapper.abmSetPictureTranspColor(this.Handle, d);
+						int d = Module.colorref(c);
+						Module.abmSetPictureTranspColor(this.Handle.ToInt32(), d);
 					}
 				}
 			}

@@ -102,7 +102,7 @@ namespace Welnetor
             set { m_texture = value; }
         }
 
-        [CategoryAttribute("Appearance"), Description("Sets the button picture"), Editor(typeof(FileNameEditorMms), typeof(UITypeEditor))]
+        [CategoryAttribute("Appearance"), Description("Sets the button picture"), Editor(typeof(FileNameEditorRenvatec), typeof(UITypeEditor))]
         public String Picture
         {
             // The getter returns the field directly. Any update to it on set happens inside
@@ -114,42 +114,42 @@ namespace Welnetor
             set { SetPictureFile(0, value); }
         }
 
-        [CategoryAttribute("Appearance"), Description("Sets the button picture when the button is pressed"), Editor(typeof(FileNameEditorMms), typeof(UITypeEditor))]
+        [CategoryAttribute("Appearance"), Description("Sets the button picture when the button is pressed"), Editor(typeof(FileNameEditorRenvatec), typeof(UITypeEditor))]
         public String PicturePressed
         {
             get { return m_strPicturePressed; }
             set { SetPictureFile(1, value); }
         }
 
-        [CategoryAttribute("Appearance"), Description("Sets the button picture for the state in which the mouse pointer is over the button surface"), Editor(typeof(FileNameEditorMms), typeof(UITypeEditor))]
+        [CategoryAttribute("Appearance"), Description("Sets the button picture for the state in which the mouse pointer is over the button surface"), Editor(typeof(FileNameEditorRenvatec), typeof(UITypeEditor))]
         public String PictureMouseOver
         {
             get { return m_strPictureMouseOver; }
             set { SetPictureFile(2, value); }
         }
 
-        [CategoryAttribute("Appearance"), Description("Picture used to define the custom button shape"), Editor(typeof(FileNameEditorMms), typeof(UITypeEditor))]
+        [CategoryAttribute("Appearance"), Description("Picture used to define the custom button shape"), Editor(typeof(FileNameEditorRenvatec), typeof(UITypeEditor))]
         public String PictureCustom
         {
             get { return m_strPictureCustom; }
             set { SetPictureFile(3, value); }
         }
 
-        [CategoryAttribute("Appearance"), Description("Sets the texture picture to apply over the button surface"), Editor(typeof(FileNameEditorMms), typeof(UITypeEditor))]
+        [CategoryAttribute("Appearance"), Description("Sets the texture picture to apply over the button surface"), Editor(typeof(FileNameEditorRenvatec), typeof(UITypeEditor))]
         public String PictureTexture
         {
             get { return m_strPictureTexture; }
             set { SetPictureFile(4, value); }
         }
 
-        [CategoryAttribute("Appearance"), Description("Sets the button picture for the disabled state"), Editor(typeof(FileNameEditorMms), typeof(UITypeEditor))]
+        [CategoryAttribute("Appearance"), Description("Sets the button picture for the disabled state"), Editor(typeof(FileNameEditorRenvatec), typeof(UITypeEditor))]
         public String PictureDisabled
         {
             get { return m_strPictureDisabled; }
             set { SetPictureFile(5, value); }
         }
 
-        [CategoryAttribute("Button sounds"), Description("Sets the sound to perform when the left mouse button is pressed over the button surface"), Editor(typeof(FileNameEditorMms), typeof(UITypeEditor))]
+        [CategoryAttribute("Button sounds"), Description("Sets the sound to perform when the left mouse button is pressed over the button surface"), Editor(typeof(FileNameEditorRenvatec), typeof(UITypeEditor))]
         public String SoundMouseDown
         {
             get { return m_strSoundMouseDown; }
@@ -158,27 +158,27 @@ namespace Welnetor
             set { SetSoundFile(0, value); }
         }
 
-        [CategoryAttribute("Button sounds"), Description("Sets the sound to perform when the left mouse button is released from the button surface"), Editor(typeof(FileNameEditorMms), typeof(UITypeEditor))]
+        [CategoryAttribute("Button sounds"), Description("Sets the sound to perform when the left mouse button is released from the button surface"), Editor(typeof(FileNameEditorRenvatec), typeof(UITypeEditor))]
         public String SoundMouseUp
         {
             get { return m_strSoundMouseUp; }
             set { SetSoundFile(1, value); }
         }
 
-        [CategoryAttribute("Button sounds"), Description("Sets the sound to perform when the mouse pointer enters the button surface"), Editor(typeof(FileNameEditorMms), typeof(UITypeEditor))]
+        [CategoryAttribute("Button sounds"), Description("Sets the sound to perform when the mouse pointer enters the button surface"), Editor(typeof(FileNameEditorRenvatec), typeof(UITypeEditor))]
         public String SoundMouseOver
         {
             get { return m_strSoundMouseOver; }
             set { SetSoundFile(2, value); }
         }
 
-        [CategoryAttribute("Button sounds"), Description("Sets the sound to perform when the mouse pointer leaves the button surface"), Editor(typeof(FileNameEditorMms), typeof(UITypeEditor))]
+        [CategoryAttribute("Button sounds"), Description("Sets the sound to perform when the mouse pointer leaves the button surface"), Editor(typeof(FileNameEditorRenvatec), typeof(UITypeEditor))]
         public String SoundMouseOut
         {
             get { return m_strSoundMouseOut; }
             set { SetSoundFile(3, value); }
         }
-        [CategoryAttribute("Appearance"), Description("Sets the button cursor"), Editor(typeof(FileNameEditorMms), typeof(UITypeEditor))]
+        [CategoryAttribute("Appearance"), Description("Sets the button cursor"), Editor(typeof(FileNameEditorRenvatec), typeof(UITypeEditor))]
         public String CursorEx
         {
             get { return m_strCursor; }
@@ -572,11 +572,11 @@ namespace Welnetor
                     m_colorForeDisabled = value;
                     if (m_bValidHandle == true)
                     {
-                        // The engine receives the colour after it passes through Module.az, not as
+                        // The engine receives the colour after it passes through Module.colorref, not as
                         // a Color structure.
                         Color color = m_colorForeDisabled;
                         IntPtr hWnd = Handle;
-                        Module.abmSetForeColorDisabled((int)hWnd, Module.az(color));
+                        Module.abmSetForeColorDisabled((int)hWnd, Module.colorref(color));
                     }
                 }
             }
@@ -602,7 +602,7 @@ namespace Welnetor
                         Color color = m_colorHighlight;
                         IntPtr hWnd = Handle;
 
-                        Module.abmSetHighlightColor((int)hWnd, Module.az(color));
+                        Module.abmSetHighlightColor((int)hWnd, Module.colorref(color));
                     }
                 }
             }
@@ -628,7 +628,7 @@ namespace Welnetor
                         Color color = m_colorShadow;
                         IntPtr hWnd = Handle;
 
-                        Module.abmSetShadowColor((int)hWnd, Module.az(color));
+                        Module.abmSetShadowColor((int)hWnd, Module.colorref(color));
                     }
                 }
             }

@@ -69,9 +69,9 @@ namespace Welnetor
 				      this.SetBackgroundPicture();
 				      Color tempColor2 = this.m_colorContainer;
 				      IntPtr handle = this.Handle;
-				      // Module.az turns the Color into the engine's colour format; every colour
+				      // Module.colorref turns the Color into the engine's colour format; every colour
 				      // setter sends colours through it.
-				      Module.abmSetBackColorContainer((int)handle, Module.az(tempColor2));
+				      Module.abmSetBackColorContainer((int)handle, Module.colorref(tempColor2));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -117,7 +117,7 @@ namespace Welnetor
 				    {
 				      Color tempColor2 = this.m_colorLight;
 				      IntPtr handle = this.Handle;
-				      Module.abmSetSpotlightColor((int)handle, Module.az(tempColor2));
+				      Module.abmSetSpotlightColor((int)handle, Module.colorref(tempColor2));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -343,7 +343,7 @@ namespace Welnetor
 				{
           Color tempColor = value;
 				  // The glossy, border, glow and checked colours all follow the same pattern: skip
-				  // when equal, store, then send through Module.az only once the handle is valid.
+				  // when equal, store, then send through Module.colorref only once the handle is valid.
 				  if (this.m_colorVistaGlossyEffectUpper != tempColor)
 				  {
 				    this.m_colorVistaGlossyEffectUpper = value;
@@ -351,7 +351,7 @@ namespace Welnetor
 				    {
 				      Color tempColor2 = this.m_colorVistaGlossyEffectUpper;
 				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorGlossyEffectUpper((int)handle, Module.az(tempColor2));
+				      Module.abmSetVistaColorGlossyEffectUpper((int)handle, Module.colorref(tempColor2));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -399,7 +399,7 @@ namespace Welnetor
 				    {
 				      Color tempColor2 = this.m_colorVistaGlossyEffectLower;
 				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorGlossyEffectLower((int)handle, Module.az(tempColor2));
+				      Module.abmSetVistaColorGlossyEffectLower((int)handle, Module.colorref(tempColor2));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -445,7 +445,7 @@ namespace Welnetor
 				    {
 				      Color tempColor2 = this.m_colorVistaOuterBorder;
 				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorOuterBorder((int)handle, Module.az(tempColor2));
+				      Module.abmSetVistaColorOuterBorder((int)handle, Module.colorref(tempColor2));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -469,7 +469,7 @@ namespace Welnetor
 				    {
 				      Color tempColor2 = this.m_colorVistaInnerBorder;
 				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorInnerBorder((int)handle, Module.az(tempColor2));
+				      Module.abmSetVistaColorInnerBorder((int)handle, Module.colorref(tempColor2));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -493,7 +493,7 @@ namespace Welnetor
 				    {
 				      Color tempColor2 = this.m_colorVistaInnerBorderPressed;
 				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorInnerBorderPressed((int)handle, Module.az(tempColor2));
+				      Module.abmSetVistaColorInnerBorderPressed((int)handle, Module.colorref(tempColor2));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -517,7 +517,7 @@ namespace Welnetor
 				    {
 				      Color tempColor2 = this.m_colorVistaMiddleBorder;
 				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorMiddleBorder((int)handle, Module.az(tempColor2));
+				      Module.abmSetVistaColorMiddleBorder((int)handle, Module.colorref(tempColor2));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -541,7 +541,7 @@ namespace Welnetor
 				    {
 				      Color tempColor2 = this.m_colorVistaGlossyEmphUpper;
 				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorGlossyEmphUpper((int)handle, Module.az(tempColor2));
+				      Module.abmSetVistaColorGlossyEmphUpper((int)handle, Module.colorref(tempColor2));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -587,7 +587,7 @@ namespace Welnetor
 				    {
 				      Color tempColor2 = this.m_colorVistaGlossyEmphLower;
 				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorGlossyEmphLower((int)handle, Module.az(tempColor2));
+				      Module.abmSetVistaColorGlossyEmphLower((int)handle, Module.colorref(tempColor2));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -633,7 +633,7 @@ namespace Welnetor
 				    {
 				      Color tempColor2 = this.m_colorVistaGlossyEmphUpperPressed;
 				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorGlossyEmphUpperPressed((int)handle, Module.az(tempColor2));
+				      Module.abmSetVistaColorGlossyEmphUpperPressed((int)handle, Module.colorref(tempColor2));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -679,7 +679,7 @@ namespace Welnetor
 				    {
 				      Color tempColor2 = this.m_colorVistaGlossyEmphLowerPressed;
 				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorGlossyEmphLowerPressed((int)handle, Module.az(tempColor2));
+				      Module.abmSetVistaColorGlossyEmphLowerPressed((int)handle, Module.colorref(tempColor2));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -725,7 +725,7 @@ namespace Welnetor
 				    {
 				      Color tempColor2 = this.m_colorVistaGlowBack;
 				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorGlowBack((int)handle, Module.az(tempColor2));
+				      Module.abmSetVistaColorGlowBack((int)handle, Module.colorref(tempColor2));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -749,7 +749,7 @@ namespace Welnetor
 				    {
 				      Color tempColor2 = this.m_colorVistaGlow;
 				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorGlow((int)handle, Module.az(tempColor2));
+				      Module.abmSetVistaColorGlow((int)handle, Module.colorref(tempColor2));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -773,7 +773,7 @@ namespace Welnetor
 				    {
 				      Color tempColor2 = this.m_colorVistaGlowChecked;
 				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorGlowChecked((int)handle, Module.az(tempColor2));
+				      Module.abmSetVistaColorGlowChecked((int)handle, Module.colorref(tempColor2));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -797,7 +797,7 @@ namespace Welnetor
 				    {
 				      Color tempColor2 = this.m_colorVistaGlowCheckedMouseOver;
 				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorGlowCheckedMouseOver((int)handle, Module.az(tempColor2));
+				      Module.abmSetVistaColorGlowCheckedMouseOver((int)handle, Module.colorref(tempColor2));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -824,7 +824,7 @@ namespace Welnetor
 				    {
 				      Color tempColor2 = this.m_colorVistaGlossyChecked;
 				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorBackgroundChecked((int)handle, Module.az(tempColor2));
+				      Module.abmSetVistaColorBackgroundChecked((int)handle, Module.colorref(tempColor2));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -850,7 +850,7 @@ namespace Welnetor
 				    {
 				      Color tempColor2 = this.m_colorVistaGlossyCheckedMouseOver;
 				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorBackgroundCheckedMouseOver((int)handle, Module.az(tempColor2));
+				      Module.abmSetVistaColorBackgroundCheckedMouseOver((int)handle, Module.colorref(tempColor2));
 				      this.Invalidate(true);
 				    }
 				  }

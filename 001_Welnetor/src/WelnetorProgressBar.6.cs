@@ -36,9 +36,9 @@ namespace Welnetor
 					{
 						// The explicit IntPtr-to-int conversion throws OverflowException in a
 						// 64-bit process if the handle value does not fit in 32 bits. The same
-						// cast appears in every native call in this file. Module.az turns the
+						// cast appears in every native call in this file. Module.colorref turns the
 						// Color into whatever form the native setter takes.
-						Module.abmSetVistaColorGlowBottom((int)Handle, Module.az( m_colorVistaGlowBottom));
+						Module.abmSetVistaColorGlowBottom((int)Handle, Module.colorref( m_colorVistaGlowBottom));
 						// Passing true also invalidates child controls, so the whole control
 						// repaints in the new colour.
 						Invalidate(true);
@@ -64,7 +64,7 @@ namespace Welnetor
 						// Pressed. Each set has inner and outer border colours plus North and
 						// South top and bottom colours. Each property keeps its own field and
 						// native setter, so changing one state never touches the others.
-						Module.abmSetOffice2007ColorInnerBorder((int)Handle, Module.az( m_colorOffice2007InnerBorder));
+						Module.abmSetOffice2007ColorInnerBorder((int)Handle, Module.colorref( m_colorOffice2007InnerBorder));
 						Invalidate(true);
 					}
 				}
@@ -84,7 +84,7 @@ namespace Welnetor
 					m_colorOffice2007OuterBorder = value;
 					if(m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorOuterBorder((int)Handle, Module.az(m_colorOffice2007OuterBorder));
+						Module.abmSetOffice2007ColorOuterBorder((int)Handle, Module.colorref(m_colorOffice2007OuterBorder));
 						Invalidate(true);
 					}
 				}
@@ -104,7 +104,7 @@ namespace Welnetor
 					m_colorOffice2007NorthTop = value;
 					if(m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorNorthTop((int)Handle, Module.az(m_colorOffice2007NorthTop));
+						Module.abmSetOffice2007ColorNorthTop((int)Handle, Module.colorref(m_colorOffice2007NorthTop));
 						Invalidate(true);
 					}
 				}
@@ -124,7 +124,7 @@ namespace Welnetor
 					m_colorOffice2007NorthBottom = value;
 					if(m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorNorthBottom((int)Handle, Module.az(m_colorOffice2007NorthBottom));
+						Module.abmSetOffice2007ColorNorthBottom((int)Handle, Module.colorref(m_colorOffice2007NorthBottom));
 						Invalidate(true);
 					}
 				}
@@ -144,7 +144,7 @@ namespace Welnetor
 					m_colorOffice2007SouthTop = value;
 					if(m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorSouthTop((int)Handle, Module.az(m_colorOffice2007SouthTop));
+						Module.abmSetOffice2007ColorSouthTop((int)Handle, Module.colorref(m_colorOffice2007SouthTop));
 						Invalidate(true);
 					}
 				}
@@ -164,7 +164,7 @@ namespace Welnetor
 					m_colorOffice2007SouthBottom = value;
 					if(m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorSouthBottom((int)Handle, Module.az(m_colorOffice2007SouthBottom));
+						Module.abmSetOffice2007ColorSouthBottom((int)Handle, Module.colorref(m_colorOffice2007SouthBottom));
 						Invalidate(true);
 					}
 				}
@@ -184,7 +184,7 @@ namespace Welnetor
 					m_colorOffice2007InnerBorderMouseOver = value;
 					if(m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorInnerBorderMouseOver((int)Handle, Module.az(m_colorOffice2007InnerBorderMouseOver));
+						Module.abmSetOffice2007ColorInnerBorderMouseOver((int)Handle, Module.colorref(m_colorOffice2007InnerBorderMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -204,7 +204,7 @@ namespace Welnetor
 					m_colorOffice2007OuterBorderMouseOver = value;
 					if(m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorOuterBorderMouseOver((int)Handle, Module.az(m_colorOffice2007OuterBorderMouseOver));
+						Module.abmSetOffice2007ColorOuterBorderMouseOver((int)Handle, Module.colorref(m_colorOffice2007OuterBorderMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -224,7 +224,7 @@ namespace Welnetor
 					m_colorOffice2007NorthTopMouseOver = value;
 					if(m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorNorthTopMouseOver((int)Handle, Module.az(m_colorOffice2007NorthTopMouseOver));
+						Module.abmSetOffice2007ColorNorthTopMouseOver((int)Handle, Module.colorref(m_colorOffice2007NorthTopMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -245,7 +245,7 @@ namespace Welnetor
 					m_colorOffice2007NorthBottomMouseOver = value;
 					if(m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorNorthBottomMouseOver((int)Handle, Module.az(m_colorOffice2007NorthBottomMouseOver));
+						Module.abmSetOffice2007ColorNorthBottomMouseOver((int)Handle, Module.colorref(m_colorOffice2007NorthBottomMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -265,7 +265,7 @@ namespace Welnetor
 					m_colorOffice2007SouthTopMouseOver = value;
 					if(m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorSouthTopMouseOver((int)Handle, Module.az(m_colorOffice2007SouthTopMouseOver));
+						Module.abmSetOffice2007ColorSouthTopMouseOver((int)Handle, Module.colorref(m_colorOffice2007SouthTopMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -285,7 +285,7 @@ namespace Welnetor
 					m_colorOffice2007SouthBottomMouseOver = value;
 					if(m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorSouthBottomMouseOver((int)Handle, Module.az(m_colorOffice2007SouthBottomMouseOver));
+						Module.abmSetOffice2007ColorSouthBottomMouseOver((int)Handle, Module.colorref(m_colorOffice2007SouthBottomMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -305,7 +305,7 @@ namespace Welnetor
 					m_colorOffice2007InnerBorderPressed = value;
 					if(m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorInnerBorderPressed((int)Handle, Module.az(m_colorOffice2007InnerBorderPressed));
+						Module.abmSetOffice2007ColorInnerBorderPressed((int)Handle, Module.colorref(m_colorOffice2007InnerBorderPressed));
 						Invalidate(true);
 					}
 				}
@@ -325,7 +325,7 @@ namespace Welnetor
 					m_colorOffice2007OuterBorderPressed = value;
 					if(m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorOuterBorderPressed((int)Handle, Module.az(m_colorOffice2007OuterBorderPressed));
+						Module.abmSetOffice2007ColorOuterBorderPressed((int)Handle, Module.colorref(m_colorOffice2007OuterBorderPressed));
 						Invalidate(true);
 					}
 				}
@@ -345,7 +345,7 @@ namespace Welnetor
 					m_colorOffice2007NorthTopPressed = value;
 					if(m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorNorthTopPressed((int)Handle, Module.az(m_colorOffice2007NorthTopPressed));
+						Module.abmSetOffice2007ColorNorthTopPressed((int)Handle, Module.colorref(m_colorOffice2007NorthTopPressed));
 						Invalidate(true);
 					}
 				}
@@ -365,7 +365,7 @@ namespace Welnetor
 					m_colorOffice2007NorthBottomPressed = value;
 					if(m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorNorthBottomPressed((int)Handle, Module.az(m_colorOffice2007NorthBottomPressed));
+						Module.abmSetOffice2007ColorNorthBottomPressed((int)Handle, Module.colorref(m_colorOffice2007NorthBottomPressed));
 						Invalidate(true);
 					}
 				}
@@ -385,7 +385,7 @@ namespace Welnetor
 					m_colorOffice2007SouthTopPressed = value;
 					if(m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorSouthTopPressed((int)Handle, Module.az(m_colorOffice2007SouthTopPressed));
+						Module.abmSetOffice2007ColorSouthTopPressed((int)Handle, Module.colorref(m_colorOffice2007SouthTopPressed));
 						Invalidate(true);
 					}
 				}
@@ -405,7 +405,7 @@ namespace Welnetor
 					m_colorOffice2007SouthBottomPressed = value;
 					if(m_bValidHandle)
 					{
-						Module.abmSetOffice2007ColorSouthBottomPressed((int)Handle, Module.az(m_colorOffice2007SouthBottomPressed));
+						Module.abmSetOffice2007ColorSouthBottomPressed((int)Handle, Module.colorref(m_colorOffice2007SouthBottomPressed));
 						Invalidate(true);
 					}
 				}
@@ -427,7 +427,7 @@ namespace Welnetor
 					{
 						// The Office 2003 look has North, South and Border colours for each state:
 						// normal, MouseOver and Pressed.
-						Module.abmSetOffice2003ColorNorth((int)Handle, Module.az(m_colorOffice2003North));
+						Module.abmSetOffice2003ColorNorth((int)Handle, Module.colorref(m_colorOffice2003North));
 						Invalidate(true);
 					}
 				}
@@ -447,7 +447,7 @@ namespace Welnetor
 					m_colorOffice2003South = value;
 					if(m_bValidHandle)
 					{
-						Module.abmSetOffice2003ColorSouth((int)Handle, Module.az(m_colorOffice2003South));
+						Module.abmSetOffice2003ColorSouth((int)Handle, Module.colorref(m_colorOffice2003South));
 						Invalidate(true);
 					}
 				}
@@ -467,7 +467,7 @@ namespace Welnetor
 					m_colorOffice2003Border = value;
 					if(m_bValidHandle)
 					{
-						Module.abmSetOffice2003ColorBorder((int)Handle, Module.az(m_colorOffice2003Border));
+						Module.abmSetOffice2003ColorBorder((int)Handle, Module.colorref(m_colorOffice2003Border));
 						Invalidate(true);
 					}
 				}
@@ -487,7 +487,7 @@ namespace Welnetor
 					m_colorOffice2003NorthMouseOver = value;
 					if(m_bValidHandle)
 					{
-						Module.abmSetOffice2003ColorNorthMouseOver((int)Handle, Module.az(m_colorOffice2003NorthMouseOver));
+						Module.abmSetOffice2003ColorNorthMouseOver((int)Handle, Module.colorref(m_colorOffice2003NorthMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -507,7 +507,7 @@ namespace Welnetor
 					m_colorOffice2003SouthMouseOver = value;
 					if(m_bValidHandle)
 					{
-						Module.abmSetOffice2003ColorSouthMouseOver((int)Handle, Module.az(m_colorOffice2003SouthMouseOver));
+						Module.abmSetOffice2003ColorSouthMouseOver((int)Handle, Module.colorref(m_colorOffice2003SouthMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -527,7 +527,7 @@ namespace Welnetor
 					m_colorOffice2003BorderMouseOver = value;
 					if(m_bValidHandle)
 					{
-						Module.abmSetOffice2003ColorBorderMouseOver((int)Handle, Module.az(m_colorOffice2003BorderMouseOver));
+						Module.abmSetOffice2003ColorBorderMouseOver((int)Handle, Module.colorref(m_colorOffice2003BorderMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -547,7 +547,7 @@ namespace Welnetor
 					m_colorOffice2003NorthPressed = value;
 					if(m_bValidHandle)
 					{
-						Module.abmSetOffice2003ColorNorthPressed((int)Handle, Module.az(m_colorOffice2003NorthPressed));
+						Module.abmSetOffice2003ColorNorthPressed((int)Handle, Module.colorref(m_colorOffice2003NorthPressed));
 						Invalidate(true);
 					}
 				}
@@ -567,7 +567,7 @@ namespace Welnetor
 					m_colorOffice2003SouthPressed = value;
 					if(m_bValidHandle)
 					{
-						Module.abmSetOffice2003ColorSouthPressed((int)Handle, Module.az(m_colorOffice2003SouthPressed));
+						Module.abmSetOffice2003ColorSouthPressed((int)Handle, Module.colorref(m_colorOffice2003SouthPressed));
 						Invalidate(true);
 					}
 				}
@@ -587,7 +587,7 @@ namespace Welnetor
 					m_colorOffice2003BorderPressed = value;
 					if(m_bValidHandle)
 					{
-						Module.abmSetOffice2003ColorBorderPressed((int)Handle, Module.az(m_colorOffice2003BorderPressed));
+						Module.abmSetOffice2003ColorBorderPressed((int)Handle, Module.colorref(m_colorOffice2003BorderPressed));
 						Invalidate(true);
 					}
 				}
@@ -759,17 +759,17 @@ namespace Welnetor
 					case System.Drawing.ContentAlignment.TopLeft:
 					case System.Drawing.ContentAlignment.MiddleLeft:
 					case System.Drawing.ContentAlignment.BottomLeft:
-						TextCaptionAlignment = Welnetor.WelnetorProgressBar.CaptionAlign.Left;
+						TextCaptionAlignment = CaptionAlign.Left;
 						break;
 					case System.Drawing.ContentAlignment.TopCenter:
 					case System.Drawing.ContentAlignment.MiddleCenter:
 					case System.Drawing.ContentAlignment.BottomCenter:
-						TextCaptionAlignment = Welnetor.WelnetorProgressBar.CaptionAlign.Center;
+						TextCaptionAlignment = CaptionAlign.Center;
 						break;
 					case System.Drawing.ContentAlignment.TopRight:
 					case System.Drawing.ContentAlignment.MiddleRight:
 					case System.Drawing.ContentAlignment.BottomRight:
-						TextCaptionAlignment = Welnetor.WelnetorProgressBar.CaptionAlign.Right;
+						TextCaptionAlignment = CaptionAlign.Right;
 						break;
 				}
 

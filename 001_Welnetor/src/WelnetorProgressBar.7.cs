@@ -6,7 +6,6 @@ namespace Welnetor
     using System.Drawing;
     using ControlEditor;
 
-    [Designer(typeof(ButtonDesigner)), ToolboxBitmapAttribute(typeof(WelnetorProgressBar)), Editor(typeof(WelnetorControlEditor), typeof(ComponentEditor))]
     public partial class WelnetorProgressBar : Button
     {
         /// <summary>

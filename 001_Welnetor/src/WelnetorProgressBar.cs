@@ -61,6 +61,7 @@ namespace Welnetor
 		protected BoxedBinary m_bbsSettings;
 		protected int m_previousClick;
 		protected bool m_bPuoUsare;
+		private bool CustomClickableEnabledBehaviorDesigner;
 		protected ContentAlignment m_align;
 		protected Shapes m_nShape;
 		protected Grades m_nSlant;
