@@ -8,6 +8,7 @@ using System.Resources;
 using System.ComponentModel;
 using Microsoft.VisualC;
 using ControlEditor;
+using WelneTorWrapper;
 namespace Welnetor
 {
 	public partial class WelnetorRadioButton : System.Windows.Forms.RadioButton
@@ -65,63 +66,63 @@ namespace Welnetor
 					// packed with red in the low byte, then green, then blue, so 0x00336699 gives
 					// R=0x99, G=0x66, B=0x33 and the top byte is ignored. The same encoding is
 					// used for every colour field below.
-					if (pts->ColorNormal != (int)0xFFFFFFFF)
-						tdesc.ColorNormal = Color.FromArgb(pts->ColorNormal & 0xFF, (pts->ColorNormal >> 8) & 0xFF, (pts->ColorNormal >> 16) & 0xFF);
+					if (pts->colorNormal != (int)0xFFFFFFFF)
+						tdesc.ColorNormal = Color.FromArgb(pts->colorNormal & 0xFF, (pts->colorNormal >> 8) & 0xFF, (pts->colorNormal >> 16) & 0xFF);
 					else
 						tdesc.ColorNormal = Color.Empty;
-					if (pts->ColorMouseOver != (int)0xFFFFFFFF)
-						tdesc.ColorMouseOver = Color.FromArgb(pts->ColorMouseOver & 0xFF, (pts->ColorMouseOver >> 8) & 0xFF, (pts->ColorMouseOver >> 16) & 0xFF);
+					if (pts->colorMouseOver != (int)0xFFFFFFFF)
+						tdesc.ColorMouseOver = Color.FromArgb(pts->colorMouseOver & 0xFF, (pts->colorMouseOver >> 8) & 0xFF, (pts->colorMouseOver >> 16) & 0xFF);
 					else
 						tdesc.ColorMouseOver = Color.Empty;
-					if (pts->ColorPressed != (int)0xFFFFFFFF)
-						tdesc.ColorPressed = Color.FromArgb(pts->ColorPressed & 0xFF, (pts->ColorPressed >> 8) & 0xFF, (pts->ColorPressed >> 16) & 0xFF);
+					if (pts->colorPressed != (int)0xFFFFFFFF)
+						tdesc.ColorPressed = Color.FromArgb(pts->colorPressed & 0xFF, (pts->colorPressed >> 8) & 0xFF, (pts->colorPressed >> 16) & 0xFF);
 					else
 						tdesc.ColorPressed = Color.Empty;
-					if (pts->ColorSolidBack != (int)0xFFFFFFFF)
-						tdesc.ColorSolidBack = Color.FromArgb(pts->ColorSolidBack & 0xFF, (pts->ColorSolidBack >> 8) & 0xFF, (pts->ColorSolidBack >> 16) & 0xFF);
+					if (pts->colorSolidBack != (int)0xFFFFFFFF)
+						tdesc.ColorSolidBack = Color.FromArgb(pts->colorSolidBack & 0xFF, (pts->colorSolidBack >> 8) & 0xFF, (pts->colorSolidBack >> 16) & 0xFF);
 					else
 						tdesc.ColorSolidBack = Color.Empty;
-					if (pts->ColorBorder != (int)0xFFFFFFFF)
-						tdesc.ColorBorder = Color.FromArgb(pts->ColorBorder & 0xFF, (pts->ColorBorder>> 8) & 0xFF, (pts->ColorBorder >> 16) & 0xFF);
+					if (pts->colorBorder != (int)0xFFFFFFFF)
+						tdesc.ColorBorder = Color.FromArgb(pts->colorBorder & 0xFF, (pts->colorBorder>> 8) & 0xFF, (pts->colorBorder >> 16) & 0xFF);
 					else
 						tdesc.ColorBorder = Color.Empty;
 				}
 
-				tdesc.OffsetX = pts->OffsetX;
-				tdesc.OffsetY = pts->OffsetY;
-				tdesc.SpecialEffect = (TextEffects)pts->SpecialEffect;
-				tdesc.SpecialEffectFactor = (Grades)pts->SpecialEffectFactor;
-				tdesc.Angle = pts->Angle;
-				tdesc.TransparentFactor = pts->TransparentFactor;
-				tdesc.Antialias = (pts->Antialias != 0);
-				tdesc.SolidBack = (pts->SolidBack != 0);
-				tdesc.Visible = (pts->Visible != 0);
-				tdesc.Border = (pts->Border != 0);
-				tdesc.DoubleSpace = (pts->DoubleSpace != 0);
-				tdesc.SolidBackShadow = (pts->SolidBackShadow != 0);
+				tdesc.OffsetX = pts->xOffset;
+				tdesc.OffsetY = pts->yOffset;
+				tdesc.SpecialEffect = (TextEffects)pts->iEffect;
+				tdesc.SpecialEffectFactor = (Grades)pts->nFactor;
+				tdesc.Angle = pts->nAngle;
+				tdesc.TransparentFactor = pts->nTransparentFactor;
+				tdesc.Antialias = (pts->bAntialias != 0);
+				tdesc.SolidBack = (pts->bSolidBack != 0);
+				tdesc.Visible = (pts->bVisible != 0);
+				tdesc.Border = (pts->bBorder != 0);
+				tdesc.DoubleSpace = (pts->bDoubleSpace != 0);
+				tdesc.SolidBackShadow = (pts->bSolidBackShadow != 0);
 				unchecked
 				{
 					// These colours use the same 0xFFFFFFFF sentinel and low-byte-red packing as
 					// the block above.
-					if (pts->ColorHighlight != (int)0xFFFFFFFF)
-						tdesc.ColorHighlight = Color.FromArgb(pts->ColorHighlight & 0xFF, (pts->ColorHighlight >> 8) & 0xFF, (pts->ColorHighlight >> 16) & 0xFF);
+					if (pts->colorHighlight != (int)0xFFFFFFFF)
+						tdesc.ColorHighlight = Color.FromArgb(pts->colorHighlight & 0xFF, (pts->colorHighlight >> 8) & 0xFF, (pts->colorHighlight >> 16) & 0xFF);
 					else
 						tdesc.ColorHighlight = Color.Empty;
-					if (pts->ColorShadow != (int)0xFFFFFFFF)
-						tdesc.ColorShadow = Color.FromArgb(pts->ColorShadow & 0xFF, (pts->ColorShadow >> 8) & 0xFF, (pts->ColorShadow >> 16) & 0xFF);
+					if (pts->colorShadow != (int)0xFFFFFFFF)
+						tdesc.ColorShadow = Color.FromArgb(pts->colorShadow & 0xFF, (pts->colorShadow >> 8) & 0xFF, (pts->colorShadow >> 16) & 0xFF);
 					else
 						tdesc.ColorShadow = Color.Empty;
-					if (pts->ColorHalo != (int)0xFFFFFFFF)
-						tdesc.ColorHalo = Color.FromArgb(pts->ColorHalo & 0xFF, (pts->ColorHalo >> 8) & 0xFF, (pts->ColorHalo >> 16) & 0xFF);
+					if (pts->colorHalo != (int)0xFFFFFFFF)
+						tdesc.ColorHalo = Color.FromArgb(pts->colorHalo & 0xFF, (pts->colorHalo >> 8) & 0xFF, (pts->colorHalo >> 16) & 0xFF);
 					else
 						tdesc.ColorHalo = Color.Empty;
-					if (pts->ColorSolidBackShadow != (int)0xFFFFFFFF)
-						tdesc.ColorSolidBackShadow = Color.FromArgb(pts->ColorSolidBackShadow & 0xFF, (pts->ColorSolidBackShadow >> 8) & 0xFF, (pts->ColorSolidBackShadow >> 16) & 0xFF);
+					if (pts->colorSolidBackShadow != (int)0xFFFFFFFF)
+						tdesc.ColorSolidBackShadow = Color.FromArgb(pts->colorSolidBackShadow & 0xFF, (pts->colorSolidBackShadow >> 8) & 0xFF, (pts->colorSolidBackShadow >> 16) & 0xFF);
 					else
 						tdesc.ColorSolidBackShadow = Color.Empty;
 				}
-				// lpText is read as a null-terminated UTF-16 string.
-				tdesc.Text = new string(pts->lpText);
+				// wszText is read as a null-terminated UTF-16 string.
+				tdesc.Text = new string(pts->wszText);
 			}
 		}
 		
@@ -136,16 +137,16 @@ namespace Welnetor
 				System.Drawing.Font fnt;
 				int nStyle = 0;
 
-				if (pfs->Bold != 0)
+				if (pfs->bBold != 0)
 					nStyle |= (int)FontStyle.Bold;
-				if (pfs->Italic != 0)
+				if (pfs->bItalic != 0)
 					nStyle |= (int)FontStyle.Italic;
-				if (pfs->Underline != 0)
+				if (pfs->bUnderline != 0)
 					nStyle |= (int)FontStyle.Underline;
-				if (pfs->Strikeout != 0)
+				if (pfs->bStrikeOut != 0)
 					nStyle |= (int)FontStyle.Strikeout;
 				// Size is taken in points, whatever unit the control's other fonts use.
-				fnt = new System.Drawing.Font(new string(pfs->lpName), pfs->Size, (System.Drawing.FontStyle)nStyle, System.Drawing.GraphicsUnit.Point);
+				fnt = new System.Drawing.Font(new string(pfs->wszFaceName), pfs->nHeight, (System.Drawing.FontStyle)nStyle, System.Drawing.GraphicsUnit.Point);
 
 				switch(nWhichText)
 				{
@@ -214,21 +215,21 @@ namespace Welnetor
 
 				unchecked
 				{
-					if (pcs->Color1 != (int)0xFFFFFFFF)
+					if (pcs->color != (int)0xFFFFFFFF)
 					{
 						// If the Back colour equals the parent's BackColor, neither cdesc nor
 						// this.BackColor is touched, so the control keeps following its parent
 						// instead of holding a fixed copy. This needs a non-null Parent.
 						if (nElement == SurfaceColorElems.Back)
 						{
-							if (pcs->Color1 != ThreeDWrapper.ColorToInt(this.Parent.BackColor))
+							if (pcs->color != Module.colorref(this.Parent.BackColor))
 							{
-								cdesc.BackColor = Color.FromArgb(pcs->Color1 & 0xFF, (pcs->Color1 >> 8) & 0xFF, (pcs->Color1 >> 16) & 0xFF);
-								this.BackColor = Color.FromArgb(pcs->Color1 & 0xFF, (pcs->Color1 >> 8) & 0xFF, (pcs->Color1 >> 16) & 0xFF);
+								cdesc.BackColor = Color.FromArgb(pcs->color & 0xFF, (pcs->color >> 8) & 0xFF, (pcs->color >> 16) & 0xFF);
+								this.BackColor = Color.FromArgb(pcs->color & 0xFF, (pcs->color >> 8) & 0xFF, (pcs->color >> 16) & 0xFF);
 							}
 						}
 						else
-							cdesc.BackColor = Color.FromArgb(pcs->Color1 & 0xFF, (pcs->Color1 >> 8) & 0xFF, (pcs->Color1 >> 16) & 0xFF);
+							cdesc.BackColor = Color.FromArgb(pcs->color & 0xFF, (pcs->color >> 8) & 0xFF, (pcs->color >> 16) & 0xFF);
 					}
 					else
 					{
@@ -241,13 +242,13 @@ namespace Welnetor
 					}
 				}
 
-				cdesc.GradientType = (ColorGradientType)pcs->Gradient;
-				cdesc.GradientFactor = pcs->GradientFactor;
-				cdesc.Render3DType = (ColorRenderType)pcs->Render3D;
+				cdesc.GradientType = (ColorGradientType)pcs->nGradientType;
+				cdesc.GradientFactor = pcs->nGradientFactor;
+				cdesc.Render3DType = (ColorRenderType)pcs->nRender3D;
 				unchecked
 				{
-					if (pcs->Color2 != (int)0xFFFFFFFF)
-						cdesc.BackColor2 = Color.FromArgb(pcs->Color2 & 0xFF, (pcs->Color2 >> 8) & 0xFF, (pcs->Color2 >> 16) & 0xFF);
+					if (pcs->color2 != (int)0xFFFFFFFF)
+						cdesc.BackColor2 = Color.FromArgb(pcs->color2 & 0xFF, (pcs->color2 >> 8) & 0xFF, (pcs->color2 >> 16) & 0xFF);
 					else
 						cdesc.BackColor2 = Color.Empty;
 				}
@@ -263,17 +264,17 @@ namespace Welnetor
 			{
 				Welnetor.TextureDesc tdesc = Texture;
 
-				tdesc.Mode = (TextureModes)pts->Mode;
+				tdesc.Mode = (TextureModes)pts->nMode;
 				unchecked
 				{
-					if (pts->ColorToMix != (int)0xFFFFFFFF)
-						tdesc.ColorToMix = Color.FromArgb(pts->ColorToMix & 0xFF, (pts->ColorToMix >> 8) & 0xFF, (pts->ColorToMix >> 16) & 0xFF);
+					if (pts->colorToMix != (int)0xFFFFFFFF)
+						tdesc.ColorToMix = Color.FromArgb(pts->colorToMix & 0xFF, (pts->colorToMix >> 8) & 0xFF, (pts->colorToMix >> 16) & 0xFF);
 					else
 						tdesc.ColorToMix = Color.Empty;
 				}
-				tdesc.PercentageColorMix = pts->PercentageColorMix;
-				tdesc.LightIntensity = pts->LightIntensity;
-				tdesc.Filepath = new string(pts->lpFilepath);
+				tdesc.PercentageColorMix = pts->nPercentageColorMix;
+				tdesc.LightIntensity = pts->nLightIntensity;
+				tdesc.Filepath = new string(pts->wszTextureFile);
 			}
 		}
 		
@@ -293,7 +294,7 @@ namespace Welnetor
 					IntPtr nControl;
 
 					nControl = this.Handle;
-					WelneTor.abmSetBackgroundImage((int)nControl, null);
+					Module.abmSetBackgroundImage((int)nControl, null);
 					return;
 				}
 
@@ -308,14 +309,14 @@ namespace Welnetor
 						IntPtr nControl;
 
 						nControl = this.Handle;
-						WelneTor.abmSetBackgroundImage((int)nControl, null);
+						Module.abmSetBackgroundImage((int)nControl, null);
 					}
 					else if (m_bUseAntialiasing == false)
 					{
 						IntPtr nControl;
 
 						nControl = this.Handle;
-						WelneTor.abmSetBackgroundImage((int)nControl, null);
+						Module.abmSetBackgroundImage((int)nControl, null);
 					}
 					else
 					{
@@ -331,11 +332,11 @@ namespace Welnetor
 								IntPtr nControl;
 
 								nControl = this.Handle;
-								WelneTor.abmSetBackgroundImage((int)nControl, null);
+								Module.abmSetBackgroundImage((int)nControl, null);
 								bk = srcctrl.BackColor;
 
 								nControl = this.Handle;
-								WelneTor.abmSetBackColorContainer((int)nControl, ThreeDWrapper.ColorToInt(bk));
+								Module.abmSetBackColorContainer((int)nControl, Module.colorref(bk));
 								return;
 							}
 						}
@@ -373,15 +374,15 @@ namespace Welnetor
 						bid.cxForm = szBack.Width;
 						bid.cyForm = szBack.Height;
 						bk = srcctrl.BackColor;
-						bid.colorFormBack = ThreeDWrapper.ColorToInt(bk);
+						bid.colorFormBack = Module.colorref(bk);
 						bid.xButton = ptOffset.X;
 						bid.yButton = ptOffset.Y;
 						bid.cxButton = szBtn.Width;
 						bid.cyButton = szBtn.Height;
 
-						IntPtr nControl;
-						nControl = this.Handle;
-						WelneTor.abmSetBackgroundImage((int)nControl, bid);
+						IntPtr nCtrl;
+						nCtrl = this.Handle;
+						Module.abmSetBackgroundImage((int)nCtrl, bid);
 					}
 				}
 				else if (srcctrl != null)
@@ -396,7 +397,7 @@ namespace Welnetor
 
 							nSrcCtrl = srcctrl.Handle;
 							nControl = this.Handle;
-							WelneTor.abmSetBackgroundPicture((int)nControl, (int)nSrcCtrl);
+							Module.abmSetBackgroundPicture((int)nControl, (int)nSrcCtrl);
 						}
 					}
 				}
@@ -413,7 +414,7 @@ namespace Welnetor
 			IntPtr nControl;
 
 			nControl = this.Handle;
-			WelneTor.abmAnimDisplayNextFrame((int)nControl, 0, (m_bAnimInvertPlay == true ? 1 : 0));
+			Module.abmAnimDisplayNextFrame((int)nControl, 0, (m_bAnimInvertPlay == true ? 1 : 0));
 			this.Invalidate(true);
 		}
 
@@ -422,7 +423,7 @@ namespace Welnetor
 			IntPtr nControl;
 
 			nControl = this.Handle;
-			WelneTor.abmAnimDisplayNextFrame((int)nControl, 2, 0);
+			Module.abmAnimDisplayNextFrame((int)nControl, 2, 0);
 			this.Invalidate(true);
 		}
 
@@ -431,7 +432,7 @@ namespace Welnetor
 			IntPtr nControl;
 
 			nControl = this.Handle;
-            WelneTor.abmAnimDisplayNextFrame((int)nControl, 1, 0);
+            Module.abmAnimDisplayNextFrame((int)nControl, 1, 0);
 			this.Invalidate(true);
 		}
 		
@@ -460,26 +461,26 @@ namespace Welnetor
 							// This returns early if the animation is not defined or is already the
 							// active one, so repeated calls do not restart it from the first
 							// frame.
-							if (WelneTor.abmAnimExists(nControl, 0) == 0 || m_nActiveAnimation == 1)
+							if (Module.abmAnimExists(nControl, 0) == 0 || m_nActiveAnimation == 1)
 								return;
-							WelneTor.abmKillTimer(nControl, 11);
-							WelneTor.abmKillTimer(nControl, 12);
+							Module.abmKillTimer(nControl, 11);
+							Module.abmKillTimer(nControl, 12);
 							m_nActiveAnimation = 1;
 							nTimerId = 10;
 							break;
 						case 1:
-							if (WelneTor.abmAnimExists(nControl, 1) == 0 || m_nActiveAnimation == 3)
+							if (Module.abmAnimExists(nControl, 1) == 0 || m_nActiveAnimation == 3)
 								return;
-							WelneTor.abmKillTimer(nControl, 10);
-							WelneTor.abmKillTimer(nControl, 11);
+							Module.abmKillTimer(nControl, 10);
+							Module.abmKillTimer(nControl, 11);
 							m_nActiveAnimation = 3;
 							nTimerId = 12;
 							break;
 						case 2:
-							if (WelneTor.abmAnimExists(nControl, 2) == 0 || m_nActiveAnimation == 2)
+							if (Module.abmAnimExists(nControl, 2) == 0 || m_nActiveAnimation == 2)
 								return;
-							WelneTor.abmKillTimer(nControl, 10);
-							WelneTor.abmKillTimer(nControl, 12);
+							Module.abmKillTimer(nControl, 10);
+							Module.abmKillTimer(nControl, 12);
 							m_nActiveAnimation = 2;
 							nTimerId = 11;
 							break;
@@ -489,11 +490,11 @@ namespace Welnetor
 					nNumAnim = (short)nWhichAnim;
 					// Playback restarts from the first frame every time the animation becomes
 					// active.
-					WelneTor.abmAnimResetFrames((int)nHndl, nNumAnim);
+					Module.abmAnimResetFrames((int)nHndl, nNumAnim);
 
 					nHndl = this.Handle;
 					// A single-frame animation is shown after the reset but gets no timer.
-					if (WelneTor.abmAnimGetFramesCount((int)nHndl, nNumAnim) > 1)
+					if (Module.abmAnimGetFramesCount((int)nHndl, nNumAnim) > 1)
 					{
 						int nRate;
 						IntPtr nCtrl;
@@ -503,14 +504,14 @@ namespace Welnetor
 						if (m_nAnimFramesRate == -1)
 						{
 							nCtrl = this.Handle;
-							nRate = WelneTor.abmAnimGetFrameRate((int)nCtrl, nNumAnim);
+							nRate = Module.abmAnimGetFrameRate((int)nCtrl, nNumAnim);
 						}
 						else
 						{
 							nRate = m_nAnimFramesRate;
 						}
 						nCtrl = this.Handle;
-						WelneTor.abmSetTimer((int)nCtrl, nTimerId, nRate);
+						Module.abmSetTimer((int)nCtrl, nTimerId, nRate);
 					}
 				}
 			}
@@ -526,7 +527,7 @@ namespace Welnetor
 		public void AboutBox()
 		{
 		 	FileVersionInfo FileVersionInfo = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location);
-			WelneTor.abmAboutBox(FileVersionInfo.ProductName, FileVersionInfo.FileVersion, FileVersionInfo.LegalCopyright);
+			Module.abmAboutBox(FileVersionInfo.ProductName, FileVersionInfo.FileVersion, FileVersionInfo.LegalCopyright);
 		}
 
 		public void DoClick()
@@ -545,7 +546,7 @@ namespace Welnetor
 				IntPtr nControl;
 	
 				nControl = this.Handle;
-				WelneTor.abmEnableSound((int)nControl, (short)nSound, (bEnable == true ? 1 : 0));
+				Module.abmEnableSound((int)nControl, (short)nSound, (bEnable == true ? 1 : 0));
 			}
 		}
 
@@ -557,7 +558,7 @@ namespace Welnetor
 				IntPtr nControl;
 	
 				nControl = this.Handle;
-				WelneTor.abmSetSoundSync((int)nControl, (short)nSound, (bSync == true ? 1 : 0));
+				Module.abmSetSoundSync((int)nControl, (short)nSound, (bSync == true ? 1 : 0));
 			}
 		}
 
@@ -573,7 +574,7 @@ namespace Welnetor
 			nControl = this.Handle;
 			// The native result is 0 on failure; any other value means success. The same
 			// convention applies to every bool wrapper below.
-			return WelneTor.abmExportBtnImage((int)nControl, (short)nImage, strFilename, (int)nFormat) == 0 ? false : true;
+			return Module.abmExportBtnImage((int)nControl, (short)nImage, strFilename, (int)nFormat) == 0 ? false : true;
 		}
 
 		// abmGetControlBitmap()
@@ -587,7 +588,7 @@ namespace Welnetor
 			IntPtr nControl;
 
 			nControl = this.Handle;
-			nBmpHdl = WelneTor.abmGetControlBitmap((int)nControl, (short)nImage);
+			nBmpHdl = Module.abmGetControlBitmap((int)nControl, (short)nImage);
 			bitmapHandle = new IntPtr(nBmpHdl);
 			// The result is also kept in m_bmpTempButton, and each call replaces the previous
 			// reference.
@@ -616,7 +617,7 @@ namespace Welnetor
 			int nRes;
 
 			nControl = this.Handle;
-			nRes = WelneTor.abmLoadTemplate(f, (int)nControl, strFilename);
+			nRes = Module.abmLoadTemplate(f, (int)nControl, strFilename);
 			// The control is repainted even when loading fails.
 			this.Invalidate();
 			return nRes == 0 ? false : true;
@@ -632,7 +633,7 @@ namespace Welnetor
 			IntPtr nControl;
 
 			nControl = this.Handle;
-			return WelneTor.abmSaveTemplate((int)nControl, strFilename) == 0 ? false : true;
+			return Module.abmSaveTemplate((int)nControl, strFilename) == 0 ? false : true;
 		}
 
 		// abmSaveTemplateEx()
@@ -645,26 +646,26 @@ namespace Welnetor
 			IntPtr nControl;
 
 			nControl = this.Handle;
-			return WelneTor.abmSaveTemplateEx((int)nControl, strFilename) == 0 ? false : true;
+			return Module.abmSaveTemplateEx((int)nControl, strFilename) == 0 ? false : true;
 		}
 
 		// abmSetTemplateBinDir()
 		public void SetTemplateBinDir(TplBinTypes nType, string strDirPath)
 		{
 			// Static native settings affect all controls, not just this one, and need no handle.
-			WelneTor.abmSetTemplateBinDir((short)nType, strDirPath);
+			Module.abmSetTemplateBinDir((short)nType, strDirPath);
 		}
 
 		// abmClearButtonCache()
 		public void ClearButtonCache()
 		{
-			WelneTor.abmClearButtonCache();
+			Module.abmClearButtonCache();
 		}
 
 		// abmGetButtonCacheSize()
 		public int GetButtonCacheSize()
 		{
-			return WelneTor.abmGetButtonCacheSize();
+			return Module.abmGetButtonCacheSize();
 		}
 
 		// abmSetPictureFromHandle()
@@ -678,7 +679,7 @@ namespace Welnetor
 			int nRes;
 
 			nControl = this.Handle;
-			nRes = WelneTor.abmSetPictureFromHandle((int)nControl, (short)nPicture, hBitmap);
+			nRes = Module.abmSetPictureFromHandle((int)nControl, (short)nPicture, hBitmap);
 			this.Invalidate();
 			return (nRes == 0 ? false : true);
 		}
@@ -696,7 +697,7 @@ namespace Welnetor
 			// call.
 			handle = bmp.GetHbitmap();
 			nControl = this.Handle;
-			nRes = WelneTor.abmSetPictureFromHandle((int)nControl, (short)nPicture, handle.ToInt32());
+			nRes = Module.abmSetPictureFromHandle((int)nControl, (short)nPicture, handle.ToInt32());
 			this.Invalidate();
 			return (nRes == 0 ? false : true);
 		}
@@ -715,7 +716,7 @@ namespace Welnetor
 			int nRes;
 
 			nControl = this.Handle;
-			nRes = WelneTor.abmRefreshTransparentControl((int)nControl);
+			nRes = Module.abmRefreshTransparentControl((int)nControl);
 			this.Invalidate();
 			return (nRes == 0 ? false : true);
 		}
@@ -731,7 +732,7 @@ namespace Welnetor
 			int nRes;
 
 			nControl = this.Handle;
-			nRes = WelneTor.abmSetTotalTransparentFactor((int)nControl, nFactor);
+			nRes = Module.abmSetTotalTransparentFactor((int)nControl, nFactor);
 			this.Invalidate();
 			return (nRes == 0 ? false : true);
 		}
@@ -739,7 +740,7 @@ namespace Welnetor
 		// abmEnableButtonCache()
 		public void EnableButtonCache([MarshalAs(UnmanagedType.U1)] bool bEnable)
 		{
-			WelneTor.abmEnableButtonCache(bEnable);
+			Module.abmEnableButtonCache(bEnable);
 		}
 
 		// abmSetClipChildren()
@@ -748,7 +749,7 @@ namespace Welnetor
 			IntPtr nControl;
 
 			nControl = this.Handle;
-			WelneTor.abmSetClipChildren((int)nControl, (bSet == true ? 1 : 0));
+			Module.abmSetClipChildren((int)nControl, (bSet == true ? 1 : 0));
 		}
 
 		//*****************************************************************************
@@ -775,7 +776,7 @@ namespace Welnetor
 						IntPtr nControl;
 
 						nControl = this.Handle;
-						WelneTor.abmSetShape((int)nControl, (short)m_nShape);
+						Module.abmSetShape((int)nControl, (short)m_nShape);
 						Invalidate(true);
 					}
 				}
@@ -797,7 +798,7 @@ namespace Welnetor
 					IntPtr nControl;
 
 	  				nControl = this.Handle;
-					WelneTor.abmSetSlant((int)nControl, (short)m_nSlant);
+					Module.abmSetSlant((int)nControl, (short)m_nSlant);
 					Invalidate(true);
 				}
 			}
@@ -831,7 +832,7 @@ namespace Welnetor
 								m_tdescCaption.ColorNormal = c;
 							}
 							nControl = this.Handle;
-							WelneTor.abmSetSurface((int)nControl, (short)m_nSurface);
+							Module.abmSetSurface((int)nControl, (short)m_nSurface);
 							Invalidate(true);
 						}
 					}
@@ -859,7 +860,7 @@ namespace Welnetor
 
 						nColor = m_colorPictureTransp;
 						hNative = Handle;
-						WelneTor.abmSetPictureTranspColor((int)hNative, ThreeDWrapper.ColorToInt(nColor));
+						Module.abmSetPictureTranspColor((int)hNative, Module.colorref(nColor));
 					}
 				}
 			}

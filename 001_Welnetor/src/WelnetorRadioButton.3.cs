@@ -768,8 +768,8 @@ public partial class WelnetorRadioButton : RadioButton
 				{
 					Color color = m_colorForeDisabled;
 					IntPtr hwnd = this.Handle;
-					// The colour is converted by Module.az before it is handed to the engine.
-					Welnetor.Module.abmSetForeColorDisabled((Int32)hwnd, Module.az(color));
+					// The colour is converted by Module.colorref before it is handed to the engine.
+					Welnetor.Module.abmSetForeColorDisabled((Int32)hwnd, Module.colorref(color));
 				}
 			}
 		}
@@ -790,7 +790,7 @@ public partial class WelnetorRadioButton : RadioButton
 				{
 					Color color = m_colorHighlight;
 					IntPtr hwnd = this.Handle;
-					Welnetor.Module.abmSetHighlightColor((Int32)hwnd, Module.az(color));
+					Welnetor.Module.abmSetHighlightColor((Int32)hwnd, Module.colorref(color));
 				}
 			}
 		}
@@ -811,7 +811,7 @@ public partial class WelnetorRadioButton : RadioButton
 				{
 					Color color = m_colorShadow;
 					IntPtr hwnd = this.Handle;
-					Welnetor.Module.abmSetShadowColor((Int32)hwnd, Module.az(color));
+					Welnetor.Module.abmSetShadowColor((Int32)hwnd, Module.colorref(color));
 				}
 			}
 		}

@@ -9,9 +9,6 @@ namespace Welnetor
 {
 	// WelnetorRadioButton
 
-	[ToolboxBitmap(typeof(WelnetorRadioButton))]
-	[Designer(typeof(ButtonDesigner), typeof(IDesigner))]
-	[Editor(typeof(ControlEditor.WelnetorControlEditor),typeof(ComponentEditor))]
 	public partial class WelnetorRadioButton : RadioButton
 	{
 
@@ -66,9 +63,9 @@ namespace Welnetor
 						// The background picture is refreshed before the container colour is sent
 						// to the native module.
 						SetBackgroundPicture();
-						// Colours go to the native module through Module.BGR rather than as a
+						// Colours go to the native module through Module.colorref rather than as a
 						// System.Drawing.Color.
-						Module.abmSetBackColorContainer(Handle.ToInt32(),Module.BGR(m_colorContainer));
+						Module.abmSetBackColorContainer(Handle.ToInt32(),Module.colorref(m_colorContainer));
 						Invalidate(true);
 					}
 				}
@@ -89,8 +86,8 @@ namespace Welnetor
 					m_colorLight = value;
 					if (m_bValidHandle)
 					{
-						// Sent through Module.BGR, like every colour property in this class.
-						Module.abmSetSpotlightColor(Handle.ToInt32(),Module.BGR(m_colorLight));
+						// Sent through Module.colorref, like every colour property in this class.
+						Module.abmSetSpotlightColor(Handle.ToInt32(),Module.colorref(m_colorLight));
 						Invalidate(true);
 					}
 				}
@@ -306,7 +303,7 @@ namespace Welnetor
 					m_colorVistaGlossyEffectUpper = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetVistaColorGlossyEffectUpper(Handle.ToInt32(),Module.BGR(m_colorVistaGlossyEffectUpper));
+						Module.abmSetVistaColorGlossyEffectUpper(Handle.ToInt32(),Module.colorref(m_colorVistaGlossyEffectUpper));
 						Invalidate(true);
 					}
 				}
@@ -349,7 +346,7 @@ namespace Welnetor
 					m_colorVistaGlossyEffectLower = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetVistaColorGlossyEffectLower(Handle.ToInt32(),Module.BGR(m_colorVistaGlossyEffectLower));
+						Module.abmSetVistaColorGlossyEffectLower(Handle.ToInt32(),Module.colorref(m_colorVistaGlossyEffectLower));
 						Invalidate(true);
 					}
 				}
@@ -391,7 +388,7 @@ namespace Welnetor
 					m_colorVistaOuterBorder = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetVistaColorOuterBorder(Handle.ToInt32(),Module.BGR(m_colorVistaOuterBorder));
+						Module.abmSetVistaColorOuterBorder(Handle.ToInt32(),Module.colorref(m_colorVistaOuterBorder));
 						Invalidate(true);
 					}
 				}
@@ -412,7 +409,7 @@ namespace Welnetor
 					m_colorVistaInnerBorder = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetVistaColorInnerBorder(Handle.ToInt32(),Module.BGR(m_colorVistaInnerBorder));
+						Module.abmSetVistaColorInnerBorder(Handle.ToInt32(),Module.colorref(m_colorVistaInnerBorder));
 						Invalidate(true);
 					}
 				}
@@ -433,7 +430,7 @@ namespace Welnetor
 					m_colorVistaInnerBorderPressed = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetVistaColorInnerBorderPressed(Handle.ToInt32(),Module.BGR(m_colorVistaInnerBorderPressed));
+						Module.abmSetVistaColorInnerBorderPressed(Handle.ToInt32(),Module.colorref(m_colorVistaInnerBorderPressed));
 						Invalidate(true);
 					}
 				}
@@ -454,7 +451,7 @@ namespace Welnetor
 					m_colorVistaMiddleBorder = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetVistaColorMiddleBorder(Handle.ToInt32(),Module.BGR(m_colorVistaMiddleBorder));
+						Module.abmSetVistaColorMiddleBorder(Handle.ToInt32(),Module.colorref(m_colorVistaMiddleBorder));
 						Invalidate(true);
 					}
 				}
@@ -475,7 +472,7 @@ namespace Welnetor
 					m_colorVistaGlossyEmphUpper = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetVistaColorGlossyEmphUpper(Handle.ToInt32(),Module.BGR(m_colorVistaGlossyEmphUpper));
+						Module.abmSetVistaColorGlossyEmphUpper(Handle.ToInt32(),Module.colorref(m_colorVistaGlossyEmphUpper));
 						Invalidate(true);
 					}
 				}
@@ -517,7 +514,7 @@ namespace Welnetor
 					m_colorVistaGlossyEmphLower = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetVistaColorGlossyEmphLower(Handle.ToInt32(),Module.BGR(m_colorVistaGlossyEmphLower));
+						Module.abmSetVistaColorGlossyEmphLower(Handle.ToInt32(),Module.colorref(m_colorVistaGlossyEmphLower));
 						Invalidate(true);
 					}
 				}
@@ -559,7 +556,7 @@ namespace Welnetor
 					m_colorVistaGlossyEmphUpperPressed = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetVistaColorGlossyEmphUpperPressed(Handle.ToInt32(),Module.BGR(m_colorVistaGlossyEmphUpperPressed));
+						Module.abmSetVistaColorGlossyEmphUpperPressed(Handle.ToInt32(),Module.colorref(m_colorVistaGlossyEmphUpperPressed));
 						Invalidate(true);
 					}
 				}
@@ -601,7 +598,7 @@ namespace Welnetor
 					m_colorVistaGlossyEmphLowerPressed = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetVistaColorGlossyEmphLowerPressed(Handle.ToInt32(),Module.BGR(m_colorVistaGlossyEmphLowerPressed));
+						Module.abmSetVistaColorGlossyEmphLowerPressed(Handle.ToInt32(),Module.colorref(m_colorVistaGlossyEmphLowerPressed));
 						Invalidate(true);
 					}
 				}
@@ -643,7 +640,7 @@ namespace Welnetor
 					m_colorVistaGlowBack = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetVistaColorGlowBack(Handle.ToInt32(),Module.BGR(m_colorVistaGlowBack));
+						Module.abmSetVistaColorGlowBack(Handle.ToInt32(),Module.colorref(m_colorVistaGlowBack));
 						Invalidate(true);
 					}
 				}
@@ -664,7 +661,7 @@ namespace Welnetor
 					m_colorVistaGlow = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetVistaColorGlow(Handle.ToInt32(),Module.BGR(m_colorVistaGlow));
+						Module.abmSetVistaColorGlow(Handle.ToInt32(),Module.colorref(m_colorVistaGlow));
 						Invalidate(true);
 					}
 				}
@@ -685,7 +682,7 @@ namespace Welnetor
 					m_colorVistaGlowChecked = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetVistaColorGlowChecked(Handle.ToInt32(),Module.BGR(m_colorVistaGlowChecked));
+						Module.abmSetVistaColorGlowChecked(Handle.ToInt32(),Module.colorref(m_colorVistaGlowChecked));
 						Invalidate(true);
 					}
 				}
@@ -706,7 +703,7 @@ namespace Welnetor
 					m_colorVistaGlowCheckedMouseOver = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetVistaColorGlowCheckedMouseOver(Handle.ToInt32(),Module.BGR(m_colorVistaGlowCheckedMouseOver));
+						Module.abmSetVistaColorGlowCheckedMouseOver(Handle.ToInt32(),Module.colorref(m_colorVistaGlowCheckedMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -729,7 +726,7 @@ namespace Welnetor
 					m_colorVistaGlossyChecked = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetVistaColorBackgroundChecked(Handle.ToInt32(),Module.BGR(m_colorVistaGlossyChecked));
+						Module.abmSetVistaColorBackgroundChecked(Handle.ToInt32(),Module.colorref(m_colorVistaGlossyChecked));
 						Invalidate(true);
 					}
 				}
@@ -751,7 +748,7 @@ namespace Welnetor
 					m_colorVistaGlossyCheckedMouseOver = value;
 					if (m_bValidHandle)
 					{
-						Module.abmSetVistaColorBackgroundCheckedMouseOver(Handle.ToInt32(),Module.BGR(m_colorVistaGlossyCheckedMouseOver));
+						Module.abmSetVistaColorBackgroundCheckedMouseOver(Handle.ToInt32(),Module.colorref(m_colorVistaGlossyCheckedMouseOver));
 						Invalidate(true);
 					}
 				}

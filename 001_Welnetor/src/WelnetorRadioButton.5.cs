@@ -38,7 +38,7 @@ public partial class WelnetorRadioButton : RadioButton
                     // Only the red, green and blue parts are passed; the alpha channel is dropped,
                     // so a semi-transparent colour is drawn fully opaque. The handle is narrowed
                     // to int, which keeps the full value only while handles fit in 32 bits.
-                    Module.abmSetVistaColorGlowBottom((int)hWnd, Module.RGB(c.R, c.G, c.B) );
+                    Module.abmSetVistaColorGlowBottom((int)hWnd, Module.colorref(c) );
                     // Passing true invalidates child controls as well, so the repaint covers the
                     // whole control.
                     Invalidate(true);
@@ -64,7 +64,7 @@ public partial class WelnetorRadioButton : RadioButton
                 {
                     Color c = m_colorOffice2007InnerBorder;
                     IntPtr hWnd = Handle;
-                    Module.abmSetOffice2007ColorInnerBorder((int)hWnd, Module.RGB(c.R, c.G, c.B) );
+                    Module.abmSetOffice2007ColorInnerBorder((int)hWnd, Module.colorref(c) );
                     Invalidate(true);
                 }
             }
@@ -88,7 +88,7 @@ public partial class WelnetorRadioButton : RadioButton
                 {
                     Color c = m_colorOffice2007OuterBorder;
                     IntPtr hWnd = Handle;
-                    Module.abmSetOffice2007ColorOuterBorder((int)hWnd, Module.RGB(c.R, c.G, c.B) );
+                    Module.abmSetOffice2007ColorOuterBorder((int)hWnd, Module.colorref(c) );
                     Invalidate(true);
                 }
             }
@@ -112,7 +112,7 @@ public partial class WelnetorRadioButton : RadioButton
                 {
                     Color c = m_colorOffice2007NorthTop;
                     IntPtr hWnd = Handle;
-                    Module.abmSetOffice2007ColorNorthTop((int)hWnd, Module.RGB(c.R, c.G, c.B) );
+                    Module.abmSetOffice2007ColorNorthTop((int)hWnd, Module.colorref(c) );
                     Invalidate(true);
                 }
             }
@@ -136,7 +136,7 @@ public partial class WelnetorRadioButton : RadioButton
                 {
                     Color c = m_colorOffice2007NorthBottom;
                     IntPtr hWnd = Handle;
-                    Module.abmSetOffice2007ColorNorthBottom((int)hWnd, Module.RGB(c.R, c.G, c.B) );
+                    Module.abmSetOffice2007ColorNorthBottom((int)hWnd, Module.colorref(c) );
                     Invalidate(true);
                 }
             }
@@ -160,7 +160,7 @@ public partial class WelnetorRadioButton : RadioButton
                 {
                     Color c = m_colorOffice2007SouthTop;
                     IntPtr hWnd = Handle;
-                    Module.abmSetOffice2007ColorSouthTop((int)hWnd, Module.RGB(c.R, c.G, c.B) );
+                    Module.abmSetOffice2007ColorSouthTop((int)hWnd, Module.colorref(c) );
                     Invalidate(true);
                 }
             }
@@ -184,7 +184,7 @@ public partial class WelnetorRadioButton : RadioButton
                 {
                     Color c = m_colorOffice2007SouthBottom;
                     IntPtr hWnd = Handle;
-                    Module.abmSetOffice2007ColorSouthBottom((int)hWnd, Module.RGB(c.R, c.G, c.B) );
+                    Module.abmSetOffice2007ColorSouthBottom((int)hWnd, Module.colorref(c) );
                     Invalidate(true);
                 }
             }
@@ -213,7 +213,7 @@ public partial class WelnetorRadioButton : RadioButton
                     IntPtr hWnd = Handle;
                     // The extra IntPtr cast does nothing more than the plain (int)hWnd form in the
                     // other setters; both give the same value.
-                    Module.abmSetOffice2007ColorInnerBorderMouseOver((int)(System.IntPtr)hWnd, Module.RGB(c.R, c.G, c.B));
+                    Module.abmSetOffice2007ColorInnerBorderMouseOver((int)(System.IntPtr)hWnd, Module.colorref(c));
                     Invalidate(true);
                 }
             }
@@ -237,7 +237,7 @@ public partial class WelnetorRadioButton : RadioButton
                 {
                     Color c = m_colorOffice2007OuterBorderMouseOver;
                     IntPtr hWnd = Handle;
-                    Module.abmSetOffice2007ColorOuterBorderMouseOver((int)(System.IntPtr)hWnd, Module.RGB(c.R, c.G, c.B));
+                    Module.abmSetOffice2007ColorOuterBorderMouseOver((int)(System.IntPtr)hWnd, Module.colorref(c));
                     Invalidate(true);
                 }
             }
@@ -261,7 +261,7 @@ public partial class WelnetorRadioButton : RadioButton
                 {
                     Color c = m_colorOffice2007NorthTopMouseOver;
                     IntPtr hWnd = Handle;
-                    Module.abmSetOffice2007ColorNorthTopMouseOver((int)(System.IntPtr)hWnd, Module.RGB(c.R, c.G, c.B));
+                    Module.abmSetOffice2007ColorNorthTopMouseOver((int)(System.IntPtr)hWnd, Module.colorref(c));
                     Invalidate(true);
                 }
             }
@@ -285,7 +285,7 @@ public partial class WelnetorRadioButton : RadioButton
                 {
                     Color c = m_colorOffice2007NorthBottomMouseOver;
                     IntPtr hWnd = Handle;
-                    Module.abmSetOffice2007ColorNorthBottomMouseOver((int)(System.IntPtr)hWnd, Module.RGB(c.R, c.G, c.B));
+                    Module.abmSetOffice2007ColorNorthBottomMouseOver((int)(System.IntPtr)hWnd, Module.colorref(c));
                     Invalidate(true);
                 }
             }
@@ -309,7 +309,7 @@ public partial class WelnetorRadioButton : RadioButton
                 {
                     Color c = m_colorOffice2007SouthTopMouseOver;
                     IntPtr hWnd = Handle;
-                    Module.abmSetOffice2007ColorSouthTopMouseOver((int)(System.IntPtr)hWnd, Module.RGB(c.R, c.G, c.B));
+                    Module.abmSetOffice2007ColorSouthTopMouseOver((int)(System.IntPtr)hWnd, Module.colorref(c));
                     Invalidate(true);
                 }
             }
@@ -333,7 +333,7 @@ public partial class WelnetorRadioButton : RadioButton
                 {
                     Color c = m_colorOffice2007SouthBottomMouseOver;
                     IntPtr hWnd = Handle;
-                    Module.abmSetOffice2007ColorSouthBottomMouseOver((int)(System.IntPtr)hWnd, Module.RGB(c.R, c.G, c.B));
+                    Module.abmSetOffice2007ColorSouthBottomMouseOver((int)(System.IntPtr)hWnd, Module.colorref(c));
                     Invalidate(true);
                 }
             }
@@ -356,7 +356,7 @@ public partial class WelnetorRadioButton : RadioButton
                 {
                     Color c = m_colorOffice2007InnerBorderPressed;
                     IntPtr hWnd = Handle;
-                    Module.abmSetOffice2007ColorInnerBorderPressed((int)(System.IntPtr)hWnd, Module.RGB(c.R, c.G, c.B));
+                    Module.abmSetOffice2007ColorInnerBorderPressed((int)(System.IntPtr)hWnd, Module.colorref(c));
                     Invalidate(true);
                 }
             }
@@ -379,7 +379,7 @@ public partial class WelnetorRadioButton : RadioButton
                 {
                     Color c = m_colorOffice2007OuterBorderPressed;
                     IntPtr hWnd = Handle;
-                    Module.abmSetOffice2007ColorOuterBorderPressed((int)(System.IntPtr)hWnd, Module.RGB(c.R, c.G, c.B));
+                    Module.abmSetOffice2007ColorOuterBorderPressed((int)(System.IntPtr)hWnd, Module.colorref(c));
                     Invalidate(true);
                 }
             }
@@ -402,7 +402,7 @@ public partial class WelnetorRadioButton : RadioButton
                 {
                     Color c = m_colorOffice2007NorthTopPressed;
                     IntPtr hWnd = Handle;
-                    Module.abmSetOffice2007ColorNorthTopPressed((int)(System.IntPtr)hWnd, Module.RGB(c.R, c.G, c.B));
+                    Module.abmSetOffice2007ColorNorthTopPressed((int)(System.IntPtr)hWnd, Module.colorref(c));
                     Invalidate(true);
                 }
             }
@@ -425,7 +425,7 @@ public partial class WelnetorRadioButton : RadioButton
                 {
                     Color c = m_colorOffice2007NorthBottomPressed;
                     IntPtr hWnd = Handle;
-                    Module.abmSetOffice2007ColorNorthBottomPressed((int)(System.IntPtr)hWnd, Module.RGB(c.R, c.G, c.B));
+                    Module.abmSetOffice2007ColorNorthBottomPressed((int)(System.IntPtr)hWnd, Module.colorref(c));
                     Invalidate(true);
                 }
             }
@@ -448,7 +448,7 @@ public partial class WelnetorRadioButton : RadioButton
                 {
                     Color c = m_colorOffice2007SouthTopPressed;
                     IntPtr hWnd = Handle;
-                    Module.abmSetOffice2007ColorSouthTopPressed((int)(System.IntPtr)hWnd, Module.RGB(c.R, c.G, c.B));
+                    Module.abmSetOffice2007ColorSouthTopPressed((int)(System.IntPtr)hWnd, Module.colorref(c));
                     Invalidate(true);
                 }
             }
@@ -471,7 +471,7 @@ public partial class WelnetorRadioButton : RadioButton
                 {
                     Color c = m_colorOffice2007SouthBottomPressed;
                     IntPtr hWnd = Handle;
-                    Module.abmSetOffice2007ColorSouthBottomPressed((int)(System.IntPtr)hWnd, Module.RGB(c.R, c.G, c.B));
+                    Module.abmSetOffice2007ColorSouthBottomPressed((int)(System.IntPtr)hWnd, Module.colorref(c));
                     Invalidate(true);
                 }
             }
@@ -498,7 +498,7 @@ public partial class WelnetorRadioButton : RadioButton
                 {
                     Color c = m_colorOffice2003North;
                     IntPtr hWnd = Handle;
-                    Module.abmSetOffice2003ColorNorth((int)hWnd, Module.RGB(c.R, c.G, c.B) );
+                    Module.abmSetOffice2003ColorNorth((int)hWnd, Module.colorref(c) );
                     Invalidate(true);
                 }
             }
@@ -522,7 +522,7 @@ public partial class WelnetorRadioButton : RadioButton
                 {
                     Color c = m_colorOffice2003South;
                     IntPtr hWnd = Handle;
-                    Module.abmSetOffice2003ColorSouth((int)hWnd, Module.RGB(c.R, c.G, c.B) );
+                    Module.abmSetOffice2003ColorSouth((int)hWnd, Module.colorref(c) );
                     Invalidate(true);
                 }
             }
@@ -545,7 +545,7 @@ public partial class WelnetorRadioButton : RadioButton
                 {
                     Color c = m_colorOffice2003Border;
                     IntPtr hWnd = Handle;
-                    Module.abmSetOffice2003ColorBorder((int)hWnd, Module.RGB(c.R, c.G, c.B) );
+                    Module.abmSetOffice2003ColorBorder((int)hWnd, Module.colorref(c) );
                     Invalidate(true);
                 }
             }
@@ -568,7 +568,7 @@ public partial class WelnetorRadioButton : RadioButton
                 {
                     Color c = m_colorOffice2003NorthMouseOver;
                     IntPtr hWnd = Handle;
-                    Module.abmSetOffice2003ColorNorthMouseOver((int)hWnd, Module.RGB(c.R, c.G, c.B) );
+                    Module.abmSetOffice2003ColorNorthMouseOver((int)hWnd, Module.colorref(c) );
                     Invalidate(true);
                 }
             }
@@ -592,7 +592,7 @@ public partial class WelnetorRadioButton : RadioButton
                 {
                     Color c = m_colorOffice2003SouthMouseOver;
                     IntPtr hWnd = Handle;
-                    Module.abmSetOffice2003ColorSouthMouseOver((int)hWnd, Module.RGB(c.R, c.G, c.B) );
+                    Module.abmSetOffice2003ColorSouthMouseOver((int)hWnd, Module.colorref(c) );
                     Invalidate(true);
                 }
             }
@@ -615,7 +615,7 @@ public partial class WelnetorRadioButton : RadioButton
                 {
                     Color c = m_colorOffice2003BorderMouseOver;
                     IntPtr hWnd = Handle;
-                    Module.abmSetOffice2003ColorBorderMouseOver((int)hWnd, Module.RGB(c.R, c.G, c.B) );
+                    Module.abmSetOffice2003ColorBorderMouseOver((int)hWnd, Module.colorref(c) );
                     Invalidate(true);
                 }
             }
@@ -638,7 +638,7 @@ public partial class WelnetorRadioButton : RadioButton
                 {
                     Color c = m_colorOffice2003NorthPressed;
                     IntPtr hWnd = Handle;
-                    Module.abmSetOffice2003ColorNorthPressed((int)hWnd, Module.RGB(c.R, c.G, c.B) );
+                    Module.abmSetOffice2003ColorNorthPressed((int)hWnd, Module.colorref(c) );
                     Invalidate(true);
                 }
             }
@@ -661,7 +661,7 @@ public partial class WelnetorRadioButton : RadioButton
                 {
                     Color c = m_colorOffice2003SouthPressed;
                     IntPtr hWnd = Handle;
-                    Module.abmSetOffice2003ColorSouthPressed((int)hWnd, Module.RGB(c.R, c.G, c.B) );
+                    Module.abmSetOffice2003ColorSouthPressed((int)hWnd, Module.colorref(c) );
                     Invalidate(true);
                 }
             }
@@ -684,7 +684,7 @@ public partial class WelnetorRadioButton : RadioButton
                 {
                     Color c = m_colorOffice2003BorderPressed;
                     IntPtr hWnd = Handle;
-                    Module.abmSetOffice2003ColorBorderPressed((int)hWnd, Module.RGB(c.R, c.G, c.B) );
+                    Module.abmSetOffice2003ColorBorderPressed((int)hWnd, Module.colorref(c) );
                     Invalidate(true);
                 }
             }

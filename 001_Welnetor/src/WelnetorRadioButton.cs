@@ -8,7 +8,7 @@ namespace Welnetor
 {
 	[DesignerAttribute(typeof(ButtonDesigner))]
 	[ToolboxBitmap(typeof(WelnetorRadioButton))]
-	[Editor(typeof(ControlEditor.WelnetorControlEditor), typeof(ComponentEditor))]
+	[Editor(typeof(WelnetorControlEditor), typeof(ComponentEditor))]
 	public partial class WelnetorRadioButton : RadioButton
 	{
 		#region "Dichiarazioni Standard"

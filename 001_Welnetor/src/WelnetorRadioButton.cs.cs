@@ -1,4 +1,5 @@
 using System;
+using WelneTorWrapper;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.ComponentModel.Design;
@@ -11,9 +12,6 @@ using System.Security.Permissions;
 
 namespace Welnetor
 {
-	[ToolboxBitmap(typeof(WelnetorRadioButton))]
-	[Designer(typeof(ButtonDesigner))]
-	[Editor(typeof(ControlEditor.WelnetorControlEditor), typeof(ComponentEditor))]
 	public partial class WelnetorRadioButton : RadioButton
 	{
 		/// <summary>
@@ -43,347 +41,345 @@ namespace Welnetor
 				int TempVar_8;
 
 				// new string(char*) reads up to the first null character. Every text field in the
-				// block (t1, hyperlink, s1 to s15) must be null-terminated within its buffer, or
+				// block (caption, hyperlink, sounds, cursor, pictures) must be null-terminated within its buffer, or
 				// the read runs past it. A buffer whose first character is null gives an empty
 				// string.
-				TextDescrCaption.Text = new string(pSettings->t1);
+				TextDescrCaption.Text = new string(pSettings->wszCaptionText);
 				// Enum casts from the raw ints are not range-checked. A value outside the enum's
 				// defined members is passed to the property as is.
-				Shape = (Shapes)pSettings->shape;
-				Slant = (Grades)pSettings->slant;
-				Surface = (Surfaces)pSettings->surface;
-				// The nine font slots f1 to f9 map in fixed order to Caption, then the eight outer
+				Shape = (Shapes)pSettings->nShape;
+				Slant = (Grades)pSettings->nSlant;
+				Surface = (Surfaces)pSettings->nSurface;
+				// The nine font slots map in fixed order to Caption, then the eight outer
 				// positions, read row by row from top-left to bottom-right. The same mapping is
-				// used for txt1 to txt9 below, so the two lists must stay in the same order.
-				SetFontSettings(TextPositions.Caption, &pSettings->f1);
-				SetFontSettings(TextPositions.LeftTop, &pSettings->f2);
-				SetFontSettings(TextPositions.CenterTop, &pSettings->f3);
-				SetFontSettings(TextPositions.RightTop, &pSettings->f4);
-				SetFontSettings(TextPositions.LeftMiddle, &pSettings->f5);
-				SetFontSettings(TextPositions.RightMiddle, &pSettings->f6);
-				SetFontSettings(TextPositions.LeftBottom, &pSettings->f7);
-				SetFontSettings(TextPositions.CenterBottom, &pSettings->f8);
-				SetFontSettings(TextPositions.RightBottom, &pSettings->f9);
-				PicturePosition = (PictPositions)pSettings->picpos;
-				PictureXOffset = pSettings->picxoffset;
-				PictureYOffset = pSettings->picyoffset;
-				PictureTranspMode = (TranspModes)pSettings->picturetranspar;
+				// used for the text slots below, so the two lists must stay in the same order.
+				SetFontSettings(TextPositions.Caption, &pSettings->fontCaption);
+				SetFontSettings(TextPositions.LeftTop, &pSettings->fontLT);
+				SetFontSettings(TextPositions.CenterTop, &pSettings->fontCT);
+				SetFontSettings(TextPositions.RightTop, &pSettings->fontRT);
+				SetFontSettings(TextPositions.LeftMiddle, &pSettings->fontLM);
+				SetFontSettings(TextPositions.RightMiddle, &pSettings->fontRM);
+				SetFontSettings(TextPositions.LeftBottom, &pSettings->fontLB);
+				SetFontSettings(TextPositions.CenterBottom, &pSettings->fontCB);
+				SetFontSettings(TextPositions.RightBottom, &pSettings->fontRB);
+				PicturePosition = (PictPositions)pSettings->nPicturePosition;
+				PictureXOffset = pSettings->nPictureXOffset;
+				PictureYOffset = pSettings->nPictureYOffset;
+				PictureTranspMode = (TranspModes)pSettings->nPictureTranspMode;
 				// Any non-zero value counts as true, not just 1. The same rule applies to every
 				// flag converted through a TempVar below.
-				if(pSettings->usecustombtn == 0) TempVar = 0; else TempVar = 1;
+				if(pSettings->bButtonCustomRaised == 0) TempVar = 0; else TempVar = 1;
 				ButtonCustomRaised = TempVar != 0;
 				// Colours arrive as packed ints with red in the low byte, then green, then blue;
 				// the top byte is ignored. For example, 0x00336699 gives red 0x99 = 153, green
 				// 0x66 = 102 and blue 0x33 = 51. FromArgb with three components gives a fully
 				// opaque colour. The value -1 means "no colour", and each property has its own
 				// fallback.
-				if (pSettings->highlightcol != -1)
-					HighlightColor = System.Drawing.Color.FromArgb((int)(pSettings->highlightcol&0xff), 
-						(int)((pSettings->highlightcol>>8)&0xff), (int)((pSettings->highlightcol>>16)&0xff));
+				if (pSettings->colorHighlight != -1)
+					HighlightColor = System.Drawing.Color.FromArgb((int)(pSettings->colorHighlight&0xff), 
+						(int)((pSettings->colorHighlight>>8)&0xff), (int)((pSettings->colorHighlight>>16)&0xff));
 				else
 					HighlightColor = System.Drawing.Color.Empty;
 				// As with HighlightColor, -1 clears the shadow colour to Color.Empty rather than
 				// leaving the previous value.
-				if (pSettings->shadowcol != -1)
-					ShadowColor = System.Drawing.Color.FromArgb((int)(pSettings->shadowcol&0xff), 
-						(int)((pSettings->shadowcol>>8)&0xff), (int)((pSettings->shadowcol>>16)&0xff));
+				if (pSettings->colorShadow != -1)
+					ShadowColor = System.Drawing.Color.FromArgb((int)(pSettings->colorShadow&0xff), 
+						(int)((pSettings->colorShadow>>8)&0xff), (int)((pSettings->colorShadow>>16)&0xff));
 				else
 					ShadowColor = System.Drawing.Color.Empty;
-				if(pSettings->movepictonpress == 0) TempVar_0 = 0; else TempVar_0 = 1;
+				if(pSettings->bMovePictureOnPress == 0) TempVar_0 = 0; else TempVar_0 = 1;
 				MovePictureOnPress = TempVar_0 != 0;
-				ButtonRaiseFactor = pSettings->raisefact;
+				ButtonRaiseFactor = pSettings->nButtonRaiseFactor;
 				// The hyperlink follows the same null-terminated rule as the other text fields.
-				Hyperlink = new string(pSettings->hyperlink);
-				SmoothEdges = (Smooths)pSettings->smoothedges;
-				if (pSettings->picturekeepprop == 0) TempVar_1 = 0; else TempVar_1 = 1;
+				Hyperlink = new string(pSettings->wszHyperlink);
+				SmoothEdges = (Smooths)pSettings->nSmoothEdges;
+				if (pSettings->bPictureKeepRatio == 0) TempVar_1 = 0; else TempVar_1 = 1;
 				PictureKeepRatio = TempVar_1 != 0;
-				FocusMode = (FocusModes)pSettings->focusmode;
+				FocusMode = (FocusModes)pSettings->nFocusMode;
 				// The special effect goes through a setter method instead of a property cast.
 				// SpecialEffectFactor is assigned two lines later, after the effect has been set.
-				SetSpecialEffect(pSettings->specialeffect);
-				CaptionWordWrapPerc = pSettings->capwordwrap;
-				SpecialEffectFactor = (SpecialEffectsFactors)pSettings->specialeffectfactor;
+				SetSpecialEffect(pSettings->nSpecialEffect);
+				CaptionWordWrapPerc = pSettings->nCaptionWordWrapPerc;
+				SpecialEffectFactor = (SpecialEffectsFactors)pSettings->nSpecialEffectFactor;
 				// For ForeColor, -1 falls back to Black rather than Empty, so the control always
 				// ends up with a concrete text colour.
-				if (pSettings->forecolor != -1)
-					ForeColor = System.Drawing.Color.FromArgb((int)(pSettings->forecolor&0xff), 
-						(int)((pSettings->forecolor>>8)&0xff), (int)((pSettings->forecolor>>16)&0xff));
+				if (pSettings->colorFore != -1)
+					ForeColor = System.Drawing.Color.FromArgb((int)(pSettings->colorFore&0xff), 
+						(int)((pSettings->colorFore>>8)&0xff), (int)((pSettings->colorFore>>16)&0xff));
 				else
 					ForeColor = System.Drawing.Color.Black;
 				// For the disabled text colour, -1 falls back to DarkGray.
-				if (pSettings->forecolordisabled != -1)
-					ForeColorDisabled = System.Drawing.Color.FromArgb((int)(pSettings->forecolordisabled&0xff), 
-						(int)((pSettings->forecolordisabled>>8)&0xff), (int)((pSettings->forecolordisabled>>16)&0xff));
+				if (pSettings->colorForeDisabled != -1)
+					ForeColorDisabled = System.Drawing.Color.FromArgb((int)(pSettings->colorForeDisabled&0xff), 
+						(int)((pSettings->colorForeDisabled>>8)&0xff), (int)((pSettings->colorForeDisabled>>16)&0xff));
 				else
 					ForeColorDisabled = System.Drawing.Color.DarkGray;
-				FlatPillowFactor = (Grades)pSettings->flatpillowfactor;
-				ShadowMode = (ShadowModes)pSettings->shadowenabled;
-				Orientation = (Orientations)pSettings->orientation;
-				if(pSettings->pictvisible == 0) TempVar_2 = 0; else TempVar_2 = 1;
+				FlatPillowFactor = (Grades)pSettings->nFlatPillowFactor;
+				ShadowMode = (ShadowModes)pSettings->nShadowMode;
+				Orientation = (Orientations)pSettings->nOrientation;
+				if(pSettings->bPictureVisible == 0) TempVar_2 = 0; else TempVar_2 = 1;
 				PictureVisible = TempVar_2 != 0;
-				TextCaptionAlignment = (CaptionAlign)pSettings->TextCaptionAlignment;
-				SpotlightOffsetX = pSettings->spotlightoffsetx;
-				SpotlightOffsetY = pSettings->spotlightoffsety;
-				SpotlightResizeWidth = pSettings->spotlightresizewidth;
-				SpotlightResizeHeight = pSettings->spotlightresizeheight;
-				CornerFactor = pSettings->cornerfactor;
-				if(pSettings->antialiasing == 0) TempVar_3 = 0; else TempVar_3 = 1;
+				TextCaptionAlignment = (CaptionAlign)pSettings->nTextCaptionAlignment;
+				SpotlightOffsetX = pSettings->nSpotlightOffsetX;
+				SpotlightOffsetY = pSettings->nSpotlightOffsetY;
+				SpotlightResizeWidth = pSettings->nSpotlightResizeWidth;
+				SpotlightResizeHeight = pSettings->nSpotlightResizeHeight;
+				CornerFactor = pSettings->nRoundness;
+				if(pSettings->bUseAntialias == 0) TempVar_3 = 0; else TempVar_3 = 1;
 				UseAntialiasing = TempVar_3 != 0;
-				if(pSettings->clickable == 0) TempVar_4 = 0; else TempVar_4 = 1;
+				if(pSettings->bClickable == 0) TempVar_4 = 0; else TempVar_4 = 1;
 				Clickable = TempVar_4 != 0;
 				// For the spotlight colour, -1 falls back to White.
-				if (pSettings->spotlightcol != -1)
-					SpotlightColor = System.Drawing.Color.FromArgb((int)(pSettings->spotlightcol&0xff), 
-						(int)((pSettings->spotlightcol>>8)&0xff), (int)((pSettings->spotlightcol>>16)&0xff));
+				if (pSettings->colorLight != -1)
+					SpotlightColor = System.Drawing.Color.FromArgb((int)(pSettings->colorLight&0xff), 
+						(int)((pSettings->colorLight>>8)&0xff), (int)((pSettings->colorLight>>16)&0xff));
 				else
 					SpotlightColor = System.Drawing.Color.White;
-				LightDirection = (LightDirections)pSettings->spotlightdirection;
-				if(pSettings->spotlightvisible == 0) TempVar_5 = 0; else TempVar_5 = 1;
+				LightDirection = (LightDirections)pSettings->nLightDirection;
+				if(pSettings->bSpotlightVisible == 0) TempVar_5 = 0; else TempVar_5 = 1;
 				SpotlightVisible = TempVar_5 != 0;
-				PictureTranspFactor = pSettings->picturetransparfactor;
-				SurfaceTransparentFactor = pSettings->surtranspar;
-				ShapeHeadFactor = pSettings->shapeheadfactor;
-				ShapeLineFactor = pSettings->shapelinefactor;
-				if(pSettings->recthardedges == 0) TempVar_6 = 0; else TempVar_6 = 1;
+				PictureTranspFactor = pSettings->nPictureTranspFactor;
+				SurfaceTransparentFactor = pSettings->nSurfaceTransparentFactor;
+				ShapeHeadFactor = pSettings->nShapeHeadFactor;
+				ShapeLineFactor = pSettings->nShapeLineFactor;
+				if(pSettings->bRectHardEdges == 0) TempVar_6 = 0; else TempVar_6 = 1;
 				RectHardEdges =TempVar_6 != 0;
-				if(pSettings->swapeffectscols == 0) TempVar_7 = 0; else TempVar_7 = 1;
+				if(pSettings->bSwapEffectsColors == 0) TempVar_7 = 0; else TempVar_7 = 1;
 				SwapEffectsColors = TempVar_7 != 0;
-				SurfaceTransparentZone = (TranspZones)pSettings->surtransparzone;
+				SurfaceTransparentZone = (TranspZones)pSettings->nSurfaceTransparentZone;
                 // The glossy, border, glow and checked colours of this theme have no else branch.
                 // For these, -1 leaves the property's current value unchanged instead of resetting
                 // it. This differs from the Highlight, Shadow and Office border colours, which -1
                 // clears to Empty.
-                if (pSettings->vistacolglossyeffectupper != -1)
-                    VistaColorGlossyEffectUpper = System.Drawing.Color.FromArgb((int)(pSettings->vistacolglossyeffectupper & 0xff),
-                        (int)((pSettings->vistacolglossyeffectupper >> 8) & 0xff), (int)((pSettings->vistacolglossyeffectupper >> 16) & 0xff));
+                if (pSettings->colorVistaGlossyEffectUpper != -1)
+                    VistaColorGlossyEffectUpper = System.Drawing.Color.FromArgb((int)(pSettings->colorVistaGlossyEffectUpper & 0xff),
+                        (int)((pSettings->colorVistaGlossyEffectUpper >> 8) & 0xff), (int)((pSettings->colorVistaGlossyEffectUpper >> 16) & 0xff));
                 // Opacity values are copied regardless of whether the matching colour was -1.
-                VistaOpacityGlossyEffectUpper = pSettings->vistaopaglossyeffectupper;
-                if (pSettings->vistacolglossyeffectlower != -1)
-                    VistaColorGlossyEffectLower = System.Drawing.Color.FromArgb((int)(pSettings->vistacolglossyeffectlower & 0xff),
-                        (int)((pSettings->vistacolglossyeffectlower >> 8) & 0xff), (int)((pSettings->vistacolglossyeffectlower >> 16) & 0xff));
-                VistaOpacityGlossyEffectLower = pSettings->vistaopaglossyeffectlower;
-                if (pSettings->vistacolouterborder != -1)
-                    VistaColorOuterBorder = System.Drawing.Color.FromArgb((int)(pSettings->vistacolouterborder & 0xff),
-                        (int)((pSettings->vistacolouterborder >> 8) & 0xff), (int)((pSettings->vistacolouterborder >> 16) & 0xff));
-                if (pSettings->vistacolinnerborder != -1)
-                    VistaColorInnerBorder = System.Drawing.Color.FromArgb((int)(pSettings->vistacolinnerborder & 0xff),
-                        (int)((pSettings->vistacolinnerborder >> 8) & 0xff), (int)((pSettings->vistacolinnerborder >> 16) & 0xff));
-                if (pSettings->vistacolinnerborderpressed != -1)
-                    VistaColorInnerBorderPressed = System.Drawing.Color.FromArgb((int)(pSettings->vistacolinnerborderpressed & 0xff),
-                        (int)((pSettings->vistacolinnerborderpressed >> 8) & 0xff), (int)((pSettings->vistacolinnerborderpressed >> 16) & 0xff));
-                if (pSettings->vistacolmiddleborder != -1)
-                    VistaColorMiddleBorder = System.Drawing.Color.FromArgb((int)(pSettings->vistacolmiddleborder & 0xff),
-                        (int)((pSettings->vistacolmiddleborder >> 8) & 0xff), (int)((pSettings->vistacolmiddleborder >> 16) & 0xff));
-                if (pSettings->vistacolglossyemphupper != -1)
-                    VistaColorGlossyEmphUpper = System.Drawing.Color.FromArgb((int)(pSettings->vistacolglossyemphupper & 0xff),
-                        (int)((pSettings->vistacolglossyemphupper >> 8) & 0xff), (int)((pSettings->vistacolglossyemphupper >> 16) & 0xff));
-                VistaOpacityGlossyEmphUpper = pSettings->vistaopaglossyemphupper;
-                if (pSettings->vistacolglossyemphlower != -1)
-                    VistaColorGlossyEmphLower = System.Drawing.Color.FromArgb((int)(pSettings->vistacolglossyemphlower & 0xff),
-                        (int)((pSettings->vistacolglossyemphlower >> 8) & 0xff), (int)((pSettings->vistacolglossyemphlower >> 16) & 0xff));
-                VistaOpacityGlossyEmphLower = pSettings->vistaopaglossyemphlower;
-                if (pSettings->vistacolglossyemphupperpr != -1)
-                    VistaColorGlossyEmphUpperPressed = System.Drawing.Color.FromArgb((int)(pSettings->vistacolglossyemphupperpr & 0xff),
-                        (int)((pSettings->vistacolglossyemphupperpr >> 8) & 0xff), (int)((pSettings->vistacolglossyemphupperpr >> 16) & 0xff));
-                VistaOpacityGlossyEmphUpperPressed = pSettings->vistaopaglossyemphupperpr;
-                if (pSettings->vistacolglossyemphlowerpr != -1)
-                    VistaColorGlossyEmphLowerPressed = System.Drawing.Color.FromArgb((int)(pSettings->vistacolglossyemphlowerpr & 0xff),
-                        (int)((pSettings->vistacolglossyemphlowerpr >> 8) & 0xff), (int)((pSettings->vistacolglossyemphlowerpr >> 16) & 0xff));
-                VistaOpacityGlossyEmphLowerPressed = pSettings->vistaopaglossyemphlowerpr;
-                if (pSettings->vistacolglowback != -1)
-                    VistaColorGlowBack = System.Drawing.Color.FromArgb((int)(pSettings->vistacolglowback & 0xff),
-                        (int)((pSettings->vistacolglowback >> 8) & 0xff), (int)((pSettings->vistacolglowback >> 16) & 0xff));
-                if (pSettings->vistacolglow != -1)
-                    VistaColorGlow = System.Drawing.Color.FromArgb((int)(pSettings->vistacolglow & 0xff),
-                        (int)((pSettings->vistacolglow >> 8) & 0xff), (int)((pSettings->vistacolglow >> 16) & 0xff));
-                if (pSettings->vistacolglowchecked != -1)
-                    VistaColorGlowChecked = System.Drawing.Color.FromArgb((int)(pSettings->vistacolglowchecked & 0xff),
-                        (int)((pSettings->vistacolglowchecked >> 8) & 0xff), (int)((pSettings->vistacolglowchecked >> 16) & 0xff));
-                if (pSettings->vistacolglowcheckedmouo != -1)
-                    VistaColorGlowCheckedMouseOver = System.Drawing.Color.FromArgb((int)(pSettings->vistacolglowcheckedmouo & 0xff),
-                        (int)((pSettings->vistacolglowcheckedmouo >> 8) & 0xff), (int)((pSettings->vistacolglowcheckedmouo >> 16) & 0xff));
-                if (pSettings->vistacolbckchecked != -1)
-                    VistaColorBackgroundChecked = System.Drawing.Color.FromArgb((int)(pSettings->vistacolbckchecked & 0xff),
-                        (int)((pSettings->vistacolbckchecked >> 8) & 0xff), (int)((pSettings->vistacolbckchecked >> 16) & 0xff));
-                if (pSettings->vistacolbckcheckedmouo != -1)
-                    VistaColorBackgroundCheckedMouseOver = System.Drawing.Color.FromArgb((int)(pSettings->vistacolbckcheckedmouo & 0xff),
-                        (int)((pSettings->vistacolbckcheckedmouo >> 8) & 0xff), (int)((pSettings->vistacolbckcheckedmouo >> 16) & 0xff));
-                VistaLook = (VistaLooks)pSettings->vistalook;
-                VistaGlossyShape = (VistaGlossyShapes)pSettings->vistaglossyshape;
-                VistaGlossySmoothFactor = pSettings->vistaglossysmoothfactor;
-                SpotlightType = (SpotlightTypes)pSettings->spotlighttype;
-                if(pSettings->picturereflectionenabled == 0) TempVar_8 = 0; else TempVar_8 = 1;
+                VistaOpacityGlossyEffectUpper = pSettings->nVistaOpacityGlossyEffectUpper;
+                if (pSettings->colorVistaGlossyEffectLower != -1)
+                    VistaColorGlossyEffectLower = System.Drawing.Color.FromArgb((int)(pSettings->colorVistaGlossyEffectLower & 0xff),
+                        (int)((pSettings->colorVistaGlossyEffectLower >> 8) & 0xff), (int)((pSettings->colorVistaGlossyEffectLower >> 16) & 0xff));
+                VistaOpacityGlossyEffectLower = pSettings->nVistaOpacityGlossyEffectLower;
+                if (pSettings->colorVistaColorOuterBorder != -1)
+                    VistaColorOuterBorder = System.Drawing.Color.FromArgb((int)(pSettings->colorVistaColorOuterBorder & 0xff),
+                        (int)((pSettings->colorVistaColorOuterBorder >> 8) & 0xff), (int)((pSettings->colorVistaColorOuterBorder >> 16) & 0xff));
+                if (pSettings->colorVistaInnerBorder != -1)
+                    VistaColorInnerBorder = System.Drawing.Color.FromArgb((int)(pSettings->colorVistaInnerBorder & 0xff),
+                        (int)((pSettings->colorVistaInnerBorder >> 8) & 0xff), (int)((pSettings->colorVistaInnerBorder >> 16) & 0xff));
+                if (pSettings->colorVistaInnerBorderPressed != -1)
+                    VistaColorInnerBorderPressed = System.Drawing.Color.FromArgb((int)(pSettings->colorVistaInnerBorderPressed & 0xff),
+                        (int)((pSettings->colorVistaInnerBorderPressed >> 8) & 0xff), (int)((pSettings->colorVistaInnerBorderPressed >> 16) & 0xff));
+                if (pSettings->colorVistaMiddleBorder != -1)
+                    VistaColorMiddleBorder = System.Drawing.Color.FromArgb((int)(pSettings->colorVistaMiddleBorder & 0xff),
+                        (int)((pSettings->colorVistaMiddleBorder >> 8) & 0xff), (int)((pSettings->colorVistaMiddleBorder >> 16) & 0xff));
+                if (pSettings->colorVistaGlossyEmphUpper != -1)
+                    VistaColorGlossyEmphUpper = System.Drawing.Color.FromArgb((int)(pSettings->colorVistaGlossyEmphUpper & 0xff),
+                        (int)((pSettings->colorVistaGlossyEmphUpper >> 8) & 0xff), (int)((pSettings->colorVistaGlossyEmphUpper >> 16) & 0xff));
+                VistaOpacityGlossyEmphUpper = pSettings->nVistaOpacityGlossyEmphUpper;
+                if (pSettings->colorVistaGlossyEmphLower != -1)
+                    VistaColorGlossyEmphLower = System.Drawing.Color.FromArgb((int)(pSettings->colorVistaGlossyEmphLower & 0xff),
+                        (int)((pSettings->colorVistaGlossyEmphLower >> 8) & 0xff), (int)((pSettings->colorVistaGlossyEmphLower >> 16) & 0xff));
+                VistaOpacityGlossyEmphLower = pSettings->nVistaOpacityGlossyEmphLower;
+                if (pSettings->colorVistaGlossyEmphUpperPressed != -1)
+                    VistaColorGlossyEmphUpperPressed = System.Drawing.Color.FromArgb((int)(pSettings->colorVistaGlossyEmphUpperPressed & 0xff),
+                        (int)((pSettings->colorVistaGlossyEmphUpperPressed >> 8) & 0xff), (int)((pSettings->colorVistaGlossyEmphUpperPressed >> 16) & 0xff));
+                VistaOpacityGlossyEmphUpperPressed = pSettings->nVistaOpacityGlossyEmphUpperPressed;
+                if (pSettings->colorVistaColorGlossyEmphLowerPressed != -1)
+                    VistaColorGlossyEmphLowerPressed = System.Drawing.Color.FromArgb((int)(pSettings->colorVistaColorGlossyEmphLowerPressed & 0xff),
+                        (int)((pSettings->colorVistaColorGlossyEmphLowerPressed >> 8) & 0xff), (int)((pSettings->colorVistaColorGlossyEmphLowerPressed >> 16) & 0xff));
+                VistaOpacityGlossyEmphLowerPressed = pSettings->nVistaOpacityGlossyEmphLowerPressed;
+                if (pSettings->colorVistaGlowBack != -1)
+                    VistaColorGlowBack = System.Drawing.Color.FromArgb((int)(pSettings->colorVistaGlowBack & 0xff),
+                        (int)((pSettings->colorVistaGlowBack >> 8) & 0xff), (int)((pSettings->colorVistaGlowBack >> 16) & 0xff));
+                if (pSettings->colorVistaGlow != -1)
+                    VistaColorGlow = System.Drawing.Color.FromArgb((int)(pSettings->colorVistaGlow & 0xff),
+                        (int)((pSettings->colorVistaGlow >> 8) & 0xff), (int)((pSettings->colorVistaGlow >> 16) & 0xff));
+                if (pSettings->colorVistaGlowChecked != -1)
+                    VistaColorGlowChecked = System.Drawing.Color.FromArgb((int)(pSettings->colorVistaGlowChecked & 0xff),
+                        (int)((pSettings->colorVistaGlowChecked >> 8) & 0xff), (int)((pSettings->colorVistaGlowChecked >> 16) & 0xff));
+                if (pSettings->colorVistaGlowCheckedMouseOver != -1)
+                    VistaColorGlowCheckedMouseOver = System.Drawing.Color.FromArgb((int)(pSettings->colorVistaGlowCheckedMouseOver & 0xff),
+                        (int)((pSettings->colorVistaGlowCheckedMouseOver >> 8) & 0xff), (int)((pSettings->colorVistaGlowCheckedMouseOver >> 16) & 0xff));
+                if (pSettings->colorVistaGlossyChecked != -1)
+                    VistaColorBackgroundChecked = System.Drawing.Color.FromArgb((int)(pSettings->colorVistaGlossyChecked & 0xff),
+                        (int)((pSettings->colorVistaGlossyChecked >> 8) & 0xff), (int)((pSettings->colorVistaGlossyChecked >> 16) & 0xff));
+                if (pSettings->colorVistaGlossyCheckedMouseOver != -1)
+                    VistaColorBackgroundCheckedMouseOver = System.Drawing.Color.FromArgb((int)(pSettings->colorVistaGlossyCheckedMouseOver & 0xff),
+                        (int)((pSettings->colorVistaGlossyCheckedMouseOver >> 8) & 0xff), (int)((pSettings->colorVistaGlossyCheckedMouseOver >> 16) & 0xff));
+                VistaLook = (VistaLooks)pSettings->nVistaLook;
+                VistaGlossyShape = (VistaGlossyShapes)pSettings->nVistaGlossyShape;
+                VistaGlossySmoothFactor = pSettings->nVistaGlossySmoothFactor;
+                SpotlightType = (SpotlightTypes)pSettings->nSpotlightType;
+                if(pSettings->bPictureReflectivityEnabled == 0) TempVar_8 = 0; else TempVar_8 = 1;
                 PictureReflectivityEnabled = TempVar_8 != 0;
-                PictureReflectivityPerc = pSettings->picturereflectivityperc;
-                PictureReflectHeightPerc = pSettings->picturereflectheight;
-                // The office2007colglowbottom field is written to VistaColorGlowBottom.
-                if (pSettings->office2007colglowbottom != -1)
-                    VistaColorGlowBottom = System.Drawing.Color.FromArgb((int)(pSettings->office2007colglowbottom & 0xff),
-                        (int)((pSettings->office2007colglowbottom >> 8) & 0xff), (int)((pSettings->office2007colglowbottom >> 16) & 0xff));
+                PictureReflectivityPerc = pSettings->nPictureReflectivityPerc;
+                PictureReflectHeightPerc = pSettings->nPictureReflectHeightPerc;
+                                if (pSettings->colorVistaGlowBottom != -1)
+                    VistaColorGlowBottom = System.Drawing.Color.FromArgb((int)(pSettings->colorVistaGlowBottom & 0xff),
+                        (int)((pSettings->colorVistaGlowBottom >> 8) & 0xff), (int)((pSettings->colorVistaGlowBottom >> 16) & 0xff));
 
                 // Inner and outer border colours, including their mouse-over and pressed variants,
                 // reset to Color.Empty on -1. The north and south gradient colours keep their
                 // current value on -1.
-                if (pSettings->office2007colinnerborder != -1)
-                    Office2007ColorInnerBorder = System.Drawing.Color.FromArgb((int)(pSettings->office2007colinnerborder & 0xff),
-                        (int)((pSettings->office2007colinnerborder >> 8) & 0xff), (int)((pSettings->office2007colinnerborder >> 16) & 0xff));
+                if (pSettings->colorOffice2007InnerBorder != -1)
+                    Office2007ColorInnerBorder = System.Drawing.Color.FromArgb((int)(pSettings->colorOffice2007InnerBorder & 0xff),
+                        (int)((pSettings->colorOffice2007InnerBorder >> 8) & 0xff), (int)((pSettings->colorOffice2007InnerBorder >> 16) & 0xff));
                 else
                     Office2007ColorInnerBorder = System.Drawing.Color.Empty;
-                if (pSettings->office2007colouterborder != -1)
-                    Office2007ColorOuterBorder = System.Drawing.Color.FromArgb((int)(pSettings->office2007colouterborder & 0xff),
-                        (int)((pSettings->office2007colouterborder >> 8) & 0xff), (int)((pSettings->office2007colouterborder >> 16) & 0xff));
+                if (pSettings->colorOffice2007OuterBorder != -1)
+                    Office2007ColorOuterBorder = System.Drawing.Color.FromArgb((int)(pSettings->colorOffice2007OuterBorder & 0xff),
+                        (int)((pSettings->colorOffice2007OuterBorder >> 8) & 0xff), (int)((pSettings->colorOffice2007OuterBorder >> 16) & 0xff));
                 else
                     Office2007ColorOuterBorder = System.Drawing.Color.Empty;
-                if (pSettings->office2007colnorthtop != -1)
-                    Office2007ColorNorthTop = System.Drawing.Color.FromArgb((int)(pSettings->office2007colnorthtop & 0xff),
-                        (int)((pSettings->office2007colnorthtop >> 8) & 0xff), (int)((pSettings->office2007colnorthtop >> 16) & 0xff));
-                if (pSettings->office2007colnorthbottom != -1)
-                    Office2007ColorNorthBottom = System.Drawing.Color.FromArgb((int)(pSettings->office2007colnorthbottom & 0xff),
-                        (int)((pSettings->office2007colnorthbottom >> 8) & 0xff), (int)((pSettings->office2007colnorthbottom >> 16) & 0xff));
-                if (pSettings->office2007colsouthtop != -1)
-                    Office2007ColorSouthTop = System.Drawing.Color.FromArgb((int)(pSettings->office2007colsouthtop & 0xff),
-                        (int)((pSettings->office2007colsouthtop >> 8) & 0xff), (int)((pSettings->office2007colsouthtop >> 16) & 0xff));
-                if (pSettings->office2007colsouthbottom != -1)
-                    Office2007ColorSouthBottom = System.Drawing.Color.FromArgb((int)(pSettings->office2007colsouthbottom & 0xff),
-                        (int)((pSettings->office2007colsouthbottom >> 8) & 0xff), (int)((pSettings->office2007colsouthbottom >> 16) & 0xff));
-                if (pSettings->office2007colinnerbordermo != -1)
-                    Office2007ColorInnerBorderMouseOver = System.Drawing.Color.FromArgb((int)(pSettings->office2007colinnerbordermo & 0xff),
-                        (int)((pSettings->office2007colinnerbordermo >> 8) & 0xff), (int)((pSettings->office2007colinnerbordermo >> 16) & 0xff));
+                if (pSettings->colorOffice2007NorthTop != -1)
+                    Office2007ColorNorthTop = System.Drawing.Color.FromArgb((int)(pSettings->colorOffice2007NorthTop & 0xff),
+                        (int)((pSettings->colorOffice2007NorthTop >> 8) & 0xff), (int)((pSettings->colorOffice2007NorthTop >> 16) & 0xff));
+                if (pSettings->colorOffice2007NorthBottom != -1)
+                    Office2007ColorNorthBottom = System.Drawing.Color.FromArgb((int)(pSettings->colorOffice2007NorthBottom & 0xff),
+                        (int)((pSettings->colorOffice2007NorthBottom >> 8) & 0xff), (int)((pSettings->colorOffice2007NorthBottom >> 16) & 0xff));
+                if (pSettings->colorOffice2007SouthTop != -1)
+                    Office2007ColorSouthTop = System.Drawing.Color.FromArgb((int)(pSettings->colorOffice2007SouthTop & 0xff),
+                        (int)((pSettings->colorOffice2007SouthTop >> 8) & 0xff), (int)((pSettings->colorOffice2007SouthTop >> 16) & 0xff));
+                if (pSettings->colorOffice2007SouthBottom != -1)
+                    Office2007ColorSouthBottom = System.Drawing.Color.FromArgb((int)(pSettings->colorOffice2007SouthBottom & 0xff),
+                        (int)((pSettings->colorOffice2007SouthBottom >> 8) & 0xff), (int)((pSettings->colorOffice2007SouthBottom >> 16) & 0xff));
+                if (pSettings->colorOffice2007InnerBorderMouseOver != -1)
+                    Office2007ColorInnerBorderMouseOver = System.Drawing.Color.FromArgb((int)(pSettings->colorOffice2007InnerBorderMouseOver & 0xff),
+                        (int)((pSettings->colorOffice2007InnerBorderMouseOver >> 8) & 0xff), (int)((pSettings->colorOffice2007InnerBorderMouseOver >> 16) & 0xff));
                 else
                     Office2007ColorInnerBorderMouseOver = System.Drawing.Color.Empty;
-                if (pSettings->office2007colouterbordermo != -1)
-                    Office2007ColorOuterBorderMouseOver = System.Drawing.Color.FromArgb((int)(pSettings->office2007colouterbordermo & 0xff),
-                        (int)((pSettings->office2007colouterbordermo >> 8) & 0xff), (int)((pSettings->office2007colouterbordermo >> 16) & 0xff));
+                if (pSettings->colorOffice2007OuterBorderMouseOver != -1)
+                    Office2007ColorOuterBorderMouseOver = System.Drawing.Color.FromArgb((int)(pSettings->colorOffice2007OuterBorderMouseOver & 0xff),
+                        (int)((pSettings->colorOffice2007OuterBorderMouseOver >> 8) & 0xff), (int)((pSettings->colorOffice2007OuterBorderMouseOver >> 16) & 0xff));
                 else
                     Office2007ColorOuterBorderMouseOver = System.Drawing.Color.Empty;
-                if (pSettings->office2007colnorthtopmo != -1)
-                    Office2007ColorNorthTopMouseOver = System.Drawing.Color.FromArgb((int)(pSettings->office2007colnorthtopmo & 0xff),
-                        (int)((pSettings->office2007colnorthtopmo >> 8) & 0xff), (int)((pSettings->office2007colnorthtopmo >> 16) & 0xff));
-                if (pSettings->office2007colnorthbottommo != -1)
-                    Office2007ColorNorthBottomMouseOver = System.Drawing.Color.FromArgb((int)(pSettings->office2007colnorthbottommo & 0xff),
-                        (int)((pSettings->office2007colnorthbottommo >> 8) & 0xff), (int)((pSettings->office2007colnorthbottommo >> 16) & 0xff));
-                if (pSettings->office2007colsouthtopmo != -1)
-                    Office2007ColorSouthTopMouseOver = System.Drawing.Color.FromArgb((int)(pSettings->office2007colsouthtopmo & 0xff),
-                        (int)((pSettings->office2007colsouthtopmo >> 8) & 0xff), (int)((pSettings->office2007colsouthtopmo >> 16) & 0xff));
-                if (pSettings->office2007colsouthbottommo != -1)
-                    Office2007ColorSouthBottomMouseOver = System.Drawing.Color.FromArgb((int)(pSettings->office2007colsouthbottommo & 0xff),
-                        (int)((pSettings->office2007colsouthbottommo >> 8) & 0xff), (int)((pSettings->office2007colsouthbottommo >> 16) & 0xff));
-                if (pSettings->office2007colinnerborderpr != -1)
-                    Office2007ColorInnerBorderPressed = System.Drawing.Color.FromArgb((int)(pSettings->office2007colinnerborderpr & 0xff),
-                        (int)((pSettings->office2007colinnerborderpr >> 8) & 0xff), (int)((pSettings->office2007colinnerborderpr >> 16) & 0xff));
+                if (pSettings->colorOffice2007NorthTopMouseOver != -1)
+                    Office2007ColorNorthTopMouseOver = System.Drawing.Color.FromArgb((int)(pSettings->colorOffice2007NorthTopMouseOver & 0xff),
+                        (int)((pSettings->colorOffice2007NorthTopMouseOver >> 8) & 0xff), (int)((pSettings->colorOffice2007NorthTopMouseOver >> 16) & 0xff));
+                if (pSettings->colorOffice2007NorthBottomMouseOver != -1)
+                    Office2007ColorNorthBottomMouseOver = System.Drawing.Color.FromArgb((int)(pSettings->colorOffice2007NorthBottomMouseOver & 0xff),
+                        (int)((pSettings->colorOffice2007NorthBottomMouseOver >> 8) & 0xff), (int)((pSettings->colorOffice2007NorthBottomMouseOver >> 16) & 0xff));
+                if (pSettings->colorOffice2007SouthTopMouseOver != -1)
+                    Office2007ColorSouthTopMouseOver = System.Drawing.Color.FromArgb((int)(pSettings->colorOffice2007SouthTopMouseOver & 0xff),
+                        (int)((pSettings->colorOffice2007SouthTopMouseOver >> 8) & 0xff), (int)((pSettings->colorOffice2007SouthTopMouseOver >> 16) & 0xff));
+                if (pSettings->colorOffice2007SouthBottomMouseOver != -1)
+                    Office2007ColorSouthBottomMouseOver = System.Drawing.Color.FromArgb((int)(pSettings->colorOffice2007SouthBottomMouseOver & 0xff),
+                        (int)((pSettings->colorOffice2007SouthBottomMouseOver >> 8) & 0xff), (int)((pSettings->colorOffice2007SouthBottomMouseOver >> 16) & 0xff));
+                if (pSettings->colorOffice2007InnerBorderPressed != -1)
+                    Office2007ColorInnerBorderPressed = System.Drawing.Color.FromArgb((int)(pSettings->colorOffice2007InnerBorderPressed & 0xff),
+                        (int)((pSettings->colorOffice2007InnerBorderPressed >> 8) & 0xff), (int)((pSettings->colorOffice2007InnerBorderPressed >> 16) & 0xff));
                 else
                     Office2007ColorInnerBorderPressed = System.Drawing.Color.Empty;
-                if (pSettings->office2007colouterborderpr != -1)
-                    Office2007ColorOuterBorderPressed = System.Drawing.Color.FromArgb((int)(pSettings->office2007colouterborderpr & 0xff),
-                        (int)((pSettings->office2007colouterborderpr >> 8) & 0xff), (int)((pSettings->office2007colouterborderpr >> 16) & 0xff));
+                if (pSettings->colorOffice2007OuterBorderPressed != -1)
+                    Office2007ColorOuterBorderPressed = System.Drawing.Color.FromArgb((int)(pSettings->colorOffice2007OuterBorderPressed & 0xff),
+                        (int)((pSettings->colorOffice2007OuterBorderPressed >> 8) & 0xff), (int)((pSettings->colorOffice2007OuterBorderPressed >> 16) & 0xff));
                 else
                     Office2007ColorOuterBorderPressed = System.Drawing.Color.Empty;
-                if (pSettings->office2007colnorthtoppr != -1)
-                    Office2007ColorNorthTopPressed = System.Drawing.Color.FromArgb((int)(pSettings->office2007colnorthtoppr & 0xff),
-                        (int)((pSettings->office2007colnorthtoppr >> 8) & 0xff), (int)((pSettings->office2007colnorthtoppr >> 16) & 0xff));
-                if (pSettings->office2007colnorthbottompr != -1)
-                    Office2007ColorNorthBottomPressed = System.Drawing.Color.FromArgb((int)(pSettings->office2007colnorthbottompr & 0xff),
-                        (int)((pSettings->office2007colnorthbottompr >> 8) & 0xff), (int)((pSettings->office2007colnorthbottompr >> 16) & 0xff));
-                if (pSettings->office2007colsouthtoppr != -1)
-                    Office2007ColorSouthTopPressed = System.Drawing.Color.FromArgb((int)(pSettings->office2007colsouthtoppr & 0xff),
-                        (int)((pSettings->office2007colsouthtoppr >> 8) & 0xff), (int)((pSettings->office2007colsouthtoppr >> 16) & 0xff));
-                if (pSettings->office2007colsouthbottompr != -1)
-                    Office2007ColorSouthBottomPressed = System.Drawing.Color.FromArgb((int)(pSettings->office2007colsouthbottompr & 0xff),
-                        (int)((pSettings->office2007colsouthbottompr >> 8) & 0xff), (int)((pSettings->office2007colsouthbottompr >> 16) & 0xff));
+                if (pSettings->colorOffice2007NorthTopPressed != -1)
+                    Office2007ColorNorthTopPressed = System.Drawing.Color.FromArgb((int)(pSettings->colorOffice2007NorthTopPressed & 0xff),
+                        (int)((pSettings->colorOffice2007NorthTopPressed >> 8) & 0xff), (int)((pSettings->colorOffice2007NorthTopPressed >> 16) & 0xff));
+                if (pSettings->colorOffice2007NorthBottomPressed != -1)
+                    Office2007ColorNorthBottomPressed = System.Drawing.Color.FromArgb((int)(pSettings->colorOffice2007NorthBottomPressed & 0xff),
+                        (int)((pSettings->colorOffice2007NorthBottomPressed >> 8) & 0xff), (int)((pSettings->colorOffice2007NorthBottomPressed >> 16) & 0xff));
+                if (pSettings->colorOffice2007SouthTopPressed != -1)
+                    Office2007ColorSouthTopPressed = System.Drawing.Color.FromArgb((int)(pSettings->colorOffice2007SouthTopPressed & 0xff),
+                        (int)((pSettings->colorOffice2007SouthTopPressed >> 8) & 0xff), (int)((pSettings->colorOffice2007SouthTopPressed >> 16) & 0xff));
+                if (pSettings->colorOffice2007SouthBottomPressed != -1)
+                    Office2007ColorSouthBottomPressed = System.Drawing.Color.FromArgb((int)(pSettings->colorOffice2007SouthBottomPressed & 0xff),
+                        (int)((pSettings->colorOffice2007SouthBottomPressed >> 8) & 0xff), (int)((pSettings->colorOffice2007SouthBottomPressed >> 16) & 0xff));
                 // The same split holds for this theme. North and south colours are left unchanged
                 // on -1, while each border colour is cleared to Empty.
-                if (pSettings->office2003colnorth != -1)
-                    Office2003ColorNorth = System.Drawing.Color.FromArgb((int)(pSettings->office2003colnorth & 0xff),
-                        (int)((pSettings->office2003colnorth >> 8) & 0xff), (int)((pSettings->office2003colnorth >> 16) & 0xff));
-                if (pSettings->office2003colsouth != -1)
-                    Office2003ColorSouth = System.Drawing.Color.FromArgb((int)(pSettings->office2003colsouth & 0xff),
-                        (int)((pSettings->office2003colsouth >> 8) & 0xff), (int)((pSettings->office2003colsouth >> 16) & 0xff));
-                if (pSettings->office2003colborder != -1)
-                    Office2003ColorBorder = System.Drawing.Color.FromArgb((int)(pSettings->office2003colborder & 0xff),
-                        (int)((pSettings->office2003colborder >> 8) & 0xff), (int)((pSettings->office2003colborder >> 16) & 0xff));
+                if (pSettings->colorOffice2003North != -1)
+                    Office2003ColorNorth = System.Drawing.Color.FromArgb((int)(pSettings->colorOffice2003North & 0xff),
+                        (int)((pSettings->colorOffice2003North >> 8) & 0xff), (int)((pSettings->colorOffice2003North >> 16) & 0xff));
+                if (pSettings->colorOffice2003South != -1)
+                    Office2003ColorSouth = System.Drawing.Color.FromArgb((int)(pSettings->colorOffice2003South & 0xff),
+                        (int)((pSettings->colorOffice2003South >> 8) & 0xff), (int)((pSettings->colorOffice2003South >> 16) & 0xff));
+                if (pSettings->colorOffice2003Border != -1)
+                    Office2003ColorBorder = System.Drawing.Color.FromArgb((int)(pSettings->colorOffice2003Border & 0xff),
+                        (int)((pSettings->colorOffice2003Border >> 8) & 0xff), (int)((pSettings->colorOffice2003Border >> 16) & 0xff));
                 else
                     Office2003ColorBorder = System.Drawing.Color.Empty;
-                if (pSettings->office2003colnorthmo != -1)
-                    Office2003ColorNorthMouseOver = System.Drawing.Color.FromArgb((int)(pSettings->office2003colnorthmo & 0xff),
-                        (int)((pSettings->office2003colnorthmo >> 8) & 0xff), (int)((pSettings->office2003colnorthmo >> 16) & 0xff));
-                if (pSettings->office2003colsouthmo != -1)
-                    Office2003ColorSouthMouseOver = System.Drawing.Color.FromArgb((int)(pSettings->office2003colsouthmo & 0xff),
-                        (int)((pSettings->office2003colsouthmo >> 8) & 0xff), (int)((pSettings->office2003colsouthmo >> 16) & 0xff));
-                if (pSettings->office2003colbordermo != -1)
-                    Office2003ColorBorderMouseOver = System.Drawing.Color.FromArgb((int)(pSettings->office2003colbordermo & 0xff),
-                        (int)((pSettings->office2003colbordermo >> 8) & 0xff), (int)((pSettings->office2003colbordermo >> 16) & 0xff));
+                if (pSettings->colorOffice2003NorthMouseOver != -1)
+                    Office2003ColorNorthMouseOver = System.Drawing.Color.FromArgb((int)(pSettings->colorOffice2003NorthMouseOver & 0xff),
+                        (int)((pSettings->colorOffice2003NorthMouseOver >> 8) & 0xff), (int)((pSettings->colorOffice2003NorthMouseOver >> 16) & 0xff));
+                if (pSettings->colorOffice2003SouthMouseOver != -1)
+                    Office2003ColorSouthMouseOver = System.Drawing.Color.FromArgb((int)(pSettings->colorOffice2003SouthMouseOver & 0xff),
+                        (int)((pSettings->colorOffice2003SouthMouseOver >> 8) & 0xff), (int)((pSettings->colorOffice2003SouthMouseOver >> 16) & 0xff));
+                if (pSettings->colorOffice2003BorderMouseOver != -1)
+                    Office2003ColorBorderMouseOver = System.Drawing.Color.FromArgb((int)(pSettings->colorOffice2003BorderMouseOver & 0xff),
+                        (int)((pSettings->colorOffice2003BorderMouseOver >> 8) & 0xff), (int)((pSettings->colorOffice2003BorderMouseOver >> 16) & 0xff));
                 else
                     Office2003ColorBorderMouseOver = System.Drawing.Color.Empty;
-                if (pSettings->office2003colnorthpr != -1)
-                    Office2003ColorNorthPressed = System.Drawing.Color.FromArgb((int)(pSettings->office2003colnorthpr & 0xff),
-                        (int)((pSettings->office2003colnorthpr >> 8) & 0xff), (int)((pSettings->office2003colnorthpr >> 16) & 0xff));
-                if (pSettings->office2003colsouthpr != -1)
-                    Office2003ColorSouthPressed = System.Drawing.Color.FromArgb((int)(pSettings->office2003colsouthpr & 0xff),
-                        (int)((pSettings->office2003colsouthpr >> 8) & 0xff), (int)((pSettings->office2003colsouthpr >> 16) & 0xff));
-                if (pSettings->office2003colborderpr != -1)
-                    Office2003ColorBorderPressed = System.Drawing.Color.FromArgb((int)(pSettings->office2003colborderpr & 0xff),
-                        (int)((pSettings->office2003colborderpr >> 8) & 0xff), (int)((pSettings->office2003colborderpr >> 16) & 0xff));
+                if (pSettings->colorOffice2003NorthPressed != -1)
+                    Office2003ColorNorthPressed = System.Drawing.Color.FromArgb((int)(pSettings->colorOffice2003NorthPressed & 0xff),
+                        (int)((pSettings->colorOffice2003NorthPressed >> 8) & 0xff), (int)((pSettings->colorOffice2003NorthPressed >> 16) & 0xff));
+                if (pSettings->colorOffice2003SouthPressed != -1)
+                    Office2003ColorSouthPressed = System.Drawing.Color.FromArgb((int)(pSettings->colorOffice2003SouthPressed & 0xff),
+                        (int)((pSettings->colorOffice2003SouthPressed >> 8) & 0xff), (int)((pSettings->colorOffice2003SouthPressed >> 16) & 0xff));
+                if (pSettings->colorOffice2003BorderPressed != -1)
+                    Office2003ColorBorderPressed = System.Drawing.Color.FromArgb((int)(pSettings->colorOffice2003BorderPressed & 0xff),
+                        (int)((pSettings->colorOffice2003BorderPressed >> 8) & 0xff), (int)((pSettings->colorOffice2003BorderPressed >> 16) & 0xff));
                 else
                     Office2003ColorBorderPressed = System.Drawing.Color.Empty;
 
                 // Border widths are copied unvalidated for all three themes.
-                VistaOuterBorderWidth = pSettings->vistaborderouter;
-                VistaMiddleBorderWidth = pSettings->vistabordermiddle;
-                VistaInnerBorderWidth = pSettings->vistaborderinner;
-                Office2007OuterBorderWidth = pSettings->office2007borderouter;
-                Office2007InnerBorderWidth = pSettings->office2007borderinner;
-                Office2003BorderWidth = pSettings->office2003border;
+                VistaOuterBorderWidth = pSettings->nVistaOuterBorderWidth;
+                VistaMiddleBorderWidth = pSettings->nVistaMiddleBorderWidth;
+                VistaInnerBorderWidth = pSettings->nVistaInnerBorderWidth;
+                Office2007OuterBorderWidth = pSettings->nOffice2007OuterBorderWidth;
+                Office2007InnerBorderWidth = pSettings->nOffice2007InnerBorderWidth;
+                Office2003BorderWidth = pSettings->nOffice2003BorderWidth;
 
-				// Sounds, cursor, pictures and size are applied only when v3 is non-zero. When v3
-				// is zero, these properties keep their current values and s1 to s15, width and
+				// Sounds, cursor, pictures and size are applied only when bLastTplExtended is non-zero. When it
+				// is zero, these properties keep their current values and the strings, width and
 				// height are not read.
-				if(pSettings->v3 != 0)
+				if(pSettings->bLastTplExtended != 0)
 				{
 					// The sound, cursor and picture properties take strings read from the block.
 					// An empty buffer passes an empty string to the property.
-					SoundMouseDown= new string(pSettings->s1);
-					SoundMouseUp= new string(pSettings->s2);
-					CursorEx= new string(pSettings->s3);
-					SoundMouseOver= new string(pSettings->s4);
-					SoundMouseOut= new string(pSettings->s5);
+					SoundMouseDown= new string(pSettings->wszSoundMouseDown);
+					SoundMouseUp= new string(pSettings->wszSoundMouseUp);
+					CursorEx= new string(pSettings->wszCursor);
+					SoundMouseOver= new string(pSettings->wszSoundMouseOver);
+					SoundMouseOut= new string(pSettings->wszSoundMouseOut);
 					
-					// Picture strings s6 to s10 are not read here; only s11 to s15 are used.
-					Picture= new string(pSettings->s11);
-					PicturePressed=new string(pSettings->s12);
-					PictureMouseOver=new string(pSettings->s13);
-					PictureCustom= new string(pSettings->s14);
-					PictureDisabled = new string(pSettings->s15);
+					Picture= new string(pSettings->wszPicture);
+					PicturePressed=new string(pSettings->wszPicturePressed);
+					PictureMouseOver=new string(pSettings->wszPictureMouseOver);
+					PictureCustom= new string(pSettings->wszPictureCustom);
+					PictureDisabled = new string(pSettings->wszPictureDisabled);
 
 					// Size is set last inside this block, after the pictures are assigned. Width
 					// and height are passed to Size as they are; no check is made for zero or
 					// negative values.
-					Size = new System.Drawing.Size(pSettings->width, pSettings->height);
+					Size = new System.Drawing.Size(pSettings->cx, pSettings->cy);
                 }
 
 				// The surface colour sets are applied after the theme colours and border widths.
-				// Note the field order: Focus reads col5 and Interior reads col4, so the struct
+				// Note the field order: the struct holds Interior before Focus, so the struct
 				// fields are not in the same order as these calls.
-				SetColorSettings(SurfaceColorElems.Back, &pSettings->col1);
-				SetColorSettings(SurfaceColorElems.MouseOver, &pSettings->col2);
-				SetColorSettings(SurfaceColorElems.Pressed, &pSettings->col3);
-				SetColorSettings(SurfaceColorElems.Focus, &pSettings->col5);
-				SetColorSettings(SurfaceColorElems.Interior, &pSettings->col4);
-				SetColorSettings(SurfaceColorElems.Disabled, &pSettings->col6);
+				SetColorSettings(SurfaceColorElems.Back, &pSettings->surfaceColorNormal);
+				SetColorSettings(SurfaceColorElems.MouseOver, &pSettings->surfaceColorMO);
+				SetColorSettings(SurfaceColorElems.Pressed, &pSettings->surfaceColorPressed);
+				SetColorSettings(SurfaceColorElems.Focus, &pSettings->surfaceColorFocus);
+				SetColorSettings(SurfaceColorElems.Interior, &pSettings->surfaceColorInternal);
+				SetColorSettings(SurfaceColorElems.Disabled, &pSettings->surfaceColorDisabled);
 				
 				// Text settings for the nine positions follow the same slot order as the font
-				// settings above. The caption text assigned at the start is separate from txt1.
-				SetTextSettings(TextPositions.Caption, &pSettings->txt1);
-				SetTextSettings(TextPositions.LeftTop, &pSettings->txt2);
-				SetTextSettings(TextPositions.CenterTop, &pSettings->txt3);
-				SetTextSettings(TextPositions.RightTop, &pSettings->txt4);
-				SetTextSettings(TextPositions.LeftMiddle, &pSettings->txt5);
-				SetTextSettings(TextPositions.RightMiddle, &pSettings->txt6);
-				SetTextSettings(TextPositions.LeftBottom, &pSettings->txt7);
-				SetTextSettings(TextPositions.CenterBottom, &pSettings->txt8);
-				SetTextSettings(TextPositions.RightBottom, &pSettings->txt9);
+				// settings above. The caption text assigned at the start is separate from textCaption.
+				SetTextSettings(TextPositions.Caption, &pSettings->textCaption);
+				SetTextSettings(TextPositions.LeftTop, &pSettings->textLT);
+				SetTextSettings(TextPositions.CenterTop, &pSettings->textCT);
+				SetTextSettings(TextPositions.RightTop, &pSettings->textRT);
+				SetTextSettings(TextPositions.LeftMiddle, &pSettings->textLM);
+				SetTextSettings(TextPositions.RightMiddle, &pSettings->textRM);
+				SetTextSettings(TextPositions.LeftBottom, &pSettings->textLB);
+				SetTextSettings(TextPositions.CenterBottom, &pSettings->textCB);
+				SetTextSettings(TextPositions.RightBottom, &pSettings->textRB);
 
 				// The texture settings are applied last, after every surface colour has been set.
-				SetTextureSettings(&pSettings->txturesettings);
+				SetTextureSettings(&pSettings->texture);
 
 			}
 		}
