@@ -7,13 +7,10 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System;
 
-using Welnetor.Properties;
+using WelneTorWrapper;
 
 namespace Welnetor
 {
-	[Designer(typeof(ButtonDesigner))]
-    [ToolboxBitmap(typeof(WelnetorRadioButtonStandard))]
-    [Editor(typeof(ControlEditor.WelnetorControlEditor), typeof(System.ComponentModel.ComponentEditor))]
     public partial class WelnetorRadioButtonStandard : RadioButton
 	{
         unsafe public void ApplyEditorChanges(CONTROL_SETTINGS* pSettings)
@@ -27,29 +24,29 @@ namespace Welnetor
 
             // new String(char*) copies characters up to the first null character, so the caption
             // buffer must be null-terminated.
-            TextDescrCaption.Text = new String(pSettings->Caption);
-            Shape = pSettings->Shape;
-            Slant = pSettings->Slant;
-            Surface = pSettings->Surface;
+            TextDescrCaption.Text = new String(pSettings->wszCaptionText);
+            Shape = (Shapes)pSettings->nShape;
+            Slant = (Grades)pSettings->nSlant;
+            Surface = (Surfaces)pSettings->nSurface;
             // Font settings are applied per text position. The main caption and each of the eight
             // surrounding positions have their own block in the settings.
-            SetFontSettings(TextPositions.Caption, &pSettings->CaptionText);
-            SetFontSettings(TextPositions.LeftTop, &pSettings->LeftTopCaption);
-            SetFontSettings(TextPositions.CenterTop, &pSettings->CenterTopCaption);
-            SetFontSettings(TextPositions.RightTop, &pSettings->RightTopCaption);
-            SetFontSettings(TextPositions.LeftMiddle, &pSettings->LeftMiddleCaption);
-            SetFontSettings(TextPositions.RightMiddle, &pSettings->RightMiddleCaption);
-            SetFontSettings(TextPositions.LeftBottom, &pSettings->LeftBottomCaption);
-            SetFontSettings(TextPositions.CenterBottom, &pSettings->CenterBottomCaption);
-            SetFontSettings(TextPositions.RightBottom, &pSettings->RightBottomCaption);
-            PicturePosition = pSettings->PicturePosition;
-            PictureXOffset = pSettings->PictureXOffset;
-            PictureYOffset = pSettings->PictureYOffset;
-            PictureTranspMode = pSettings->PictureTranspMode;
+            SetFontSettings(TextPositions.Caption, &pSettings->fontCaption);
+            SetFontSettings(TextPositions.LeftTop, &pSettings->fontLT);
+            SetFontSettings(TextPositions.CenterTop, &pSettings->fontCT);
+            SetFontSettings(TextPositions.RightTop, &pSettings->fontRT);
+            SetFontSettings(TextPositions.LeftMiddle, &pSettings->fontLM);
+            SetFontSettings(TextPositions.RightMiddle, &pSettings->fontRM);
+            SetFontSettings(TextPositions.LeftBottom, &pSettings->fontLB);
+            SetFontSettings(TextPositions.CenterBottom, &pSettings->fontCB);
+            SetFontSettings(TextPositions.RightBottom, &pSettings->fontRB);
+            PicturePosition = (PictPositions)pSettings->nPicturePosition;
+            PictureXOffset = pSettings->nPictureXOffset;
+            PictureYOffset = pSettings->nPictureYOffset;
+            PictureTranspMode = (TranspModes)pSettings->nPictureTranspMode;
             // Any nonzero value counts as true, not just 1. The same rule holds for every flag
             // converted this way below.
-            ButtonCustomRaised = pSettings->ButtonCustomRaised == 0 ? false : true;
-            int nColor = pSettings->HighlightColor;
+            ButtonCustomRaised = pSettings->bButtonCustomRaised == 0 ? false : true;
+            int nColor = pSettings->colorHighlight;
             if (nColor != -1)
             {
                 // Colours arrive packed with red in the low byte, then green, then blue, and the
@@ -63,7 +60,7 @@ namespace Welnetor
             }
             else
                 HighlightColor = Color.Empty;
-            nColor = pSettings->ShadowColor;
+            nColor = pSettings->colorShadow;
             if (nColor != -1)
             {
                 R = (nColor >> 0) & 0xFF;
@@ -73,19 +70,19 @@ namespace Welnetor
             }
             else
                 ShadowColor = Color.Empty;
-            MovePictureOnPress = pSettings->MovePictureOnPress == 0 ? false : true;
-            ButtonRaiseFactor = pSettings->ButtonRaiseFactor;
+            MovePictureOnPress = pSettings->bMovePictureOnPress == 0 ? false : true;
+            ButtonRaiseFactor = pSettings->nButtonRaiseFactor;
             // The hyperlink buffer must also be null-terminated. An empty buffer gives an empty
             // string.
-            Hyperlink = new string(pSettings->Hyperlink);
-            SmoothEdges = pSettings->SmoothEdges;
-            PictureKeepRatio = pSettings->PictureKeepRatio == 0 ? false : true;
-            FocusMode = pSettings->FocusMode;
-            SetSpecialEffect(pSettings->SpecialEffect);
-            CaptionWordWrapPerc = pSettings->CaptionWordWrapPerc;
-            SpecialEffectFactor = pSettings->SpecialEffectFactor;
+            Hyperlink = new string(pSettings->wszHyperlink);
+            SmoothEdges = (Smooths)pSettings->nSmoothEdges;
+            PictureKeepRatio = pSettings->bPictureKeepRatio == 0 ? false : true;
+            FocusMode = (FocusModes)pSettings->nFocusMode;
+            SetSpecialEffect(pSettings->nSpecialEffect);
+            CaptionWordWrapPerc = pSettings->nCaptionWordWrapPerc;
+            SpecialEffectFactor = (SpecialEffectsFactors)pSettings->nSpecialEffectFactor;
             // restore the foreground color
-            nColor = pSettings->Foreground;
+            nColor = pSettings->colorFore;
             if (nColor != -1)
             {
                 R = (nColor >> 0) & 0xFF;
@@ -97,7 +94,7 @@ namespace Welnetor
                 ForeColor = Color.Black;        // System default
 
             // restore the foreground disabled color
-            nColor = pSettings->ForegroundDisabled;
+            nColor = pSettings->colorForeDisabled;
             if (nColor != -1)
             {
                 R = (nColor >> 0) & 0xFF;
@@ -108,19 +105,19 @@ namespace Welnetor
             else
                 ForeColorDisabled = Color.DarkGray; // System default
 
-            FlatPillowFactor = pSettings->FlatPillowFactor;
-            ShadowMode = pSettings->ShadowMode;
-            Orientation = pSettings->Orientation;
-            PictureVisible = pSettings->PictureVisible == 0 ? false : true;
-            TextCaptionAlignment = pSettings->TextCaptionAlignment;
-            SpotlightOffsetX = pSettings->SpotlightOffsetX;
-            SpotlightOffsetY = pSettings->SpotlightOffsetY;
-            SpotlightResizeWidth = pSettings->SpotlightResizeWidth;
-            SpotlightResizeHeight = pSettings->SpotlightResizeHeight;
-            CornerFactor = pSettings->CornerFactor;
-            UseAntialiasing = pSettings->UseAntialiasing == 0 ? false : true;
-            Clickable = pSettings->Clickable == 0 ? false : true;
-            nColor = pSettings->SpotlightColor;
+            FlatPillowFactor = (Grades)pSettings->nFlatPillowFactor;
+            ShadowMode = (ShadowModes)pSettings->nShadowMode;
+            Orientation = (Orientations)pSettings->nOrientation;
+            PictureVisible = pSettings->bPictureVisible == 0 ? false : true;
+            TextCaptionAlignment = (CaptionAlign)pSettings->nTextCaptionAlignment;
+            SpotlightOffsetX = pSettings->nSpotlightOffsetX;
+            SpotlightOffsetY = pSettings->nSpotlightOffsetY;
+            SpotlightResizeWidth = pSettings->nSpotlightResizeWidth;
+            SpotlightResizeHeight = pSettings->nSpotlightResizeHeight;
+            CornerFactor = pSettings->nRoundness;
+            UseAntialiasing = pSettings->bUseAntialias == 0 ? false : true;
+            Clickable = pSettings->bClickable == 0 ? false : true;
+            nColor = pSettings->colorLight;
             if (nColor != -1)
             {
                 R = (nColor >> 0) & 0xFF;
@@ -130,18 +127,18 @@ namespace Welnetor
             }
             else
                 SpotlightColor = Color.White;   // System default
-            LightDirection = pSettings->LightDirection;
-            SpotlightVisible = pSettings->SpotlightVisible == 0 ? false : true;
-            PictureTranspFactor = pSettings->PictureTranspFactor;
-            SurfaceTransparentFactor = pSettings->SurfaceTransparentFactor;
-            ShapeHeadFactor = pSettings->ShapeHeadFactor;
-            ShapeLineFactor = pSettings->ShapeLineFactor;
-            RectHardEdges = pSettings->RectHardEdges == 0 ? false : true;
-            SwapEffectsColors = pSettings->SwapEffectsColors == 0 ? false : true;
-            SurfaceTransparentZone = pSettings->SurfaceTransparentZone;
+            LightDirection = (LightDirections)pSettings->nLightDirection;
+            SpotlightVisible = pSettings->bSpotlightVisible == 0 ? false : true;
+            PictureTranspFactor = pSettings->nPictureTranspFactor;
+            SurfaceTransparentFactor = pSettings->nSurfaceTransparentFactor;
+            ShapeHeadFactor = pSettings->nShapeHeadFactor;
+            ShapeLineFactor = pSettings->nShapeLineFactor;
+            RectHardEdges = pSettings->bRectHardEdges == 0 ? false : true;
+            SwapEffectsColors = pSettings->bSwapEffectsColors == 0 ? false : true;
+            SurfaceTransparentZone = (TranspZones)pSettings->nSurfaceTransparentZone;
             // Vista
             Color vistaCol;
-            int clr = pSettings->VistaColorGlossyEffectUpper;
+            int clr = pSettings->colorVistaGlossyEffectUpper;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -150,8 +147,8 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             VistaColorGlossyEffectUpper = vistaCol;
-            VistaOpacityGlossyEffectUpper = pSettings->VistaOpacityGlossyEffectUpper;
-            clr = pSettings->VistaColorGlossyEffectLower;
+            VistaOpacityGlossyEffectUpper = pSettings->nVistaOpacityGlossyEffectUpper;
+            clr = pSettings->colorVistaGlossyEffectLower;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -160,8 +157,8 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             VistaColorGlossyEffectLower = vistaCol;
-            VistaOpacityGlossyEffectLower = pSettings->VistaOpacityGlossyEffectLower;
-            clr = pSettings->VistaColorOuterBorder;
+            VistaOpacityGlossyEffectLower = pSettings->nVistaOpacityGlossyEffectLower;
+            clr = pSettings->colorVistaColorOuterBorder;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -170,7 +167,7 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             VistaColorOuterBorder = vistaCol;
-            clr = pSettings->VistaColorInnerBorder;
+            clr = pSettings->colorVistaInnerBorder;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -179,7 +176,7 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             VistaColorInnerBorder = vistaCol;
-            clr = pSettings->VistaColorInnerBorderPressed;
+            clr = pSettings->colorVistaInnerBorderPressed;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -188,7 +185,7 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             VistaColorInnerBorderPressed = vistaCol;
-            clr = pSettings->VistaColorMiddleBorder;
+            clr = pSettings->colorVistaMiddleBorder;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -197,7 +194,7 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             VistaColorMiddleBorder = vistaCol;
-            clr = pSettings->VistaColorGlossyEmphUpper;
+            clr = pSettings->colorVistaGlossyEmphUpper;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -206,8 +203,8 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             VistaColorGlossyEmphUpper = vistaCol;
-            VistaOpacityGlossyEmphUpper = pSettings->VistaOpacityGlossyEmphUpper;
-            clr = pSettings->VistaColorGlossyEmphLower;
+            VistaOpacityGlossyEmphUpper = pSettings->nVistaOpacityGlossyEmphUpper;
+            clr = pSettings->colorVistaGlossyEmphLower;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -216,8 +213,8 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             VistaColorGlossyEmphLower = vistaCol;
-            VistaOpacityGlossyEmphLower = pSettings->VistaOpacityGlossyEmphLower;
-            clr = pSettings->VistaColorGlossyEmphUpperPressed;
+            VistaOpacityGlossyEmphLower = pSettings->nVistaOpacityGlossyEmphLower;
+            clr = pSettings->colorVistaGlossyEmphUpperPressed;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -226,8 +223,8 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             VistaColorGlossyEmphUpperPressed = vistaCol;
-            VistaOpacityGlossyEmphUpperPressed = pSettings->VistaOpacityGlossyEmphUpperPressed;
-            clr = pSettings->VistaColorGlossyEmphLowerPressed;
+            VistaOpacityGlossyEmphUpperPressed = pSettings->nVistaOpacityGlossyEmphUpperPressed;
+            clr = pSettings->colorVistaColorGlossyEmphLowerPressed;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -236,8 +233,8 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             VistaColorGlossyEmphLowerPressed = vistaCol;
-            VistaOpacityGlossyEmphLowerPressed = pSettings->VistaOpacityGlossyEmphLowerPressed;
-            clr = pSettings->VistaColorGlowBack;
+            VistaOpacityGlossyEmphLowerPressed = pSettings->nVistaOpacityGlossyEmphLowerPressed;
+            clr = pSettings->colorVistaGlowBack;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -246,7 +243,7 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             VistaColorGlowBack = vistaCol;
-            clr = pSettings->VistaColorGlow;
+            clr = pSettings->colorVistaGlow;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -255,7 +252,7 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             VistaColorGlow = vistaCol;
-            clr = pSettings->VistaColorGlowChecked;
+            clr = pSettings->colorVistaGlowChecked;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -264,7 +261,7 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             VistaColorGlowChecked = vistaCol;
-            clr = pSettings->VistaColorGlowCheckedMouseOver;
+            clr = pSettings->colorVistaGlowCheckedMouseOver;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -273,7 +270,7 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             VistaColorGlowCheckedMouseOver = vistaCol;
-            clr = pSettings->VistaColorBackgroundChecked;
+            clr = pSettings->colorVistaGlossyChecked;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -282,7 +279,7 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             VistaColorBackgroundChecked = vistaCol;
-            clr = pSettings->VistaColorBackgroundCheckedMouseOver;
+            clr = pSettings->colorVistaGlossyCheckedMouseOver;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -291,15 +288,15 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             VistaColorBackgroundCheckedMouseOver = vistaCol;
-            VistaLook = pSettings->VistaLook;
-            VistaGlossyShape = pSettings->VistaGlossyShape;
-            VistaGlossySmoothFactor = pSettings->VistaGlossySmoothFactor;
-            SpotlightType = pSettings->SpotlightType;
-            PictureReflectivityEnabled = pSettings->PictureReflectivityEnabled == 0 ? false : true;
-            PictureReflectivityPerc = pSettings->PictureReflectivityPerc;
-            PictureReflectHeightPerc = pSettings->PictureReflectHeightPerc;
+            VistaLook = (VistaLooks)pSettings->nVistaLook;
+            VistaGlossyShape = (VistaGlossyShapes)pSettings->nVistaGlossyShape;
+            VistaGlossySmoothFactor = pSettings->nVistaGlossySmoothFactor;
+            SpotlightType = (SpotlightTypes)pSettings->nSpotlightType;
+            PictureReflectivityEnabled = pSettings->bPictureReflectivityEnabled == 0 ? false : true;
+            PictureReflectivityPerc = pSettings->nPictureReflectivityPerc;
+            PictureReflectHeightPerc = pSettings->nPictureReflectHeightPerc;
             // Office 2007
-            clr = pSettings->Office2007ColorGlowBottom;
+            clr = pSettings->colorVistaGlowBottom;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -308,7 +305,7 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             VistaColorGlowBottom = vistaCol;
-            clr = pSettings->Office2007ColorInnerBorder;
+            clr = pSettings->colorOffice2007InnerBorder;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -318,7 +315,7 @@ namespace Welnetor
             }
             else
                 Office2007ColorInnerBorder = Color.Empty;
-            clr = pSettings->Office2007ColorOuterBorder;
+            clr = pSettings->colorOffice2007OuterBorder;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -328,7 +325,7 @@ namespace Welnetor
             }
             else
                 Office2007ColorOuterBorder = Color.Empty;
-            clr = pSettings->Office2007ColorNorthTop;
+            clr = pSettings->colorOffice2007NorthTop;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -337,7 +334,7 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             Office2007ColorNorthTop = vistaCol;
-            clr = pSettings->Office2007ColorNorthBottom;
+            clr = pSettings->colorOffice2007NorthBottom;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -346,7 +343,7 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             Office2007ColorNorthBottom = vistaCol;
-            clr = pSettings->Office2007ColorSouthTop;
+            clr = pSettings->colorOffice2007SouthTop;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -355,7 +352,7 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             Office2007ColorSouthTop = vistaCol;
-            clr = pSettings->Office2007ColorSouthBottom;
+            clr = pSettings->colorOffice2007SouthBottom;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -364,7 +361,7 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             Office2007ColorSouthBottom = vistaCol;
-            clr = pSettings->Office2007ColorInnerBorderMouseOver;
+            clr = pSettings->colorOffice2007InnerBorderMouseOver;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -374,7 +371,7 @@ namespace Welnetor
             }
             else
                 Office2007ColorInnerBorderMouseOver = Color.Empty;
-            clr = pSettings->Office2007ColorOuterBorderMouseOver;
+            clr = pSettings->colorOffice2007OuterBorderMouseOver;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -384,7 +381,7 @@ namespace Welnetor
             }
             else
                 Office2007ColorOuterBorderMouseOver = Color.Empty;
-            clr = pSettings->Office2007ColorNorthTopMouseOver;
+            clr = pSettings->colorOffice2007NorthTopMouseOver;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -393,7 +390,7 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             Office2007ColorNorthTopMouseOver = vistaCol;
-            clr = pSettings->Office2007ColorNorthBottomMouseOver;
+            clr = pSettings->colorOffice2007NorthBottomMouseOver;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -402,7 +399,7 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             Office2007ColorNorthBottomMouseOver = vistaCol;
-            clr = pSettings->Office2007ColorSouthTopMouseOver;
+            clr = pSettings->colorOffice2007SouthTopMouseOver;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -411,7 +408,7 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             Office2007ColorSouthTopMouseOver = vistaCol;
-            clr = pSettings->Office2007ColorSouthBottomMouseOver;
+            clr = pSettings->colorOffice2007SouthBottomMouseOver;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -420,7 +417,7 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             Office2007ColorSouthBottomMouseOver = vistaCol;
-            clr = pSettings->Office2007ColorInnerBorderPressed;
+            clr = pSettings->colorOffice2007InnerBorderPressed;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -430,7 +427,7 @@ namespace Welnetor
             }
             else
                 Office2007ColorInnerBorderPressed = Color.Empty;
-            clr = pSettings->Office2007ColorOuterBorderPressed;
+            clr = pSettings->colorOffice2007OuterBorderPressed;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -440,7 +437,7 @@ namespace Welnetor
             }
             else
                 Office2007ColorOuterBorderPressed = Color.Empty;
-            clr = pSettings->Office2007ColorNorthTopPressed;
+            clr = pSettings->colorOffice2007NorthTopPressed;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -449,7 +446,7 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             Office2007ColorNorthTopPressed = vistaCol;
-            clr = pSettings->Office2007ColorNorthBottomPressed;
+            clr = pSettings->colorOffice2007NorthBottomPressed;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -458,7 +455,7 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             Office2007ColorNorthBottomPressed = vistaCol;
-            clr = pSettings->Office2007ColorSouthTopPressed;
+            clr = pSettings->colorOffice2007SouthTopPressed;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -467,7 +464,7 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             Office2007ColorSouthTopPressed = vistaCol;
-            clr = pSettings->Office2007ColorSouthBottomPressed;
+            clr = pSettings->colorOffice2007SouthBottomPressed;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -477,7 +474,7 @@ namespace Welnetor
             vistaCol = Color.FromArgb(R, G, B);
             Office2007ColorSouthBottomPressed = vistaCol;
             // Office 2003 - begin
-            clr = pSettings->Office2003ColorNorth;
+            clr = pSettings->colorOffice2003North;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -486,7 +483,7 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             Office2003ColorNorth = vistaCol;
-            clr = pSettings->Office2003ColorSouth;
+            clr = pSettings->colorOffice2003South;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -495,7 +492,7 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             Office2003ColorSouth = vistaCol;
-            clr = pSettings->Office2003ColorBorder;
+            clr = pSettings->colorOffice2003Border;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -505,7 +502,7 @@ namespace Welnetor
             }
             else
                 Office2003ColorBorder = Color.Empty;
-            clr = pSettings->Office2003ColorNorthMouseOver;
+            clr = pSettings->colorOffice2003NorthMouseOver;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -514,7 +511,7 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             Office2003ColorNorthMouseOver = vistaCol;
-            clr = pSettings->Office2003ColorSouthMouseOver;
+            clr = pSettings->colorOffice2003SouthMouseOver;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -523,7 +520,7 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             Office2003ColorSouthMouseOver = vistaCol;
-            clr = pSettings->Office2003ColorBorderMouseOver;
+            clr = pSettings->colorOffice2003BorderMouseOver;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -533,7 +530,7 @@ namespace Welnetor
             }
             else
                 Office2003ColorBorderMouseOver = Color.Empty;
-            clr = pSettings->Office2003ColorNorthPressed;
+            clr = pSettings->colorOffice2003NorthPressed;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -542,7 +539,7 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             Office2003ColorNorthPressed = vistaCol;
-            clr = pSettings->Office2003ColorSouthPressed;
+            clr = pSettings->colorOffice2003SouthPressed;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -551,7 +548,7 @@ namespace Welnetor
             }
             vistaCol = Color.FromArgb(R, G, B);
             Office2003ColorSouthPressed = vistaCol;
-            clr = pSettings->Office2007ColorBorderPressed;
+            clr = pSettings->colorOffice2003BorderPressed;
             if (clr != -1)
             {
                 R = (clr >> 0) & 0xFF;
@@ -562,12 +559,12 @@ namespace Welnetor
             else
                 Office2003ColorBorderPressed = Color.Empty;
             // Office 2003 - end
-            VistaOuterBorderWidth = pSettings->VistaOuterBorderWidth;
-            VistaMiddleBorderWidth = pSettings->VistaMiddleBorderWidth;
-            VistaInnerBorderWidth = pSettings->VistaInnerBorderWidth;
-            Office2007OuterBorderWidth = pSettings->Office2007OuterBorderWidth;
-            Office2007InnerBorderWidth = pSettings->Office2007InnerBorderWidth;
-            Office2003BorderWidth = pSettings->Office2003BorderWidth;
+            VistaOuterBorderWidth = pSettings->nVistaOuterBorderWidth;
+            VistaMiddleBorderWidth = pSettings->nVistaMiddleBorderWidth;
+            VistaInnerBorderWidth = pSettings->nVistaInnerBorderWidth;
+            Office2007OuterBorderWidth = pSettings->nOffice2007OuterBorderWidth;
+            Office2007InnerBorderWidth = pSettings->nOffice2007InnerBorderWidth;
+            Office2003BorderWidth = pSettings->nOffice2003BorderWidth;
             // The first int of the settings block acts as a flag: only when it is nonzero are the
             // sound, cursor and picture paths and the control size taken over. Otherwise those
             // properties keep their current values.
@@ -575,42 +572,42 @@ namespace Welnetor
             {
                 // Each of these path buffers is read up to its null terminator. An empty buffer
                 // yields an empty string, not null.
-                SoundMouseDown = new string(pSettings->SoundMouseDown);
-                SoundMouseUp = new string(pSettings->SoundMouseUp);
-                CursorEx = new string(pSettings->CursorEx);
-                SoundMouseOver = new string(pSettings->SoundMouseOver);
-                SoundMouseOut = new string(pSettings->SoundMouseOut);
-                Picture = new string(pSettings->Picture);
-                PicturePressed = new string(pSettings->PicturePressed);
-                PictureMouseOver = new string(pSettings->PictureMouseOver);
-                PictureCustom = new string(pSettings->PictureCustom);
-                PictureDisabled = new string(pSettings->PictureDisabled);
+                SoundMouseDown = new string(pSettings->wszSoundMouseDown);
+                SoundMouseUp = new string(pSettings->wszSoundMouseUp);
+                CursorEx = new string(pSettings->wszCursor);
+                SoundMouseOver = new string(pSettings->wszSoundMouseOver);
+                SoundMouseOut = new string(pSettings->wszSoundMouseOut);
+                Picture = new string(pSettings->wszPicture);
+                PicturePressed = new string(pSettings->wszPicturePressed);
+                PictureMouseOver = new string(pSettings->wszPictureMouseOver);
+                PictureCustom = new string(pSettings->wszPictureCustom);
+                PictureDisabled = new string(pSettings->wszPictureDisabled);
                 // The size is set through base.Size, so any Size override on this class is
                 // bypassed here. ControlWidth and ControlHeight are applied together as a single
                 // new Size.
-                base.Size = new Size(pSettings->ControlWidth, pSettings->ControlHeight);
+                base.Size = new Size(pSettings->cx, pSettings->cy);
             }
             // Surface colours are applied per element: back, mouse-over, pressed, focus, interior
             // and disabled, each from its own block.
-            SetColorSettings(SurfaceColorElems.Back, &pSettings->BackColor);
-            SetColorSettings(SurfaceColorElems.MouseOver, &pSettings->MouseOverColor);
-            SetColorSettings(SurfaceColorElems.Pressed, &pSettings->PressedColor);
-            SetColorSettings(SurfaceColorElems.Focus, &pSettings->FocusColor);
-            SetColorSettings(SurfaceColorElems.Interior, &pSettings->InteriorColor);
-            SetColorSettings(SurfaceColorElems.Disabled, &pSettings->DisabledColor);
+            SetColorSettings(SurfaceColorElems.Back, &pSettings->surfaceColorNormal);
+            SetColorSettings(SurfaceColorElems.MouseOver, &pSettings->surfaceColorMO);
+            SetColorSettings(SurfaceColorElems.Pressed, &pSettings->surfaceColorPressed);
+            SetColorSettings(SurfaceColorElems.Focus, &pSettings->surfaceColorFocus);
+            SetColorSettings(SurfaceColorElems.Interior, &pSettings->surfaceColorInternal);
+            SetColorSettings(SurfaceColorElems.Disabled, &pSettings->surfaceColorDisabled);
             // The text settings for each position are applied after the font settings and colours
             // set above.
-            SetTextSettings(TextPositions.Caption, &pSettings->Caption_Settings);
-            SetTextSettings(TextPositions.LeftTop, &pSettings->LeftTop_Settings);
-            SetTextSettings(TextPositions.CenterTop, &pSettings->CenterTop_Settings);
-            SetTextSettings(TextPositions.RightTop, &pSettings->RightTop_Settings);
-            SetTextSettings(TextPositions.LeftMiddle, &pSettings->LeftMiddle_Settings);
-            SetTextSettings(TextPositions.RightMiddle, &pSettings->RightMiddle_Settings);
-            SetTextSettings(TextPositions.LeftBottom, &pSettings->LeftBottom_Settings);
-            SetTextSettings(TextPositions.CenterBottom, &pSettings->CenterBottom_Settings);
-            SetTextSettings(TextPositions.RightBottom, &pSettings->RightBottom_Settings);
+            SetTextSettings(TextPositions.Caption, &pSettings->textCaption);
+            SetTextSettings(TextPositions.LeftTop, &pSettings->textLT);
+            SetTextSettings(TextPositions.CenterTop, &pSettings->textCT);
+            SetTextSettings(TextPositions.RightTop, &pSettings->textRT);
+            SetTextSettings(TextPositions.LeftMiddle, &pSettings->textLM);
+            SetTextSettings(TextPositions.RightMiddle, &pSettings->textRM);
+            SetTextSettings(TextPositions.LeftBottom, &pSettings->textLB);
+            SetTextSettings(TextPositions.CenterBottom, &pSettings->textCB);
+            SetTextSettings(TextPositions.RightBottom, &pSettings->textRB);
             // Restore TEXTURE style
-            SetTextureSettings(&pSettings->Texture_Settings);
+            SetTextureSettings(&pSettings->texture);
         }
     }
 }

@@ -10,6 +10,7 @@ using System.Reflection;
 using System.Diagnostics;
 using System.IO;
 using ControlEditor;
+using WelneTorWrapper;
 
 namespace Welnetor
 {
@@ -317,7 +318,7 @@ namespace Welnetor
 
                         // This dereferences Parent, so a Back colour update requires the control
                         // to be parented.
-                        if (*((int*)pcs) != System.Drawing.ColorTranslator.ToOle(this.Parent.BackColor))
+                        if (*((int*)pcs) != Module.colorref(this.Parent.BackColor))
                         {
                             sclr.BackColor = System.Drawing.Color.FromArgb(cr, cg, cb);
                             this.BackColor = System.Drawing.Color.FromArgb(cr, cg, cb);
@@ -403,7 +404,7 @@ namespace Welnetor
 
             if ((m_colorContainer != System.Drawing.Color.Empty) && (m_colorContainer != System.Drawing.Color.Transparent))
             {
-                abmSetBackgroundImage(this.Handle, null);
+                Module.abmSetBackgroundImage((int)this.Handle, null);
                 return;
             }
 
@@ -422,12 +423,12 @@ namespace Welnetor
                     // beyond that colour.
                     if (img == null && bcol != System.Drawing.Color.Transparent)
                     {
-                        abmSetBackgroundImage(this.Handle, null);
+                        Module.abmSetBackgroundImage((int)this.Handle, null);
                     }
                     else
                     {
                         if (!m_bUseAntialiasing)
-                            abmSetBackgroundImage(this.Handle, null);
+                            Module.abmSetBackgroundImage((int)this.Handle, null);
                         else
                         {
                             // A transparent parent with no image means the grandparent's
@@ -439,12 +440,12 @@ namespace Welnetor
                                 img = parent.BackgroundImage;
 
                                 // With no image on the grandparent either, only its back colour is
-                                // passed, as an OLE colour.
+                                // passed.
                                 if (img == null)
                                 {
-                                    abmSetBackgroundImage(this.Handle, null);
+                                    Module.abmSetBackgroundImage((int)this.Handle, null);
                                     bcol = parent.BackColor;
-                                    abmSetBackColorContainer(this.Handle, System.Drawing.ColorTranslator.ToOle(bcol));
+                                    Module.abmSetBackColorContainer((int)this.Handle, Module.colorref(bcol));
                                     return;
                                 }
 
@@ -485,12 +486,12 @@ namespace Welnetor
                             bdesc.cxForm = parentSize.Width;
                             bdesc.cyForm = parentSize.Height;
                             Color colBack = parent.BackColor;
-                            bdesc.colorFormBack = System.Drawing.ColorTranslator.ToOle(colBack);
+                            bdesc.colorFormBack = Module.colorref(colBack);
                             bdesc.xButton = loc.X;
                             bdesc.yButton = loc.Y;
                             bdesc.cxButton = sz.Width;
                             bdesc.cyButton = sz.Height;
-                            abmSetBackgroundImage(this.Handle, bdesc);
+                            Module.abmSetBackgroundImage((int)this.Handle, bdesc);
                         }
                     }
                 }
@@ -499,7 +500,7 @@ namespace Welnetor
                     // At design time a WelnetorPanel parent is skipped, and the picture is only
                     // linked in the other cases.
                     if ( (this.DesignMode || m_bPuoUsare ) && !( (this.DesignMode) && (parent.GetType() == typeof(WelnetorPanel)) ) )
-                        abmSetBackgroundPicture(this.Handle, parent.Handle);
+                        Module.abmSetBackgroundPicture((int)this.Handle, (int)parent.Handle);
  
                 }
             }
@@ -511,19 +512,19 @@ namespace Welnetor
         /// </summary>
         protected void OnTimerNormal()
         {
-            abmAnimDisplayNextFrame(this.Handle, (int)WelnetorRadioButtonStandard.Animations.Normal, (m_bAnimInvertPlay) ? 1 : 0);
+            Module.abmAnimDisplayNextFrame((int)this.Handle, (short)WelnetorRadioButtonStandard.Animations.Normal, (m_bAnimInvertPlay) ? 1 : 0);
             this.Invalidate(true);
         }
 
         protected void OnTimerMouseOver()
         {
-            abmAnimDisplayNextFrame(this.Handle, (int)WelnetorRadioButtonStandard.Animations.MouseOver, 0);
+            Module.abmAnimDisplayNextFrame((int)this.Handle, (short)WelnetorRadioButtonStandard.Animations.MouseOver, 0);
             this.Invalidate(true);
         }
 
         protected void OnTimerPressed()
         {
-            abmAnimDisplayNextFrame(this.Handle, (int)WelnetorRadioButtonStandard.Animations.Pressed, 0);
+            Module.abmAnimDisplayNextFrame((int)this.Handle, (short)WelnetorRadioButtonStandard.Animations.Pressed, 0);
             this.Invalidate(true);
         }
 
@@ -549,34 +550,34 @@ namespace Welnetor
                 switch(nWhichAnim)
                 {
                     case (int)WelnetorRadioButtonStandard.Animations.Normal:
-                        if (abmAnimExists(Hndl, (int)WelnetorRadioButtonStandard.Animations.Normal) == 0)
+                        if (Module.abmAnimExists(Hndl, (short)WelnetorRadioButtonStandard.Animations.Normal) == 0)
                             return;
                         if (m_nActiveAnimation == 1)
                             return;
-                        abmKillTimer(Hndl, 11);
-                        abmKillTimer(Hndl, 12);
+                        Module.abmKillTimer(Hndl, 11);
+                        Module.abmKillTimer(Hndl, 12);
                         m_nActiveAnimation = 1;
                         uElapse = 10;
                     break;
 
                     case (int)WelnetorRadioButtonStandard.Animations.MouseOver:
-                        if (abmAnimExists(Hndl, (int)WelnetorRadioButtonStandard.Animations.MouseOver) == 0)
+                        if (Module.abmAnimExists(Hndl, (short)WelnetorRadioButtonStandard.Animations.MouseOver) == 0)
                             return;
                         if (m_nActiveAnimation == 2)
                             return;
-                    	abmKillTimer(Hndl,10);
-                        abmKillTimer(Hndl,12);
+                    	Module.abmKillTimer(Hndl,10);
+                        Module.abmKillTimer(Hndl,12);
                         m_nActiveAnimation = 2;
                         uElapse = 11;
                         break;
 
                     case (int)WelnetorRadioButtonStandard.Animations.Pressed:
-                        if (abmAnimExists(Hndl, (int)WelnetorRadioButtonStandard.Animations.Pressed) == 0)
+                        if (Module.abmAnimExists(Hndl, (short)WelnetorRadioButtonStandard.Animations.Pressed) == 0)
                             return;
                         if (m_nActiveAnimation == 3)
                             return;
-                        abmKillTimer(Hndl, 10);
-                        abmKillTimer(Hndl, 11);
+                        Module.abmKillTimer(Hndl, 10);
+                        Module.abmKillTimer(Hndl, 11);
                         m_nActiveAnimation = 3;
                         uElapse = 12;
                         break;
@@ -584,20 +585,20 @@ namespace Welnetor
                 }
 
                 // A single-frame animation is reset to its first frame but gets no timer.
-                abmAnimResetFrames(this.Handle, (short)nWhichAnim);
+                Module.abmAnimResetFrames((int)this.Handle, (short)nWhichAnim);
 
-                if (abmAnimGetFramesCount(this.Handle, (short)nWhichAnim) > 1)
+                if (Module.abmAnimGetFramesCount((int)this.Handle, (short)nWhichAnim) > 1)
                 {
                     int elapse;
 
                     // A frame rate of -1 means the per-animation rate stored in the native library
                     // is used instead of the control-wide override.
                     if (m_nAnimFramesRate == -1)
-                        elapse = abmAnimGetFrameRate(this.Handle, (short)nWhichAnim);
+                        elapse = Module.abmAnimGetFrameRate((int)this.Handle, (short)nWhichAnim);
                     else
                         elapse = m_nAnimFramesRate;				
 							        
-                    abmSetTimer(this.Handle, uElapse, elapse);
+                    Module.abmSetTimer((int)this.Handle, uElapse, elapse);
                 }
               
             }
@@ -611,7 +612,7 @@ namespace Welnetor
         {
             // Version details come from this assembly's file resources, not the native library's.
             FileVersionInfo fvi = FileVersionInfo.GetVersionInfo(	Assembly.GetExecutingAssembly().Location );
-            abmAboutBox(fvi.ProductName, fvi.FileVersion, fvi.LegalCopyright);
+            Module.abmAboutBox(fvi.ProductName, fvi.FileVersion, fvi.LegalCopyright);
         }
 
         public void DoClick()
@@ -624,13 +625,13 @@ namespace Welnetor
         public void EnableSound(Sounds nSound, [MarshalAs(UnmanagedType.U1)]  bool bEnable)
         {
             if (m_bValidHandle)
-                abmEnableSound(this.Handle, (short)nSound, (bEnable) ? 1 : 0); 
+                Module.abmEnableSound((int)this.Handle, (short)nSound, (bEnable) ? 1 : 0); 
         }
 
         public void SetSoundSync(Sounds nSound, [MarshalAs(UnmanagedType.U1)] bool bSync)
         {
             if (m_bValidHandle)
-                abmSetSoundSync(this.Handle, (short)nSound, (bSync) ? 1 : 0);
+                Module.abmSetSoundSync((int)this.Handle, (short)nSound, (bSync) ? 1 : 0);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -639,7 +640,7 @@ namespace Welnetor
             if (!m_bValidHandle)
                 return false;
 
-            return ( abmExportBtnImage(this.Handle, (short)nImage, strFilename, (int)(nFormat)) != 0 );
+            return ( Module.abmExportBtnImage((int)this.Handle, (short)nImage, strFilename, (int)(nFormat)) != 0 );
         }
 
         /// <summary>
@@ -651,7 +652,7 @@ namespace Welnetor
             if (!m_bValidHandle)
                 return null;
 
-            IntPtr pReturn = new System.IntPtr(abmGetControlBitmap(this.Handle, (short)nImage));
+            IntPtr pReturn = new System.IntPtr(Module.abmGetControlBitmap((int)this.Handle, (short)nImage));
 
             m_bmpTempButton = Bitmap.FromHbitmap(pReturn);
 
@@ -672,14 +673,14 @@ namespace Welnetor
             // alive until abmLoadTemplate returns.
             WelneTorWrapper.CallBackClass cb = new WelneTorWrapper.CallBackClass();
 
-            cb.m_pThis =(Object)this;
+            cb.m_pThis = this;
 
             WelneTorWrapper.UpdatePropDelegate del = 
                 new WelneTorWrapper.UpdatePropDelegate(cb.UpdateProperties);
            
             // The control is repainted whether or not loading succeeded. A non-zero return value
             // means success.
-            int ret =abmLoadTemplate(del, this.Handle, strFilename);
+            int ret =Module.abmLoadTemplate(del, (int)this.Handle, strFilename);
             Invalidate();
 
             return (ret != 0);
@@ -691,7 +692,7 @@ namespace Welnetor
             if (!m_bValidHandle)
                 return false;
 
-            return (abmSaveTemplate(this.Handle, strFilename) != 0);
+            return (Module.abmSaveTemplate((int)this.Handle, strFilename) != 0);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -700,7 +701,7 @@ namespace Welnetor
             if (!m_bValidHandle)
                 return false;
 
-            return (abmSaveTemplateEx(this.Handle, strFilename) != 0);
+            return (Module.abmSaveTemplateEx((int)this.Handle, strFilename) != 0);
         }
 
         /// <summary>
@@ -709,17 +710,17 @@ namespace Welnetor
         /// </summary>
         public void SetTemplateBinDir(TplBinTypes nType,string strDirPath)
         {
-            abmSetTemplateBinDir((short)nType, strDirPath);
+            Module.abmSetTemplateBinDir((short)nType, strDirPath);
         }
 
         public void ClearButtonCache()
         {
-            abmClearButtonCache();
+            Module.abmClearButtonCache();
         }
 
         public Int32 GetButtonCacheSize()
         {
-            return abmGetButtonCacheSize();
+            return Module.abmGetButtonCacheSize();
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -728,7 +729,7 @@ namespace Welnetor
             if (!m_bValidHandle)
                 return false;
 
-            int ret = abmSetPictureFromHandle(this.Handle, (short)nPicture, hBitmap);
+            int ret = Module.abmSetPictureFromHandle((int)this.Handle, (short)nPicture, hBitmap);
              
             this.Invalidate();
 
@@ -747,7 +748,7 @@ namespace Welnetor
 
             IntPtr ptrTemp = tempPtr;
 
-            int ret = abmSetPictureFromHandle(this.Handle, (short)nPicture, ptrTemp.ToInt32());
+            int ret = Module.abmSetPictureFromHandle((int)this.Handle, (short)nPicture, ptrTemp.ToInt32());
 
             this.Invalidate();
 
@@ -764,7 +765,7 @@ namespace Welnetor
             // the current container image and position.
             SetBackgroundPicture();
 
-            int retVal = abmRefreshTransparentControl(this.Handle);
+            int retVal = Module.abmRefreshTransparentControl((int)this.Handle);
             this.Invalidate();
             return (retVal != 0);
         }
@@ -775,19 +776,19 @@ namespace Welnetor
             if (!m_bValidHandle)
                 return false;
 
-            int retVal = abmSetTotalTransparentFactor(this.Handle, nFactor);
+            int retVal = Module.abmSetTotalTransparentFactor((int)this.Handle, nFactor);
             this.Invalidate();
             return (retVal != 0);
         }
 
         public void EnableButtonCache([MarshalAs(UnmanagedType.U1)] bool bEnable)
         {
-            abmEnableButtonCache(bEnable);
+            Module.abmEnableButtonCache(bEnable);
         }
 
         public void SetClipChildren([MarshalAs(UnmanagedType.U1)] bool bSet)
         {
-            abmSetClipChildren(this.Handle, (bSet) ? 1 : 0);
+            Module.abmSetClipChildren((int)this.Handle, (bSet) ? 1 : 0);
         }
         #endregion
 
@@ -814,7 +815,7 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    abmSetShape(this.Handle, (short)m_nShape);
+                    Module.abmSetShape((int)this.Handle, (short)m_nShape);
                     Invalidate(true);
                 }
             }
@@ -835,7 +836,7 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    abmSetSlant(this.Handle, (short)m_nSlant);
+                    Module.abmSetSlant((int)this.Handle, (short)m_nSlant);
                     Invalidate(true);
                 }
             }
@@ -870,7 +871,7 @@ namespace Welnetor
                         m_tdescCaption.ColorNormal = col;
                     }
 
-                    abmSetSurface(this.Handle, (short)m_nSurface);
+                    Module.abmSetSurface((int)this.Handle, (short)m_nSurface);
 
                     Invalidate(true);
                 }
@@ -897,7 +898,7 @@ namespace Welnetor
                     if (m_bValidHandle)
                     {
                         Color col = m_colorPictureTransp;
-                        abmSetPictureTranspColor(this.Handle, System.Drawing.ColorTranslator.ToOle(col));
+                        Module.abmSetPictureTranspColor((int)this.Handle, Module.colorref(col));
                     }
                 }
             }

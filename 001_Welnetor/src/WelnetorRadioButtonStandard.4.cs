@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 namespace Welnetor
 {
-	[Designer(typeof(ButtonDesigner)), Editor(typeof(ControlEditor.WelnetorControlEditor), typeof(System.ComponentModel.ComponentEditor)), ToolboxBitmap(typeof(WelnetorRadioButtonStandard))]
 	public partial class WelnetorRadioButtonStandard : RadioButton
 	{
 		/// <summary>
@@ -835,9 +834,9 @@ namespace Welnetor
 					{
 						System.Drawing.Color a = m_colorForeDisabled;
 						IntPtr handle = Handle;
-						// AxC2I turns the managed Color into the integer form that the native
+						// Module.colorref turns the managed Color into the integer form that the native
 						// colour setters take.
-						Module.abmSetForeColorDisabled((int)handle, Module.AxC2I(a));
+						Module.abmSetForeColorDisabled((int)handle, Module.colorref(a));
 					}
 				}
 			}
@@ -862,7 +861,7 @@ namespace Welnetor
 					{
 						System.Drawing.Color a = m_colorHighlight;
 						IntPtr handle = Handle;
-						Module.abmSetHighlightColor((int)handle, Module.AxC2I(a));
+						Module.abmSetHighlightColor((int)handle, Module.colorref(a));
 					}
 				}
 			}
@@ -887,7 +886,7 @@ namespace Welnetor
 					{
 						System.Drawing.Color a = m_colorShadow;
 						IntPtr handle = Handle;
-						Module.abmSetShadowColor((int)handle, Module.AxC2I(a));
+						Module.abmSetShadowColor((int)handle, Module.colorref(a));
 					}
 				}
 			}

@@ -68,7 +68,7 @@ namespace Welnetor
                         // renderer, so both updates are in place when the repaint below runs.
                         SetBackgroundPicture();
                         Color color = m_colorContainer;
-                        Module.abmSetBackColorContainer((int)Handle, Module.MYRGB(color));
+                        Module.abmSetBackColorContainer((int)Handle, Module.colorref(color));
                         Invalidate(true);
                     }
                 }
@@ -106,9 +106,9 @@ namespace Welnetor
                     if (m_bValidHandle)
                     {
                         Color colorLight = m_colorLight;
-                        // Colours are converted with Module.MYRGB before the call, so the renderer
+                        // Colours are converted with Module.colorref before the call, so the renderer
                         // receives that packed form rather than a Color.
-                        Module.abmSetSpotlightColor((int)Handle, Module.MYRGB(colorLight));
+                        Module.abmSetSpotlightColor((int)Handle, Module.colorref(colorLight));
                         Invalidate(true);
                     }
                 }
@@ -304,8 +304,8 @@ namespace Welnetor
                     {
                         Color colorVistaGlossyEffectUpper = m_colorVistaGlossyEffectUpper;
                         // Each Vista colour follows the same pattern: it compares, stores,
-                        // converts with MYRGB and then repaints.
-                        Module.abmSetVistaColorGlossyEffectUpper((int)Handle, Module.MYRGB(colorVistaGlossyEffectUpper));
+                        // converts with Module.colorref and then repaints.
+                        Module.abmSetVistaColorGlossyEffectUpper((int)Handle, Module.colorref(colorVistaGlossyEffectUpper));
                         Invalidate(true);
                     }
                 }
@@ -343,7 +343,7 @@ namespace Welnetor
                     if (m_bValidHandle)
                     {
                         Color colorVistaGlossyEffectLower = m_colorVistaGlossyEffectLower;
-                        Module.abmSetVistaColorGlossyEffectLower((int)Handle, Module.MYRGB(colorVistaGlossyEffectLower));
+                        Module.abmSetVistaColorGlossyEffectLower((int)Handle, Module.colorref(colorVistaGlossyEffectLower));
                         Invalidate(true);
                     }
                 }
@@ -380,7 +380,7 @@ namespace Welnetor
                     if (m_bValidHandle)
                     {
                         Color colorVistaOuterBorder = m_colorVistaOuterBorder;
-                        Module.abmSetVistaColorOuterBorder((int)Handle, Module.MYRGB(colorVistaOuterBorder));
+                        Module.abmSetVistaColorOuterBorder((int)Handle, Module.colorref(colorVistaOuterBorder));
                         Invalidate(true);
                     }
                 }
@@ -399,7 +399,7 @@ namespace Welnetor
                     if (m_bValidHandle)
                     {
                         Color colorVistaInnerBorder = m_colorVistaInnerBorder;
-                        Module.abmSetVistaColorInnerBorder((int)Handle, Module.MYRGB(colorVistaInnerBorder));
+                        Module.abmSetVistaColorInnerBorder((int)Handle, Module.colorref(colorVistaInnerBorder));
                         Invalidate(true);
                     }
                 }
@@ -418,7 +418,7 @@ namespace Welnetor
                     if (m_bValidHandle)
                     {
                         Color colorVistaInnerBorderPressed = m_colorVistaInnerBorderPressed;
-                        Module.abmSetVistaColorInnerBorderPressed((int)Handle, Module.MYRGB(colorVistaInnerBorderPressed));
+                        Module.abmSetVistaColorInnerBorderPressed((int)Handle, Module.colorref(colorVistaInnerBorderPressed));
                         Invalidate(true);
                     }
                 }
@@ -437,7 +437,7 @@ namespace Welnetor
                     if (m_bValidHandle)
                     {
                         Color colorVistaMiddleBorder = m_colorVistaMiddleBorder;
-                        Module.abmSetVistaColorMiddleBorder((int)Handle, Module.MYRGB(colorVistaMiddleBorder));
+                        Module.abmSetVistaColorMiddleBorder((int)Handle, Module.colorref(colorVistaMiddleBorder));
                         Invalidate(true);
                     }
                 }
@@ -456,7 +456,7 @@ namespace Welnetor
                     if (m_bValidHandle)
                     {
                         Color colorVistaGlossyEmphUpper = m_colorVistaGlossyEmphUpper;
-                        Module.abmSetVistaColorGlossyEmphUpper((int)Handle, Module.MYRGB(colorVistaGlossyEmphUpper));
+                        Module.abmSetVistaColorGlossyEmphUpper((int)Handle, Module.colorref(colorVistaGlossyEmphUpper));
                         Invalidate(true);
                     }
                 }
@@ -493,7 +493,7 @@ namespace Welnetor
                     if (m_bValidHandle)
                     {
                         Color colorVistaGlossyEmphLower = m_colorVistaGlossyEmphLower;
-                        Module.abmSetVistaColorGlossyEmphLower((int)Handle, Module.MYRGB(colorVistaGlossyEmphLower));
+                        Module.abmSetVistaColorGlossyEmphLower((int)Handle, Module.colorref(colorVistaGlossyEmphLower));
                         Invalidate(true);
                     }
                 }
@@ -530,7 +530,7 @@ namespace Welnetor
                     if (m_bValidHandle)
                     {
                         Color colorVistaGlossyEmphUpperPressed = m_colorVistaGlossyEmphUpperPressed;
-                        Module.abmSetVistaColorGlossyEmphUpperPressed((int)Handle, Module.MYRGB(colorVistaGlossyEmphUpperPressed));
+                        Module.abmSetVistaColorGlossyEmphUpperPressed((int)Handle, Module.colorref(colorVistaGlossyEmphUpperPressed));
                         // The pressed emphasis colours are separate from the normal ones and are
                         // not derived from them.
                         Invalidate(true);
@@ -569,7 +569,7 @@ namespace Welnetor
                     if (m_bValidHandle)
                     {
                         Color colorVistaGlossyEmphLowerPressed = m_colorVistaGlossyEmphLowerPressed;
-                        Module.abmSetVistaColorGlossyEmphLowerPressed((int)Handle, Module.MYRGB(colorVistaGlossyEmphLowerPressed));
+                        Module.abmSetVistaColorGlossyEmphLowerPressed((int)Handle, Module.colorref(colorVistaGlossyEmphLowerPressed));
                         Invalidate(true);
                     }
                 }
@@ -606,7 +606,7 @@ namespace Welnetor
                     if (m_bValidHandle)
                     {
                         Color colorVistaGlowBack = m_colorVistaGlowBack;
-                        Module.abmSetVistaColorGlowBack((int)Handle, Module.MYRGB(colorVistaGlowBack));
+                        Module.abmSetVistaColorGlowBack((int)Handle, Module.colorref(colorVistaGlowBack));
                         Invalidate(true);
                     }
                 }
@@ -625,7 +625,7 @@ namespace Welnetor
                     if (m_bValidHandle)
                     {
                         Color colorVistaGlow = m_colorVistaGlow;
-                        Module.abmSetVistaColorGlow((int)Handle, Module.MYRGB(colorVistaGlow));
+                        Module.abmSetVistaColorGlow((int)Handle, Module.colorref(colorVistaGlow));
                         Invalidate(true);
                     }
                 }
@@ -646,7 +646,7 @@ namespace Welnetor
                         Color colorVistaGlowChecked = m_colorVistaGlowChecked;
                         // The checked glow colour is separate from the plain glow colour, so both
                         // need setting to change the glow in every state.
-                        Module.abmSetVistaColorGlowChecked((int)Handle, Module.MYRGB(colorVistaGlowChecked));
+                        Module.abmSetVistaColorGlowChecked((int)Handle, Module.colorref(colorVistaGlowChecked));
                         Invalidate(true);
                     }
                 }
@@ -667,7 +667,7 @@ namespace Welnetor
                         Color colorVistaGlowCheckedMouseOver = m_colorVistaGlowCheckedMouseOver;
                         // This glow colour is used when the button is both checked and under the
                         // mouse.
-                        Module.abmSetVistaColorGlowCheckedMouseOver((int)Handle, Module.MYRGB(colorVistaGlowCheckedMouseOver));
+                        Module.abmSetVistaColorGlowCheckedMouseOver((int)Handle, Module.colorref(colorVistaGlowCheckedMouseOver));
                         Invalidate(true);
                     }
                 }
@@ -688,7 +688,7 @@ namespace Welnetor
                     if (m_bValidHandle)
                     {
                         Color colorVistaGlossyChecked = m_colorVistaGlossyChecked;
-                        Module.abmSetVistaColorBackgroundChecked((int)Handle, Module.MYRGB(colorVistaGlossyChecked));
+                        Module.abmSetVistaColorBackgroundChecked((int)Handle, Module.colorref(colorVistaGlossyChecked));
                         Invalidate(true);
                     }
                 }
@@ -709,7 +709,7 @@ namespace Welnetor
                     if (m_bValidHandle)
                     {
                         Color colorVistaGlossyCheckedMouseOver = m_colorVistaGlossyCheckedMouseOver;
-                        Module.abmSetVistaColorBackgroundCheckedMouseOver((int)Handle, Module.MYRGB(colorVistaGlossyCheckedMouseOver));
+                        Module.abmSetVistaColorBackgroundCheckedMouseOver((int)Handle, Module.colorref(colorVistaGlossyCheckedMouseOver));
                         Invalidate(true);
                     }
                 }

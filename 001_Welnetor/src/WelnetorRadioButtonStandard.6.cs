@@ -47,9 +47,9 @@ namespace Welnetor
                         // The window handle is narrowed to int because that is the type the Module
                         // entry points take.
                         int Handle = (int)this.Handle;
-                        // The color goes through Module.az before the call because the native
+                        // The color goes through Module.colorref before the call because the native
                         // setter takes its result, not a Color.
-                        Module.abmSetVistaColorGlowBottom( Handle, Module.az( colorTemp ) );
+                        Module.abmSetVistaColorGlowBottom( Handle, Module.colorref( colorTemp ) );
                         // Passing true also invalidates child controls, so the whole control is
                         // redrawn with the new color on the next paint.
                         Invalidate( true );
@@ -85,7 +85,7 @@ namespace Welnetor
                         // Each property has its own native setter. Copying a block to add a new
                         // color means changing both the field and this call, or the wrong element
                         // gets the value.
-                        Module.abmSetOffice2007ColorInnerBorder( Handle, Module.az( colorTemp ) );
+                        Module.abmSetOffice2007ColorInnerBorder( Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -115,7 +115,7 @@ namespace Welnetor
                     {
                         colorTemp = m_colorOffice2007OuterBorder;
                         int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorOuterBorder( Handle, Module.az( colorTemp ) );
+                        Module.abmSetOffice2007ColorOuterBorder( Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -145,7 +145,7 @@ namespace Welnetor
                     {
                         colorTemp = m_colorOffice2007NorthTop;
                         int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorNorthTop( Handle, Module.az( colorTemp ) );
+                        Module.abmSetOffice2007ColorNorthTop( Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -176,7 +176,7 @@ namespace Welnetor
                     {
                         colorTemp = m_colorOffice2007NorthBottom;
                         int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorNorthBottom( Handle, Module.az( colorTemp ) );
+                        Module.abmSetOffice2007ColorNorthBottom( Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -207,7 +207,7 @@ namespace Welnetor
                     {
                         colorTemp = m_colorOffice2007SouthTop;
                         int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorSouthTop( Handle, Module.az( colorTemp ) );
+                        Module.abmSetOffice2007ColorSouthTop( Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -238,7 +238,7 @@ namespace Welnetor
                     {
                         colorTemp = m_colorOffice2007SouthBottom;
                         int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorSouthBottom( Handle, Module.az( colorTemp ) );
+                        Module.abmSetOffice2007ColorSouthBottom( Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -269,7 +269,7 @@ namespace Welnetor
                     {
                         colorTemp = m_colorOffice2007InnerBorderMouseOver;
                         int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorInnerBorderMouseOver( Handle, Module.az( colorTemp ) );
+                        Module.abmSetOffice2007ColorInnerBorderMouseOver( Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -299,7 +299,7 @@ namespace Welnetor
                     {
                         colorTemp = m_colorOffice2007OuterBorderMouseOver;
                         int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorOuterBorderMouseOver( Handle, Module.az( colorTemp ) );
+                        Module.abmSetOffice2007ColorOuterBorderMouseOver( Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -330,7 +330,7 @@ namespace Welnetor
                     {
                         colorTemp = m_colorOffice2007NorthTopMouseOver;
                         int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorNorthTopMouseOver( Handle, Module.az( colorTemp ) );
+                        Module.abmSetOffice2007ColorNorthTopMouseOver( Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -361,7 +361,7 @@ namespace Welnetor
                     {
                         colorTemp = m_colorOffice2007NorthBottomMouseOver;
                         int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorNorthBottomMouseOver( Handle, Module.az( colorTemp ) );
+                        Module.abmSetOffice2007ColorNorthBottomMouseOver( Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -392,7 +392,7 @@ namespace Welnetor
                     {
                         colorTemp = m_colorOffice2007SouthTopMouseOver;
                         int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorSouthTopMouseOver( Handle, Module.az( colorTemp ) );
+                        Module.abmSetOffice2007ColorSouthTopMouseOver( Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -423,7 +423,7 @@ namespace Welnetor
                     {
                         colorTemp = m_colorOffice2007SouthBottomMouseOver;
                         int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorSouthBottomMouseOver( Handle, Module.az( colorTemp ) );
+                        Module.abmSetOffice2007ColorSouthBottomMouseOver( Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -454,7 +454,7 @@ namespace Welnetor
                     {
                         colorTemp = m_colorOffice2007InnerBorderPressed;
                         int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorInnerBorderPressed( Handle, Module.az( colorTemp ) );
+                        Module.abmSetOffice2007ColorInnerBorderPressed( Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -484,7 +484,7 @@ namespace Welnetor
                     {
                         colorTemp = m_colorOffice2007OuterBorderPressed;
                         int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorOuterBorderPressed( Handle, Module.az( colorTemp ) );
+                        Module.abmSetOffice2007ColorOuterBorderPressed( Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -515,7 +515,7 @@ namespace Welnetor
                     {
                         colorTemp = m_colorOffice2007NorthTopPressed;
                         int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorNorthTopPressed( Handle, Module.az( colorTemp ) );
+                        Module.abmSetOffice2007ColorNorthTopPressed( Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -546,7 +546,7 @@ namespace Welnetor
                     {
                         colorTemp = m_colorOffice2007NorthBottomPressed;
                         int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorNorthBottomPressed( Handle, Module.az( colorTemp ) );
+                        Module.abmSetOffice2007ColorNorthBottomPressed( Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -577,7 +577,7 @@ namespace Welnetor
                     {
                         colorTemp = m_colorOffice2007SouthTopPressed;
                         int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorSouthTopPressed( Handle, Module.az( colorTemp ) );
+                        Module.abmSetOffice2007ColorSouthTopPressed( Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -608,7 +608,7 @@ namespace Welnetor
                     {
                         colorTemp = m_colorOffice2007SouthBottomPressed;
                         int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorSouthBottomPressed( Handle, Module.az( colorTemp ) );
+                        Module.abmSetOffice2007ColorSouthBottomPressed( Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -642,7 +642,7 @@ namespace Welnetor
                     {
                         colorTemp = m_colorOffice2003North;
                         int Handle = (int)this.Handle;
-                        Module.abmSetOffice2003ColorNorth( Handle, Module.az( colorTemp ) );
+                        Module.abmSetOffice2003ColorNorth( Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -672,7 +672,7 @@ namespace Welnetor
                     {
                         colorTemp = m_colorOffice2003South;
                         int Handle = (int)this.Handle;
-                        Module.abmSetOffice2003ColorSouth( Handle, Module.az( colorTemp ) );
+                        Module.abmSetOffice2003ColorSouth( Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -702,7 +702,7 @@ namespace Welnetor
                     {
                         colorTemp = m_colorOffice2003Border;
                         int Handle = (int)this.Handle;
-                        Module.abmSetOffice2003ColorBorder( Handle, Module.az( colorTemp ) );
+                        Module.abmSetOffice2003ColorBorder( Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -732,7 +732,7 @@ namespace Welnetor
                     {
                         colorTemp = m_colorOffice2003NorthMouseOver;
                         int Handle = (int)this.Handle;
-                        Module.abmSetOffice2003ColorNorthMouseOver( Handle, Module.az( colorTemp ) );
+                        Module.abmSetOffice2003ColorNorthMouseOver( Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -762,7 +762,7 @@ namespace Welnetor
                     {
                         colorTemp = m_colorOffice2003SouthMouseOver;
                         int Handle = (int)this.Handle;
-                        Module.abmSetOffice2003ColorSouthMouseOver( Handle, Module.az( colorTemp ) );
+                        Module.abmSetOffice2003ColorSouthMouseOver( Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -792,7 +792,7 @@ namespace Welnetor
                     {
                         colorTemp = m_colorOffice2003BorderMouseOver;
                         int Handle = (int)this.Handle;
-                        Module.abmSetOffice2003ColorBorderMouseOver( Handle, Module.az( colorTemp ) );
+                        Module.abmSetOffice2003ColorBorderMouseOver( Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -822,7 +822,7 @@ namespace Welnetor
                     {
                         colorTemp = m_colorOffice2003NorthPressed;
                         int Handle = (int)this.Handle;
-                        Module.abmSetOffice2003ColorNorthPressed( Handle, Module.az( colorTemp ) );
+                        Module.abmSetOffice2003ColorNorthPressed( Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -852,7 +852,7 @@ namespace Welnetor
                     {
                         colorTemp = m_colorOffice2003SouthPressed;
                         int Handle = (int)this.Handle;
-                        Module.abmSetOffice2003ColorSouthPressed( Handle, Module.az( colorTemp ) );
+                        Module.abmSetOffice2003ColorSouthPressed( Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -882,7 +882,7 @@ namespace Welnetor
                     {
                         colorTemp = m_colorOffice2003BorderPressed;
                         int Handle = (int)this.Handle;
-                        Module.abmSetOffice2003ColorBorderPressed( Handle, Module.az( colorTemp ) );
+                        Module.abmSetOffice2003ColorBorderPressed( Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -913,7 +913,7 @@ namespace Welnetor
                     if( m_bValidHandle )
                     {
                         int Handle = (int)this.Handle;
-                        // A width is passed as a short and does not go through Module.az, unlike
+                        // A width is passed as a short and does not go through Module.colorref, unlike
                         // the colors.
                         Module.abmSetVistaOuterBorderWidth( Handle, m_nVistaOuterBorderWidth );
                         // A width change can alter the drawn geometry, so the whole control,

@@ -7,9 +7,6 @@ using ControlEditor;
 
 namespace Welnetor
 {
-    [Designer(typeof(ButtonDesigner))]
-    [Editor(typeof(WelnetorControlEditor), typeof(ComponentEditor))]
-    [ToolboxBitmap(typeof(WelnetorRadioButtonStandard))]
     public partial class WelnetorRadioButtonStandard : RadioButton
     {
         // hide some properties

@@ -1,7 +1,7 @@
 namespace Welnetor
 {
     using System.ComponentModel;
-    [EditorAttribute(typeof(Welnetor.ControlEditor.WelnetorControlEditor), typeof(System.ComponentModel.ComponentEditor))]
+    [EditorAttribute(typeof(WelnetorControlEditor), typeof(System.ComponentModel.ComponentEditor))]
     [System.Drawing.ToolboxBitmapAttribute(typeof(Welnetor.WelnetorRadioButtonStandard))]
     [DesignerAttribute(typeof(Welnetor.ButtonDesigner))]
     public partial class WelnetorRadioButtonStandard : System.Windows.Forms.RadioButton
