@@ -7,6 +7,7 @@ using System.Media;
 using Welnetor;
 using System.Windows.Forms.Design;
 using Welnetor.ControlEditor;
+using WelneTorWrapper;
 
 namespace Welnetor {
     public unsafe partial class WelnetorPushButton : System.Windows.Forms.Button {
@@ -28,80 +29,80 @@ namespace Welnetor {
 
 
             // The description text is written straight into the TextDescrCaption control.
-            TextDescrCaption.Text = new string((char*)pSettings->Descr);
+            TextDescrCaption.Text = new string((char*)pSettings->wszCaptionText);
 
             // Enumerated settings are cast directly from their stored integers. No range check is
             // done, so a value outside an enum's defined members is kept as it is.
-            Shape = (Shapes)pSettings->Shape;
-            Slant = (Grades)pSettings->Slant;
-            Surface = (Surfaces)pSettings->Surface;
+            Shape = (Shapes)pSettings->nShape;
+            Slant = (Grades)pSettings->nSlant;
+            Surface = (Surfaces)pSettings->nSurface;
 
 
             // Font settings go through SetFontSettings one text position at a time, with the
             // caption first and then the eight surrounding positions.
-            SetFontSettings(TextPositions.Caption, &pSettings->CaptionFont);
-            SetFontSettings(TextPositions.LeftTop, &pSettings->LeftTopTextFont);
-            SetFontSettings(TextPositions.CenterTop, &pSettings->CenterTopTextFont);
-            SetFontSettings(TextPositions.RightTop, &pSettings->RightTopTextFont);
-            SetFontSettings(TextPositions.LeftMiddle, &pSettings->LeftMiddleTextFont);
-            SetFontSettings(TextPositions.RightMiddle, &pSettings->RightMiddleTextFont);
-            SetFontSettings(TextPositions.LeftBottom, &pSettings->LeftBottomTextFont);
-            SetFontSettings(TextPositions.CenterBottom, &pSettings->CenterBottomTextFont);
-            SetFontSettings(TextPositions.RightBottom, &pSettings->RightBottomTextFont);
+            SetFontSettings(TextPositions.Caption, &pSettings->fontCaption);
+            SetFontSettings(TextPositions.LeftTop, &pSettings->fontLT);
+            SetFontSettings(TextPositions.CenterTop, &pSettings->fontCT);
+            SetFontSettings(TextPositions.RightTop, &pSettings->fontRT);
+            SetFontSettings(TextPositions.LeftMiddle, &pSettings->fontLM);
+            SetFontSettings(TextPositions.RightMiddle, &pSettings->fontRM);
+            SetFontSettings(TextPositions.LeftBottom, &pSettings->fontLB);
+            SetFontSettings(TextPositions.CenterBottom, &pSettings->fontCB);
+            SetFontSettings(TextPositions.RightBottom, &pSettings->fontRB);
 
-            PicturePosition = (PictPositions)pSettings->PictPosition;
+            PicturePosition = (PictPositions)pSettings->nPicturePosition;
 
-            PictureXOffset = pSettings->PictureXOffset;
-            PictureYOffset = pSettings->PictureYOffset;
+            PictureXOffset = pSettings->nPictureXOffset;
+            PictureYOffset = pSettings->nPictureYOffset;
 
-            PictureTranspMode = (TranspModes)pSettings->TranspMode;
+            PictureTranspMode = (TranspModes)pSettings->nPictureTranspMode;
 
             // Flag fields are stored as integers, and any nonzero value counts as true.
-            ButtonCustomRaised = pSettings->ButtonCustomRaised != 0;
+            ButtonCustomRaised = pSettings->bButtonCustomRaised != 0;
 
-            if (pSettings->HighlightColor != -1) {
+            if (pSettings->colorHighlight != -1) {
                 // Colours arrive packed in an int with red in the low byte, green in the next byte
                 // and blue in the third byte. The value -1 means "no colour chosen". The variable
                 // named B takes the low byte and is passed as the first (red) argument of
                 // Color.FromArgb, so the channels come out in the right order. For example,
                 // 0x00FF8040 gives red 64, green 128 and blue 255. Any top byte is masked away,
                 // and the resulting colour is always fully opaque.
-                RGB = pSettings->HighlightColor;
+                RGB = pSettings->colorHighlight;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R = (RGB >> 16) & 255;
                 HighlightColor = Color.FromArgb(B, G, R);
             } else HighlightColor = Color.Empty;
 
-            if (pSettings->ShadowColor != -1) {
-                RGB = pSettings->ShadowColor;
+            if (pSettings->colorShadow != -1) {
+                RGB = pSettings->colorShadow;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R = (RGB >> 16) & 255;
                 ShadowColor = Color.FromArgb(B, G, R);                
             } else ShadowColor = Color.Empty;
 
-            MovePictureOnPress = pSettings->MovePictureOnPress != 0;
+            MovePictureOnPress = pSettings->bMovePictureOnPress != 0;
 
-            ButtonRaiseFactor = pSettings->ButtonRaiseFactor;
+            ButtonRaiseFactor = pSettings->nButtonRaiseFactor;
 
-            Hyperlink = new string((char*)pSettings->ClickHyperlink);
+            Hyperlink = new string((char*)pSettings->wszHyperlink);
 
-            SmoothEdges = (Smooths)pSettings->SmoothEdges;
+            SmoothEdges = (Smooths)pSettings->nSmoothEdges;
 
-            PictureKeepRatio = pSettings->PictureKeepRatio != 0;
+            PictureKeepRatio = pSettings->bPictureKeepRatio != 0;
 
-            FocusMode = (FocusModes)pSettings->FocusMode;
+            FocusMode = (FocusModes)pSettings->nFocusMode;
 
             // The special effect is passed in its raw stored form to SetSpecialEffect rather than
             // being cast to an enum here.
-            SetSpecialEffect(pSettings->SpecialEffect); 
+            SetSpecialEffect(pSettings->nSpecialEffect); 
 
-            CaptionWordWrapPerc = pSettings->CaptionWordWrapPerc;
-            SpecialEffectFactor = (SpecialEffectsFactors)pSettings->SpecialEffectFactor;
+            CaptionWordWrapPerc = pSettings->nCaptionWordWrapPerc;
+            SpecialEffectFactor = (SpecialEffectsFactors)pSettings->nSpecialEffectFactor;
 
-            if (pSettings->FontColor != -1) {
-                RGB = pSettings->FontColor;
+            if (pSettings->colorFore != -1) {
+                RGB = pSettings->colorFore;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R = (RGB >> 16) & 255;
@@ -110,64 +111,62 @@ namespace Welnetor {
 
             
 
-            if (pSettings->FontColorDisabled != -1) {
-                RGB = pSettings->FontColorDisabled;
+            if (pSettings->colorForeDisabled != -1) {
+                RGB = pSettings->colorForeDisabled;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R = (RGB >> 16) & 255;
                 this.ForeColorDisabled = Color.FromArgb(B, G, R);
             } else this.ForeColorDisabled = Color.DarkGray;
 
-            FlatPillowFactor = (Grades)pSettings->FlatPillowFactor;
-            ShadowMode = (ShadowModes)pSettings->ShadowMode;
-            Orientation = (Orientations)pSettings->Orientation;
+            FlatPillowFactor = (Grades)pSettings->nFlatPillowFactor;
+            ShadowMode = (ShadowModes)pSettings->nShadowMode;
+            Orientation = (Orientations)pSettings->nOrientation;
 
-            PictureVisible = pSettings->PictureVisible != 0;
-            TextCaptionAlignment = (CaptionAlign)pSettings->TextCaptionAlignment;
+            PictureVisible = pSettings->bPictureVisible != 0;
+            TextCaptionAlignment = (CaptionAlign)pSettings->nTextCaptionAlignment;
 
-           SpotlightOffsetX = pSettings->SpotlightOffsetX;
-           SpotlightOffsetY = pSettings->SpotlightOffsetY;
-           SpotlightResizeWidth = pSettings->SpotlightResizeWidth;
-           SpotlightResizeHeight = pSettings->SpotlightResizeHeight;
+           SpotlightOffsetX = pSettings->nSpotlightOffsetX;
+           SpotlightOffsetY = pSettings->nSpotlightOffsetY;
+           SpotlightResizeWidth = pSettings->nSpotlightResizeWidth;
+           SpotlightResizeHeight = pSettings->nSpotlightResizeHeight;
            
-           CornerFactor = pSettings->CornerFactor;
+           CornerFactor = pSettings->nRoundness;
 
-           UseAntialiasing = pSettings->UseAntialiasing != 0;
+           UseAntialiasing = pSettings->bUseAntialias != 0;
 
-           Clickable = pSettings->Clickable != 0;
+           Clickable = pSettings->bClickable != 0;
 
-           if (pSettings->SpotlightColor != -1) {
-                RGB = pSettings->SpotlightColor;
+           if (pSettings->colorLight != -1) {
+                RGB = pSettings->colorLight;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R = (RGB >> 16) & 255;
                 SpotlightColor = Color.FromArgb(B, G, R);
            } else SpotlightColor = Color.White;
    
-           // The field is spelled LightDirecion in the settings block, and that spelling must be
-           // kept to match it.
-           LightDirection = (LightDirections)(pSettings->LightDirecion);
+           LightDirection = (LightDirections)(pSettings->nLightDirection);
            
-           SpotlightVisible = pSettings->SpotlightVisible != 0;
+           SpotlightVisible = pSettings->bSpotlightVisible != 0;
 
-           PictureTranspFactor = pSettings->PictureTranspFactor;
-           SurfaceTransparentFactor = pSettings->SurfaceTransparentFactor;
+           PictureTranspFactor = pSettings->nPictureTranspFactor;
+           SurfaceTransparentFactor = pSettings->nSurfaceTransparentFactor;
 
-           ShapeHeadFactor = pSettings->ShapeHeadFactor;
-           ShapeLineFactor = pSettings->ShapeLineFactor;
+           ShapeHeadFactor = pSettings->nShapeHeadFactor;
+           ShapeLineFactor = pSettings->nShapeLineFactor;
 
-           RectHardEdges = pSettings->RectHardEdges != 0;
+           RectHardEdges = pSettings->bRectHardEdges != 0;
 
-           SwapEffectsColors = pSettings->SwapEffectsColors != 0;
+           SwapEffectsColors = pSettings->bSwapEffectsColors != 0;
 
-           SurfaceTransparentZone = (TranspZones)(pSettings->SurfaceTransparentZone);
+           SurfaceTransparentZone = (TranspZones)(pSettings->nSurfaceTransparentZone);
 
            // In this block and the Vista, Office2007 and Office2003 gradient blocks that follow,
            // the assignment sits outside the if. A -1 value therefore produces a colour from
            // whatever R, G and B held after the previous block. Reordering these blocks changes
            // which colour such a field receives.
-           if (pSettings->VistaGlossyUpper != -1) {
-                RGB = pSettings->VistaGlossyUpper;
+           if (pSettings->colorVistaGlossyEffectUpper != -1) {
+                RGB = pSettings->colorVistaGlossyEffectUpper;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R = (RGB >> 16) & 255;
@@ -175,161 +174,159 @@ namespace Welnetor {
 
             VistaColorGlossyEffectUpper = Color.FromArgb(B, G, R);
 
-            VistaOpacityGlossyEffectUpper = pSettings->VistaOpacityGlossyEffectUpper;
+            VistaOpacityGlossyEffectUpper = pSettings->nVistaOpacityGlossyEffectUpper;
 
-           if (pSettings->VistaGlossyLower != -1) {
-                RGB = pSettings->VistaGlossyLower;
+           if (pSettings->colorVistaGlossyEffectLower != -1) {
+                RGB = pSettings->colorVistaGlossyEffectLower;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R = (RGB >> 16) & 255;
             }
 
             VistaColorGlossyEffectLower = Color.FromArgb(B, G, R);
-            VistaOpacityGlossyEffectLower = pSettings->VistaOpacityGlossyEffectLower;
+            VistaOpacityGlossyEffectLower = pSettings->nVistaOpacityGlossyEffectLower;
 
 
-           if (pSettings->VistaOuterBorder != -1) {
-                RGB = pSettings->VistaOuterBorder;
+           if (pSettings->colorVistaColorOuterBorder != -1) {
+                RGB = pSettings->colorVistaColorOuterBorder;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R = (RGB >> 16) & 255;                
            }
            VistaColorOuterBorder = Color.FromArgb(B, G, R);
 
-           if (pSettings->VistaInnerBorder != -1) {
-                RGB = pSettings->VistaInnerBorder;
+           if (pSettings->colorVistaInnerBorder != -1) {
+                RGB = pSettings->colorVistaInnerBorder;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R = (RGB >> 16) & 255;
            }
             VistaColorInnerBorder = Color.FromArgb(B, G, R);
 
-           if (pSettings->VistaInnerBorderPressed != -1) {
-                RGB = pSettings->VistaInnerBorderPressed;
+           if (pSettings->colorVistaInnerBorderPressed != -1) {
+                RGB = pSettings->colorVistaInnerBorderPressed;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R = (RGB >> 16) & 255;
            }
             VistaColorInnerBorderPressed = Color.FromArgb(B, G, R);
 
-           if (pSettings->VistaMiddleBorder != -1) {
-                RGB = pSettings->VistaMiddleBorder;
+           if (pSettings->colorVistaMiddleBorder != -1) {
+                RGB = pSettings->colorVistaMiddleBorder;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
            }
             VistaColorMiddleBorder = Color.FromArgb(B, G, R);
 
-           if (pSettings->VistaGlossyEmphUpper != -1) {
-                RGB = pSettings->VistaGlossyEmphUpper;
+           if (pSettings->colorVistaGlossyEmphUpper != -1) {
+                RGB = pSettings->colorVistaGlossyEmphUpper;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
             VistaColorGlossyEmphUpper = Color.FromArgb(B, G, R);
 
-            VistaOpacityGlossyEmphUpper = pSettings->VistaOpacityGlossyEmphUpper;
+            VistaOpacityGlossyEmphUpper = pSettings->nVistaOpacityGlossyEmphUpper;
 
-           if (pSettings->VistaGlossyEmphLower != -1) {
-                RGB = pSettings->VistaGlossyEmphLower;
+           if (pSettings->colorVistaGlossyEmphLower != -1) {
+                RGB = pSettings->colorVistaGlossyEmphLower;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
             VistaColorGlossyEmphLower = Color.FromArgb(B, G, R);
-            VistaOpacityGlossyEmphLower = pSettings->VistaOpacityGlossyEmphLower;
+            VistaOpacityGlossyEmphLower = pSettings->nVistaOpacityGlossyEmphLower;
 
-           if (pSettings->VistaGlossyEmphUpperPressed != -1) {
-                RGB = pSettings->VistaGlossyEmphUpperPressed;
+           if (pSettings->colorVistaGlossyEmphUpperPressed != -1) {
+                RGB = pSettings->colorVistaGlossyEmphUpperPressed;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
             VistaColorGlossyEmphUpperPressed = Color.FromArgb(B, G, R);
 
-            VistaOpacityGlossyEmphUpperPressed = pSettings->VistaOpacityGlossyEmphUpperPressed;
+            VistaOpacityGlossyEmphUpperPressed = pSettings->nVistaOpacityGlossyEmphUpperPressed;
 
-           if (pSettings->VistaGlossyEmphLowerPressed != -1) {
-                RGB = pSettings->VistaGlossyEmphLowerPressed;
+           if (pSettings->colorVistaColorGlossyEmphLowerPressed != -1) {
+                RGB = pSettings->colorVistaColorGlossyEmphLowerPressed;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
             VistaColorGlossyEmphLowerPressed = Color.FromArgb(B, G, R);
 
-            VistaOpacityGlossyEmphLowerPressed = pSettings->VistaOpacityGlossyEmphLowerPressed;
+            VistaOpacityGlossyEmphLowerPressed = pSettings->nVistaOpacityGlossyEmphLowerPressed;
 
 
            
-           if (pSettings->VistaGlowBack != -1) {
-                RGB = pSettings->VistaGlowBack;
+           if (pSettings->colorVistaGlowBack != -1) {
+                RGB = pSettings->colorVistaGlowBack;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
             VistaColorGlowBack = Color.FromArgb(B, G, R);
 
-           if (pSettings->VistaGlow != -1) {
-                RGB = pSettings->VistaGlow;
+           if (pSettings->colorVistaGlow != -1) {
+                RGB = pSettings->colorVistaGlow;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
             VistaColorGlow = Color.FromArgb(B, G, R);
 
-           if (pSettings->VistaGlowChecked != -1) {
-                RGB = pSettings->VistaGlowChecked;
+           if (pSettings->colorVistaGlowChecked != -1) {
+                RGB = pSettings->colorVistaGlowChecked;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
             VistaColorGlowChecked = Color.FromArgb(B, G, R);
 
-           if (pSettings->VistaGlowCheckedMouseOver != -1) {
-                RGB = pSettings->VistaGlowCheckedMouseOver;
+           if (pSettings->colorVistaGlowCheckedMouseOver != -1) {
+                RGB = pSettings->colorVistaGlowCheckedMouseOver;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
             VistaColorGlowCheckedMouseOver = Color.FromArgb(B, G, R);
 
-           if (pSettings->VistaBackgroundChecked != -1) {
-                RGB = pSettings->VistaBackgroundChecked;
+           if (pSettings->colorVistaGlossyChecked != -1) {
+                RGB = pSettings->colorVistaGlossyChecked;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
             VistaColorBackgroundChecked = Color.FromArgb(B, G, R);
 
-           if (pSettings->VistaBackgroundCheckedMouseOver != -1) {
-                RGB = pSettings->VistaBackgroundCheckedMouseOver;
+           if (pSettings->colorVistaGlossyCheckedMouseOver != -1) {
+                RGB = pSettings->colorVistaGlossyCheckedMouseOver;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
             VistaColorBackgroundCheckedMouseOver = Color.FromArgb(B, G, R);
-            VistaLook = (VistaLooks)pSettings->VistaLook;
-            VistaGlossyShape = (VistaGlossyShapes)pSettings->VistaGlossyShape;
-            VistaGlossySmoothFactor = pSettings->VistaGlossySmoothFactor;
+            VistaLook = (VistaLooks)pSettings->nVistaLook;
+            VistaGlossyShape = (VistaGlossyShapes)pSettings->nVistaGlossyShape;
+            VistaGlossySmoothFactor = pSettings->nVistaGlossySmoothFactor;
 
-            SpotlightType = (SpotlightTypes) pSettings->SpotlightType;
-            PictureReflectivityEnabled = pSettings->PictureReflectivityEnabled != 0;
-            PictureReflectivityPerc = pSettings->PictureReflectivityPerc;
-            PictureReflectHeightPerc = pSettings->PictureReflectHeightPerc;
+            SpotlightType = (SpotlightTypes) pSettings->nSpotlightType;
+            PictureReflectivityEnabled = pSettings->bPictureReflectivityEnabled != 0;
+            PictureReflectivityPerc = pSettings->nPictureReflectivityPerc;
+            PictureReflectHeightPerc = pSettings->nPictureReflectHeightPerc;
 
 
-           if (pSettings->Office2007ColorBottom != -1) {
-                RGB = pSettings->Office2007ColorBottom;
+           if (pSettings->colorVistaGlowBottom != -1) {
+                RGB = pSettings->colorVistaGlowBottom;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
-           // This slot is read from the Office2007ColorBottom field but is stored in the Vista
-           // glow-bottom property.
            VistaColorGlowBottom = Color.FromArgb(B, G, R); 
 
-           if (pSettings->Office2007ColorInnerBorder != -1) {
-                RGB = pSettings->Office2007ColorInnerBorder;
+           if (pSettings->colorOffice2007InnerBorder != -1) {
+                RGB = pSettings->colorOffice2007InnerBorder;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
@@ -338,64 +335,64 @@ namespace Welnetor {
                 Office2007ColorInnerBorder = Color.FromArgb(B, G, R);                
            } else Office2007ColorInnerBorder = Color.Empty;
 
-           if (pSettings->Office2007ColorOuterBorder != -1) {
-                RGB = pSettings->Office2007ColorOuterBorder;
+           if (pSettings->colorOffice2007OuterBorder != -1) {
+                RGB = pSettings->colorOffice2007OuterBorder;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
                 Office2007ColorOuterBorder = Color.FromArgb(B, G, R);
            } else  Office2007ColorOuterBorder = Color.Empty;
 
-           if (pSettings->Office2007ColorNorthTop != -1) {
-                RGB = pSettings->Office2007ColorNorthTop;
+           if (pSettings->colorOffice2007NorthTop != -1) {
+                RGB = pSettings->colorOffice2007NorthTop;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
            Office2007ColorNorthTop = Color.FromArgb(B, G, R);
 
-           if (pSettings->Office2007ColorNorthBottom != -1) {
-                RGB = pSettings->Office2007ColorNorthBottom;
+           if (pSettings->colorOffice2007NorthBottom != -1) {
+                RGB = pSettings->colorOffice2007NorthBottom;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
            Office2007ColorNorthBottom = Color.FromArgb(B, G, R);
 
-           if (pSettings->Office2007ColorSouthTop != -1) {
-                RGB = pSettings->Office2007ColorSouthTop;
+           if (pSettings->colorOffice2007SouthTop != -1) {
+                RGB = pSettings->colorOffice2007SouthTop;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
            Office2007ColorSouthTop = Color.FromArgb(B, G, R);
 
-           if (pSettings->Office2007ColorSouthBottom != -1) {
-                RGB = pSettings->Office2007ColorSouthBottom;
+           if (pSettings->colorOffice2007SouthBottom != -1) {
+                RGB = pSettings->colorOffice2007SouthBottom;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
            Office2007ColorSouthBottom = Color.FromArgb(B, G, R);
 
-           if (pSettings->Office2007ColorInnerBorderMouseOver != -1) {
-                RGB = pSettings->Office2007ColorInnerBorderMouseOver;
+           if (pSettings->colorOffice2007InnerBorderMouseOver != -1) {
+                RGB = pSettings->colorOffice2007InnerBorderMouseOver;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
                 Office2007ColorInnerBorderMouseOver = Color.FromArgb(B, G, R);                
            } else Office2007ColorInnerBorderMouseOver = Color.Empty;
 
-           if (pSettings->Office2007ColorOuterBorderMouseOver != -1) {
-                RGB = pSettings->Office2007ColorOuterBorderMouseOver;
+           if (pSettings->colorOffice2007OuterBorderMouseOver != -1) {
+                RGB = pSettings->colorOffice2007OuterBorderMouseOver;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
                 Office2007ColorOuterBorderMouseOver = Color.FromArgb(B, G, R);
            } else Office2007ColorOuterBorderMouseOver = Color.Empty;
 
-           if (pSettings->Office2007ColorNorthTopMouseOver != -1) {
-                RGB = pSettings->Office2007ColorNorthTopMouseOver;
+           if (pSettings->colorOffice2007NorthTopMouseOver != -1) {
+                RGB = pSettings->colorOffice2007NorthTopMouseOver;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
@@ -403,56 +400,56 @@ namespace Welnetor {
            }
            Office2007ColorNorthTopMouseOver = Color.FromArgb(B, G, R);
 
-           if (pSettings->Office2007ColorNorthBottomMouseOver != -1) {
-                RGB = pSettings->Office2007ColorNorthBottomMouseOver;
+           if (pSettings->colorOffice2007NorthBottomMouseOver != -1) {
+                RGB = pSettings->colorOffice2007NorthBottomMouseOver;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
            Office2007ColorNorthBottomMouseOver = Color.FromArgb(B, G, R);
 
-           if (pSettings->Office2007ColorSouthTopMouseOver != -1) {
-                RGB = pSettings->Office2007ColorSouthTopMouseOver;
+           if (pSettings->colorOffice2007SouthTopMouseOver != -1) {
+                RGB = pSettings->colorOffice2007SouthTopMouseOver;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
            Office2007ColorSouthTopMouseOver = Color.FromArgb(B, G, R);
 
-           if (pSettings->Office2007ColorSouthBottomMouseOver != -1) {
-                RGB = pSettings->Office2007ColorSouthBottomMouseOver;
+           if (pSettings->colorOffice2007SouthBottomMouseOver != -1) {
+                RGB = pSettings->colorOffice2007SouthBottomMouseOver;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
            Office2007ColorSouthBottomMouseOver = Color.FromArgb(B, G, R);
 
-           if (pSettings->Office2007ColorInnerBorderPressed != -1) {
-                RGB = pSettings->Office2007ColorInnerBorderPressed;
+           if (pSettings->colorOffice2007InnerBorderPressed != -1) {
+                RGB = pSettings->colorOffice2007InnerBorderPressed;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
                 Office2007ColorInnerBorderPressed =  Color.FromArgb(B, G, R);
            } else Office2007ColorInnerBorderPressed = Color.Empty;
 
-           if (pSettings->Office2007ColorOuterBorderPressed != -1) {
-                RGB = pSettings->Office2007ColorOuterBorderPressed;
+           if (pSettings->colorOffice2007OuterBorderPressed != -1) {
+                RGB = pSettings->colorOffice2007OuterBorderPressed;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
                 Office2007ColorOuterBorderPressed = Color.FromArgb(B, G, R);
            } else Office2007ColorOuterBorderPressed = Color.Empty;
 
-           if (pSettings->Office2007ColorNorthTopPressed != -1) {
-                RGB = pSettings->Office2007ColorNorthTopPressed;
+           if (pSettings->colorOffice2007NorthTopPressed != -1) {
+                RGB = pSettings->colorOffice2007NorthTopPressed;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
            Office2007ColorNorthTopPressed = Color.FromArgb(B, G, R);
 
-           if (pSettings->Office2007ColorNorthBottomPressed != -1) {
-                RGB = pSettings->Office2007ColorNorthBottomPressed;
+           if (pSettings->colorOffice2007NorthBottomPressed != -1) {
+                RGB = pSettings->colorOffice2007NorthBottomPressed;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
@@ -460,88 +457,88 @@ namespace Welnetor {
             }
            Office2007ColorNorthBottomPressed = Color.FromArgb(B, G, R);
 
-           if (pSettings->Office2007ColorSouthTopPressed != -1) {
-                RGB = pSettings->Office2007ColorSouthTopPressed;
+           if (pSettings->colorOffice2007SouthTopPressed != -1) {
+                RGB = pSettings->colorOffice2007SouthTopPressed;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
            }
            Office2007ColorSouthTopPressed = Color.FromArgb(B, G, R);
 
-           if (pSettings->Office2007ColorSouthBottomPressed != -1) {
-                RGB = pSettings->Office2007ColorSouthBottomPressed;
+           if (pSettings->colorOffice2007SouthBottomPressed != -1) {
+                RGB = pSettings->colorOffice2007SouthBottomPressed;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
            Office2007ColorSouthBottomPressed = Color.FromArgb(B, G, R);
 
-           if (pSettings->Office2003ColorNorth != -1) {
-                RGB = pSettings->Office2003ColorNorth;
+           if (pSettings->colorOffice2003North != -1) {
+                RGB = pSettings->colorOffice2003North;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
            Office2003ColorNorth = Color.FromArgb(B, G, R);
 
-           if (pSettings->Office2003ColorSouth != -1) {
-                RGB = pSettings->Office2003ColorSouth;
+           if (pSettings->colorOffice2003South != -1) {
+                RGB = pSettings->colorOffice2003South;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
            Office2003ColorSouth = Color.FromArgb(B, G, R);
 
-           if (pSettings->Office2003ColorBorder != -1) {
-                RGB = pSettings->Office2003ColorBorder;
+           if (pSettings->colorOffice2003Border != -1) {
+                RGB = pSettings->colorOffice2003Border;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
                 Office2003ColorBorder = Color.FromArgb(B, G, R);                
            } else Office2003ColorBorder = Color.Empty;
 
-           if (pSettings->Office2003ColorNorthMouseOver != -1) {
-                RGB = pSettings->Office2003ColorNorthMouseOver;
+           if (pSettings->colorOffice2003NorthMouseOver != -1) {
+                RGB = pSettings->colorOffice2003NorthMouseOver;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
            Office2003ColorNorthMouseOver = Color.FromArgb(B, G, R);
 
-           if (pSettings->Office2003ColorSouthMouseOver != -1) {
-                RGB = pSettings->Office2003ColorSouthMouseOver;
+           if (pSettings->colorOffice2003SouthMouseOver != -1) {
+                RGB = pSettings->colorOffice2003SouthMouseOver;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
            Office2003ColorSouthMouseOver = Color.FromArgb(B, G, R);
 
-           if (pSettings->Office2003ColorBorderMouseOver != -1) {
-                RGB = pSettings->Office2003ColorBorderMouseOver;
+           if (pSettings->colorOffice2003BorderMouseOver != -1) {
+                RGB = pSettings->colorOffice2003BorderMouseOver;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
                 Office2003ColorBorderMouseOver = Color.FromArgb(B, G, R);
            } else Office2003ColorBorderMouseOver = Color.Empty;
 
-           if (pSettings->Office2003ColorNorthPressed != -1) {
-                RGB = pSettings->Office2003ColorNorthPressed;
+           if (pSettings->colorOffice2003NorthPressed != -1) {
+                RGB = pSettings->colorOffice2003NorthPressed;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
            Office2003ColorNorthPressed = Color.FromArgb(B, G, R);
 
-           if (pSettings->Office2003ColorSouthPressed != -1) {
-                RGB = pSettings->Office2003ColorSouthPressed;
+           if (pSettings->colorOffice2003SouthPressed != -1) {
+                RGB = pSettings->colorOffice2003SouthPressed;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
            Office2003ColorSouthPressed = Color.FromArgb(B, G, R);
 
-           if (pSettings->Office2003ColorBorderPressed != -1) {
-                RGB = pSettings->Office2003ColorBorderPressed;
+           if (pSettings->colorOffice2003BorderPressed != -1) {
+                RGB = pSettings->colorOffice2003BorderPressed;
                 B = (RGB & 255);
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
@@ -550,39 +547,39 @@ namespace Welnetor {
            } else Office2003ColorBorderPressed = Color.Empty;
 
            // Border widths are copied without any limit check.
-           VistaOuterBorderWidth = pSettings->VistaOuterBorderWidth;
-           VistaMiddleBorderWidth = pSettings->VistaMiddleBorderWidth;
-           VistaInnerBorderWidth = pSettings->VistaInnerBorderWidth;
+           VistaOuterBorderWidth = pSettings->nVistaOuterBorderWidth;
+           VistaMiddleBorderWidth = pSettings->nVistaMiddleBorderWidth;
+           VistaInnerBorderWidth = pSettings->nVistaInnerBorderWidth;
 
-           Office2007OuterBorderWidth = pSettings->Office2007OuterBorderWidth;
-           Office2007InnerBorderWidth = pSettings->Office2007InnerBorderWidth;
+           Office2007OuterBorderWidth = pSettings->nOffice2007OuterBorderWidth;
+           Office2007InnerBorderWidth = pSettings->nOffice2007InnerBorderWidth;
 
-           Office2003BorderWidth = pSettings->Office2003BorderWidth;
+           Office2003BorderWidth = pSettings->nOffice2003BorderWidth;
 
             // set these properties only if the snippet is being applied
 
-            if (pSettings->ApplyDescr != 0) {
+            if (pSettings->bLastTplExtended != 0) {
                 // Paths, the cursor and the control size are taken only when ApplyDescr is
                 // nonzero. When it is zero, the button keeps its current sounds, pictures, cursor
                 // and size.
-                SoundMouseDown = new string((char*)pSettings->PathSoundMouseDown);
-                SoundMouseUp = new string((char*)pSettings->PathSoundMouseUp);
+                SoundMouseDown = new string((char*)pSettings->wszSoundMouseDown);
+                SoundMouseUp = new string((char*)pSettings->wszSoundMouseUp);
                 // The cursor is assigned from a path through CursorEx.
-                CursorEx = new string((char*)pSettings->CursorPath);
-                SoundMouseOver = new string((char*)pSettings->PathSoundMouseOver);
-                SoundMouseOut = new string((char*)pSettings->PathSoundMouseOut);
+                CursorEx = new string((char*)pSettings->wszCursor);
+                SoundMouseOver = new string((char*)pSettings->wszSoundMouseOver);
+                SoundMouseOut = new string((char*)pSettings->wszSoundMouseOut);
 
-                Picture = new string((char*)pSettings->PicturePath);
-                PicturePressed = new string((char*)pSettings->PicturePressedPath);
-                PictureMouseOver = new string((char*)pSettings->PictureMouseOver);
-                PictureCustom = new string((char*)pSettings->PictureCustom);
-                PictureDisabled = new string((char*)pSettings->PictureDisabled);
+                Picture = new string((char*)pSettings->wszPicture);
+                PicturePressed = new string((char*)pSettings->wszPicturePressed);
+                PictureMouseOver = new string((char*)pSettings->wszPictureMouseOver);
+                PictureCustom = new string((char*)pSettings->wszPictureCustom);
+                PictureDisabled = new string((char*)pSettings->wszPictureDisabled);
 
                 Size S;
                 // The width and height are taken as given. Setting Size can raise layout and
                 // resize handling before the colour, text and texture settings below have been
                 // applied.
-                S = new Size(pSettings->ControlWidth, pSettings->ControlHeight);
+                S = new Size(pSettings->cx, pSettings->cy);
 
 
 
@@ -592,28 +589,28 @@ namespace Welnetor {
             // Surface colour sets are applied after the Vista and Office colours and after any
             // size change. There is one call for each visual state: back, mouse over, pressed,
             // focus, interior and disabled.
-            SetColorSettings(SurfaceColorElems.Back, &pSettings->ColorsBack);
-            SetColorSettings(SurfaceColorElems.MouseOver, &pSettings->ColorsOver);
-            SetColorSettings(SurfaceColorElems.Pressed, &pSettings->ColorsPress);
-            SetColorSettings(SurfaceColorElems.Focus, &pSettings->ColorsFocus);
-            SetColorSettings(SurfaceColorElems.Interior, &pSettings->ColorsInter);
-            SetColorSettings(SurfaceColorElems.Disabled, &pSettings->ColorsDisable);
+            SetColorSettings(SurfaceColorElems.Back, &pSettings->surfaceColorNormal);
+            SetColorSettings(SurfaceColorElems.MouseOver, &pSettings->surfaceColorMO);
+            SetColorSettings(SurfaceColorElems.Pressed, &pSettings->surfaceColorPressed);
+            SetColorSettings(SurfaceColorElems.Focus, &pSettings->surfaceColorFocus);
+            SetColorSettings(SurfaceColorElems.Interior, &pSettings->surfaceColorInternal);
+            SetColorSettings(SurfaceColorElems.Disabled, &pSettings->surfaceColorDisabled);
 
 
             // apply text settings
-            SetTextSettings(TextPositions.Caption, &pSettings->TextCaption);
+            SetTextSettings(TextPositions.Caption, &pSettings->textCaption);
             // Text settings follow the same position order as the font settings above.
-            SetTextSettings(TextPositions.LeftTop, &pSettings->TextLeftTop);
-            SetTextSettings(TextPositions.CenterTop, &pSettings->TextCenterTop);
-            SetTextSettings(TextPositions.RightTop, &pSettings->TextRightTop);
-            SetTextSettings(TextPositions.LeftMiddle, &pSettings->TextLeftMiddle);
-            SetTextSettings(TextPositions.RightMiddle, &pSettings->TextRightMiddle);
-            SetTextSettings(TextPositions.LeftBottom, &pSettings->TextLeftBottom);
-            SetTextSettings(TextPositions.CenterBottom, &pSettings->TextCenterBottom);
-            SetTextSettings(TextPositions.RightBottom, &pSettings->TextRightBottom);
+            SetTextSettings(TextPositions.LeftTop, &pSettings->textLT);
+            SetTextSettings(TextPositions.CenterTop, &pSettings->textCT);
+            SetTextSettings(TextPositions.RightTop, &pSettings->textRT);
+            SetTextSettings(TextPositions.LeftMiddle, &pSettings->textLM);
+            SetTextSettings(TextPositions.RightMiddle, &pSettings->textRM);
+            SetTextSettings(TextPositions.LeftBottom, &pSettings->textLB);
+            SetTextSettings(TextPositions.CenterBottom, &pSettings->textCB);
+            SetTextSettings(TextPositions.RightBottom, &pSettings->textRB);
 
             // Textures are applied last, once all other settings are in place.
-            SetTextureSettings(&pSettings->Textures);
+            SetTextureSettings(&pSettings->texture);
         }
     }
 }

@@ -10,16 +10,16 @@ using System.Runtime.InteropServices;
 using System.Drawing.Drawing2D;
 using System.Drawing.Design;			// for the UITypeEditor class.
 using System.Drawing.Imaging;
-using C3d = Welnetor.WelneTorWrapper;
+using C3d = WelneTorWrapper;
 using ControlEditor;
 
 namespace Welnetor
 {
-  public partial class WelnetorPushButton : System.Windows.Forms.Button
+  public unsafe partial class WelnetorPushButton : System.Windows.Forms.Button
   {
     #region Protected functions
 
-    protected void SetTextSettings(TextPositions nWhichText, ref C3d.TEXT_SETTINGS pts)
+    protected void SetTextSettings(TextPositions nWhichText, C3d.TEXT_SETTINGS* pts)
     {      
       TextDescriptor td = null;
       // Settings coming from the native module are applied only in the designer or when
@@ -60,7 +60,7 @@ namespace Welnetor
         }
 
         // Read TEXT_SETTINGS structure
-        int p = pts.m_colorNormal;
+        int p = pts->colorNormal;
         // The native module packs colours as BGR integers with red in the low byte, and -1 means
         // "no colour", which maps to Color.Empty. For example, 0x00FF8000 gives red 0x00, green
         // 0x80 and blue 0xFF. Every colour field below is unpacked the same way.
@@ -75,7 +75,7 @@ namespace Welnetor
         else
           td.ColorNormal = Color.Empty;
 
-        p = pts.m_colorMouseOver;
+        p = pts->colorMouseOver;
         if (p != -1)
         {
           int red = (p & 0xff);
@@ -86,7 +86,7 @@ namespace Welnetor
         else
           td.ColorMouseOver = Color.Empty;
 
-        p = pts.m_colorPressed;
+        p = pts->colorPressed;
         if (p != -1)
         {
           int red = (p & 0xff);
@@ -97,7 +97,7 @@ namespace Welnetor
         else
           td.ColorPressed = Color.Empty;
 
-        p = pts.m_colorSolidBack;
+        p = pts->colorSolidBack;
         if (p != -1)
         {
           int red = (p & 0xff);
@@ -108,7 +108,7 @@ namespace Welnetor
         else
           td.ColorSolidBack = Color.Empty;
 
-        p = pts.m_colorBorder;
+        p = pts->colorBorder;
         if (p != -1)
         {
           int red = (p & 0xff);
@@ -119,21 +119,21 @@ namespace Welnetor
         else
           td.ColorBorder = Color.Empty;
 
-        td.OffsetX = pts.m_offsetX;
-        td.OffsetY = pts.m_offsetY;
-        td.SpecialEffect = (TextEffects)pts.m_nEffect;
-        td.SpecialEffectFactor = (Grades)pts.m_gradeSpecialEffectFactor;
-        td.Angle = pts.m_angle;
-        td.TransparentFactor = pts.m_nTransparentFactor;
-        td.Antialias = pts.m_bAntialias != 0;
-        td.SolidBack = pts.m_bSolidBack != 0;
-        td.Visible = pts.m_bVisible != 0;
-        td.Border = pts.m_bBorder != 0;
-        td.DoubleSpace = pts.m_bDoubleSpace != 0;
-        td.SolidBackShadow = pts.m_bSolidBackShadow != 0;
+        td.OffsetX = pts->xOffset;
+        td.OffsetY = pts->yOffset;
+        td.SpecialEffect = (TextEffects)pts->iEffect;
+        td.SpecialEffectFactor = (Grades)pts->nFactor;
+        td.Angle = pts->nAngle;
+        td.TransparentFactor = pts->nTransparentFactor;
+        td.Antialias = pts->bAntialias != 0;
+        td.SolidBack = pts->bSolidBack != 0;
+        td.Visible = pts->bVisible != 0;
+        td.Border = pts->bBorder != 0;
+        td.DoubleSpace = pts->bDoubleSpace != 0;
+        td.SolidBackShadow = pts->bSolidBackShadow != 0;
         
         // Color of the highlight
-        p = pts.m_colorHighlight;
+        p = pts->colorHighlight;
         
         // Convert to a .NET color structure
         if (p != -1)
@@ -148,7 +148,7 @@ namespace Welnetor
           td.ColorHighlight = Color.Empty;
 
         // Color of the shadow
-        p = pts.m_colorShadow;
+        p = pts->colorShadow;
         
         if (p != -1)
         {
@@ -162,7 +162,7 @@ namespace Welnetor
           td.ColorShadow = Color.Empty;
 
         // Color surrounding the text when the ColorBorder property is set
-        p = pts.m_colorHalo;
+        p = pts->colorHalo;
         
         if (p != -1)
         {
@@ -176,7 +176,7 @@ namespace Welnetor
           td.ColorHalo = Color.Empty;
 
         // Color of the shadow of a solid text
-        p = pts.m_colorSolidBackShadow;
+        p = pts->colorSolidBackShadow;
         
         if (p != -1)
         {
@@ -189,13 +189,13 @@ namespace Welnetor
           // Transparent color
           td.ColorSolidBackShadow = Color.Empty;
 
-        // m_strText is a char array from the native structure and is turned into a managed string
+        // wszText is a char pointer from the native structure and is turned into a managed string
         // here.
-        td.Text = new String(pts.m_strText);         
+        td.Text = new String(pts->wszText);         
       }
     }
 
-    protected void SetFontSettings(TextPositions nWhichText, ref C3d.FONT_SETTINGS pfs)
+    protected void SetFontSettings(TextPositions nWhichText, C3d.FONT_SETTINGS* pfs)
     {
       if (this.DesignMode || m_bPuoUsare)
       {
@@ -203,15 +203,15 @@ namespace Welnetor
 
         FontStyle fs = FontStyle.Regular;
         
-        if (pfs.m_bItalic!=0) fs |= FontStyle.Italic;
-        if (pfs.m_bBold != 0) fs |= FontStyle.Bold;
-        if (pfs.m_bStrikeout != 0) fs |= FontStyle.Strikeout;
-        if (pfs.m_bUnderline != 0) fs |= FontStyle.Underline;
+        if (pfs->bItalic!=0) fs |= FontStyle.Italic;
+        if (pfs->bBold != 0) fs |= FontStyle.Bold;
+        if (pfs->bStrikeOut != 0) fs |= FontStyle.Strikeout;
+        if (pfs->bUnderline != 0) fs |= FontStyle.Underline;
 								
 	      // Set font point size
 	      font = new Font(
-		      new String(pfs.m_strFaceName),
-		      pfs.m_size,
+		      new String(pfs->wszFaceName),
+		      pfs->nHeight,
 		      fs,
 		      GraphicsUnit.Point);
 
@@ -250,7 +250,7 @@ namespace Welnetor
       }
     }
 
-    protected void SetColorSettings(SurfaceColorElems nElement, ref C3d.COLOR_SETTINGS pcs)
+    protected void SetColorSettings(SurfaceColorElems nElement, C3d.COLOR_SETTINGS* pcs)
     {
       SurfaceColor sc = null;
 
@@ -281,7 +281,7 @@ namespace Welnetor
         }
 
         // Convert the colors from BGR value to a .NET color structure
-        int p = pcs.m_colorBack;
+        int p = pcs->color;
         
         if (p != -1)
         {
@@ -295,7 +295,7 @@ namespace Welnetor
             /* In fact, only properties COLSET_BACK color be a transparent color, but the rotines */
             /* of class SurfaceColor set this property for all surface colors.                    */
             /* Here, we set the value of base button.                                             */
-            if (pcs.m_colorBack != Module.BGR(Parent.BackColor))
+            if (pcs->color != Module.colorref(Parent.BackColor))
             {
               sc.BackColor = Color.FromArgb(red, green, blue);
               this.BackColor = Color.FromArgb(red, green, blue);
@@ -314,10 +314,10 @@ namespace Welnetor
             this.BackColor = Color.Empty;
         }
 
-        sc.GradientType = (ColorGradientType)pcs.m_nGradientType;
-        sc.GradientFactor = pcs.m_nGradientFactor;
-        sc.Render3DType = (ColorRenderType)pcs.m_nRenderType;
-        p = pcs.m_colorBack2;
+        sc.GradientType = (ColorGradientType)pcs->nGradientType;
+        sc.GradientFactor = pcs->nGradientFactor;
+        sc.Render3DType = (ColorRenderType)pcs->nRender3D;
+        p = pcs->color2;
         if (p != -1)
         {
           int red = (p & 0xff);
@@ -330,15 +330,15 @@ namespace Welnetor
       }
     }
 
-    protected void SetTextureSettings(ref C3d.TEXTURE_SETTINGS pts)
+    protected void SetTextureSettings(C3d.TEXTURE_SETTINGS* pts)
     {
       if (this.DesignMode || m_bPuoUsare)
       {
         // Texture is changed in place, and the file path is rebuilt from the native char array.
         TextureDesc t = this.Texture;
-        t.Mode = (TextureModes)pts.m_nMode;
+        t.Mode = (TextureModes)pts->nMode;
 
-        int p = pts.m_textureColorToMix;
+        int p = pts->colorToMix;
 
         if (p != -1)
         {
@@ -350,9 +350,9 @@ namespace Welnetor
         else
           t.ColorToMix = Color.Empty;
 
-        t.PercentageColorMix = pts.m_nTexturePercentageColorMix;
-        t.LightIntensity = pts.m_nLightIntensity;
-        t.Filepath = new String(pts.m_strTexture);
+        t.PercentageColorMix = pts->nPercentageColorMix;
+        t.LightIntensity = pts->nLightIntensity;
+        t.Filepath = new String(pts->wszTextureFile);
       }
     }
 
@@ -415,7 +415,7 @@ namespace Welnetor
                       // Also set the background color
                       // 
                       Color container_background = parent.BackColor;
-                      Module.abmSetBackColorContainer((int)this.Handle, Module.BGR(container_background));
+                      Module.abmSetBackColorContainer((int)this.Handle, Module.colorref(container_background));
                       return;
                   }
               }
@@ -446,7 +446,7 @@ namespace Welnetor
               bd.yOffset         = 0;
               bd.cxForm          = parent.Size.Width;
               bd.cyForm          = parent.Size.Height;
-              bd.colorFormBack   = Module.BGR(parent.BackColor);
+              bd.colorFormBack   = Module.colorref(parent.BackColor);
               bd.xButton         = val.X;
               bd.yButton         = val.Y;
               bd.cxButton        = this.Size.Width;
@@ -479,7 +479,7 @@ namespace Welnetor
 		{
 			// Only the background animation honours m_bAnimInvertPlay; the mouse-over and pressed
 			// timers always play forward.
-			Module.abmAnimDisplayNextFrame((int)this.Handle, (short)Pictures.Background, m_bAnimInvertPlay ? 1 : 0);
+			Module.abmAnimDisplayNextFrame((int)this.Handle, (short)Pictures.Normal, m_bAnimInvertPlay ? 1 : 0);
 			this.Invalidate(true);
 		}
 
@@ -514,10 +514,10 @@ namespace Welnetor
           // stop current animation timer and start a new one.
 		      switch ((short)nWhichAnim)
 		      {
-			      case (short)Pictures.Background:				/* start the background animation */
+			      case (short)Pictures.Normal:				/* start the background animation */
 				      // Returns without change if the animation does not exist or is already the
 				      // active one, so its frames are not reset by repeated calls.
-				      if (Module.abmAnimExists(hwnd, (short)Pictures.Background) != 0 && m_nActiveAnimation != 1) 
+				      if (Module.abmAnimExists(hwnd, (short)Pictures.Normal) != 0 && m_nActiveAnimation != 1) 
 				      {
 					      Module.abmKillTimer(hwnd, 11);
 					      Module.abmKillTimer(hwnd, 12);
@@ -873,7 +873,7 @@ namespace Welnetor
           if (m_bValidHandle)
           {
             Color bc = m_colorPictureTransp;            
-            Module.abmSetPictureTranspColor((int)this.Handle, Module.BGR( bc));
+            Module.abmSetPictureTranspColor((int)this.Handle, Module.colorref( bc));
           }
         }     
       }

@@ -705,8 +705,8 @@ namespace Welnetor {
           if (m_bValidHandle) {
             a = m_colorForeDisabled;
             h = Handle;
-            // Module.az converts the Color into the form the native engine takes.
-            Module.abmSetForeColorDisabled((int)h, Module.az(a));
+            // Module.colorref converts the Color into the form the native engine takes.
+            Module.abmSetForeColorDisabled((int)h, Module.colorref(a));
           }
         }
       }
@@ -728,7 +728,7 @@ namespace Welnetor {
           if (m_bValidHandle) {
             a = m_colorHighlight;
             h = Handle;
-            Module.abmSetHighlightColor((int)h, Module.az(a));
+            Module.abmSetHighlightColor((int)h, Module.colorref(a));
           }
         }
       }
@@ -750,7 +750,7 @@ namespace Welnetor {
           if (m_bValidHandle) {
             a = m_colorShadow;
             h = Handle;
-            Module.abmSetShadowColor((int)h, Module.az(a));
+            Module.abmSetShadowColor((int)h, Module.colorref(a));
           }
         }
       }

@@ -58,9 +58,9 @@ namespace Welnetor
 						// The background picture is rebuilt before the new color is sent, which
 						// keeps the two in step before the repaint below.
 						SetBackgroundPicture();
-						// Every Color goes through Module.az before reaching the renderer. The
+						// Every Color goes through Module.colorref before reaching the renderer. The
 						// renderer gets that converted value, not the Color struct itself.
-						var colorMarshaled = Module.az(m_colorContainer);
+						var colorMarshaled = Module.colorref(m_colorContainer);
 						Module.abmSetBackColorContainer((int)Handle, colorMarshaled);
 						Invalidate(true);
 					}
@@ -98,7 +98,7 @@ namespace Welnetor
 					m_colorLight = value;
 					if (m_bValidHandle)
 					{
-						var colorMarshaled = Module.az(m_colorLight);
+						var colorMarshaled = Module.colorref(m_colorLight);
 						Module.abmSetSpotlightColor((int)Handle, colorMarshaled);
 						Invalidate(true);
 					}
@@ -294,13 +294,13 @@ namespace Welnetor
 				if (m_colorVistaGlossyEffectUpper != value)
 				{
 					// The Vista Aero style properties all follow the same pattern: compare, cache,
-					// then convert with Module.az and send only when the handle is valid. Colors
+					// then convert with Module.colorref and send only when the handle is valid. Colors
 					// and opacities are separate properties, so changing a color leaves its paired
 					// opacity untouched.
 					m_colorVistaGlossyEffectUpper = value;
 					if (m_bValidHandle)
 					{
-						var colorMarshaled = Module.az(m_colorVistaGlossyEffectUpper);
+						var colorMarshaled = Module.colorref(m_colorVistaGlossyEffectUpper);
 						Module.abmSetVistaColorGlossyEffectUpper((int)Handle, colorMarshaled);
 						Invalidate(true);
 					}
@@ -341,7 +341,7 @@ namespace Welnetor
 					m_colorVistaGlossyEffectLower = value;
 					if (m_bValidHandle)
 					{
-						var colorMarshaled = Module.az(m_colorVistaGlossyEffectLower);
+						var colorMarshaled = Module.colorref(m_colorVistaGlossyEffectLower);
 						Module.abmSetVistaColorGlossyEffectLower((int)Handle, colorMarshaled);
 						Invalidate(true);
 					}
@@ -378,7 +378,7 @@ namespace Welnetor
 					m_colorVistaOuterBorder = value;
 					if (m_bValidHandle)
 					{
-						var colorMarshaled = Module.az(m_colorVistaOuterBorder);
+						var colorMarshaled = Module.colorref(m_colorVistaOuterBorder);
 						Module.abmSetVistaColorOuterBorder((int)Handle, colorMarshaled);
 						Invalidate(true);
 					}
@@ -398,7 +398,7 @@ namespace Welnetor
 					m_colorVistaInnerBorder = value;
 					if (m_bValidHandle)
 					{
-						var colorMarshaled = Module.az(m_colorVistaInnerBorder);
+						var colorMarshaled = Module.colorref(m_colorVistaInnerBorder);
 						Module.abmSetVistaColorInnerBorder((int)Handle, colorMarshaled);
 						Invalidate(true);
 					}
@@ -420,7 +420,7 @@ namespace Welnetor
 					m_colorVistaInnerBorderPressed = value;
 					if (m_bValidHandle)
 					{
-						var colorMarshaled = Module.az(m_colorVistaInnerBorderPressed);
+						var colorMarshaled = Module.colorref(m_colorVistaInnerBorderPressed);
 						Module.abmSetVistaColorInnerBorderPressed((int)Handle, colorMarshaled);
 						Invalidate(true);
 					}
@@ -439,7 +439,7 @@ namespace Welnetor
 					m_colorVistaMiddleBorder = value;
 					if (m_bValidHandle)
 					{
-						var colorMarshaled = Module.az(m_colorVistaMiddleBorder);
+						var colorMarshaled = Module.colorref(m_colorVistaMiddleBorder);
 						Module.abmSetVistaColorMiddleBorder((int)Handle, colorMarshaled);
 						Invalidate(true);
 					}
@@ -458,7 +458,7 @@ namespace Welnetor
 					m_colorVistaGlossyEmphUpper = value;
 					if (m_bValidHandle)
 					{
-						var colorMarshaled = Module.az(m_colorVistaGlossyEmphUpper);
+						var colorMarshaled = Module.colorref(m_colorVistaGlossyEmphUpper);
 						Module.abmSetVistaColorGlossyEmphUpper((int)Handle, colorMarshaled);
 						Invalidate(true);
 					}
@@ -496,7 +496,7 @@ namespace Welnetor
 					m_colorVistaGlossyEmphLower = value;
 					if (m_bValidHandle)
 					{
-						var colorMarshaled = Module.az(m_colorVistaGlossyEmphLower);
+						var colorMarshaled = Module.colorref(m_colorVistaGlossyEmphLower);
 						Module.abmSetVistaColorGlossyEmphLower((int)Handle, colorMarshaled);
 						Invalidate(true);
 					}
@@ -534,7 +534,7 @@ namespace Welnetor
 					m_colorVistaGlossyEmphUpperPressed = value;
 					if (m_bValidHandle)
 					{
-						var colorMarshaled = Module.az(m_colorVistaGlossyEmphUpperPressed);
+						var colorMarshaled = Module.colorref(m_colorVistaGlossyEmphUpperPressed);
 						Module.abmSetVistaColorGlossyEmphUpperPressed((int)Handle, colorMarshaled);
 						Invalidate(true);
 					}
@@ -571,7 +571,7 @@ namespace Welnetor
 					m_colorVistaGlossyEmphLowerPressed = value;
 					if (m_bValidHandle)
 					{
-						var colorMarshaled = Module.az(m_colorVistaGlossyEmphLowerPressed);
+						var colorMarshaled = Module.colorref(m_colorVistaGlossyEmphLowerPressed);
 						Module.abmSetVistaColorGlossyEmphLowerPressed((int)Handle, colorMarshaled);
 						Invalidate(true);
 					}
@@ -608,7 +608,7 @@ namespace Welnetor
 					m_colorVistaGlowBack = value;
 					if (m_bValidHandle)
 					{
-						var colorMarshaled = Module.az(m_colorVistaGlowBack);
+						var colorMarshaled = Module.colorref(m_colorVistaGlowBack);
 						Module.abmSetVistaColorGlowBack((int)Handle, colorMarshaled);
 						Invalidate(true);
 					}
@@ -628,7 +628,7 @@ namespace Welnetor
 					m_colorVistaGlow = value;
 					if (m_bValidHandle)
 					{
-						var colorMarshaled = Module.az(m_colorVistaGlow);
+						var colorMarshaled = Module.colorref(m_colorVistaGlow);
 						Module.abmSetVistaColorGlow((int)Handle, colorMarshaled);
 						Invalidate(true);
 					}
@@ -647,7 +647,7 @@ namespace Welnetor
 					m_colorVistaGlowChecked = value;
 					if (m_bValidHandle)
 					{
-						var colorMarshaled = Module.az(m_colorVistaGlowChecked);
+						var colorMarshaled = Module.colorref(m_colorVistaGlowChecked);
 						Module.abmSetVistaColorGlowChecked((int)Handle, colorMarshaled);
 						Invalidate(true);
 					}
@@ -666,7 +666,7 @@ namespace Welnetor
 					m_colorVistaGlowCheckedMouseOver = value;
 					if (m_bValidHandle)
 					{
-						var colorMarshaled = Module.az(m_colorVistaGlowCheckedMouseOver);
+						var colorMarshaled = Module.colorref(m_colorVistaGlowCheckedMouseOver);
 						Module.abmSetVistaColorGlowCheckedMouseOver((int)Handle, colorMarshaled);
 						Invalidate(true);
 					}
@@ -688,7 +688,7 @@ namespace Welnetor
 					m_colorVistaGlossyChecked = value;
 					if (m_bValidHandle)
 					{
-						var colorMarshaled = Module.az(m_colorVistaGlossyChecked);
+						var colorMarshaled = Module.colorref(m_colorVistaGlossyChecked);
 						Module.abmSetVistaColorBackgroundChecked((int)Handle, colorMarshaled);
 						Invalidate(true);
 					}
@@ -709,7 +709,7 @@ namespace Welnetor
 					m_colorVistaGlossyCheckedMouseOver = value;
 					if (m_bValidHandle)
 					{
-						var colorMarshaled = Module.az(m_colorVistaGlossyCheckedMouseOver);
+						var colorMarshaled = Module.colorref(m_colorVistaGlossyCheckedMouseOver);
 						Module.abmSetVistaColorBackgroundCheckedMouseOver((int)Handle, colorMarshaled);
 						Invalidate(true);
 					}

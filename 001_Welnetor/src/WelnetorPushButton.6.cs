@@ -33,9 +33,9 @@ namespace Welnetor
 					{
 						Color color = m_colorVistaGlowBottom;
 
-						// The managed Color goes through ColorToWin32Color before the native
+						// The managed Color goes through Module.colorref before the native
 						// setter receives it, together with the window handle as an int.
-						WelnetorMagic.abmSetVistaColorGlowBottom( Handle.ToInt32(), ColorToWin32Color( color ) );
+						Module.abmSetVistaColorGlowBottom( Handle.ToInt32(), Module.colorref( color ) );
 						// Passing true also invalidates child controls, so the whole control
 						// repaints with the new color.
 						Invalidate( true );
@@ -69,7 +69,7 @@ namespace Welnetor
 					{
 						Color color = m_colorOffice2007InnerBorder;
 
-						WelnetorMagic.abmSetOffice2007ColorInnerBorder( Handle.ToInt32(), ColorToWin32Color( color ) );
+						Module.abmSetOffice2007ColorInnerBorder( Handle.ToInt32(), Module.colorref( color ) );
 						Invalidate( true );
 					}
 				}
@@ -96,7 +96,7 @@ namespace Welnetor
 					{
 						Color color = m_colorOffice2007OuterBorder;
 
-						WelnetorMagic.abmSetOffice2007ColorOuterBorder( Handle.ToInt32(), ColorToWin32Color( color ) );
+						Module.abmSetOffice2007ColorOuterBorder( Handle.ToInt32(), Module.colorref( color ) );
 						Invalidate( true );
 					}
 				}
@@ -123,7 +123,7 @@ namespace Welnetor
 					{
 						Color color = m_colorOffice2007NorthTop;
 
-						WelnetorMagic.abmSetOffice2007ColorNorthTop( Handle.ToInt32(), ColorToWin32Color( color ) );
+						Module.abmSetOffice2007ColorNorthTop( Handle.ToInt32(), Module.colorref( color ) );
 						Invalidate( true );
 					}
 				}
@@ -150,7 +150,7 @@ namespace Welnetor
 					{
 						Color color = m_colorOffice2007NorthBottom;
 
-						WelnetorMagic.abmSetOffice2007ColorNorthBottom( Handle.ToInt32(), ColorToWin32Color( color ) );
+						Module.abmSetOffice2007ColorNorthBottom( Handle.ToInt32(), Module.colorref( color ) );
 						Invalidate( true );
 					}
 				}
@@ -177,7 +177,7 @@ namespace Welnetor
 					{
 						Color color = m_colorOffice2007SouthTop;
 
-						WelnetorMagic.abmSetOffice2007ColorSouthTop( Handle.ToInt32(), ColorToWin32Color( color ) );
+						Module.abmSetOffice2007ColorSouthTop( Handle.ToInt32(), Module.colorref( color ) );
 						Invalidate( true );
 					}
 				}
@@ -204,7 +204,7 @@ namespace Welnetor
 					{
 						Color color = m_colorOffice2007SouthBottom;
 
-						WelnetorMagic.abmSetOffice2007ColorSouthBottom( Handle.ToInt32(), ColorToWin32Color( color ) );
+						Module.abmSetOffice2007ColorSouthBottom( Handle.ToInt32(), Module.colorref( color ) );
 						Invalidate( true );
 					}
 				}
@@ -235,7 +235,7 @@ namespace Welnetor
 					{
 						Color color = m_colorOffice2007InnerBorderMouseOver;
 
-						WelnetorMagic.abmSetOffice2007ColorInnerBorderMouseOver( Handle.ToInt32(), ColorToWin32Color( color ) );
+						Module.abmSetOffice2007ColorInnerBorderMouseOver( Handle.ToInt32(), Module.colorref( color ) );
 						Invalidate( true );
 					}
 				}
@@ -262,7 +262,7 @@ namespace Welnetor
 					{
 						Color color = m_colorOffice2007OuterBorderMouseOver;
 
-						WelnetorMagic.abmSetOffice2007ColorOuterBorderMouseOver( Handle.ToInt32(), ColorToWin32Color( color ) );
+						Module.abmSetOffice2007ColorOuterBorderMouseOver( Handle.ToInt32(), Module.colorref( color ) );
 						Invalidate( true );
 					}
 				}
@@ -289,7 +289,7 @@ namespace Welnetor
 					{
 						Color color = m_colorOffice2007NorthTopMouseOver;
 
-						WelnetorMagic.abmSetOffice2007ColorNorthTopMouseOver( Handle.ToInt32(), ColorToWin32Color( color ) );
+						Module.abmSetOffice2007ColorNorthTopMouseOver( Handle.ToInt32(), Module.colorref( color ) );
 						Invalidate( true );
 					}
 				}
@@ -316,7 +316,7 @@ namespace Welnetor
 					{
 						Color color = m_colorOffice2007NorthBottomMouseOver;
 
-						WelnetorMagic.abmSetOffice2007ColorNorthBottomMouseOver( Handle.ToInt32(), ColorToWin32Color( color ) );
+						Module.abmSetOffice2007ColorNorthBottomMouseOver( Handle.ToInt32(), Module.colorref( color ) );
 						Invalidate( true );
 					}
 				}
@@ -343,7 +343,7 @@ namespace Welnetor
 					{
 						Color color = m_colorOffice2007SouthTopMouseOver;
 
-						WelnetorMagic.abmSetOffice2007ColorSouthTopMouseOver( Handle.ToInt32(), ColorToWin32Color( color ) );
+						Module.abmSetOffice2007ColorSouthTopMouseOver( Handle.ToInt32(), Module.colorref( color ) );
 						Invalidate( true );
 					}
 				}
@@ -370,7 +370,7 @@ namespace Welnetor
 					{
 						Color color = m_colorOffice2007SouthBottomMouseOver;
 
-						WelnetorMagic.abmSetOffice2007ColorSouthBottomMouseOver( Handle.ToInt32(), ColorToWin32Color( color ) );
+						Module.abmSetOffice2007ColorSouthBottomMouseOver( Handle.ToInt32(), Module.colorref( color ) );
 						Invalidate( true );
 					}
 				}
@@ -400,7 +400,7 @@ namespace Welnetor
 					{
 						Color color = m_colorOffice2007InnerBorderPressed;
 
-						WelnetorMagic.abmSetOffice2007ColorInnerBorderPressed( Handle.ToInt32(), ColorToWin32Color( color ) );
+						Module.abmSetOffice2007ColorInnerBorderPressed( Handle.ToInt32(), Module.colorref( color ) );
 						Invalidate( true );
 					}
 				}
@@ -427,7 +427,7 @@ namespace Welnetor
 					{
 						Color color = m_colorOffice2007OuterBorderPressed;
 
-						WelnetorMagic.abmSetOffice2007ColorOuterBorderPressed( Handle.ToInt32(), ColorToWin32Color( color ) );
+						Module.abmSetOffice2007ColorOuterBorderPressed( Handle.ToInt32(), Module.colorref( color ) );
 						Invalidate( true );
 					}
 				}
@@ -454,7 +454,7 @@ namespace Welnetor
 					{
 						Color color = m_colorOffice2007NorthTopPressed;
 
-						WelnetorMagic.abmSetOffice2007ColorNorthTopPressed( Handle.ToInt32(), ColorToWin32Color( color ) );
+						Module.abmSetOffice2007ColorNorthTopPressed( Handle.ToInt32(), Module.colorref( color ) );
 						Invalidate( true );
 					}
 				}
@@ -481,7 +481,7 @@ namespace Welnetor
 					{
 						Color color = m_colorOffice2007NorthBottomPressed;
 
-						WelnetorMagic.abmSetOffice2007ColorNorthBottomPressed( Handle.ToInt32(), ColorToWin32Color( color ) );
+						Module.abmSetOffice2007ColorNorthBottomPressed( Handle.ToInt32(), Module.colorref( color ) );
 						Invalidate( true );
 					}
 				}
@@ -508,7 +508,7 @@ namespace Welnetor
 					{
 						Color color = m_colorOffice2007SouthTopPressed;
 
-						WelnetorMagic.abmSetOffice2007ColorSouthTopPressed( Handle.ToInt32(), ColorToWin32Color( color ) );
+						Module.abmSetOffice2007ColorSouthTopPressed( Handle.ToInt32(), Module.colorref( color ) );
 						Invalidate( true );
 					}
 				}
@@ -535,7 +535,7 @@ namespace Welnetor
 					{
 						Color color = m_colorOffice2007SouthBottomPressed;
 
-						WelnetorMagic.abmSetOffice2007ColorSouthBottomPressed( Handle.ToInt32(), ColorToWin32Color( color ) );
+						Module.abmSetOffice2007ColorSouthBottomPressed( Handle.ToInt32(), Module.colorref( color ) );
 						Invalidate( true );
 					}
 				}
@@ -567,7 +567,7 @@ namespace Welnetor
 					{
 						Color color = m_colorOffice2003North;
 
-						WelnetorMagic.abmSetOffice2003ColorNorth( Handle.ToInt32(), ColorToWin32Color( color ) );
+						Module.abmSetOffice2003ColorNorth( Handle.ToInt32(), Module.colorref( color ) );
 						Invalidate( true );
 					}
 				}
@@ -594,7 +594,7 @@ namespace Welnetor
 					{
 						Color color = m_colorOffice2003South;
 
-						WelnetorMagic.abmSetOffice2003ColorSouth( Handle.ToInt32(), ColorToWin32Color( color ) );
+						Module.abmSetOffice2003ColorSouth( Handle.ToInt32(), Module.colorref( color ) );
 						Invalidate( true );
 					}
 				}
@@ -621,7 +621,7 @@ namespace Welnetor
 					{
 						Color color = m_colorOffice2003Border;
 
-						WelnetorMagic.abmSetOffice2003ColorBorder( Handle.ToInt32(), ColorToWin32Color( color ) );
+						Module.abmSetOffice2003ColorBorder( Handle.ToInt32(), Module.colorref( color ) );
 						Invalidate( true );
 					}
 				}
@@ -649,7 +649,7 @@ namespace Welnetor
 					{
 						Color color = m_colorOffice2003NorthMouseOver;
 
-						WelnetorMagic.abmSetOffice2003ColorNorthMouseOver( Handle.ToInt32(), ColorToWin32Color( color ) );
+						Module.abmSetOffice2003ColorNorthMouseOver( Handle.ToInt32(), Module.colorref( color ) );
 						Invalidate( true );
 					}
 				}
@@ -676,7 +676,7 @@ namespace Welnetor
 					{
 						Color color = m_colorOffice2003SouthMouseOver;
 
-						WelnetorMagic.abmSetOffice2003ColorSouthMouseOver( Handle.ToInt32(), ColorToWin32Color( color ) );
+						Module.abmSetOffice2003ColorSouthMouseOver( Handle.ToInt32(), Module.colorref( color ) );
 						Invalidate( true );
 					}
 				}
@@ -703,7 +703,7 @@ namespace Welnetor
 					{
 						Color color = m_colorOffice2003BorderMouseOver;
 
-						WelnetorMagic.abmSetOffice2003ColorBorderMouseOver( Handle.ToInt32(), ColorToWin32Color( color ) );
+						Module.abmSetOffice2003ColorBorderMouseOver( Handle.ToInt32(), Module.colorref( color ) );
 						Invalidate( true );
 					}
 				}
@@ -731,7 +731,7 @@ namespace Welnetor
 					{
 						Color color = m_colorOffice2003NorthPressed;
 
-						WelnetorMagic.abmSetOffice2003ColorNorthPressed( Handle.ToInt32(), ColorToWin32Color( color ) );
+						Module.abmSetOffice2003ColorNorthPressed( Handle.ToInt32(), Module.colorref( color ) );
 						Invalidate( true );
 					}
 				}
@@ -758,7 +758,7 @@ namespace Welnetor
 					{
 						Color color = m_colorOffice2003SouthPressed;
 
-						WelnetorMagic.abmSetOffice2003ColorSouthPressed( Handle.ToInt32(), ColorToWin32Color( color ) );
+						Module.abmSetOffice2003ColorSouthPressed( Handle.ToInt32(), Module.colorref( color ) );
 						Invalidate( true );
 					}
 				}
@@ -785,7 +785,7 @@ namespace Welnetor
 					{
 						Color color = m_colorOffice2003BorderPressed;
 
-						WelnetorMagic.abmSetOffice2003ColorBorderPressed( Handle.ToInt32(), ColorToWin32Color( color ) );
+						Module.abmSetOffice2003ColorBorderPressed( Handle.ToInt32(), Module.colorref( color ) );
 						Invalidate( true );
 					}
 				}
@@ -815,7 +815,7 @@ namespace Welnetor
 					{
 						// The field is passed directly rather than copied to a local first, unlike
 						// the color setters.
-						WelnetorMagic.abmSetVistaOuterBorderWidth( Handle.ToInt32(), m_nVistaOuterBorderWidth );
+						Module.abmSetVistaOuterBorderWidth( Handle.ToInt32(), m_nVistaOuterBorderWidth );
 						Invalidate( true );
 					}
 				}
@@ -840,7 +840,7 @@ namespace Welnetor
 
 					if( m_bValidHandle )
 					{
-						WelnetorMagic.abmSetVistaMiddleBorderWidth( Handle.ToInt32(), m_nVistaMiddleBorderWidth );
+						Module.abmSetVistaMiddleBorderWidth( Handle.ToInt32(), m_nVistaMiddleBorderWidth );
 						Invalidate( true );
 					}
 				}
@@ -865,7 +865,7 @@ namespace Welnetor
 
 					if( m_bValidHandle )
 					{
-						WelnetorMagic.abmSetVistaInnerBorderWidth( Handle.ToInt32(), m_nVistaInnerBorderWidth );
+						Module.abmSetVistaInnerBorderWidth( Handle.ToInt32(), m_nVistaInnerBorderWidth );
 						Invalidate( true );
 					}
 				}
@@ -893,7 +893,7 @@ namespace Welnetor
 
 					if( m_bValidHandle )
 					{
-						WelnetorMagic.abmSetOffice2007OuterBorderWidth( Handle.ToInt32(), m_nOffice2007OuterBorderWidth );
+						Module.abmSetOffice2007OuterBorderWidth( Handle.ToInt32(), m_nOffice2007OuterBorderWidth );
 						Invalidate( true );
 					}
 				}
@@ -918,7 +918,7 @@ namespace Welnetor
 
 					if( m_bValidHandle )
 					{
-						WelnetorMagic.abmSetOffice2007InnerBorderWidth( Handle.ToInt32(), m_nOffice2007InnerBorderWidth );
+						Module.abmSetOffice2007InnerBorderWidth( Handle.ToInt32(), m_nOffice2007InnerBorderWidth );
 						Invalidate( true );
 					}
 				}
@@ -948,7 +948,7 @@ namespace Welnetor
 
 					if( m_bValidHandle )
 					{
-						WelnetorMagic.abmSetOffice2003BorderWidth( Handle.ToInt32(), m_nOffice2003BorderWidth );
+						Module.abmSetOffice2003BorderWidth( Handle.ToInt32(), m_nOffice2003BorderWidth );
 						Invalidate( true );
 					}
 				}

@@ -7,7 +7,7 @@ namespace Welnetor
  
 	[ToolboxBitmap(typeof(Welnetor.WelnetorPushButton))]
 	[Designer (typeof(Welnetor.ButtonDesigner))]
-	[Editor(typeof(ControlEditor.WelnetorControlEditor), typeof(System.ComponentModel.ComponentEditor))]
+	[Editor(typeof(WelnetorControlEditor), typeof(System.ComponentModel.ComponentEditor))]
 	public partial class WelnetorPushButton : Button
 	{
 		/// <summary>
@@ -192,6 +192,10 @@ namespace Welnetor
 		protected short m_nOffice2007InnerBorderWidth;
 		protected short m_nOffice2003BorderWidth;
 		protected Bitmap m_bmpTempButton;
+		private WelnetorPushButton.__Delegate_SoundDone m_dlgSoundDone;
+		private WelnetorPushButton.__Delegate_CellClick m_dlgCellClick;
+		private WelnetorPushButton.__Delegate_PaintDone m_dlgPaintDone;
+		private WelnetorPushButton.__Delegate_DoubleClickEx m_dlgDoubleClickEx;
 		private System.ComponentModel.Container components;
 
 		/// <summary>
