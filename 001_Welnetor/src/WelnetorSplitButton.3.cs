@@ -202,7 +202,7 @@ namespace Welnetor
                     // For the Back element, a colour equal to the parent's BackColor is not
                     // stored, so BackColor keeps following the parent. This needs a non-null
                     // Parent.
-                    if (num != NativeMethods.ColorToColorRef(base.Parent.BackColor))
+                    if (num != Module.colorref(base.Parent.BackColor))
                     {
                         surfaceColor.BackColor = color;
                         BackColor = color;
@@ -258,7 +258,7 @@ namespace Welnetor
             if (m_colorContainer != Color.Empty && m_colorContainer != Color.Transparent)
             {
                 IntPtr handle = base.Handle;
-                NativeMethods.abmSetBackgroundImage((int)handle, null);
+                Module.abmSetBackgroundImage((int)handle, null);
                 return;
             }
             Control parent = base.Parent;
@@ -276,12 +276,12 @@ namespace Welnetor
                 if (backgroundImage == null && backColor != Color.Transparent)
                 {
                     IntPtr handle = base.Handle;
-                    NativeMethods.abmSetBackgroundImage((int)handle, null);
+                    Module.abmSetBackgroundImage((int)handle, null);
                 }
                 else if (!m_bUseAntialiasing)
                 {
                     IntPtr handle = base.Handle;
-                    NativeMethods.abmSetBackgroundImage((int)handle, null);
+                    Module.abmSetBackgroundImage((int)handle, null);
                 }
                 else
                 {
@@ -295,10 +295,10 @@ namespace Welnetor
                         if (backgroundImage == null)
                         {
                             IntPtr handle = base.Handle;
-                            NativeMethods.abmSetBackgroundImage((int)handle, null);
+                            Module.abmSetBackgroundImage((int)handle, null);
                             backColor = parent.BackColor;
                             IntPtr handle1 = base.Handle;
-                            NativeMethods.abmSetBackColorContainer((int)handle1, NativeMethods.ColorToColorRef(backColor));
+                            Module.abmSetBackColorContainer((int)handle1, Module.colorref(backColor));
                             return;
                         }
                     }
@@ -327,13 +327,13 @@ namespace Welnetor
                     background_IMAGE_DESC.cxForm = size2.Width;
                     background_IMAGE_DESC.cyForm = size2.Height;
                     Color backColor2 = parent.BackColor;
-                    background_IMAGE_DESC.colorFormBack = NativeMethods.ColorToColorRef(backColor2);
+                    background_IMAGE_DESC.colorFormBack = Module.colorref(backColor2);
                     background_IMAGE_DESC.xButton = location.X;
                     background_IMAGE_DESC.yButton = location.Y;
                     background_IMAGE_DESC.cxButton = size.Width;
                     background_IMAGE_DESC.cyButton = size.Height;
                     IntPtr handle2 = base.Handle;
-                    NativeMethods.abmSetBackgroundImage((int)handle2, background_IMAGE_DESC);
+                    Module.abmSetBackgroundImage((int)handle2, background_IMAGE_DESC);
                 }
                 return;
             }
@@ -343,7 +343,7 @@ namespace Welnetor
             {
                 IntPtr handle3 = parent.Handle;
                 IntPtr handle4 = base.Handle;
-                NativeMethods.abmSetBackgroundPicture((int)handle4, (int)handle3);
+                Module.abmSetBackgroundPicture((int)handle4, (int)handle3);
             }
         }
 
@@ -353,21 +353,21 @@ namespace Welnetor
             // The normal animation is the only one that honours inverted playback. Mouse-over (2)
             // and pressed (1) always play forward.
             bool bEnable = m_bAnimInvertPlay;
-            NativeMethods.abmAnimDisplayNextFrame((int)handle, 0, bEnable ? 1 : 0);
+            Module.abmAnimDisplayNextFrame((int)handle, 0, bEnable ? 1 : 0);
             Invalidate(invalidateChildren: true);
         }
 
         protected void OnTimerMouseOver()
         {
             IntPtr handle = base.Handle;
-            NativeMethods.abmAnimDisplayNextFrame((int)handle, 2, 0);
+            Module.abmAnimDisplayNextFrame((int)handle, 2, 0);
             Invalidate(invalidateChildren: true);
         }
 
         protected void OnTimerPressed()
         {
             IntPtr handle = base.Handle;
-            NativeMethods.abmAnimDisplayNextFrame((int)handle, 1, 0);
+            Module.abmAnimDisplayNextFrame((int)handle, 1, 0);
             Invalidate(invalidateChildren: true);
         }
 
@@ -390,32 +390,32 @@ namespace Welnetor
             switch (nWhichAnim)
             {
                 case 0:
-                    if (NativeMethods.abmAnimExists(handle, 0) == 0 || m_nActiveAnimation == 1)
+                    if (Module.abmAnimExists(handle, 0) == 0 || m_nActiveAnimation == 1)
                     {
                         return;
                     }
-                    NativeMethods.abmKillTimer(handle, 11);
-                    NativeMethods.abmKillTimer(handle, 12);
+                    Module.abmKillTimer(handle, 11);
+                    Module.abmKillTimer(handle, 12);
                     m_nActiveAnimation = 1;
                     timer_id = 10;
                     break;
                 case 1:
-                    if (NativeMethods.abmAnimExists(handle, 1) == 0 || m_nActiveAnimation == 3)
+                    if (Module.abmAnimExists(handle, 1) == 0 || m_nActiveAnimation == 3)
                     {
                         return;
                     }
-                    NativeMethods.abmKillTimer(handle, 10);
-                    NativeMethods.abmKillTimer(handle, 11);
+                    Module.abmKillTimer(handle, 10);
+                    Module.abmKillTimer(handle, 11);
                     m_nActiveAnimation = 3;
                     timer_id = 12;
                     break;
                 case 2:
-                    if (NativeMethods.abmAnimExists(handle, 2) == 0 || m_nActiveAnimation == 2)
+                    if (Module.abmAnimExists(handle, 2) == 0 || m_nActiveAnimation == 2)
                     {
                         return;
                     }
-                    NativeMethods.abmKillTimer(handle, 10);
-                    NativeMethods.abmKillTimer(handle, 12);
+                    Module.abmKillTimer(handle, 10);
+                    Module.abmKillTimer(handle, 12);
                     m_nActiveAnimation = 2;
                     timer_id = 11;
                     break;
@@ -424,9 +424,9 @@ namespace Welnetor
             IntPtr handle2 = base.Handle;
             // Frames are reset before checking the frame count. With one frame or none, that frame
             // is shown and no timer is started.
-            NativeMethods.abmAnimResetFrames((int)handle2, whichAnim);
+            Module.abmAnimResetFrames((int)handle2, whichAnim);
             IntPtr handle3 = base.Handle;
-            if (NativeMethods.abmAnimGetFramesCount((int)handle3, whichAnim) <= 1)
+            if (Module.abmAnimGetFramesCount((int)handle3, whichAnim) <= 1)
             {
                 return;
             }
@@ -436,14 +436,14 @@ namespace Welnetor
             if (m_nAnimFramesRate == -1)
             {
                 IntPtr handle4 = base.Handle;
-                num = NativeMethods.abmAnimGetFrameRate((int)handle4, whichAnim);
+                num = Module.abmAnimGetFrameRate((int)handle4, whichAnim);
             }
             else
             {
                 num = m_nAnimFramesRate;
             }
             IntPtr handle5 = base.Handle;
-            NativeMethods.abmSetTimer((int)handle5, timer_id, num);
+            Module.abmSetTimer((int)handle5, timer_id, num);
         }
 
         public void AboutBox()
@@ -452,7 +452,7 @@ namespace Welnetor
             string productName = versionInfo.ProductName;
             string fileVersion = versionInfo.FileVersion;
             string legalCopyright = versionInfo.LegalCopyright;
-            NativeMethods.abmAboutBox(productName, fileVersion, legalCopyright);
+            Module.abmAboutBox(productName, fileVersion, legalCopyright);
         }
 
         public void DoClick()
@@ -465,7 +465,7 @@ namespace Welnetor
             if (m_bValidHandle)
             {
                 IntPtr handle = base.Handle;
-                NativeMethods.abmEnableSound((int)handle, (short)nSound, bEnable ? 1 : 0);
+                Module.abmEnableSound((int)handle, (short)nSound, bEnable ? 1 : 0);
             }
         }
 
@@ -474,7 +474,7 @@ namespace Welnetor
             if (m_bValidHandle)
             {
                 IntPtr handle = base.Handle;
-                NativeMethods.abmSetSoundSync((int)handle, (short)nSound, bSync ? 1 : 0);
+                Module.abmSetSoundSync((int)handle, (short)nSound, bSync ? 1 : 0);
             }
         }
 
@@ -485,7 +485,7 @@ namespace Welnetor
                 return false;
             }
             IntPtr handle = base.Handle;
-            bool result = NativeMethods.abmExportBtnImage((int)handle, (short)nImage, strFilename, (int)nFormat) != 0;
+            bool result = Module.abmExportBtnImage((int)handle, (short)nImage, strFilename, (int)nFormat) != 0;
             return result;
         }
 
@@ -496,7 +496,7 @@ namespace Welnetor
                 return null;
             }
             IntPtr handle = base.Handle;
-            int handle2 = NativeMethods.abmGetControlBitmap((int)handle, (short)nImage);
+            int handle2 = Module.abmGetControlBitmap((int)handle, (short)nImage);
             IntPtr intPtr = new IntPtr(handle2);
             // The bitmap is copied from the native HBITMAP. The returned Bitmap is also kept in
             // m_bmpTempButton, and the native handle is not released here.
@@ -520,7 +520,7 @@ namespace Welnetor
             callBackClass.m_pThis = this;
             UpdatePropDelegate propDelegate = new UpdatePropDelegate(callBackClass.UpdateProperties);
             IntPtr handle = base.Handle;
-            int num = NativeMethods.abmLoadTemplate(propDelegate, (int)handle, strFilename);
+            int num = Module.abmLoadTemplate(propDelegate, (int)handle, strFilename);
             Invalidate();
             return num != 0;
         }
@@ -532,7 +532,7 @@ namespace Welnetor
                 return false;
             }
             IntPtr handle = base.Handle;
-            bool result = NativeMethods.abmSaveTemplate((int)handle, strFilename) != 0;
+            bool result = Module.abmSaveTemplate((int)handle, strFilename) != 0;
             return result;
         }
 
@@ -543,23 +543,23 @@ namespace Welnetor
                 return false;
             }
             IntPtr handle = base.Handle;
-            bool result = NativeMethods.abmSaveTemplateEx((int)handle, strFilename) != 0;
+            bool result = Module.abmSaveTemplateEx((int)handle, strFilename) != 0;
             return result;
         }
 
         public void SetTemplateBinDir(TplBinTypes nType, string strDirPath)
         {
-            NativeMethods.abmSetTemplateBinDir((short)nType, strDirPath);
+            Module.abmSetTemplateBinDir((short)nType, strDirPath);
         }
 
         public void ClearButtonCache()
         {
-            NativeMethods.abmClearButtonCache();
+            Module.abmClearButtonCache();
         }
 
         public int GetButtonCacheSize()
         {
-            return NativeMethods.abmGetButtonCacheSize();
+            return Module.abmGetButtonCacheSize();
         }
 
         public bool SetPictureFromHandle(Pictures nPicture, int hBitmap)
@@ -569,7 +569,7 @@ namespace Welnetor
                 return false;
             }
             IntPtr handle = base.Handle;
-            int num = NativeMethods.abmSetPictureFromHandle((int)handle, (short)nPicture, hBitmap);
+            int num = Module.abmSetPictureFromHandle((int)handle, (short)nPicture, hBitmap);
             Invalidate();
             return num != 0;
         }
@@ -584,7 +584,7 @@ namespace Welnetor
             // to int, which fits only 32-bit handle values.
             IntPtr intPtr = bmp.GetHbitmap();
             IntPtr handle = base.Handle;
-            int num = NativeMethods.abmSetPictureFromHandle((int)handle, (short)nPicture, intPtr.ToInt32());
+            int num = Module.abmSetPictureFromHandle((int)handle, (short)nPicture, intPtr.ToInt32());
             Invalidate();
             return num != 0;
         }
@@ -599,7 +599,7 @@ namespace Welnetor
             // against the current parent image.
             SetBackgroundPicture();
             IntPtr handle = base.Handle;
-            int num = NativeMethods.abmRefreshTransparentControl((int)handle);
+            int num = Module.abmRefreshTransparentControl((int)handle);
             Invalidate();
             return num != 0;
         }
@@ -611,14 +611,14 @@ namespace Welnetor
                 return false;
             }
             IntPtr handle = base.Handle;
-            int num = NativeMethods.abmSetTotalTransparentFactor((int)handle, nFactor);
+            int num = Module.abmSetTotalTransparentFactor((int)handle, nFactor);
             Invalidate();
             return num != 0;
         }
 
         public void EnableButtonCache([MarshalAs(UnmanagedType.U1)] bool bEnable)
         {
-            NativeMethods.abmEnableButtonCache(bEnable);
+            Module.abmEnableButtonCache(bEnable);
         }
 
         /// <summary>
@@ -628,7 +628,7 @@ namespace Welnetor
         public void SetClipChildren([MarshalAs(UnmanagedType.U1)] bool bSet)
         {
             IntPtr handle = base.Handle;
-            NativeMethods.abmSetClipChildren((int)handle, bSet ? 1 : 0);
+            Module.abmSetClipChildren((int)handle, bSet ? 1 : 0);
         }
 
         [DescriptionAttribute("Shape of the button")]
@@ -647,7 +647,7 @@ namespace Welnetor
                     if (m_bValidHandle)
                     {
                         IntPtr handle = base.Handle;
-                        NativeMethods.abmSetShape((int)handle, (short)m_nShape);
+                        Module.abmSetShape((int)handle, (short)m_nShape);
                         Invalidate(invalidateChildren: true);
                     }
                 }
@@ -670,7 +670,7 @@ namespace Welnetor
                 if (m_bValidHandle)
                 {
                     IntPtr handle = base.Handle;
-                    NativeMethods.abmSetSlant((int)handle, (short)m_nSlant);
+                    Module.abmSetSlant((int)handle, (short)m_nSlant);
                     Invalidate(invalidateChildren: true);
                 }
             }
@@ -703,7 +703,7 @@ namespace Welnetor
                     m_tdescCaption.ColorNormal = colorNormal;
                 }
                 IntPtr handle = base.Handle;
-                NativeMethods.abmSetSurface((int)handle, (short)m_nSurface);
+                Module.abmSetSurface((int)handle, (short)m_nSurface);
                 Invalidate(invalidateChildren: true);
             }
         }
@@ -726,7 +726,7 @@ namespace Welnetor
                     {
                         Color colorPictureTransp = m_colorPictureTransp;
                         IntPtr handle = base.Handle;
-                        NativeMethods.abmSetPictureTranspColor((int)handle, NativeMethods.ColorToColorRef(colorPictureTransp));
+                        Module.abmSetPictureTranspColor((int)handle, Module.colorref(colorPictureTransp));
                     }
                 }
             }

@@ -858,7 +858,7 @@ namespace Welnetor
                     {
                         // The Color is converted to an int before the native call. The engine
                         // setters take plain integer values, not Color structs.
-                        int lxColorValue = Module.az(m_colorForeDisabled);
+                        int lxColorValue = Module.colorref(m_colorForeDisabled);
                         IntPtr ixNewHandle = this.Handle;
                         Module.abmSetForeColorDisabled((int)ixNewHandle, lxColorValue);
                     }
@@ -880,7 +880,7 @@ namespace Welnetor
                     m_colorHighlight = value;
                     if (m_bValidHandle)
                     {
-                        int lxColorValue = Module.az(m_colorHighlight);
+                        int lxColorValue = Module.colorref(m_colorHighlight);
                         IntPtr ixNewHandle = this.Handle;
                         Module.abmSetHighlightColor((int)ixNewHandle, lxColorValue);
                     }
@@ -902,7 +902,7 @@ namespace Welnetor
                     m_colorShadow = value;
                     if (m_bValidHandle)
                     {
-                        int lxColorValue = Module.az(m_colorShadow);
+                        int lxColorValue = Module.colorref(m_colorShadow);
                         IntPtr ixNewHandle = this.Handle;
                         Module.abmSetShadowColor((int)ixNewHandle, lxColorValue);
                     }

@@ -73,7 +73,7 @@ namespace Welnetor
             IntPtr hwnd = this.Handle;
             // The stored colour is passed after any substitution, never the raw value that was
             // assigned.
-            Module.abmSetBackColorContainer( (int)hwnd, Module.az( m_colorContainer ) );
+            Module.abmSetBackColorContainer( (int)hwnd, Module.colorref( m_colorContainer ) );
             Invalidate( true );
           }
         }
@@ -121,7 +121,7 @@ namespace Welnetor
           if ( m_bValidHandle )
           {
             IntPtr hwnd = this.Handle;
-            Module.abmSetSpotlightColor( (int)hwnd, Module.az( m_colorLight ) );
+            Module.abmSetSpotlightColor( (int)hwnd, Module.colorref( m_colorLight ) );
             Invalidate( true );
           }
         }
@@ -357,9 +357,9 @@ namespace Welnetor
           if ( m_bValidHandle )
           {
             IntPtr hwnd = this.Handle;
-            // The colour goes through Module.az before the native call, as every colour setter
+            // The colour goes through Module.colorref before the native call, as every colour setter
             // here does.
-            Module.abmSetVistaColorGlossyEffectUpper( (int)hwnd, Module.az( m_colorVistaGlossyEffectUpper ) );
+            Module.abmSetVistaColorGlossyEffectUpper( (int)hwnd, Module.colorref( m_colorVistaGlossyEffectUpper ) );
             Invalidate( true );
           }
         }
@@ -404,7 +404,7 @@ namespace Welnetor
           if ( m_bValidHandle )
           {
             IntPtr hwnd = this.Handle;
-            Module.abmSetVistaColorGlossyEffectLower( (int)hwnd, Module.az( m_colorVistaGlossyEffectLower ) );
+            Module.abmSetVistaColorGlossyEffectLower( (int)hwnd, Module.colorref( m_colorVistaGlossyEffectLower ) );
             Invalidate( true );
           }
         }
@@ -448,7 +448,7 @@ namespace Welnetor
           if ( m_bValidHandle )
           {
             IntPtr hwnd = this.Handle;
-            Module.abmSetVistaColorOuterBorder( (int)hwnd, Module.az( m_colorVistaOuterBorder ) );
+            Module.abmSetVistaColorOuterBorder( (int)hwnd, Module.colorref( m_colorVistaOuterBorder ) );
             Invalidate( true );
           }
         }
@@ -470,7 +470,7 @@ namespace Welnetor
           if ( m_bValidHandle )
           {
             IntPtr hwnd = this.Handle;
-            Module.abmSetVistaColorInnerBorder( (int)hwnd, Module.az( m_colorVistaInnerBorder ) );
+            Module.abmSetVistaColorInnerBorder( (int)hwnd, Module.colorref( m_colorVistaInnerBorder ) );
             Invalidate( true );
           }
         }
@@ -492,7 +492,7 @@ namespace Welnetor
           if ( m_bValidHandle )
           {
             IntPtr hwnd = this.Handle;
-            Module.abmSetVistaColorInnerBorderPressed( (int)hwnd, Module.az( m_colorVistaInnerBorderPressed ) );
+            Module.abmSetVistaColorInnerBorderPressed( (int)hwnd, Module.colorref( m_colorVistaInnerBorderPressed ) );
             Invalidate( true );
           }
         }
@@ -514,7 +514,7 @@ namespace Welnetor
           if ( m_bValidHandle )
           {
             IntPtr hwnd = this.Handle;
-            Module.abmSetVistaColorMiddleBorder( (int)hwnd, Module.az( m_colorVistaMiddleBorder ) );
+            Module.abmSetVistaColorMiddleBorder( (int)hwnd, Module.colorref( m_colorVistaMiddleBorder ) );
             Invalidate( true );
           }
         }
@@ -536,7 +536,7 @@ namespace Welnetor
           if ( m_bValidHandle )
           {
             IntPtr hwnd = this.Handle;
-            Module.abmSetVistaColorGlossyEmphUpper( (int)hwnd, Module.az( m_colorVistaGlossyEmphUpper ) );
+            Module.abmSetVistaColorGlossyEmphUpper( (int)hwnd, Module.colorref( m_colorVistaGlossyEmphUpper ) );
             Invalidate( true );
           }
         }
@@ -580,7 +580,7 @@ namespace Welnetor
           if ( m_bValidHandle )
           {
             IntPtr hwnd = this.Handle;
-            Module.abmSetVistaColorGlossyEmphLower( (int)hwnd, Module.az( m_colorVistaGlossyEmphLower ) );
+            Module.abmSetVistaColorGlossyEmphLower( (int)hwnd, Module.colorref( m_colorVistaGlossyEmphLower ) );
             Invalidate( true );
           }
         }
@@ -624,7 +624,7 @@ namespace Welnetor
           if ( m_bValidHandle )
           {
             IntPtr hwnd = this.Handle;
-            Module.abmSetVistaColorGlossyEmphUpperPressed( (int)hwnd, Module.az( m_colorVistaGlossyEmphUpperPressed ) );
+            Module.abmSetVistaColorGlossyEmphUpperPressed( (int)hwnd, Module.colorref( m_colorVistaGlossyEmphUpperPressed ) );
             Invalidate( true );
           }
         }
@@ -668,7 +668,7 @@ namespace Welnetor
           if ( m_bValidHandle )
           {
             IntPtr hwnd = this.Handle;
-            Module.abmSetVistaColorGlossyEmphLowerPressed( (int)hwnd, Module.az( m_colorVistaGlossyEmphLowerPressed ) );
+            Module.abmSetVistaColorGlossyEmphLowerPressed( (int)hwnd, Module.colorref( m_colorVistaGlossyEmphLowerPressed ) );
             Invalidate( true );
           }
         }
@@ -712,7 +712,7 @@ namespace Welnetor
           if ( m_bValidHandle )
           {
             IntPtr hwnd = this.Handle;
-            Module.abmSetVistaColorGlowBack( (int)hwnd, Module.az( m_colorVistaGlowBack ) );
+            Module.abmSetVistaColorGlowBack( (int)hwnd, Module.colorref( m_colorVistaGlowBack ) );
             Invalidate( true );
           }
         }
@@ -734,7 +734,7 @@ namespace Welnetor
           if ( m_bValidHandle )
           {
             IntPtr hwnd = this.Handle;
-            Module.abmSetVistaColorGlow( (int)hwnd, Module.az( m_colorVistaGlow ) );
+            Module.abmSetVistaColorGlow( (int)hwnd, Module.colorref( m_colorVistaGlow ) );
             Invalidate( true );
           }
         }
@@ -756,7 +756,7 @@ namespace Welnetor
           if ( m_bValidHandle )
           {
             IntPtr hwnd = this.Handle;
-            Module.abmSetVistaColorGlowChecked( (int)hwnd, Module.az( m_colorVistaGlowChecked ) );
+            Module.abmSetVistaColorGlowChecked( (int)hwnd, Module.colorref( m_colorVistaGlowChecked ) );
             Invalidate( true );
           }
         }
@@ -778,7 +778,7 @@ namespace Welnetor
           if ( m_bValidHandle )
           {
             IntPtr hwnd = this.Handle;
-            Module.abmSetVistaColorGlowCheckedMouseOver( (int)hwnd, Module.az( m_colorVistaGlowCheckedMouseOver ) );
+            Module.abmSetVistaColorGlowCheckedMouseOver( (int)hwnd, Module.colorref( m_colorVistaGlowCheckedMouseOver ) );
             Invalidate( true );
           }
         }
@@ -802,7 +802,7 @@ namespace Welnetor
           if ( m_bValidHandle )
           {
             IntPtr hwnd = this.Handle;
-            Module.abmSetVistaColorBackgroundChecked( (int)hwnd, Module.az( m_colorVistaGlossyChecked ) );
+            Module.abmSetVistaColorBackgroundChecked( (int)hwnd, Module.colorref( m_colorVistaGlossyChecked ) );
             Invalidate( true );
           }
         }
@@ -826,7 +826,7 @@ namespace Welnetor
           if ( m_bValidHandle )
           {
             IntPtr hwnd = this.Handle;
-            Module.abmSetVistaColorBackgroundCheckedMouseOver( (int)hwnd, Module.az( m_colorVistaGlossyCheckedMouseOver ) );
+            Module.abmSetVistaColorBackgroundCheckedMouseOver( (int)hwnd, Module.colorref( m_colorVistaGlossyCheckedMouseOver ) );
             Invalidate( true );
           }
         }

@@ -32,9 +32,9 @@ namespace Welnetor
               if(true == m_bValidHandle)
               {
               // The handle is narrowed to int for the native call, and the colour is converted by
-              // CtlNative32.az before it is passed on; the field is assigned first so the getter
+              // Module.colorref before it is passed on; the field is assigned first so the getter
               // matches what the renderer received.
-              CtlNative32.abmSetVistaColorGlowBottom((int)Handle, CtlNative32.az(m_colorVistaGlowBottom));
+              Module.abmSetVistaColorGlowBottom((int)Handle, Module.colorref(m_colorVistaGlowBottom));
                     // Invalidate(true) repaints child controls as well as this button, so the new
                     // colour shows at once.
                     Invalidate(true);
@@ -55,7 +55,7 @@ namespace Welnetor
               m_colorOffice2007InnerBorder = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2007ColorInnerBorder((int)Handle, CtlNative32.az(m_colorOffice2007InnerBorder));
+              Module.abmSetOffice2007ColorInnerBorder((int)Handle, Module.colorref(m_colorOffice2007InnerBorder));
                     Invalidate(true);
                     } 
                    }
@@ -74,7 +74,7 @@ namespace Welnetor
               m_colorOffice2007OuterBorder = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2007ColorOuterBorder((int)Handle, CtlNative32.az(m_colorOffice2007OuterBorder));
+              Module.abmSetOffice2007ColorOuterBorder((int)Handle, Module.colorref(m_colorOffice2007OuterBorder));
                     Invalidate(true);
                     } 
                    }
@@ -93,7 +93,7 @@ namespace Welnetor
               m_colorOffice2007NorthTop = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2007ColorNorthTop((int)Handle, CtlNative32.az(m_colorOffice2007NorthTop));
+              Module.abmSetOffice2007ColorNorthTop((int)Handle, Module.colorref(m_colorOffice2007NorthTop));
                     Invalidate(true);
                     } 
                    }
@@ -112,7 +112,7 @@ namespace Welnetor
               m_colorOffice2007NorthBottom = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2007ColorNorthBottom((int)Handle, CtlNative32.az(m_colorOffice2007NorthBottom));
+              Module.abmSetOffice2007ColorNorthBottom((int)Handle, Module.colorref(m_colorOffice2007NorthBottom));
                     Invalidate(true);
                     } 
                    }
@@ -131,7 +131,7 @@ namespace Welnetor
               m_colorOffice2007SouthTop = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2007ColorSouthTop((int)Handle, CtlNative32.az(m_colorOffice2007SouthTop));
+              Module.abmSetOffice2007ColorSouthTop((int)Handle, Module.colorref(m_colorOffice2007SouthTop));
                     Invalidate(true);
                     } 
                    }
@@ -150,7 +150,7 @@ namespace Welnetor
               m_colorOffice2007SouthBottom = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2007ColorSouthBottom((int)Handle, CtlNative32.az(m_colorOffice2007SouthBottom));
+              Module.abmSetOffice2007ColorSouthBottom((int)Handle, Module.colorref(m_colorOffice2007SouthBottom));
                     Invalidate(true);
                     } 
                    }
@@ -169,7 +169,7 @@ namespace Welnetor
               m_colorOffice2007InnerBorderMouseOver = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2007ColorInnerBorderMouseOver((int)Handle, CtlNative32.az(m_colorOffice2007InnerBorderMouseOver));
+              Module.abmSetOffice2007ColorInnerBorderMouseOver((int)Handle, Module.colorref(m_colorOffice2007InnerBorderMouseOver));
                     Invalidate(true);
                     } 
                    }
@@ -188,7 +188,7 @@ namespace Welnetor
               m_colorOffice2007OuterBorderMouseOver = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2007ColorOuterBorderMouseOver((int)Handle, CtlNative32.az(m_colorOffice2007OuterBorderMouseOver));
+              Module.abmSetOffice2007ColorOuterBorderMouseOver((int)Handle, Module.colorref(m_colorOffice2007OuterBorderMouseOver));
                     Invalidate(true);
                     } 
                    }
@@ -207,7 +207,7 @@ namespace Welnetor
               m_colorOffice2007NorthTopMouseOver = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2007ColorNorthTopMouseOver((int)Handle, CtlNative32.az(m_colorOffice2007NorthTopMouseOver));
+              Module.abmSetOffice2007ColorNorthTopMouseOver((int)Handle, Module.colorref(m_colorOffice2007NorthTopMouseOver));
                     Invalidate(true);
                     } 
                    }
@@ -226,7 +226,7 @@ namespace Welnetor
               m_colorOffice2007NorthBottomMouseOver = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2007ColorNorthBottomMouseOver((int)Handle, CtlNative32.az(m_colorOffice2007NorthBottomMouseOver));
+              Module.abmSetOffice2007ColorNorthBottomMouseOver((int)Handle, Module.colorref(m_colorOffice2007NorthBottomMouseOver));
                     Invalidate(true);
                     } 
                    }
@@ -245,7 +245,7 @@ namespace Welnetor
               m_colorOffice2007SouthTopMouseOver = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2007ColorSouthTopMouseOver((int)Handle, CtlNative32.az(m_colorOffice2007SouthTopMouseOver));
+              Module.abmSetOffice2007ColorSouthTopMouseOver((int)Handle, Module.colorref(m_colorOffice2007SouthTopMouseOver));
                     Invalidate(true);
                     } 
                    }
@@ -264,7 +264,7 @@ namespace Welnetor
               m_colorOffice2007SouthBottomMouseOver = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2007ColorSouthBottomMouseOver((int)Handle, CtlNative32.az(m_colorOffice2007SouthBottomMouseOver));
+              Module.abmSetOffice2007ColorSouthBottomMouseOver((int)Handle, Module.colorref(m_colorOffice2007SouthBottomMouseOver));
                     Invalidate(true);
                     } 
                    }
@@ -283,7 +283,7 @@ namespace Welnetor
               m_colorOffice2007InnerBorderPressed = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2007ColorInnerBorderPressed((int)Handle, CtlNative32.az(m_colorOffice2007InnerBorderPressed));
+              Module.abmSetOffice2007ColorInnerBorderPressed((int)Handle, Module.colorref(m_colorOffice2007InnerBorderPressed));
                     Invalidate(true);
                     } 
                    }
@@ -302,7 +302,7 @@ namespace Welnetor
               m_colorOffice2007OuterBorderPressed = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2007ColorOuterBorderPressed((int)Handle, CtlNative32.az(m_colorOffice2007OuterBorderPressed));
+              Module.abmSetOffice2007ColorOuterBorderPressed((int)Handle, Module.colorref(m_colorOffice2007OuterBorderPressed));
                     Invalidate(true);
                     } 
                    }
@@ -321,7 +321,7 @@ namespace Welnetor
               m_colorOffice2007NorthTopPressed = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2007ColorNorthTopPressed((int)Handle, CtlNative32.az(m_colorOffice2007NorthTopPressed));
+              Module.abmSetOffice2007ColorNorthTopPressed((int)Handle, Module.colorref(m_colorOffice2007NorthTopPressed));
                     Invalidate(true);
                     } 
                    }
@@ -340,7 +340,7 @@ namespace Welnetor
               m_colorOffice2007NorthBottomPressed = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2007ColorNorthBottomPressed((int)Handle, CtlNative32.az(m_colorOffice2007NorthBottomPressed));
+              Module.abmSetOffice2007ColorNorthBottomPressed((int)Handle, Module.colorref(m_colorOffice2007NorthBottomPressed));
                     Invalidate(true);
                     } 
                    }
@@ -359,7 +359,7 @@ namespace Welnetor
               m_colorOffice2007SouthTopPressed = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2007ColorSouthTopPressed((int)Handle, CtlNative32.az(m_colorOffice2007SouthTopPressed));
+              Module.abmSetOffice2007ColorSouthTopPressed((int)Handle, Module.colorref(m_colorOffice2007SouthTopPressed));
                     Invalidate(true);
                     } 
                    }
@@ -378,7 +378,7 @@ namespace Welnetor
               m_colorOffice2007SouthBottomPressed = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2007ColorSouthBottomPressed((int)Handle, CtlNative32.az(m_colorOffice2007SouthBottomPressed));
+              Module.abmSetOffice2007ColorSouthBottomPressed((int)Handle, Module.colorref(m_colorOffice2007SouthBottomPressed));
                     Invalidate(true);
                     } 
                    }
@@ -397,7 +397,7 @@ namespace Welnetor
               m_colorOffice2003North = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2003ColorNorth((int)Handle, CtlNative32.az(m_colorOffice2003North));
+              Module.abmSetOffice2003ColorNorth((int)Handle, Module.colorref(m_colorOffice2003North));
                     Invalidate(true);
                     } 
                    }
@@ -416,7 +416,7 @@ namespace Welnetor
               m_colorOffice2003South = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2003ColorSouth((int)Handle, CtlNative32.az(m_colorOffice2003South));
+              Module.abmSetOffice2003ColorSouth((int)Handle, Module.colorref(m_colorOffice2003South));
                     Invalidate(true);
                     } 
                    }
@@ -435,7 +435,7 @@ namespace Welnetor
               m_colorOffice2003Border = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2003ColorBorder((int)Handle, CtlNative32.az(m_colorOffice2003Border));
+              Module.abmSetOffice2003ColorBorder((int)Handle, Module.colorref(m_colorOffice2003Border));
                     Invalidate(true);
                     } 
                    }
@@ -454,7 +454,7 @@ namespace Welnetor
               m_colorOffice2003NorthMouseOver = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2003ColorNorthMouseOver((int)Handle, CtlNative32.az(m_colorOffice2003NorthMouseOver));
+              Module.abmSetOffice2003ColorNorthMouseOver((int)Handle, Module.colorref(m_colorOffice2003NorthMouseOver));
                     Invalidate(true);
                     } 
                    }
@@ -473,7 +473,7 @@ namespace Welnetor
               m_colorOffice2003SouthMouseOver = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2003ColorSouthMouseOver((int)Handle, CtlNative32.az(m_colorOffice2003SouthMouseOver));
+              Module.abmSetOffice2003ColorSouthMouseOver((int)Handle, Module.colorref(m_colorOffice2003SouthMouseOver));
                     Invalidate(true);
                     } 
                    }
@@ -492,7 +492,7 @@ namespace Welnetor
               m_colorOffice2003BorderMouseOver = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2003ColorBorderMouseOver((int)Handle, CtlNative32.az(m_colorOffice2003BorderMouseOver));
+              Module.abmSetOffice2003ColorBorderMouseOver((int)Handle, Module.colorref(m_colorOffice2003BorderMouseOver));
                     Invalidate(true);
                     } 
                    }
@@ -511,7 +511,7 @@ namespace Welnetor
               m_colorOffice2003NorthPressed = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2003ColorNorthPressed((int)Handle, CtlNative32.az(m_colorOffice2003NorthPressed));
+              Module.abmSetOffice2003ColorNorthPressed((int)Handle, Module.colorref(m_colorOffice2003NorthPressed));
                     Invalidate(true);
                     } 
                    }
@@ -530,7 +530,7 @@ namespace Welnetor
               m_colorOffice2003SouthPressed = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2003ColorSouthPressed((int)Handle, CtlNative32.az(m_colorOffice2003SouthPressed));
+              Module.abmSetOffice2003ColorSouthPressed((int)Handle, Module.colorref(m_colorOffice2003SouthPressed));
                     Invalidate(true);
                     } 
                    }
@@ -549,7 +549,7 @@ namespace Welnetor
               m_colorOffice2003BorderPressed = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2003ColorBorderPressed((int)Handle, CtlNative32.az(m_colorOffice2003BorderPressed));
+              Module.abmSetOffice2003ColorBorderPressed((int)Handle, Module.colorref(m_colorOffice2003BorderPressed));
                     Invalidate(true);
                     } 
                    }
@@ -573,7 +573,7 @@ namespace Welnetor
               if(true == m_bValidHandle)
               {
               // Unlike the colours, the width is sent as is, with no conversion call.
-              CtlNative32.abmSetVistaOuterBorderWidth((int)Handle, m_nVistaOuterBorderWidth);                    
+              Module.abmSetVistaOuterBorderWidth((int)Handle, m_nVistaOuterBorderWidth);                    
                     Invalidate(true);
                     } 
                    }
@@ -592,7 +592,7 @@ namespace Welnetor
               m_nVistaMiddleBorderWidth = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetVistaMiddleBorderWidth((int)Handle, m_nVistaMiddleBorderWidth);                     
+              Module.abmSetVistaMiddleBorderWidth((int)Handle, m_nVistaMiddleBorderWidth);                     
                     Invalidate(true);
                     } 
                    }
@@ -611,7 +611,7 @@ namespace Welnetor
               m_nVistaInnerBorderWidth = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetVistaInnerBorderWidth((int)Handle, m_nVistaInnerBorderWidth);                    
+              Module.abmSetVistaInnerBorderWidth((int)Handle, m_nVistaInnerBorderWidth);                    
                     Invalidate(true);
                     } 
                    }
@@ -630,7 +630,7 @@ namespace Welnetor
               m_nOffice2007OuterBorderWidth = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2007OuterBorderWidth((int)Handle, m_nOffice2007OuterBorderWidth);                   
+              Module.abmSetOffice2007OuterBorderWidth((int)Handle, m_nOffice2007OuterBorderWidth);                   
                     Invalidate(true);
                     } 
                    }
@@ -649,7 +649,7 @@ namespace Welnetor
               m_nOffice2007InnerBorderWidth = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2007InnerBorderWidth((int)Handle, m_nOffice2007InnerBorderWidth);                   
+              Module.abmSetOffice2007InnerBorderWidth((int)Handle, m_nOffice2007InnerBorderWidth);                   
                     Invalidate(true);
                     } 
                    }
@@ -668,7 +668,7 @@ namespace Welnetor
               m_nOffice2003BorderWidth = value;
               if(true == m_bValidHandle)
               {
-              CtlNative32.abmSetOffice2003BorderWidth((int)Handle, m_nOffice2003BorderWidth);                   
+              Module.abmSetOffice2003BorderWidth((int)Handle, m_nOffice2003BorderWidth);                   
                     Invalidate(true);
                     } 
                    }

@@ -6,9 +6,6 @@ using System.Runtime.InteropServices;
 
 namespace Welnetor
 {
-    [DesignerAttribute(typeof(ButtonDesigner)),
-    ToolboxBitmap(typeof(WelnetorSplitButton)),
-    EditorAttribute(typeof(ControlEditor.WelnetorControlEditor), typeof(ComponentEditor))]
     public partial class WelnetorSplitButton : Button
     {
         #region Private and Protected var

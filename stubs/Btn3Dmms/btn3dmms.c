@@ -5,7 +5,8 @@
  * draw nothing; calls that take a file path succeed only when the file exists; the region and
  * bitmap calls give 0 (no region); the init info is never given, so the licence check refuses;
  * boxing a file hands its bytes back unchanged and unboxing does the reverse; templates can be
- * neither loaded nor saved; PostMessage (User32.dll) returns 0.
+ * neither loaded nor saved; PostMessage (User32.dll) returns 0. It knows no mouse position, so
+ * the mouse is on a split button's split part only when that part takes the whole button.
  */
 #include <stdint.h>
 #include <stdio.h>
@@ -102,10 +103,32 @@ int32_t abmGetSoundDoneMsgValue(void) { return SOUND_DONE_MESSAGE; }
 
 int32_t PostMessage(int32_t hWnd, int32_t msg, int32_t wParam, int32_t lParam) { return 0; }
 
+/* The split buttons whose split part takes the whole button (size 100%): every point of them is
+ * on the split part. */
+#define MAX_SPLIT_WHOLE 64
+static int32_t split_whole[MAX_SPLIT_WHOLE];
+
+void abmSetSplitButtonSizePerc(int32_t hWnd, int16_t nNewValue)
+{
+    int i, slot = -1;
+    for (i = 0; i < MAX_SPLIT_WHOLE; i++) {
+        if (split_whole[i] == hWnd) split_whole[i] = 0;
+        if (split_whole[i] == 0 && slot < 0) slot = i;
+    }
+    if (nNewValue >= 100 && slot >= 0) split_whole[slot] = hWnd;
+}
+
+int32_t abmIsMousePosOnSplitButton(int32_t hWnd)
+{
+    int i;
+    for (i = 0; i < MAX_SPLIT_WHOLE; i++)
+        if (hWnd != 0 && split_whole[i] == hWnd) return 1;
+    return 0;
+}
+
 /* Everything else: setters that do nothing and queries that have nothing to give. */
 void abmDeleteRgn(int32_t hRgn) { }
 int32_t abmGetRgnFromImage(void *lpbid) { return 0; }
-void abmSetSplitButtonSizePerc(int32_t hWnd, int16_t nNewValue) { }
 void abmSetSplitButtonShadowColor(int32_t hWnd, int32_t nNewValue) { }
 void abmSetSplitButtonHighlightColor(int32_t hWnd, int32_t nNewValue) { }
 void abmSetSplitButtonArrowColor(int32_t hWnd, int32_t nNewValue) { }
@@ -326,7 +349,6 @@ int32_t abmLoadTemplate(void *pCallBack, int32_t hWnd, const uint16_t *strFilena
 void abmAboutBox(const char *strProductName, const char *strVersion, const char *strCopyright) { }
 void abmSetSurfaceColorDesc(int32_t hWnd, int16_t nColor, void *lpcd) { }
 int32_t abmFormShaperRender(int32_t hdc) { return 0; }
-int32_t abmIsMousePosOnSplitButton(int32_t hWnd) { return 0; }
 int16_t abmCellsCheckMouse(int32_t __unnamed000, int32_t __unnamed001, int32_t __unnamed002, int32_t __unnamed003) { return 0; }
 void abmPlayButtonSound(int32_t hWnd, int16_t nSound) { }
 int32_t abmGetRgn(int32_t hWnd) { return 0; }
