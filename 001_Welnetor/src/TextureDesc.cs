@@ -204,6 +204,8 @@ namespace Welnetor
 		/// </summary>
 		public string GetPictureTextureFromOwner()
 		{
+			if(m_pOwner == null)
+				return m_strTextureFile;
 			switch(m_nOwnerStyle)
 			{
 				case(0) : return ((WelnetorPushButton)m_pOwner).PictureTexture;
