@@ -269,6 +269,8 @@ namespace Welnetor
             }
             // String arguments are sent as Unicode from here on.
             Module.abmUseUnicodeStrings(1);
+            // Past the gate the handle is valid: from here on settings reach the engine.
+            m_bValidHandle = true;
 
             if (Module.ReloadSettings(this, m_bbsSettings) == false)
             {
@@ -464,7 +466,6 @@ namespace Welnetor
             }
             Module.abmSetSize(hWnd, Size.Width, Size.Height);
             Module.abmSetStyle(hWnd, m_nStyle);
-            m_bValidHandle = true;
         }
 
         protected override void OnCheckedChanged(EventArgs e)

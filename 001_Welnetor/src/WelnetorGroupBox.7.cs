@@ -698,6 +698,8 @@ namespace Welnetor
             }
             // String arguments are sent as Unicode from here on.
             Module.abmUseUnicodeStrings(1);
+            // Past the gate the handle is valid: from here on settings reach the engine.
+            m_bValidHandle = true;
 
             if (Module.ReloadSettings(this, m_bbsSettings) == false)
             {
@@ -926,7 +928,6 @@ namespace Welnetor
 
             Module.abmSetSize(hWnd, Size.Width, Size.Height);
             Module.abmSetStyle(hWnd, m_nStyle);
-            m_bValidHandle = true;
         }
 
         #region Dispose

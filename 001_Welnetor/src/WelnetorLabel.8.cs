@@ -593,6 +593,8 @@ namespace Welnetor {
                 return;
             }
             Module.abmUseUnicodeStrings(1);
+            // Past the gate the handle is valid: from here on settings reach the engine.
+            m_bValidHandle = true;
 
             if (Module.ReloadSettings(this, m_bbsSettings) == false) {
                 // This fallback pushes each field in order.
@@ -812,7 +814,6 @@ namespace Welnetor {
             // Render
             Module.abmSetSize(hWnd, Size.Width, Size.Height);
             Module.abmSetStyle(hWnd, m_nStyle);
-            m_bValidHandle = true;
         }
 
         // Events Dispatching

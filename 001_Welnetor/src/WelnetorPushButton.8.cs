@@ -703,6 +703,8 @@ namespace Welnetor
 			}
 			// String arguments are sent as Unicode from here on.
 			Module.abmUseUnicodeStrings(1);
+			// Past the gate the handle is valid: from here on settings reach the engine.
+			m_bValidHandle = true;
 
 			if (Module.ReloadSettings(this, m_bbsSettings) == false)
 			{
@@ -921,7 +923,6 @@ namespace Welnetor
 			// Render
 			Module.abmSetSize(hWnd, Size.Width, Size.Height);
 			Module.abmSetStyle(hWnd, m_nStyle);
-			m_bValidHandle = true;
 		}
 
 		// The container colour: the one set, else the parent's. A transparent parent is passed

@@ -743,6 +743,8 @@ namespace Welnetor
                 return;
             }
             Module.abmUseUnicodeStrings(1);
+            // Past the gate the handle is valid: from here on settings reach the engine.
+            m_bValidHandle = true;
 
             if (Module.ReloadSettings(this, m_bbsSettings) == false)
             {
@@ -937,7 +939,6 @@ namespace Welnetor
             }
             Module.abmSetSize(hWnd, Size.Width, Size.Height);
             Module.abmSetStyle(hWnd, (short)m_nStyle);
-            m_bValidHandle = true;
         }
 
         protected override void OnCheckedChanged(EventArgs e)
