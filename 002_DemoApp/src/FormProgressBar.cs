@@ -283,7 +283,8 @@ namespace DemoApp
 
 		/// <summary>
 		/// Replaces the designer's "50%" so bars and labels show 0 before the first tick; a cell of
-		/// 100x100 at the origin covers the whole label, which reads as 0%.
+		/// 100x100 at the origin covers the whole label, which reads as 0%. The cell is added here,
+		/// since the labels' boxed settings are left out of the resources.
 		/// </summary>
 		private void FormProgressBar_Load(object sender, System.EventArgs e)
 		{
@@ -302,14 +303,17 @@ namespace DemoApp
 
 			// Label #1
 			welnetorLabel1.Text="0%";
+			welnetorLabel1.CellsManager.AddCell(0, 0, 0, 100, 100, "");
 			welnetorLabel1.CellsManager.SetCellPos(0, ptOrigin);
 			welnetorLabel1.CellsManager.SetCellSize(0, sizeComplete);
 			// Label #2
 			welnetorLabel2.Text="0%";
+			welnetorLabel2.CellsManager.AddCell(0, 0, 0, 100, 100, "");
 			welnetorLabel2.CellsManager.SetCellPos(0, ptOrigin);
 			welnetorLabel2.CellsManager.SetCellSize(0, sizeComplete);
 			// Label #3
 			welnetorLabel3.Text="0%";
+			welnetorLabel3.CellsManager.AddCell(0, 0, 0, 100, 100, "");
 			welnetorLabel3.CellsManager.SetCellPos(0, ptOrigin);
 			welnetorLabel3.CellsManager.SetCellSize(0, sizeComplete);
 		}
