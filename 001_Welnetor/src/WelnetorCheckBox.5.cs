@@ -13,109 +13,245 @@ namespace Welnetor
         /// by side so each state can be set on its own.
         /// </summary>
         [System.ComponentModel.DescriptionAttribute("Element of the Vista Aero Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public Color VistaColorGlowBottom { get; set; }
+        public Color VistaColorGlowBottom
+        {
+            get { return m_colorVistaGlowBottom; }
+            set { if (m_colorVistaGlowBottom != value) { m_colorVistaGlowBottom = value; if (m_bValidHandle) { Module.abmSetVistaColorGlowBottom((int)Handle, Module.colorref(value)); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2007 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public Color Office2007ColorInnerBorder { get; set; }
+        public Color Office2007ColorInnerBorder
+        {
+            get { return m_colorOffice2007InnerBorder; }
+            set { if (m_colorOffice2007InnerBorder != value) { m_colorOffice2007InnerBorder = value; if (m_bValidHandle) { Module.abmSetOffice2007ColorInnerBorder((int)Handle, Module.colorref(value)); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2007 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public Color Office2007ColorOuterBorder { get; set; }
+        public Color Office2007ColorOuterBorder
+        {
+            get { return m_colorOffice2007OuterBorder; }
+            set { if (m_colorOffice2007OuterBorder != value) { m_colorOffice2007OuterBorder = value; if (m_bValidHandle) { Module.abmSetOffice2007ColorOuterBorder((int)Handle, Module.colorref(value)); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2007 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public Color Office2007ColorNorthTop { get; set; }
+        public Color Office2007ColorNorthTop
+        {
+            get { return m_colorOffice2007NorthTop; }
+            set { if (m_colorOffice2007NorthTop != value) { m_colorOffice2007NorthTop = value; if (m_bValidHandle) { Module.abmSetOffice2007ColorNorthTop((int)Handle, Module.colorref(value)); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2007 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public Color Office2007ColorNorthBottom { get; set; }
+        public Color Office2007ColorNorthBottom
+        {
+            get { return m_colorOffice2007NorthBottom; }
+            set { if (m_colorOffice2007NorthBottom != value) { m_colorOffice2007NorthBottom = value; if (m_bValidHandle) { Module.abmSetOffice2007ColorNorthBottom((int)Handle, Module.colorref(value)); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2007 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public Color Office2007ColorSouthTop { get; set; }
+        public Color Office2007ColorSouthTop
+        {
+            get { return m_colorOffice2007SouthTop; }
+            set { if (m_colorOffice2007SouthTop != value) { m_colorOffice2007SouthTop = value; if (m_bValidHandle) { Module.abmSetOffice2007ColorSouthTop((int)Handle, Module.colorref(value)); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2007 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public Color Office2007ColorSouthBottom { get; set; }
+        public Color Office2007ColorSouthBottom
+        {
+            get { return m_colorOffice2007SouthBottom; }
+            set { if (m_colorOffice2007SouthBottom != value) { m_colorOffice2007SouthBottom = value; if (m_bValidHandle) { Module.abmSetOffice2007ColorSouthBottom((int)Handle, Module.colorref(value)); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2007 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public Color Office2007ColorInnerBorderMouseOver { get; set; }
+        public Color Office2007ColorInnerBorderMouseOver
+        {
+            get { return m_colorOffice2007InnerBorderMouseOver; }
+            set { if (m_colorOffice2007InnerBorderMouseOver != value) { m_colorOffice2007InnerBorderMouseOver = value; if (m_bValidHandle) { Module.abmSetOffice2007ColorInnerBorderMouseOver((int)Handle, Module.colorref(value)); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2007 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public Color Office2007ColorOuterBorderMouseOver { get; set; }
+        public Color Office2007ColorOuterBorderMouseOver
+        {
+            get { return m_colorOffice2007OuterBorderMouseOver; }
+            set { if (m_colorOffice2007OuterBorderMouseOver != value) { m_colorOffice2007OuterBorderMouseOver = value; if (m_bValidHandle) { Module.abmSetOffice2007ColorOuterBorderMouseOver((int)Handle, Module.colorref(value)); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2007 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public Color Office2007ColorNorthTopMouseOver { get; set; }
+        public Color Office2007ColorNorthTopMouseOver
+        {
+            get { return m_colorOffice2007NorthTopMouseOver; }
+            set { if (m_colorOffice2007NorthTopMouseOver != value) { m_colorOffice2007NorthTopMouseOver = value; if (m_bValidHandle) { Module.abmSetOffice2007ColorNorthTopMouseOver((int)Handle, Module.colorref(value)); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2007 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public Color Office2007ColorNorthBottomMouseOver { get; set; }
+        public Color Office2007ColorNorthBottomMouseOver
+        {
+            get { return m_colorOffice2007NorthBottomMouseOver; }
+            set { if (m_colorOffice2007NorthBottomMouseOver != value) { m_colorOffice2007NorthBottomMouseOver = value; if (m_bValidHandle) { Module.abmSetOffice2007ColorNorthBottomMouseOver((int)Handle, Module.colorref(value)); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2007 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public Color Office2007ColorSouthTopMouseOver { get; set; }
+        public Color Office2007ColorSouthTopMouseOver
+        {
+            get { return m_colorOffice2007SouthTopMouseOver; }
+            set { if (m_colorOffice2007SouthTopMouseOver != value) { m_colorOffice2007SouthTopMouseOver = value; if (m_bValidHandle) { Module.abmSetOffice2007ColorSouthTopMouseOver((int)Handle, Module.colorref(value)); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2007 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public Color Office2007ColorSouthBottomMouseOver { get; set; }
+        public Color Office2007ColorSouthBottomMouseOver
+        {
+            get { return m_colorOffice2007SouthBottomMouseOver; }
+            set { if (m_colorOffice2007SouthBottomMouseOver != value) { m_colorOffice2007SouthBottomMouseOver = value; if (m_bValidHandle) { Module.abmSetOffice2007ColorSouthBottomMouseOver((int)Handle, Module.colorref(value)); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2007 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public Color Office2007ColorInnerBorderPressed { get; set; }
+        public Color Office2007ColorInnerBorderPressed
+        {
+            get { return m_colorOffice2007InnerBorderPressed; }
+            set { if (m_colorOffice2007InnerBorderPressed != value) { m_colorOffice2007InnerBorderPressed = value; if (m_bValidHandle) { Module.abmSetOffice2007ColorInnerBorderPressed((int)Handle, Module.colorref(value)); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2007 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public Color Office2007ColorOuterBorderPressed { get; set; }
+        public Color Office2007ColorOuterBorderPressed
+        {
+            get { return m_colorOffice2007OuterBorderPressed; }
+            set { if (m_colorOffice2007OuterBorderPressed != value) { m_colorOffice2007OuterBorderPressed = value; if (m_bValidHandle) { Module.abmSetOffice2007ColorOuterBorderPressed((int)Handle, Module.colorref(value)); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2007 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public Color Office2007ColorNorthTopPressed { get; set; }
+        public Color Office2007ColorNorthTopPressed
+        {
+            get { return m_colorOffice2007NorthTopPressed; }
+            set { if (m_colorOffice2007NorthTopPressed != value) { m_colorOffice2007NorthTopPressed = value; if (m_bValidHandle) { Module.abmSetOffice2007ColorNorthTopPressed((int)Handle, Module.colorref(value)); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2007 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public Color Office2007ColorNorthBottomPressed { get; set; }
+        public Color Office2007ColorNorthBottomPressed
+        {
+            get { return m_colorOffice2007NorthBottomPressed; }
+            set { if (m_colorOffice2007NorthBottomPressed != value) { m_colorOffice2007NorthBottomPressed = value; if (m_bValidHandle) { Module.abmSetOffice2007ColorNorthBottomPressed((int)Handle, Module.colorref(value)); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2007 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public Color Office2007ColorSouthTopPressed { get; set; }
+        public Color Office2007ColorSouthTopPressed
+        {
+            get { return m_colorOffice2007SouthTopPressed; }
+            set { if (m_colorOffice2007SouthTopPressed != value) { m_colorOffice2007SouthTopPressed = value; if (m_bValidHandle) { Module.abmSetOffice2007ColorSouthTopPressed((int)Handle, Module.colorref(value)); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2007 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public Color Office2007ColorSouthBottomPressed { get; set; }
+        public Color Office2007ColorSouthBottomPressed
+        {
+            get { return m_colorOffice2007SouthBottomPressed; }
+            set { if (m_colorOffice2007SouthBottomPressed != value) { m_colorOffice2007SouthBottomPressed = value; if (m_bValidHandle) { Module.abmSetOffice2007ColorSouthBottomPressed((int)Handle, Module.colorref(value)); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2003 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public Color Office2003ColorNorth { get; set; }
+        public Color Office2003ColorNorth
+        {
+            get { return m_colorOffice2003North; }
+            set { if (m_colorOffice2003North != value) { m_colorOffice2003North = value; if (m_bValidHandle) { Module.abmSetOffice2003ColorNorth((int)Handle, Module.colorref(value)); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2003 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public Color Office2003ColorSouth { get; set; }
+        public Color Office2003ColorSouth
+        {
+            get { return m_colorOffice2003South; }
+            set { if (m_colorOffice2003South != value) { m_colorOffice2003South = value; if (m_bValidHandle) { Module.abmSetOffice2003ColorSouth((int)Handle, Module.colorref(value)); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2003 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public Color Office2003ColorBorder { get; set; }
+        public Color Office2003ColorBorder
+        {
+            get { return m_colorOffice2003Border; }
+            set { if (m_colorOffice2003Border != value) { m_colorOffice2003Border = value; if (m_bValidHandle) { Module.abmSetOffice2003ColorBorder((int)Handle, Module.colorref(value)); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2003 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public Color Office2003ColorNorthMouseOver { get; set; }
+        public Color Office2003ColorNorthMouseOver
+        {
+            get { return m_colorOffice2003NorthMouseOver; }
+            set { if (m_colorOffice2003NorthMouseOver != value) { m_colorOffice2003NorthMouseOver = value; if (m_bValidHandle) { Module.abmSetOffice2003ColorNorthMouseOver((int)Handle, Module.colorref(value)); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2003 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public Color Office2003ColorSouthMouseOver { get; set; }
+        public Color Office2003ColorSouthMouseOver
+        {
+            get { return m_colorOffice2003SouthMouseOver; }
+            set { if (m_colorOffice2003SouthMouseOver != value) { m_colorOffice2003SouthMouseOver = value; if (m_bValidHandle) { Module.abmSetOffice2003ColorSouthMouseOver((int)Handle, Module.colorref(value)); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2003 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public Color Office2003ColorBorderMouseOver { get; set; }
+        public Color Office2003ColorBorderMouseOver
+        {
+            get { return m_colorOffice2003BorderMouseOver; }
+            set { if (m_colorOffice2003BorderMouseOver != value) { m_colorOffice2003BorderMouseOver = value; if (m_bValidHandle) { Module.abmSetOffice2003ColorBorderMouseOver((int)Handle, Module.colorref(value)); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2003 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public Color Office2003ColorNorthPressed { get; set; }
+        public Color Office2003ColorNorthPressed
+        {
+            get { return m_colorOffice2003NorthPressed; }
+            set { if (m_colorOffice2003NorthPressed != value) { m_colorOffice2003NorthPressed = value; if (m_bValidHandle) { Module.abmSetOffice2003ColorNorthPressed((int)Handle, Module.colorref(value)); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2003 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public Color Office2003ColorSouthPressed { get; set; }
+        public Color Office2003ColorSouthPressed
+        {
+            get { return m_colorOffice2003SouthPressed; }
+            set { if (m_colorOffice2003SouthPressed != value) { m_colorOffice2003SouthPressed = value; if (m_bValidHandle) { Module.abmSetOffice2003ColorSouthPressed((int)Handle, Module.colorref(value)); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2003 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public Color Office2003ColorBorderPressed { get; set; }
+        public Color Office2003ColorBorderPressed
+        {
+            get { return m_colorOffice2003BorderPressed; }
+            set { if (m_colorOffice2003BorderPressed != value) { m_colorOffice2003BorderPressed = value; if (m_bValidHandle) { Module.abmSetOffice2003ColorBorderPressed((int)Handle, Module.colorref(value)); Invalidate(true); } } }
+        }
 
         /// <summary>
         /// The three Vista widths are separate values for the outer, middle and inner border rings.
         /// </summary>
         [System.ComponentModel.DescriptionAttribute("Element of the Vista Aero Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public short VistaOuterBorderWidth { get; set; }
+        public short VistaOuterBorderWidth
+        {
+            get { return m_nVistaOuterBorderWidth; }
+            set { if (m_nVistaOuterBorderWidth != value) { m_nVistaOuterBorderWidth = value; if (m_bValidHandle) { Module.abmSetVistaOuterBorderWidth((int)Handle, value); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Vista Aero Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public short VistaMiddleBorderWidth { get; set; }
+        public short VistaMiddleBorderWidth
+        {
+            get { return m_nVistaMiddleBorderWidth; }
+            set { if (m_nVistaMiddleBorderWidth != value) { m_nVistaMiddleBorderWidth = value; if (m_bValidHandle) { Module.abmSetVistaMiddleBorderWidth((int)Handle, value); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Vista Aero Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public short VistaInnerBorderWidth { get; set; }
+        public short VistaInnerBorderWidth
+        {
+            get { return m_nVistaInnerBorderWidth; }
+            set { if (m_nVistaInnerBorderWidth != value) { m_nVistaInnerBorderWidth = value; if (m_bValidHandle) { Module.abmSetVistaInnerBorderWidth((int)Handle, value); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2007 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public short Office2007OuterBorderWidth { get; set; }
+        public short Office2007OuterBorderWidth
+        {
+            get { return m_nOffice2007OuterBorderWidth; }
+            set { if (m_nOffice2007OuterBorderWidth != value) { m_nOffice2007OuterBorderWidth = value; if (m_bValidHandle) { Module.abmSetOffice2007OuterBorderWidth((int)Handle, value); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2007 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public short Office2007InnerBorderWidth { get; set; }
+        public short Office2007InnerBorderWidth
+        {
+            get { return m_nOffice2007InnerBorderWidth; }
+            set { if (m_nOffice2007InnerBorderWidth != value) { m_nOffice2007InnerBorderWidth = value; if (m_bValidHandle) { Module.abmSetOffice2007InnerBorderWidth((int)Handle, value); Invalidate(true); } } }
+        }
 
         [System.ComponentModel.DescriptionAttribute("Element of the Office 2003 Style"), System.ComponentModel.CategoryAttribute("Appearance")]
-        public short Office2003BorderWidth { get; set; }
+        public short Office2003BorderWidth
+        {
+            get { return m_nOffice2003BorderWidth; }
+            set { if (m_nOffice2003BorderWidth != value) { m_nOffice2003BorderWidth = value; if (m_bValidHandle) { Module.abmSetOffice2003BorderWidth((int)Handle, value); Invalidate(true); } } }
+        }
 
         /// <summary>
         /// Hidden from the property grid; holds the settings object as given, with no copy made in

@@ -116,6 +116,22 @@ namespace Welnetor.Tests
             }
         }
 
+        [Fact]
+        public void StyleColoursAndWidthsAreTheFieldsThatArePushed()
+        {
+            WelnetorCheckBox cb = new WelnetorCheckBox();
+            Assert.Equal(Color.FromArgb(67, 83, 122), cb.VistaColorGlowBottom);
+            Assert.Equal(2, cb.Office2003BorderWidth);
+            cb.Office2007ColorNorthTop = Color.Teal;
+            using (Form form = TestSupport.Show(cb, true))
+            {
+                cb.VistaInnerBorderWidth = 5;
+                Assert.Equal(Color.Teal, TestSupport.Field<Color>(cb, "m_colorOffice2007NorthTop"));
+                Assert.Equal(5, TestSupport.Field<short>(cb, "m_nVistaInnerBorderWidth"));
+                Assert.Equal(5, cb.VistaInnerBorderWidth);
+            }
+        }
+
         [Theory, MemberData(nameof(Both))]
         public void EventsFireOnTheirTriggers(Type type)
         {
