@@ -160,6 +160,21 @@ namespace Welnetor
 			base.OnMouseDown(e);
 		}
 
+		// Gestore dell'evento MouseUp
+		protected override void OnMouseUp(MouseEventArgs e)
+		{
+			// The release returns the cell under the mouse; -1 means no cell was hit.
+			if (e.Button == MouseButtons.Left)
+			{
+				IntPtr h = Handle;
+				short nCellID = Module.abmCellsCheckMouse(h.ToInt32(), e.X, e.Y, 0);
+				if (nCellID != -1)
+					raise_CellClick(nCellID);
+			}
+
+			base.OnMouseUp(e);
+		}
+
 		// Gestore dell'evento MouseEnter
 		protected override void OnMouseEnter(EventArgs e)
 		{

@@ -155,6 +155,19 @@ namespace Welnetor
             base.OnMouseDown(e);
         }
 
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            // The release returns the cell under the mouse; -1 means no cell was hit.
+            if (e.Button == MouseButtons.Left)
+            {
+                IntPtr local1 = this.Handle;
+                Int16 nCellID = Module.abmCellsCheckMouse((Int32)local1, e.X, e.Y, 0);
+                if (nCellID != -1)
+                    this.raise_CellClick(nCellID);
+            }
+            base.OnMouseUp(e);
+        }
+
         protected override void OnMouseEnter(EventArgs e)
         {
             this.m_nStatus |= BTN_MOUSEOVER;

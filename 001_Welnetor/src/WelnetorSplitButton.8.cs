@@ -140,6 +140,20 @@ namespace Welnetor
 
 			base.OnMouseDown(e);
 		}
+
+		protected override void OnMouseUp(MouseEventArgs e)
+		{
+			// The release returns the cell under the mouse; -1 means no cell was hit.
+			if(e.Button == MouseButtons.Left)
+			{
+				IntPtr hWnd2 = this.Handle;
+				short nCellID = Module.abmCellsCheckMouse(hWnd2.ToInt32(),e.X,e.Y,0);
+				if(nCellID != -1)
+					raise_CellClick(nCellID);
+			}
+
+			base.OnMouseUp(e);
+		}
     
 		protected override void OnMouseEnter(EventArgs e)
 		{

@@ -6,9 +6,10 @@
  * bitmap calls give 0 (no region); the init info is never given, so the licence check refuses;
  * boxing a file hands its bytes back unchanged and unboxing does the reverse; templates can be
  * neither loaded nor saved; PostMessage (User32.dll) returns 0.
- * Two exceptions to the setters: the cells of a control keep their places and sizes; and, as it
- * knows no mouse position, the mouse is on a split button's split part only when that part takes
- * the whole button.
+ * Exceptions to the setters: each control keeps its size and its cells' scale unit, places and
+ * sizes, so that a point can be found in a cell and cells can be found, counted and deleted; and,
+ * as it knows no mouse position, the mouse is on a split button's split part only when that part
+ * takes the whole button.
  */
 #include <stdint.h>
 #include <stdio.h>
@@ -105,8 +106,30 @@ int32_t abmGetSoundDoneMsgValue(void) { return SOUND_DONE_MESSAGE; }
 
 int32_t PostMessage(int32_t hWnd, int32_t msg, int32_t wParam, int32_t lParam) { return 0; }
 
-/* The cells of each control keep their places and sizes (in the control's scale unit); a cell
- * that was never added, or is added twice, is refused. */
+/* The size of each control (from abmSetSize) and the scale unit of its cells: 0 a percentage
+ * of the control's size, 1 pixels. */
+typedef struct { int32_t hWnd, cx, cy; int16_t nUnit; } WINDOW;
+static WINDOW *windows;
+static int nwindows;
+
+static WINDOW *window_get(int32_t hWnd)
+{
+    int i;
+    for (i = 0; i < nwindows; i++)
+        if (windows[i].hWnd == hWnd)
+            return &windows[i];
+    windows = realloc(windows, (nwindows + 1) * sizeof *windows);
+    memset(&windows[nwindows], 0, sizeof *windows);
+    windows[nwindows].hWnd = hWnd;
+    return &windows[nwindows++];
+}
+
+void abmSetSize(int32_t hWnd, int32_t cx, int32_t cy) { WINDOW *w = window_get(hWnd); w->cx = cx; w->cy = cy; }
+int32_t abmCellsSetScaleUnit(int32_t hWnd, int16_t nUnit) { window_get(hWnd)->nUnit = nUnit; return 1; }
+int16_t abmCellsGetScaleUnit(int32_t hWnd) { return window_get(hWnd)->nUnit; }
+
+/* The cells of each control keep their places and sizes (in the control's scale unit), in the
+ * order they were added; a cell that was never added, or is added twice, is refused. */
 typedef struct { int32_t hWnd; int16_t nID; float x, y, cx, cy; } CELL;
 static CELL cells[256];
 static int ncells;
@@ -149,6 +172,49 @@ int32_t abmCellsGetCellPos(int32_t hWnd, int16_t nID, int16_t *x, int16_t *y) { 
 int32_t abmCellsGetCellPosEx(int32_t hWnd, int16_t nID, float *x, float *y) { CELL *c = cell_find(hWnd, nID); if (c == NULL) return 0; *x = c->x; *y = c->y; return 1; }
 int32_t abmCellsGetCellSize(int32_t hWnd, int16_t nID, int16_t *cx, int16_t *cy) { CELL *c = cell_find(hWnd, nID); if (c == NULL) return 0; *cx = (int16_t)c->cx; *cy = (int16_t)c->cy; return 1; }
 int32_t abmCellsGetCellSizeEx(int32_t hWnd, int16_t nID, float *cx, float *cy) { CELL *c = cell_find(hWnd, nID); if (c == NULL) return 0; *cx = c->cx; *cy = c->cy; return 1; }
+int32_t abmCellsFindCell(int32_t hWnd, int16_t nID) { return cell_find(hWnd, nID) != NULL; }
+
+int16_t abmCellsGetCount(int32_t hWnd)
+{
+    int i, n = 0;
+    for (i = 0; i < ncells; i++)
+        if (cells[i].hWnd == hWnd) n++;
+    return (int16_t)n;
+}
+
+/* The id of the control's cell at a position in adding order (from 0), or 0 past the last. */
+int16_t abmCellsGetCellUniqueID(int32_t hWnd, int16_t nPosition)
+{
+    int i;
+    for (i = 0; i < ncells; i++)
+        if (cells[i].hWnd == hWnd && nPosition-- == 0) return cells[i].nID;
+    return 0;
+}
+
+int32_t abmCellsDeleteCell(int32_t hWnd, int16_t nID)
+{
+    CELL *c = cell_find(hWnd, nID);
+    if (c == NULL)
+        return 0;
+    memmove(c, c + 1, (size_t)(&cells[ncells] - (c + 1)) * sizeof *c);
+    ncells--;
+    return 1;
+}
+
+/* The id of the control's cell that holds the point (pixels of the control), the last added on
+ * top, or -1 when no cell does; a press and a release are answered alike. */
+int16_t abmCellsCheckMouse(int32_t hWnd, int32_t x, int32_t y, int32_t nButton)
+{
+    WINDOW *w = window_get(hWnd);
+    float sx = w->nUnit == 1 ? 1.0f : w->cx / 100.0f, sy = w->nUnit == 1 ? 1.0f : w->cy / 100.0f;
+    int i;
+    for (i = ncells - 1; i >= 0; i--) {
+        CELL *c = &cells[i];
+        if (c->hWnd == hWnd && x >= c->x * sx && x < (c->x + c->cx) * sx && y >= c->y * sy && y < (c->y + c->cy) * sy)
+            return c->nID;
+    }
+    return -1;
+}
 
 /* The split buttons whose split part takes the whole button (size 100%): every point of them is
  * on the split part. */
@@ -195,7 +261,6 @@ void abmCloseSoundThread(int32_t hWnd) { }
 int16_t abmButtonUnlink(int32_t hWnd) { return 0; }
 int32_t abmButtonRender(int32_t hWnd, int32_t hdc, int32_t lStatus) { return 0; }
 void abmSetStyle(int32_t hWnd, int16_t nStyle) { }
-void abmSetSize(int32_t hWnd, int32_t cx, int32_t cy) { }
 void abmSetAmbientUserMode(void) { }
 void abmSetForeColor(int32_t hWnd, int32_t color) { }
 void abmUseUnicodeStrings(int16_t bUseUnicode) { }
@@ -347,8 +412,6 @@ void abmSetBackColorContainer(int32_t hWnd, int32_t color) { }
 int32_t abmSetBackgroundPicture(int32_t hWnd, int32_t hWndParent) { return 0; }
 int32_t abmSetBackgroundImage(int32_t hWnd, void *lpbid) { return 0; }
 void abmSetSpecialEffect(int32_t hWnd, int16_t nEffect) { }
-int32_t abmCellsSetScaleUnit(int32_t __unnamed000, int16_t __unnamed001) { return 0; }
-int16_t abmCellsGetScaleUnit(int32_t __unnamed000) { return 0; }
 int32_t abmCellsSetBorderWidth(int32_t __unnamed000, int16_t __unnamed001, int16_t __unnamed002) { return 0; }
 int16_t abmCellsGetBorderWidth(int32_t __unnamed000, int16_t __unnamed001) { return 0; }
 int32_t abmCellsSetBorderColor(int32_t __unnamed000, int16_t __unnamed001, int32_t __unnamed002) { return 0; }
@@ -375,12 +438,8 @@ int32_t abmCellsSetText(int32_t __unnamed000, int16_t __unnamed001, const uint16
 int32_t abmCellsSetVisible(int32_t __unnamed000, int16_t __unnamed001, int32_t __unnamed002) { return 0; }
 int32_t abmCellsGetVisible(int32_t __unnamed000, int16_t __unnamed001) { return 0; }
 int32_t abmCellsSetPictureFromHandle(int32_t __unnamed000, int16_t __unnamed001, int16_t __unnamed002, int32_t __unnamed003) { return 0; }
-int16_t abmCellsGetCellUniqueID(int32_t __unnamed000, int16_t __unnamed001) { return 0; }
 int32_t abmCellsSetLogFont(int32_t __unnamed000, int16_t __unnamed001, void *lplf) { return 0; }
 int32_t abmCellsGetLogFont(int32_t __unnamed000, int16_t __unnamed001, void *lplf) { return 0; }
-int32_t abmCellsFindCell(int32_t __unnamed000, int16_t __unnamed001) { return 0; }
-int16_t abmCellsGetCount(int32_t __unnamed000) { return 0; }
-int32_t abmCellsDeleteCell(int32_t __unnamed000, int16_t __unnamed001) { return 0; }
 int32_t abmSetTextureDesc(int32_t hWnd, void *lptd) { return 0; }
 int32_t abmGetTextureDesc(int32_t hWnd, void *lptd) { return 0; }
 void abmSetTextSettingOnPos(int32_t hWnd, int16_t nPos, void *lptd) { }
@@ -391,6 +450,5 @@ int32_t abmLoadTemplate(void *pCallBack, int32_t hWnd, const uint16_t *strFilena
 void abmAboutBox(const char *strProductName, const char *strVersion, const char *strCopyright) { }
 void abmSetSurfaceColorDesc(int32_t hWnd, int16_t nColor, void *lpcd) { }
 int32_t abmFormShaperRender(int32_t hdc) { return 0; }
-int16_t abmCellsCheckMouse(int32_t __unnamed000, int32_t __unnamed001, int32_t __unnamed002, int32_t __unnamed003) { return 0; }
 void abmPlayButtonSound(int32_t hWnd, int16_t nSound) { }
 int32_t abmGetRgn(int32_t hWnd) { return 0; }

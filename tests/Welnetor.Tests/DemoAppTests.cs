@@ -175,6 +175,24 @@ namespace Welnetor.Tests
         }
 
         [Fact]
+        public void CellsScreenShowsTheCellClickedOnTheLabel()
+        {
+            using (FormCells form = Sited(new FormCells()))
+            {
+                WelnetorLabel cells = F<WelnetorLabel>(form, "welnetorLabel1");
+                List<string> shown = new List<string>();
+
+                foreach (int x in new[] { cells.Width / 2, cells.Width - 1 })
+                {
+                    TestSupport.Send(cells, 0x202, 0, (40 << 16) | x);   // WM_LBUTTONUP
+                    shown.Add(F<Label>(form, "label1").Text);
+                }
+
+                Assert.Equal(new[] { "You clicked cell 2", "You clicked cell 3" }, shown);
+            }
+        }
+
+        [Fact]
         public unsafe void ProgressBarTimerAdvancesBarsAndCellsAndRadiosSwitchTheFillMode()
         {
             using (FormProgressBar form = Sited(new FormProgressBar()))

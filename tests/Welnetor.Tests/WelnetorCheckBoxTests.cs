@@ -151,7 +151,7 @@ namespace Welnetor.Tests
                 Click(cb);
 
                 Assert.Equal(Sounds.MouseOver, Assert.Single(sounds));
-                Assert.Equal(new short[] { 0, 0 }, cells);             // the engine's cell id
+                Assert.Empty(cells);                                   // no cell holds the point
                 Assert.Equal(1, doubleClicks);
             }
         }

@@ -131,7 +131,7 @@ namespace Welnetor.Tests
                 TestSupport.Send(control, Module.abmGetSoundDoneMsgValue(), (int)Sounds.MouseUp, 0);
                 TestSupport.Send(control, 0x0202, 0, (5 << 16) | 5); // WM_LBUTTONUP
 
-                Assert.Equal(new object[] { Sounds.MouseUp, (short)0 }, raised);
+                Assert.Equal(new object[] { Sounds.MouseUp }, raised);   // no cell holds the point
             }
             finally { control.FindForm().Dispose(); }
         }

@@ -99,6 +99,24 @@ namespace Welnetor.Tests
         }
 
         [Fact]
+        public void InPixelsACellHoldsThePointsOfItsOwnPixels()
+        {
+            WelnetorLabel label = new WelnetorLabel();
+            label.Size = new Size(200, 50);
+            using (TestSupport.Show(label, false))
+            {
+                short cell = -1;
+                label.CellClick += id => cell = id;
+                label.CellsManager.ScaleUnit = ScaleUnits.ScalePixels;
+                Assert.True(label.CellsManager.CellAdd(4, 150, 0, 50, 50, ""));   // as a percentage, past the label
+
+                TestSupport.Send(label, 0x0202, 0, (10 << 16) | 160); // WM_LBUTTONUP
+
+                Assert.Equal(4, cell);
+            }
+        }
+
+        [Fact]
         public void SoundDoneFiresOnTheSoundDoneMessageAndCellClickOnALeftClick()
         {
             WelnetorLabel label = new WelnetorLabel();
@@ -114,7 +132,7 @@ namespace Welnetor.Tests
                 TestSupport.Send(label, 0x0202, 0, (5 << 16) | 5); // WM_LBUTTONUP
 
                 Assert.Equal(Sounds.MouseOut, sound);
-                Assert.Equal(0, cell); // the engine reports cell 0 under the mouse
+                Assert.Equal(-1, cell); // no cell holds the point, so none is reported
             }
         }
 

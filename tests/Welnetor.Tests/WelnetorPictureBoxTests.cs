@@ -97,7 +97,7 @@ namespace Welnetor.Tests
                 TestSupport.Send(box, 0x0202, 0, (5 << 16) | 5); // WM_LBUTTONUP
 
                 Assert.Equal(Sounds.MouseOver, sound);
-                Assert.Equal(0, cell); // the engine reports cell 0 under the mouse
+                Assert.Equal(-1, cell); // no cell holds the point, so none is reported
             }
         }
 

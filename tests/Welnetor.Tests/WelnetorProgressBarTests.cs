@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using Welnetor;
@@ -113,23 +114,47 @@ namespace Welnetor.Tests
         public void EventsFireOnTheirTriggers()
         {
             WelnetorProgressBar bar = new WelnetorProgressBar();
+            bar.Size = new System.Drawing.Size(200, 100);
             using (Form form = TestSupport.Show(bar, false))
             {
                 Sounds done = Sounds.MouseDown;
                 int doubleClicks = 0;
-                short cell = -1;
+                List<short> cells = new List<short>();
                 bar.SoundDone += s => done = s;
                 bar.DoubleClickEx += e => doubleClicks++;
-                bar.CellClick += id => cell = id;
+                bar.CellClick += id => cells.Add(id);
 
                 TestSupport.Send(bar, 0xC0DE, (int)Sounds.MouseOut, 0);
                 bar.PerformClick();
                 bar.PerformClick();
-                TestSupport.Call(bar, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Assert.True(bar.CellsManager.CellAdd(7, 3, 4, 20, 10, "seven"));   // 6..46 x 4..14 pixels
+                TestSupport.Call(bar, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 20, 10, 0));
+                TestSupport.Call(bar, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 100, 10, 0));
 
                 Assert.Equal(Sounds.MouseOut, done);
                 Assert.Equal(1, doubleClicks);
-                Assert.Equal(0, cell);
+                Assert.Equal(new short[] { 7 }, cells);
+            }
+        }
+
+        [Fact]
+        public void CellsAreFoundCountedListedInAddingOrderAndDeleted()
+        {
+            WelnetorProgressBar bar = new WelnetorProgressBar();
+            using (Form form = TestSupport.Show(bar, true))
+            {
+                Assert.True(bar.CellsManager.CellAdd(7, 3, 4, 20, 10, "seven"));
+                Assert.True(bar.CellsManager.CellAdd(2, 50, 4, 20, 10, "two"));
+                Assert.False(bar.CellsManager.CellAdd(7, 0, 0, 1, 1, "again"));
+                Assert.Equal(2, bar.CellsManager.CellGetCount());
+                Assert.Equal(2, bar.CellsManager.CellGetUniqueID(1));
+
+                Assert.True(bar.CellsManager.CellDelete(7));
+                Assert.False(bar.CellsManager.CellDelete(7));
+                Assert.False(bar.CellsManager.CellFind(7));
+                Assert.True(bar.CellsManager.CellFind(2));
+                Assert.Equal(1, bar.CellsManager.CellGetCount());
+                Assert.Equal(2, bar.CellsManager.CellGetUniqueID(0));
             }
         }
 

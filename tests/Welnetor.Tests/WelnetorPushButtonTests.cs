@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Reflection;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -9,6 +11,38 @@ namespace Welnetor.Tests
 {
     public class WelnetorPushButtonTests
     {
+        public static IEnumerable<object[]> Buttons()
+        {
+            foreach (Type type in new[] { typeof(WelnetorPushButton), typeof(WelnetorSplitButton), typeof(WelnetorRadioButton), typeof(WelnetorCheckBox), typeof(WelnetorRadioButtonStandard) })
+                yield return new object[] { type };
+        }
+
+        [Theory, MemberData(nameof(Buttons))]
+        public void AClickInACellReportsItAndOneBesideEveryCellNone(Type type)
+        {
+            Control button = (Control)Activator.CreateInstance(type);
+            button.Size = new Size(100, 40);
+            using (TestSupport.Show(button, true))
+            {
+                List<short> cells = new List<short>();
+                EventInfo cellClick = type.GetEvent("CellClick");
+                cellClick.AddEventHandler(button, Delegate.CreateDelegate(cellClick.EventHandlerType, cells, "Add"));
+                PropertyInfo manager = type.GetProperty("CellsManager");   // the standard radio button has none
+                if (manager != null)
+                    Assert.True(((CellsManagerDesc)manager.GetValue(button)).CellAdd(5, 0, 0, 50, 100, ""));
+                else
+                    Module.abmCellsAddCellEx(button.Handle.ToInt32(), 5, 0, 0, 50, 100, "");
+
+                foreach (int x in new[] { 10, 90 })
+                {
+                    TestSupport.Send(button, 0x201, 1, (20 << 16) | x);   // WM_LBUTTONDOWN
+                    TestSupport.Send(button, 0x202, 0, (20 << 16) | x);   // WM_LBUTTONUP
+                }
+
+                Assert.Equal(new short[] { 5 }, cells);
+            }
+        }
+
         [Fact]
         public void AtRunTimeTheGateHoldsAndGatedSettersKeepTheirValue()
         {
