@@ -706,6 +706,8 @@ namespace Welnetor
 			// ButtonLink must come first, since every later engine call is keyed by this handle.
 			Module.abmButtonLink(hWnd, bDesignMode ? 1 : 0);
 			Module.abmSetSize(hWnd, Width, Height);
+			// The handle is valid once it is linked: from here on settings reach the engine.
+			m_bValidHandle = true;
 
 			// At run time, m_bPuoUsare is cleared when the engine's init info says no.
 			if (bDesignMode == false && Module.GetInitInfo() == false)
@@ -718,8 +720,6 @@ namespace Welnetor
 			}
 			// String arguments are sent as Unicode from here on.
 			Module.abmUseUnicodeStrings(1);
-			// Past the gate the handle is valid: from here on settings reach the engine.
-			m_bValidHandle = true;
 
 			if (Module.ReloadSettings(this, m_bbsSettings) == false)
 			{

@@ -177,18 +177,20 @@ namespace Welnetor.Tests
         [Fact]
         public void CellsScreenShowsTheCellClickedOnTheLabel()
         {
-            using (FormCells form = Sited(new FormCells()))
+            using (FormCells form = new FormCells())
             {
+                form.Show();
+                Application.DoEvents();
                 WelnetorLabel cells = F<WelnetorLabel>(form, "welnetorLabel1");
                 List<string> shown = new List<string>();
 
-                foreach (int x in new[] { cells.Width / 2, cells.Width - 1 })
+                foreach (int x in new[] { cells.Width - 1, 1 })
                 {
                     TestSupport.Send(cells, 0x202, 0, (40 << 16) | x);   // WM_LBUTTONUP
                     shown.Add(F<Label>(form, "label1").Text);
                 }
 
-                Assert.Equal(new[] { "You clicked cell 2", "You clicked cell 3" }, shown);
+                Assert.Equal(new[] { "You clicked cell 3", "You clicked cell 1" }, shown);
             }
         }
 

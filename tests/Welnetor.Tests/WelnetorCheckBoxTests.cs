@@ -38,7 +38,7 @@ namespace Welnetor.Tests
             using (Form form = TestSupport.Show(cb, false))
             {
                 Assert.False(TestSupport.Field<bool>(cb, "m_bPuoUsare"));
-                Assert.False(TestSupport.Field<bool>(cb, "m_bValidHandle"));
+                Assert.True(TestSupport.Field<bool>(cb, "m_bValidHandle"));
                 cb.SpecialEffect = SpecialEffects.Raised;
                 cb.Surface = Surfaces.Neon;
                 Assert.Equal(SpecialEffects.None, cb.SpecialEffect);

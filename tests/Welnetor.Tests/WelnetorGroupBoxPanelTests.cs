@@ -35,7 +35,7 @@ namespace Welnetor.Tests
             try
             {
                 Assert.False(TestSupport.Field<bool>(control, "m_bPuoUsare"));
-                Assert.False(TestSupport.Field<bool>(control, "m_bValidHandle"));
+                Assert.True(TestSupport.Field<bool>(control, "m_bValidHandle"));
 
                 Set(control, "Shape", Shapes.Ellipse);
 

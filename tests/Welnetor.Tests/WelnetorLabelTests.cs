@@ -17,7 +17,7 @@ namespace Welnetor.Tests
                 label.Shape = Shapes.Ellipse;
 
                 Assert.False(TestSupport.Field<bool>(label, "m_bPuoUsare"));
-                Assert.False(TestSupport.Field<bool>(label, "m_bValidHandle"));
+                Assert.True(TestSupport.Field<bool>(label, "m_bValidHandle"));
                 Assert.Equal(Shapes.Rectangle, label.Shape);
             }
         }

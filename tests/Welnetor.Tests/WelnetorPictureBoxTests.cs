@@ -17,7 +17,7 @@ namespace Welnetor.Tests
                 box.Surface = Surfaces.HardPillow;
 
                 Assert.False(TestSupport.Field<bool>(box, "m_bPuoUsare"));
-                Assert.False(TestSupport.Field<bool>(box, "m_bValidHandle"));
+                Assert.True(TestSupport.Field<bool>(box, "m_bValidHandle"));
                 Assert.Equal(Surfaces.Flat, box.Surface);
             }
         }

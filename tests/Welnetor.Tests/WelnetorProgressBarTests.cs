@@ -17,7 +17,7 @@ namespace Welnetor.Tests
             {
                 Assert.True(bar.IsHandleCreated);
                 Assert.False(TestSupport.Field<bool>(bar, "m_bPuoUsare"));
-                Assert.False(TestSupport.Field<bool>(bar, "m_bValidHandle"));
+                Assert.True(TestSupport.Field<bool>(bar, "m_bValidHandle"));
 
                 bar.Value = 80; bar.Minimum = 10; bar.Maximum = 200;
                 bar.ProgressBarFillMode = ProgressBarFillModes.FillInside;

@@ -50,7 +50,7 @@ namespace Welnetor.Tests
             using (TestSupport.Show(button, false))
             {
                 Assert.False(TestSupport.Field<bool>(button, "m_bPuoUsare"));
-                Assert.False(TestSupport.Field<bool>(button, "m_bValidHandle"));
+                Assert.True(TestSupport.Field<bool>(button, "m_bValidHandle"));
 
                 button.Shape = Shapes.Ellipse;
                 button.SpecialEffect = SpecialEffects.Sunken;

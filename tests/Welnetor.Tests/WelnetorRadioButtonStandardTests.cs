@@ -16,7 +16,7 @@ namespace Welnetor.Tests
             using (Form form = TestSupport.Show(rb, false))
             {
                 Assert.False(TestSupport.Field<bool>(rb, "m_bPuoUsare"));
-                Assert.False(TestSupport.Field<bool>(rb, "m_bValidHandle"));
+                Assert.True(TestSupport.Field<bool>(rb, "m_bValidHandle"));
                 rb.Shape = Shapes.Ellipse;
                 rb.SpecialEffect = SpecialEffects.Sunken;
                 Assert.Equal(Shapes.Rectangle, rb.Shape);
