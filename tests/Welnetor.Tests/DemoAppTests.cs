@@ -226,7 +226,7 @@ namespace Welnetor.Tests
             using (FormCustom form = Sited(new FormCustom()))
             {
                 // EnableSound keeps nothing on the project's side: it reaches the engine while the
-                // button's handle is valid, which the designer's site gives.
+                // button's handle is valid, as it is once linked.
                 Assert.True(F<bool>(F<WelnetorPushButton>(form, "welnetorPushButton16"), "m_bValidHandle"));
                 foreach (string box in new[] { "welnetorCheckBox1", "welnetorCheckBox2", "welnetorCheckBox3" })
                 {
