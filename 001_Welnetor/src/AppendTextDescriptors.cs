@@ -399,9 +399,12 @@ namespace Welnetor
 					WelneTorWrapper.TEXT_DESC txtDesc = new WelneTorWrapper.TEXT_DESC();
 					Module.abmGetTextSettingOnPos(m_pOwner.Handle.ToInt32(), m_nWhichText, txtDesc);
 					txtDesc.nAngle = m_nAngle;
-					// This setter writes the stored string without first copying the host's Text
-					// for slot 0, so on slot 0 a caption changed on the control since the last
-					// refresh is replaced by the older string kept here.
+					// For slot 0 the host's Text is copied first, so a caption changed on the
+					// control since the last refresh is kept.
+					if (m_nWhichText == 0)
+					{
+						m_strText = m_pOwner.Text;
+					}
 					txtDesc.strText = m_strText;
 					Module.abmSetTextSettingOnPos(m_pOwner.Handle.ToInt32(), m_nWhichText, txtDesc);
 				}
@@ -500,8 +503,11 @@ namespace Welnetor
 					WelneTorWrapper.TEXT_DESC txtDesc = new WelneTorWrapper.TEXT_DESC();
 					Module.abmGetTextSettingOnPos(m_pOwner.Handle.ToInt32(), m_nWhichText, txtDesc);
 					txtDesc.bAntialias = (short)(m_bAntialias==true ? 1 : 0);
-					// Like Angle, this writes the stored string without first reading the host's
-					// Text for slot 0.
+					// Like Angle, this first reads the host's Text for slot 0.
+					if (m_nWhichText == 0)
+					{
+						m_strText = m_pOwner.Text;
+					}
 					txtDesc.strText = m_strText;
 					Module.abmSetTextSettingOnPos(m_pOwner.Handle.ToInt32(), m_nWhichText, txtDesc);
 				}
