@@ -364,10 +364,9 @@ namespace Welnetor
             if(m_pOwner == null)
                 return 0;
             IntPtr hWnd = m_pOwner.Handle;
-            // Any nonzero native value is reduced to 1, so a caller only learns whether a factor
-            // is set, not its size. A stored 50 reads back as 1, so a value passed to the setter
-            // does not round-trip.
-            return (Module.abmCellsGetPictureTranspFactor((int)hWnd, nUniqueID) != 0) ? (Int16)1 : (Int16)0;
+            // The native value is returned as stored, so a value passed to the setter
+            // round-trips.
+            return (Int16)Module.abmCellsGetPictureTranspFactor((int)hWnd, nUniqueID);
         }
         //-------------------
         public void set_PictureTranspFactor(Int16 nUniqueID, Int16 nDrawOpaque)
@@ -385,9 +384,8 @@ namespace Welnetor
             if(m_pOwner == null)
                 return 0;
             IntPtr hWnd = m_pOwner.Handle;
-            // Like the picture factor, any nonzero value comes back as 1, so the actual factor
-            // stored by the setter is lost on read.
-            return (Module.abmCellsGetBackTranspFactor((int)hWnd, nUniqueID) != 0) ? (Int16)1 : (Int16)0;
+            // Like the picture factor, the value stored by the setter is returned as is.
+            return (Int16)Module.abmCellsGetBackTranspFactor((int)hWnd, nUniqueID);
         }
         //-------------------
         public void set_BackTranspFactor(Int16 nUniqueID, Int16 nDrawOpaque)
