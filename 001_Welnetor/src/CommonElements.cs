@@ -1232,6 +1232,15 @@ namespace Welnetor
                     array[i] = bxf.pBuffer[i];
 
                 String strNambase64 = Convert.ToBase64String(array, 0, array.Length);
+                switch (nWhichPicture)
+                {
+                    case OldPictures.PICTURE_NORMAL: m_bbsPicture.m_strBoxed = strNambase64; break;
+                    case OldPictures.PICTURE_MOUSEOVER: m_bbsPictureMouseOver.m_strBoxed = strNambase64; break;
+                    case OldPictures.PICTURE_PRESSED: m_bbsPicturePressed.m_strBoxed = strNambase64; break;
+                    case OldPictures.PICTURE_CUSTOM: m_bbsPictureCustom.m_strBoxed = strNambase64; break;
+                    case OldPictures.PICTURE_TEXTURE: m_bbsPictureTexture.m_strBoxed = strNambase64; break;
+                    case OldPictures.PICTURE_DISABLED: m_bbsPictureDisabled.m_strBoxed = strNambase64; break;
+                }
                 ABM.FreeCompressedFile();
             }
             
@@ -1275,16 +1284,18 @@ namespace Welnetor
 
             BOXEDFILE_DESC BoxedSettings = new BOXEDFILE_DESC();
             fixed (byte* p = array)
-            { BoxedSettings.pBuffer = p; }
-            BoxedSettings.nFileSize = array.Length;
+            {
+                BoxedSettings.pBuffer = p;
+                BoxedSettings.nFileSize = array.Length;
 
-            // The order is fixed: allocate the settings in the engine, copy them into a
-            // CONTROL_SETTINGS block, apply that block, then free it.
-            ABM.AllocControlBoxedSettings(m_Owner.Handle, BoxedSettings);
-            CONTROL_SETTINGS cs = new CONTROL_SETTINGS();
-            ABM.CopyControlBoxedSettings(m_Owner.Handle, ref cs);
-            ApplyEditorChanges(cs);
-            ABM.FreeControlBoxedSettings(m_Owner.Handle);
+                // The order is fixed: allocate the settings in the engine, copy them into a
+                // CONTROL_SETTINGS block, apply that block, then free it.
+                ABM.AllocControlBoxedSettings(m_Owner.Handle, BoxedSettings);
+                CONTROL_SETTINGS cs = new CONTROL_SETTINGS();
+                ABM.CopyControlBoxedSettings(m_Owner.Handle, ref cs);
+                ApplyEditorChanges(cs);
+                ABM.FreeControlBoxedSettings(m_Owner.Handle);
+            }
             return true;
         }
 
@@ -1343,14 +1354,16 @@ namespace Welnetor
 
             UNCOMPRESS_DESC pInfo = new UNCOMPRESS_DESC();
             fixed (byte* p = array)
-            { pInfo.pBufferCompr = p; }
-            // The compressed data starts 8 bytes into the decoded buffer.
-            pInfo.pBufferCompr = pInfo.pBufferCompr + 8;
-            pInfo.nSizeCompr = array.Length;
+            {
+                pInfo.pBufferCompr = p;
+                // The compressed data starts 8 bytes into the decoded buffer.
+                pInfo.pBufferCompr = pInfo.pBufferCompr + 8;
+                pInfo.nSizeCompr = array.Length - 8;
 
-            // Decompression runs even without a handle. It happens before the handle check that
-            // follows.
-            ABM.AllocUncompressBoxed(pref, ref pInfo);
+                // Decompression runs even without a handle. It happens before the handle check that
+                // follows.
+                ABM.AllocUncompressBoxed(pref, ref pInfo);
+            }
 
             if (m_Owner.IsHandleCreated == false)
                 return;
@@ -1444,6 +1457,13 @@ namespace Welnetor
                     array[i] = bxf.pBuffer[i];
 
                 String strNambase64 = Convert.ToBase64String(array, 0, array.Length);
+                switch (nWhichSound)
+                {
+                    case OldSounds.SOUND_DOWN: m_bbsSoundMouseDown.m_strBoxed = strNambase64; break;
+                    case OldSounds.SOUND_UP: m_bbsSoundMouseUp.m_strBoxed = strNambase64; break;
+                    case OldSounds.SOUND_MOUSEOVER: m_bbsSoundMouseOver.m_strBoxed = strNambase64; break;
+                    case OldSounds.SOUND_MOUSEOUT: m_bbsSoundMouseOut.m_strBoxed = strNambase64; break;
+                }
                 ABM.FreeCompressedFile();
             }
 
@@ -1473,11 +1493,13 @@ namespace Welnetor
 
             UNCOMPRESS_DESC pInfo = new UNCOMPRESS_DESC();
             fixed (byte* p = array)
-            { pInfo.pBufferCompr = p; }
-            pInfo.pBufferCompr = pInfo.pBufferCompr + 8;
-            pInfo.nSizeCompr = array.Length;
+            {
+                pInfo.pBufferCompr = p;
+                pInfo.pBufferCompr = pInfo.pBufferCompr + 8;
+                pInfo.nSizeCompr = array.Length - 8;
 
-            ABM.AllocUncompressBoxed(pref, ref pInfo);
+                ABM.AllocUncompressBoxed(pref, ref pInfo);
+            }
 
             if (m_Owner.IsHandleCreated == false)
                 return;
@@ -1561,11 +1583,13 @@ namespace Welnetor
 
             UNCOMPRESS_DESC pInfo = new UNCOMPRESS_DESC();
             fixed (byte* p = array)
-            { pInfo.pBufferCompr = p; }
-            pInfo.pBufferCompr = pInfo.pBufferCompr + 8;
-            pInfo.nSizeCompr = array.Length;
+            {
+                pInfo.pBufferCompr = p;
+                pInfo.pBufferCompr = pInfo.pBufferCompr + 8;
+                pInfo.nSizeCompr = array.Length - 8;
 
-            ABM.AllocUncompressBoxed(m_strCursor, ref pInfo);
+                ABM.AllocUncompressBoxed(m_strCursor, ref pInfo);
+            }
 
             if (m_Owner.IsHandleCreated == false)
                 return;
