@@ -672,7 +672,8 @@ namespace Welnetor
                    if (this.Parent.Parent!=null)
                       parentBackColor = this.Parent.Parent.BackColor;
                 }
-                else Module.abmSetBackColorContainer((int)this.Handle,parentBackColor.ToArgb());
+                if (parentBackColor!=Color.Transparent)
+                   Module.abmSetBackColorContainer((int)this.Handle,parentBackColor.ToArgb());
                 SetBackgroundPicture();
             }
             // The surface colour is always told about the parent colour, whether or not a
