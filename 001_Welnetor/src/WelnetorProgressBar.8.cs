@@ -250,7 +250,7 @@ namespace Welnetor {
 			{
 				Color colorContainer = Parent.BackColor;
 				// A transparent parent colour is replaced by the grandparent's colour when there
-				// is one, but in that branch the colour is not sent to the engine.
+				// is one, and in that branch that colour is sent to the engine.
 				if(colorContainer == Color.Transparent)
 				{
 					// Control can't have transparent back (using w2k or XP) so we traverse parents
@@ -260,6 +260,7 @@ namespace Welnetor {
 					{
 						colorContainer = ctlContainer.Parent.BackColor;
 					}
+					Module.abmSetBackColorContainer(Handle.ToInt32(), Module.colorref(colorContainer)); // From Argb to Bgr
 				}
 				else
 				{
