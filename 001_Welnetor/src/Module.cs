@@ -21,6 +21,8 @@ partial class Module
 
     [DllImport("User32.dll")]
     public static extern int PostMessage(Int32 hWnd, Int32 msg, Int32 wParam, Int32 lParam);
+    [DllImport("gdi32.dll")]
+    public static extern bool DeleteObject(IntPtr hObject);
 
     [DllImport("Btn3Dmms.Dll")]
         public static extern void abmSetSplitButtonSizePerc(int hWnd, short nNewValue);

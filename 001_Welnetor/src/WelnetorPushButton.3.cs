@@ -720,6 +720,9 @@ namespace Welnetor
 
       int res = Module.abmSetPictureFromHandle((int)this.Handle, (short)nPicture, hbmp.ToInt32());
 
+      // The module copies the image into the control buffer, so the GDI handle is released here.
+      Module.DeleteObject(hbmp);
+
       this.Invalidate();
 
       return res!=0;

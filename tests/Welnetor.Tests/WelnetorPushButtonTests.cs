@@ -73,6 +73,8 @@ namespace Welnetor.Tests
                 button.Surface = Surfaces.Flat;
                 button.EnableSound(Sounds.MouseDown, false);
                 button.EnableSound(Sounds.MouseDown, true);
+                using (Bitmap picture = new Bitmap(4, 4))
+                    button.SetPictureFromBitmap(Pictures.Normal, picture);
 
                 Assert.Equal(Shapes.Ellipse, button.Shape);
                 Assert.Equal(SpecialEffects.Sunken, button.SpecialEffect);
