@@ -256,7 +256,7 @@ namespace Welnetor
 		protected override void OnParentBackColorChanged(EventArgs e)
 		{
 			// If the container colour is unset and the parent is transparent, the grandparent's
-			// colour is used. In that case the engine's container colour is not updated.
+			// colour is used, and it is the one the engine is given.
 			Color colorBackParent = BackColor;
             if (m_colorContainer == Color.Empty)
             {
@@ -267,7 +267,7 @@ namespace Welnetor
                     if (ctlParent.Parent != null)
                         colorBackParent = ctlParent.Parent.BackColor;
                 }
-                else
+                if (colorBackParent != Color.Transparent)
                 {
                     IntPtr hWnd = this.Handle;
                     Module.abmSetBackColorContainer(hWnd.ToInt32(), Module.colorref(colorBackParent));
