@@ -185,10 +185,9 @@ namespace Welnetor
                             ih = (SystemInformation.Border3DSize.Height << 1) + SystemInformation.CaptionHeight;
 
                         }
-                        // Value is dereferenced here, so a null picture on a parented, enabled
-                        // shaper throws; the parent's background image has already been replaced
-                        // by then.
-                        s = new Size(value.Width + iw, value.Height + ih);
+                        // A null picture keeps the saved size; otherwise the size is taken from
+                        // the picture plus the frame.
+                        s = value == null ? this.m_sizeForm : new Size(value.Width + iw, value.Height + ih);
                         // This overwrites the size that is restored when shaping is later turned
                         // off, so unshaping leaves room for the new picture plus the window frame.
                         this.m_sizeForm = s;
@@ -368,7 +367,8 @@ namespace Welnetor
                 else
                 {
                     // The border style and size saved on the first switch are restored. The region
-                    // set while shaping is not cleared here.
+                    // set while shaping is cleared here.
+                    f.Region = null;
                     f.FormBorderStyle = this.m_styleForm;
                     f.Size = this.m_sizeForm;
                 }

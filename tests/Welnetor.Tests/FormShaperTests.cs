@@ -32,6 +32,12 @@ namespace Welnetor.Tests
                 Assert.Equal(FormBorderStyle.Sizable, form.FormBorderStyle);
                 Assert.NotEqual(new Size(120, 80), form.Size);
                 Assert.False(shaper.EnableFormShape);
+
+                shaper.EnableFormShape = true;
+                shaper.ShapePicture = null;
+
+                Assert.Equal(FormBorderStyle.Sizable, form.FormBorderStyle);
+                Assert.Null(shaper.ShapePicture);
             }
         }
 
