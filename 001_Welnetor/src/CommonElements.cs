@@ -2173,7 +2173,7 @@ namespace Welnetor
                     if (cntr.Parent != null)
                         cntr_color = cntr.Parent.BackColor;
                 }
-                else
+                if (cntr_color != Color.Transparent)
                 {
                     ABM.SetBackColorContainer(hwndButton, ColorToInt(cntr_color));
                 }

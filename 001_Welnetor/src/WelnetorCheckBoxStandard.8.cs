@@ -329,7 +329,7 @@ namespace Welnetor
                         backColor = parentBackColor;
                     }
                 }
-                else
+                if(backColor != Color.Transparent)
                 {
                     Color nBackColorContainer = backColor;
                     IntPtr a = Handle;

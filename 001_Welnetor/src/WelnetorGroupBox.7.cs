@@ -274,9 +274,8 @@ namespace Welnetor
                 System.Drawing.Color clrFather;
                 clrFather = (System.Drawing.Color)(this.Parent.BackColor);
 
-                // A transparent parent hands on the grandparent's colour, but in that case nothing
-                // is sent to the engine. Only an opaque parent colour is passed by
-                // abmSetBackColorContainer.
+                // A transparent parent hands on the grandparent's colour, and that colour is
+                // passed by abmSetBackColorContainer.
                 if (clrFather == System.Drawing.Color.Transparent)
                 {
                     if ((Control)(this.Parent).Parent != null)
@@ -284,7 +283,7 @@ namespace Welnetor
                         clrFather = (System.Drawing.Color)(((Control)this.Parent).Parent).BackColor;
                     }
                 }
-                else
+                if (clrFather != System.Drawing.Color.Transparent)
                 {
                     IntPtr ptrHandle = this.Handle;
                     Module.abmSetBackColorContainer((int)ptrHandle, Module.colorref(clrFather));

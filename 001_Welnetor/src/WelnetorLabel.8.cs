@@ -179,8 +179,9 @@ namespace Welnetor {
                         colorContBack = parent.Parent.BackColor;
                         colorCont = colorContBack;
                     }
-                } else {
-                    // The native container color is set only when the parent is not transparent.
+                }
+                if (colorContBack != Color.Transparent) {
+                    // The native container color is set unless no opaque color was found.
                     Module.abmSetBackColorContainer((int)Handle, Module.colorref(colorContBack));
                 }
                 SetBackgroundPicture();

@@ -192,8 +192,8 @@ namespace Welnetor
 			Color nColor = BackColor;
 			if (m_colorContainer == Color.Empty)
 			{
-				// A transparent parent is looked past to the grandparent colour, but in that case
-				// the container colour is not sent to the native side.
+				// A transparent parent is looked past to the grandparent colour, and that is the
+				// container colour sent to the native side.
 				Color nColorExt = Parent.BackColor;
 				Color cTemp = nColorExt;
 				if (nColorExt == Color.Transparent)
@@ -204,7 +204,7 @@ namespace Welnetor
 						cTemp = cMianp.Parent.BackColor;
 					}
 				}
-				else
+				if (cTemp != Color.Transparent)
 				{
 					IntPtr hwndMain = Handle;
 					Module.abmSetBackColorContainer((int)hwndMain, Module.colorref(cTemp));

@@ -252,8 +252,8 @@ namespace Welnetor
 			{
 				Color par = Parent.BackColor;
 				Color cp = Color.Transparent;
-				// With a transparent parent, the colour is looked up one level higher, but it is
-				// not passed to the engine on this path.
+				// With a transparent parent, the colour is looked up one level higher, and that
+				// colour is passed to the engine.
 				if (par == cp)
 				{
 					Control cc = Parent;
@@ -262,7 +262,7 @@ namespace Welnetor
 						par = cc.Parent.BackColor;
 					}
 				}
-				else
+				if (par != cp)
 				{
 					IntPtr h = Handle;
 					Module.abmSetBackColorContainer(h.ToInt32(), Module.colorref(par));

@@ -278,8 +278,8 @@ namespace Welnetor
                 local6 = Color.Transparent;
                 local5 = local6;
                 local4 = colorPar;
-                // A transparent parent passes the colour lookup up one more level, and in that
-                // case the native container colour is not set.
+                // A transparent parent passes the colour lookup up one more level, and the native
+                // container colour is set from there.
                 if (local4 == local5)
                 {
                     ctrPar = base.Parent;
@@ -289,7 +289,7 @@ namespace Welnetor
                         colorPar = local3;
                     }
                 }
-                else
+                if (colorPar != local5)
                 {
                     local2 = this.Handle;
                     Module.abmSetBackColorContainer((Int32)local2, Module.colorref(colorPar));

@@ -359,8 +359,8 @@ namespace Welnetor
 		{
 			Color color;
 			// The container colour is taken from the parent only when no explicit colour is set. A
-			// transparent parent uses the grandparent's colour, and in that case it is not sent to
-			// the native side.
+			// transparent parent uses the grandparent's colour, which is then sent to the native
+			// side.
 			if (m_colorContainer == Color.Empty)
 			{
 					color = this.Parent.BackColor;
@@ -372,7 +372,7 @@ namespace Welnetor
 							color = parent.Parent.BackColor;
 					}
 				}
-				else
+				if (color != Color.Transparent)
 				{
 					IntPtr handle = this.Handle;
 					Module.abmSetBackColorContainer(handle.ToInt32(), Module.colorref(color));
