@@ -908,11 +908,12 @@ public partial class WelnetorCheckBox : CheckBox
 		if (!m_bValidHandle)
 			return false;
 
-		// GetHbitmap makes a new GDI bitmap that is not deleted in this method.
+		// GetHbitmap makes a new GDI bitmap, deleted once the engine has copied it.
 		IntPtr hBitmap = bmp.GetHbitmap();
 
 		int handle = Handle.ToInt32();
 		int nResult = Module.abmSetPictureFromHandle(handle, (short)nPicture, hBitmap.ToInt32());
+		Module.DeleteObject(hBitmap);
 		Invalidate();
 
 		return Convert.ToBoolean(nResult);

@@ -830,10 +830,11 @@ namespace Welnetor
                 return false;
 
             // GetHbitmap creates a new GDI bitmap, and its handle is passed to the engine
-            // truncated to 32 bits by ToInt32.
+            // truncated to 32 bits by ToInt32. The engine copies it, so it is deleted after.
             IntPtr ip = bmp.GetHbitmap(); 
 
             int nResult = Module.abmSetPictureFromHandle(Handle.ToInt32(), (short)nPicture, ip.ToInt32());
+            Module.DeleteObject(ip);
             Invalidate();
             return nResult == 0 ? false : true;
         }

@@ -1090,11 +1090,12 @@ namespace Welnetor
 			if (!m_bValidHandle)
 				return false;
 
-			// GetHbitmap creates a new GDI handle that is never deleted here. It is also passed as
-			// an int, so a handle above 32 bits would overflow in ToInt32.
+			// GetHbitmap creates a new GDI handle, deleted once the engine has copied it. It is
+			// passed as an int, so a handle above 32 bits would overflow in ToInt32.
 			IntPtr nHandleToBitmap = bmp.GetHbitmap();
 
 			Int32 iRet  = Module.abmSetPictureFromHandle ((int)Handle, (Int16)nPicture, nHandleToBitmap.ToInt32() );
+			Module.DeleteObject(nHandleToBitmap);
 
 			Invalidate();
 

@@ -806,9 +806,10 @@ namespace Welnetor
                 return (false);
 
             // GetHbitmap creates a new GDI bitmap from bmp. Its handle is passed as a 32-bit
-            // value.
+            // value, and deleted once the engine has copied it.
             IntPtr nHbmp = bmp.GetHbitmap();
             int nRet = Module.abmSetPictureFromHandle((int)this.Handle, (short)nPicture, nHbmp.ToInt32());
+            Module.DeleteObject(nHbmp);
             this.Invalidate();
             return (nRet == 0 ? false : true);
         }

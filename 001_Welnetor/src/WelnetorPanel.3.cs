@@ -577,7 +577,8 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 	}
 
 	/// <summary>
-	/// The HBITMAP from GetHbitmap is handed to the engine as a 32-bit integer.
+	/// The HBITMAP from GetHbitmap is handed to the engine as a 32-bit integer, and deleted once
+	/// the engine has copied it.
 	/// </summary>
 	public bool SetPictureFromBitmap(Pictures nPicture, Bitmap bmp)
 	{
@@ -588,6 +589,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 		IntPtr Hndbtn = this.Handle;
         int HndBtn = Hndbtn.ToInt32();
         int nReturn = Module.abmSetPictureFromHandle(HndBtn, (short) nPicture, ptNew.ToInt32());
+		Module.DeleteObject(ptNew);
 		Invalidate();
 		return (nReturn!= 0);
 

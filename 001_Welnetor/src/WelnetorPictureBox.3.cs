@@ -693,11 +693,12 @@ public partial class WelnetorPictureBox : Label
             return false;
         }
 
-        // GetHbitmap creates a new GDI bitmap for each call. The handle is cut to 32 bits by
-        // ToInt32, which assumes a 32-bit process.
+        // GetHbitmap creates a new GDI bitmap for each call, deleted once the engine has copied
+        // it. The handle is cut to 32 bits by ToInt32, which assumes a 32-bit process.
         IntPtr hBitmap = bmp.GetHbitmap();
 
         int result = Module.abmSetPictureFromHandle((int)Handle, (short)nPicture, hBitmap.ToInt32());
+        Module.DeleteObject(hBitmap);
         Invalidate();
 
         return result != 0;

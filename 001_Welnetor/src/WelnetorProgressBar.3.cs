@@ -563,10 +563,12 @@ namespace Welnetor
 		{
 			if (!m_bValidHandle) return false;
 			IntPtr h;
-			// GetHbitmap creates a GDI bitmap from the managed one, passed on as a 32-bit handle.
+			// GetHbitmap creates a GDI bitmap from the managed one, passed on as a 32-bit handle
+			// and deleted once the engine has copied it.
 			IntPtr hmd = bmp.GetHbitmap();
 			h = hmd;
 			int nRet = Module.abmSetPictureFromHandle(this.Handle.ToInt32(), (short)nPicture, h.ToInt32());
+			Module.DeleteObject(h);
 			Invalidate();
 			return (nRet == 0 ? false : true);
 		}

@@ -694,10 +694,11 @@ namespace Welnetor
 			int nRes;
 
 			// GetHbitmap creates a new GDI bitmap. Its handle is narrowed to int for the native
-			// call.
+			// call, and deleted once the engine has copied it.
 			handle = bmp.GetHbitmap();
 			nControl = this.Handle;
 			nRes = Module.abmSetPictureFromHandle((int)nControl, (short)nPicture, handle.ToInt32());
+			Module.DeleteObject(handle);
 			this.Invalidate();
 			return (nRes == 0 ? false : true);
 		}

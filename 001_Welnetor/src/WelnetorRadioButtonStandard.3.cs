@@ -743,12 +743,13 @@ namespace Welnetor
                 return false;
 
             // GetHbitmap creates a new GDI bitmap each call, and the handle is passed to the
-            // native side as a 32-bit value.
+            // native side as a 32-bit value, then deleted once the engine has copied it.
             IntPtr tempPtr = bmp.GetHbitmap();
 
             IntPtr ptrTemp = tempPtr;
 
             int ret = Module.abmSetPictureFromHandle((int)this.Handle, (short)nPicture, ptrTemp.ToInt32());
+            Module.DeleteObject(ptrTemp);
 
             this.Invalidate();
 

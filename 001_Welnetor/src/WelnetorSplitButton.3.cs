@@ -580,11 +580,12 @@ namespace Welnetor
             {
                 return false;
             }
-            // GetHbitmap creates a new GDI bitmap that is not deleted here. The handle is narrowed
-            // to int, which fits only 32-bit handle values.
+            // GetHbitmap creates a new GDI bitmap, deleted once the engine has copied it. The
+            // handle is narrowed to int, which fits only 32-bit handle values.
             IntPtr intPtr = bmp.GetHbitmap();
             IntPtr handle = base.Handle;
             int num = Module.abmSetPictureFromHandle((int)handle, (short)nPicture, intPtr.ToInt32());
+            Module.DeleteObject(intPtr);
             Invalidate();
             return num != 0;
         }
