@@ -109,27 +109,27 @@ namespace Welnetor
             // Builds a FontStyle bit mask from four int flags at offsets 4, 8, 12 and 16, in the
             // order Bold=1, Italic=2, Underline=4, Strikeout=8. For example flags 1,0,1,0 give 5,
             // which is Bold|Underline.
-            int num = 0;
+            int nFontStyle = 0;
             if (*(int*)(data + 4) != 0)
             {
-                num = 1;
+                nFontStyle = 1;
             }
             if (*(int*)(data + 8) != 0)
             {
-                num |= 2;
+                nFontStyle |= 2;
             }
             if (*(int*)(data + 12) != 0)
             {
-                num |= 4;
+                nFontStyle |= 4;
             }
             if (*(int*)(data + 16) != 0)
             {
-                num |= 8;
+                nFontStyle |= 8;
             }
             // The size is read as a whole-point int at offset 0, and the face name comes from a
             // wide-string pointer at offset 20. A new Font is created on every call and handed to
             // the property.
-            Font font = new Font(new string(*(char**)(data + 20)), (float)(*(int*)data), (FontStyle)num, GraphicsUnit.Point);
+            Font font = new Font(new string(*(char**)(data + 20)), (float)(*(int*)data), (FontStyle)nFontStyle, GraphicsUnit.Point);
             switch (nWhichText)
             {
                 case TextPositions.Caption:
@@ -191,18 +191,18 @@ namespace Welnetor
                     break;
             }
             byte* data = (byte*)pcs;
-            int num = *(int*)data;
+            int colorRef = *(int*)data;
             // -1 means no colour. The surface colour and, for Back, the control's BackColor are
             // then cleared to Color.Empty.
-            if (num != -1)
+            if (colorRef != -1)
             {
-                Color color = ColorFromColorRef(num);
+                Color color = ColorFromColorRef(colorRef);
                 if (nElement == SurfaceColorElems.Back)
                 {
                     // For the Back element, a colour equal to the parent's BackColor is not
                     // stored, so BackColor keeps following the parent. This needs a non-null
                     // Parent.
-                    if (num != Module.colorref(base.Parent.BackColor))
+                    if (colorRef != Module.colorref(base.Parent.BackColor))
                     {
                         surfaceColor.BackColor = color;
                         BackColor = color;
@@ -257,8 +257,7 @@ namespace Welnetor
             // is cleared and nothing else is done.
             if (m_colorContainer != Color.Empty && m_colorContainer != Color.Transparent)
             {
-                IntPtr handle = base.Handle;
-                Module.abmSetBackgroundImage((int)handle, null);
+                Module.abmSetBackgroundImage((int)base.Handle, null);
                 return;
             }
             Control parent = base.Parent;
@@ -275,13 +274,11 @@ namespace Welnetor
                 Color backColor = base.Parent.BackColor;
                 if (backgroundImage == null && backColor != Color.Transparent)
                 {
-                    IntPtr handle = base.Handle;
-                    Module.abmSetBackgroundImage((int)handle, null);
+                    Module.abmSetBackgroundImage((int)base.Handle, null);
                 }
                 else if (!m_bUseAntialiasing)
                 {
-                    IntPtr handle = base.Handle;
-                    Module.abmSetBackgroundImage((int)handle, null);
+                    Module.abmSetBackgroundImage((int)base.Handle, null);
                 }
                 else
                 {
@@ -294,11 +291,9 @@ namespace Welnetor
                         backgroundImage = parent.BackgroundImage;
                         if (backgroundImage == null)
                         {
-                            IntPtr handle = base.Handle;
-                            Module.abmSetBackgroundImage((int)handle, null);
+                            Module.abmSetBackgroundImage((int)base.Handle, null);
                             backColor = parent.BackColor;
-                            IntPtr handle1 = base.Handle;
-                            Module.abmSetBackColorContainer((int)handle1, Module.colorref(backColor));
+                            Module.abmSetBackColorContainer((int)base.Handle, Module.colorref(backColor));
                             return;
                         }
                     }
@@ -313,27 +308,25 @@ namespace Welnetor
                     // example, a parent at (10,20) and a button at (5,5) give (15,25).
                     if (base.Parent != parent)
                     {
-                        Point location2 = base.Parent.Location;
-                        location.X = location2.X + location.X;
-                        location.Y = location2.Y + location.Y;
+                        Point parentLocation = base.Parent.Location;
+                        location.X = parentLocation.X + location.X;
+                        location.Y = parentLocation.Y + location.Y;
                     }
                     Size size = base.Size;
-                    Size size2 = parent.Size;
+                    Size parentSize = parent.Size;
                     BACKGROUND_IMAGE_DESC background_IMAGE_DESC = new BACKGROUND_IMAGE_DESC();
                     background_IMAGE_DESC.pointer = buffer;
                     background_IMAGE_DESC.nImageLayout = 1;
                     background_IMAGE_DESC.xOffset = 0;
                     background_IMAGE_DESC.yOffset = 0;
-                    background_IMAGE_DESC.cxForm = size2.Width;
-                    background_IMAGE_DESC.cyForm = size2.Height;
-                    Color backColor2 = parent.BackColor;
-                    background_IMAGE_DESC.colorFormBack = Module.colorref(backColor2);
+                    background_IMAGE_DESC.cxForm = parentSize.Width;
+                    background_IMAGE_DESC.cyForm = parentSize.Height;
+                    background_IMAGE_DESC.colorFormBack = Module.colorref(parent.BackColor);
                     background_IMAGE_DESC.xButton = location.X;
                     background_IMAGE_DESC.yButton = location.Y;
                     background_IMAGE_DESC.cxButton = size.Width;
                     background_IMAGE_DESC.cyButton = size.Height;
-                    IntPtr handle2 = base.Handle;
-                    Module.abmSetBackgroundImage((int)handle2, background_IMAGE_DESC);
+                    Module.abmSetBackgroundImage((int)base.Handle, background_IMAGE_DESC);
                 }
                 return;
             }
@@ -341,33 +334,28 @@ namespace Welnetor
             // handle is passed so the engine can capture its background.
             if (!base.DesignMode || parent.GetType() != typeof(WelnetorPanel))
             {
-                IntPtr handle3 = parent.Handle;
-                IntPtr handle4 = base.Handle;
-                Module.abmSetBackgroundPicture((int)handle4, (int)handle3);
+                IntPtr parentHandle = parent.Handle;
+                Module.abmSetBackgroundPicture((int)base.Handle, (int)parentHandle);
             }
         }
 
         protected void OnTimerNormal()
         {
-            IntPtr handle = base.Handle;
             // The normal animation is the only one that honours inverted playback. Mouse-over (2)
             // and pressed (1) always play forward.
-            bool bEnable = m_bAnimInvertPlay;
-            Module.abmAnimDisplayNextFrame((int)handle, 0, bEnable ? 1 : 0);
+            Module.abmAnimDisplayNextFrame((int)base.Handle, 0, m_bAnimInvertPlay ? 1 : 0);
             Invalidate(invalidateChildren: true);
         }
 
         protected void OnTimerMouseOver()
         {
-            IntPtr handle = base.Handle;
-            Module.abmAnimDisplayNextFrame((int)handle, 2, 0);
+            Module.abmAnimDisplayNextFrame((int)base.Handle, 2, 0);
             Invalidate(invalidateChildren: true);
         }
 
         protected void OnTimerPressed()
         {
-            IntPtr handle = base.Handle;
-            Module.abmAnimDisplayNextFrame((int)handle, 1, 0);
+            Module.abmAnimDisplayNextFrame((int)base.Handle, 1, 0);
             Invalidate(invalidateChildren: true);
         }
 
@@ -421,38 +409,31 @@ namespace Welnetor
                     break;
             }
             short whichAnim = (short)nWhichAnim;
-            IntPtr handle2 = base.Handle;
             // Frames are reset before checking the frame count. With one frame or none, that frame
             // is shown and no timer is started.
-            Module.abmAnimResetFrames((int)handle2, whichAnim);
-            IntPtr handle3 = base.Handle;
-            if (Module.abmAnimGetFramesCount((int)handle3, whichAnim) <= 1)
+            Module.abmAnimResetFrames((int)base.Handle, whichAnim);
+            if (Module.abmAnimGetFramesCount((int)base.Handle, whichAnim) <= 1)
             {
                 return;
             }
-            int num;
+            int nMillisec;
             // -1 means use the animation's own frame rate. Any other value overrides it for every
             // animation.
             if (m_nAnimFramesRate == -1)
             {
-                IntPtr handle4 = base.Handle;
-                num = Module.abmAnimGetFrameRate((int)handle4, whichAnim);
+                nMillisec = Module.abmAnimGetFrameRate((int)base.Handle, whichAnim);
             }
             else
             {
-                num = m_nAnimFramesRate;
+                nMillisec = m_nAnimFramesRate;
             }
-            IntPtr handle5 = base.Handle;
-            Module.abmSetTimer((int)handle5, timer_id, num);
+            Module.abmSetTimer((int)base.Handle, timer_id, nMillisec);
         }
 
         public void AboutBox()
         {
             FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location);
-            string productName = versionInfo.ProductName;
-            string fileVersion = versionInfo.FileVersion;
-            string legalCopyright = versionInfo.LegalCopyright;
-            Module.abmAboutBox(productName, fileVersion, legalCopyright);
+            Module.abmAboutBox(versionInfo.ProductName, versionInfo.FileVersion, versionInfo.LegalCopyright);
         }
 
         public void DoClick()
@@ -464,8 +445,7 @@ namespace Welnetor
         {
             if (m_bValidHandle)
             {
-                IntPtr handle = base.Handle;
-                Module.abmEnableSound((int)handle, (short)nSound, bEnable ? 1 : 0);
+                Module.abmEnableSound((int)base.Handle, (short)nSound, bEnable ? 1 : 0);
             }
         }
 
@@ -473,8 +453,7 @@ namespace Welnetor
         {
             if (m_bValidHandle)
             {
-                IntPtr handle = base.Handle;
-                Module.abmSetSoundSync((int)handle, (short)nSound, bSync ? 1 : 0);
+                Module.abmSetSoundSync((int)base.Handle, (short)nSound, bSync ? 1 : 0);
             }
         }
 
@@ -484,9 +463,7 @@ namespace Welnetor
             {
                 return false;
             }
-            IntPtr handle = base.Handle;
-            bool result = Module.abmExportBtnImage((int)handle, (short)nImage, strFilename, (int)nFormat) != 0;
-            return result;
+            return Module.abmExportBtnImage((int)base.Handle, (short)nImage, strFilename, (int)nFormat) != 0;
         }
 
         public Bitmap GetControlBitmap(ExportImage nImage)
@@ -495,12 +472,10 @@ namespace Welnetor
             {
                 return null;
             }
-            IntPtr handle = base.Handle;
-            int handle2 = Module.abmGetControlBitmap((int)handle, (short)nImage);
-            IntPtr intPtr = new IntPtr(handle2);
+            IntPtr hBitmap = new IntPtr(Module.abmGetControlBitmap((int)base.Handle, (short)nImage));
             // The bitmap is copied from the native HBITMAP. The returned Bitmap is also kept in
             // m_bmpTempButton, and the native handle is not released here.
-            m_bmpTempButton = Image.FromHbitmap(intPtr);
+            m_bmpTempButton = Image.FromHbitmap(hBitmap);
             return m_bmpTempButton;
         }
 
@@ -519,10 +494,9 @@ namespace Welnetor
             CallBackClass callBackClass = new CallBackClass();
             callBackClass.m_pThis = this;
             UpdatePropDelegate propDelegate = new UpdatePropDelegate(callBackClass.UpdateProperties);
-            IntPtr handle = base.Handle;
-            int num = Module.abmLoadTemplate(propDelegate, (int)handle, strFilename);
+            int nResult = Module.abmLoadTemplate(propDelegate, (int)base.Handle, strFilename);
             Invalidate();
-            return num != 0;
+            return nResult != 0;
         }
 
         public bool SaveTemplate(string strFilename)
@@ -531,9 +505,7 @@ namespace Welnetor
             {
                 return false;
             }
-            IntPtr handle = base.Handle;
-            bool result = Module.abmSaveTemplate((int)handle, strFilename) != 0;
-            return result;
+            return Module.abmSaveTemplate((int)base.Handle, strFilename) != 0;
         }
 
         public bool SaveTemplateEx(string strFilename)
@@ -542,9 +514,7 @@ namespace Welnetor
             {
                 return false;
             }
-            IntPtr handle = base.Handle;
-            bool result = Module.abmSaveTemplateEx((int)handle, strFilename) != 0;
-            return result;
+            return Module.abmSaveTemplateEx((int)base.Handle, strFilename) != 0;
         }
 
         public void SetTemplateBinDir(TplBinTypes nType, string strDirPath)
@@ -568,10 +538,9 @@ namespace Welnetor
             {
                 return false;
             }
-            IntPtr handle = base.Handle;
-            int num = Module.abmSetPictureFromHandle((int)handle, (short)nPicture, hBitmap);
+            int nResult = Module.abmSetPictureFromHandle((int)base.Handle, (short)nPicture, hBitmap);
             Invalidate();
-            return num != 0;
+            return nResult != 0;
         }
 
         public bool SetPictureFromBitmap(Pictures nPicture, Bitmap bmp)
@@ -582,12 +551,11 @@ namespace Welnetor
             }
             // GetHbitmap creates a new GDI bitmap, deleted once the engine has copied it. The
             // handle is narrowed to int, which fits only 32-bit handle values.
-            IntPtr intPtr = bmp.GetHbitmap();
-            IntPtr handle = base.Handle;
-            int num = Module.abmSetPictureFromHandle((int)handle, (short)nPicture, intPtr.ToInt32());
-            Module.DeleteObject(intPtr);
+            IntPtr hBitmap = bmp.GetHbitmap();
+            int nResult = Module.abmSetPictureFromHandle((int)base.Handle, (short)nPicture, hBitmap.ToInt32());
+            Module.DeleteObject(hBitmap);
             Invalidate();
-            return num != 0;
+            return nResult != 0;
         }
 
         public bool RefreshTransparentControl()
@@ -599,10 +567,9 @@ namespace Welnetor
             // The background is recomputed first so the engine refreshes the transparent control
             // against the current parent image.
             SetBackgroundPicture();
-            IntPtr handle = base.Handle;
-            int num = Module.abmRefreshTransparentControl((int)handle);
+            int nResult = Module.abmRefreshTransparentControl((int)base.Handle);
             Invalidate();
-            return num != 0;
+            return nResult != 0;
         }
 
         public bool SetTotalTransparentFactor(short nFactor)
@@ -611,10 +578,9 @@ namespace Welnetor
             {
                 return false;
             }
-            IntPtr handle = base.Handle;
-            int num = Module.abmSetTotalTransparentFactor((int)handle, nFactor);
+            int nResult = Module.abmSetTotalTransparentFactor((int)base.Handle, nFactor);
             Invalidate();
-            return num != 0;
+            return nResult != 0;
         }
 
         public void EnableButtonCache([MarshalAs(UnmanagedType.U1)] bool bEnable)
@@ -628,8 +594,7 @@ namespace Welnetor
         /// </summary>
         public void SetClipChildren([MarshalAs(UnmanagedType.U1)] bool bSet)
         {
-            IntPtr handle = base.Handle;
-            Module.abmSetClipChildren((int)handle, bSet ? 1 : 0);
+            Module.abmSetClipChildren((int)base.Handle, bSet ? 1 : 0);
         }
 
         [DescriptionAttribute("Shape of the button")]
@@ -647,8 +612,7 @@ namespace Welnetor
                     m_nShape = value;
                     if (m_bValidHandle)
                     {
-                        IntPtr handle = base.Handle;
-                        Module.abmSetShape((int)handle, (short)m_nShape);
+                        Module.abmSetShape((int)base.Handle, (short)m_nShape);
                         Invalidate(invalidateChildren: true);
                     }
                 }
@@ -670,8 +634,7 @@ namespace Welnetor
                 m_nSlant = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr handle = base.Handle;
-                    Module.abmSetSlant((int)handle, (short)m_nSlant);
+                    Module.abmSetSlant((int)base.Handle, (short)m_nSlant);
                     Invalidate(invalidateChildren: true);
                 }
             }
@@ -700,11 +663,9 @@ namespace Welnetor
                 // The VistaAero surface forces the caption's normal text colour to white.
                 if (m_nSurface == Surfaces.VistaAero)
                 {
-                    Color colorNormal = Color.FromArgb(255, 255, 255);
-                    m_tdescCaption.ColorNormal = colorNormal;
+                    m_tdescCaption.ColorNormal = Color.FromArgb(255, 255, 255);
                 }
-                IntPtr handle = base.Handle;
-                Module.abmSetSurface((int)handle, (short)m_nSurface);
+                Module.abmSetSurface((int)base.Handle, (short)m_nSurface);
                 Invalidate(invalidateChildren: true);
             }
         }
@@ -725,9 +686,7 @@ namespace Welnetor
                     m_colorPictureTransp = value;
                     if (m_bValidHandle)
                     {
-                        Color colorPictureTransp = m_colorPictureTransp;
-                        IntPtr handle = base.Handle;
-                        Module.abmSetPictureTranspColor((int)handle, Module.colorref(colorPictureTransp));
+                        Module.abmSetPictureTranspColor((int)base.Handle, Module.colorref(m_colorPictureTransp));
                     }
                 }
             }
