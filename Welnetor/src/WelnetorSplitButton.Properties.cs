@@ -700,10 +700,9 @@ namespace Welnetor
                 // the engine.
                 if (m_bValidHandle)
                 {
-                    IntPtr ixNewHandle = this.Handle;
                     // Enum values are narrowed to short for the native call. Enum members must
                     // therefore fit in a short.
-                    Module.abmSetPicturePosition((int)ixNewHandle, (short)m_nPicturePosition);
+                    Module.abmSetPicturePosition((int)this.Handle, (short)m_nPicturePosition);
                     // Invalidate(true) also repaints child controls, so the engine's new setting
                     // shows at once.
                     Invalidate(true);
@@ -723,8 +722,7 @@ namespace Welnetor
                 m_nPictureXOffset = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr ixNewHandle = this.Handle;
-                    Module.abmSetPictureXOffset((int)ixNewHandle, m_nPictureXOffset);
+                    Module.abmSetPictureXOffset((int)this.Handle, m_nPictureXOffset);
                     Invalidate(true);
                 }
             }
@@ -742,8 +740,7 @@ namespace Welnetor
                 m_nPictureYOffset = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr ixNewHandle = this.Handle;
-                    Module.abmSetPictureYOffset((int)ixNewHandle, m_nPictureYOffset);
+                    Module.abmSetPictureYOffset((int)this.Handle, m_nPictureYOffset);
                     Invalidate(true);
                 }
             }
@@ -761,8 +758,7 @@ namespace Welnetor
                 m_nPictureTranspMode = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr ixNewHandle = this.Handle;
-                    Module.abmSetPictureTranspMode((int)ixNewHandle, (short)m_nPictureTranspMode);
+                    Module.abmSetPictureTranspMode((int)this.Handle, (short)m_nPictureTranspMode);
                     Invalidate(true);
                 }
             }
@@ -784,10 +780,9 @@ namespace Welnetor
                 m_bButtonCustomRaised = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr ixNewHandle = this.Handle;
                     // The bool is converted to 1 or 0 because the native setter takes an integer
                     // flag.
-                    Module.abmSetButtonCustomRaised((int)ixNewHandle, m_bButtonCustomRaised ? 1: 0);
+                    Module.abmSetButtonCustomRaised((int)this.Handle, m_bButtonCustomRaised ? 1: 0);
                     Invalidate(true);
                 }
             }
@@ -807,8 +802,7 @@ namespace Welnetor
                 m_bMovePictureOnPress = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr ixNewHandle = this.Handle;
-                    Module.abmSetMovePictureOnPress((int)ixNewHandle, m_bMovePictureOnPress ? 1: 0);
+                    Module.abmSetMovePictureOnPress((int)this.Handle, m_bMovePictureOnPress ? 1: 0);
                     Invalidate(true);
                 }
             }
@@ -831,8 +825,7 @@ namespace Welnetor
                     // value is kept in the field but does not change what is drawn.
                     if (m_nStyle != 4 || m_nButtonRaiseFactor == 0)
                     {
-                        IntPtr ixNewHandle = this.Handle;
-                        Module.abmSetButtonRaiseFactor((int)ixNewHandle, m_nButtonRaiseFactor);
+                        Module.abmSetButtonRaiseFactor((int)this.Handle, m_nButtonRaiseFactor);
                         Invalidate(true);
                     }
                 }
@@ -858,9 +851,7 @@ namespace Welnetor
                     {
                         // The Color is converted to an int before the native call. The engine
                         // setters take plain integer values, not Color structs.
-                        int lxColorValue = Module.colorref(m_colorForeDisabled);
-                        IntPtr ixNewHandle = this.Handle;
-                        Module.abmSetForeColorDisabled((int)ixNewHandle, lxColorValue);
+                        Module.abmSetForeColorDisabled((int)this.Handle, Module.colorref(m_colorForeDisabled));
                     }
                 }
             }
@@ -880,9 +871,7 @@ namespace Welnetor
                     m_colorHighlight = value;
                     if (m_bValidHandle)
                     {
-                        int lxColorValue = Module.colorref(m_colorHighlight);
-                        IntPtr ixNewHandle = this.Handle;
-                        Module.abmSetHighlightColor((int)ixNewHandle, lxColorValue);
+                        Module.abmSetHighlightColor((int)this.Handle, Module.colorref(m_colorHighlight));
                     }
                 }
             }
@@ -902,9 +891,7 @@ namespace Welnetor
                     m_colorShadow = value;
                     if (m_bValidHandle)
                     {
-                        int lxColorValue = Module.colorref(m_colorShadow);
-                        IntPtr ixNewHandle = this.Handle;
-                        Module.abmSetShadowColor((int)ixNewHandle, lxColorValue);
+                        Module.abmSetShadowColor((int)this.Handle, Module.colorref(m_colorShadow));
                     }
                 }
             }
@@ -924,8 +911,7 @@ namespace Welnetor
                 // repaint.
                 if (m_bValidHandle)
                 { 
-                    IntPtr ixNewHandle = this.Handle;
-                    Module.abmSetHyperlink((int)ixNewHandle, m_strHyperlink);
+                    Module.abmSetHyperlink((int)this.Handle, m_strHyperlink);
                 }
             }
         }
@@ -942,8 +928,7 @@ namespace Welnetor
                 m_nSmoothEdges = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr ixNewHandle = this.Handle;
-                    Module.abmSetSmoothEdges((int)ixNewHandle, (short)m_nSmoothEdges);
+                    Module.abmSetSmoothEdges((int)this.Handle, (short)m_nSmoothEdges);
                     Invalidate(true);
                 }
             }
@@ -979,8 +964,7 @@ namespace Welnetor
                 m_bPictureKeepRatio = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr ixNewHandle = this.Handle;
-                    Module.abmSetPictureKeepRatio((int)ixNewHandle, m_bPictureKeepRatio ? 1: 0);
+                    Module.abmSetPictureKeepRatio((int)this.Handle, m_bPictureKeepRatio ? 1: 0);
                     Invalidate(true);
                 }
             }
@@ -998,8 +982,7 @@ namespace Welnetor
                 m_nFocusMode = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr ixNewHandle = this.Handle;
-                    Module.abmSetFocusMode((int)ixNewHandle, (short)m_nFocusMode);
+                    Module.abmSetFocusMode((int)this.Handle, (short)m_nFocusMode);
                     Invalidate(true);
                 }
             }
@@ -1027,8 +1010,7 @@ namespace Welnetor
                 m_nCaptionWordWrapPerc = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr ixNewHandle = this.Handle;
-                    Module.abmSetCaptionWordWrapPerc((int)ixNewHandle, m_nCaptionWordWrapPerc);
+                    Module.abmSetCaptionWordWrapPerc((int)this.Handle, m_nCaptionWordWrapPerc);
                     Invalidate(true);
                 }
             }
@@ -1046,8 +1028,7 @@ namespace Welnetor
                 m_nSpecialEffectFactor = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr ixNewHandle = this.Handle;
-                    Module.abmSetSpecialEffectFactor((int)ixNewHandle, (short)m_nSpecialEffectFactor);
+                    Module.abmSetSpecialEffectFactor((int)this.Handle, (short)m_nSpecialEffectFactor);
                     Invalidate(true);
                 }
             }
@@ -1065,8 +1046,7 @@ namespace Welnetor
                 m_nFlatPillowFactor = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr ixNewHandle = this.Handle;
-                    Module.abmSetFlatPillowFactor((int)ixNewHandle, (short)m_nFlatPillowFactor);
+                    Module.abmSetFlatPillowFactor((int)this.Handle, (short)m_nFlatPillowFactor);
                     Invalidate(true);
                 }
             }
@@ -1084,8 +1064,7 @@ namespace Welnetor
                 m_nShadowMode = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr ixNewHandle = this.Handle;
-                    Module.abmSetShadowMode((int)ixNewHandle, (short)m_nShadowMode);
+                    Module.abmSetShadowMode((int)this.Handle, (short)m_nShadowMode);
                     Invalidate(true);
                 }
             }
@@ -1103,8 +1082,7 @@ namespace Welnetor
                 m_nOrientation = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr ixNewHandle = this.Handle;
-                    Module.abmSetOrientation((int)ixNewHandle, (short)m_nOrientation);
+                    Module.abmSetOrientation((int)this.Handle, (short)m_nOrientation);
                     Invalidate(true);
                 }
             }
@@ -1123,8 +1101,7 @@ namespace Welnetor
                 m_nTextCaptionAlignment = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr ixNewHandle = this.Handle;
-                    Module.abmSetTextCaptionAlignment((int)ixNewHandle, (short)m_nTextCaptionAlignment);
+                    Module.abmSetTextCaptionAlignment((int)this.Handle, (short)m_nTextCaptionAlignment);
                     Invalidate(true);
                 }
             }
@@ -1145,8 +1122,7 @@ namespace Welnetor
                 m_bPictureVisible = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr ixNewHandle = this.Handle;
-                    Module.abmSetPictureVisible((int)ixNewHandle, m_bPictureVisible ? 1: 0);
+                    Module.abmSetPictureVisible((int)this.Handle, m_bPictureVisible ? 1: 0);
                     Invalidate(true);
                 }
             }
@@ -1174,8 +1150,7 @@ namespace Welnetor
                 m_nSpotlightOffsetX = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr ixNewHandle = this.Handle;
-                    Module.abmSetSpotlightOffsetX((int)ixNewHandle, m_nSpotlightOffsetX);
+                    Module.abmSetSpotlightOffsetX((int)this.Handle, m_nSpotlightOffsetX);
                     Invalidate(true);
                 }
             }
@@ -1201,8 +1176,7 @@ namespace Welnetor
                 m_nSpotlightOffsetY = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr ixNewHandle = this.Handle;
-                    Module.abmSetSpotlightOffsetY((int)ixNewHandle, m_nSpotlightOffsetY);
+                    Module.abmSetSpotlightOffsetY((int)this.Handle, m_nSpotlightOffsetY);
                     Invalidate(true);
                 }
             }
@@ -1230,8 +1204,7 @@ namespace Welnetor
                 m_nSpotlightResizeWidth = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr ixNewHandle = this.Handle;
-                    Module.abmSetSpotlightResizeWidth((int)ixNewHandle, m_nSpotlightResizeWidth);
+                    Module.abmSetSpotlightResizeWidth((int)this.Handle, m_nSpotlightResizeWidth);
                     Invalidate(true);
                 }
             }
@@ -1259,8 +1232,7 @@ namespace Welnetor
                 m_nSpotlightResizeHeight = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr ixNewHandle = this.Handle;
-                    Module.abmSetSpotlightResizeHeight((int)ixNewHandle, m_nSpotlightResizeHeight);
+                    Module.abmSetSpotlightResizeHeight((int)this.Handle, m_nSpotlightResizeHeight);
                     Invalidate(true);
                 }
             }
@@ -1288,10 +1260,9 @@ namespace Welnetor
                 m_nCornerFactor = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr ixNewHandle = this.Handle;
                     // The corner factor is passed to the engine's roundness setter, not to a
                     // setter named after the property.
-                    Module.abmSetRoundness((int)ixNewHandle, m_nCornerFactor);
+                    Module.abmSetRoundness((int)this.Handle, m_nCornerFactor);
                     Invalidate(true);
                 }
             }
