@@ -83,17 +83,14 @@ namespace Welnetor
         protected override void OnPaint(PaintEventArgs e)
 		{
       Graphics g = e.Graphics;
-			IntPtr hWnd = this.Handle;
 			// The HDC must be released before the Graphics object is used again. GDI+ calls on g
 			// fail while the HDC is held.
-			Module.abmButtonRender(hWnd.ToInt32(),g.GetHdc().ToInt32(),m_nStatus);
+			Module.abmButtonRender(this.Handle.ToInt32(),g.GetHdc().ToInt32(),m_nStatus);
 			g.ReleaseHdc();
 
-      IntPtr hWnd1 = this.Handle;
-      int rgn = Module.abmGetRgn(hWnd1.ToInt32());
+      int rgn = Module.abmGetRgn(this.Handle.ToInt32());
       if (rgn != 0) {
-        IntPtr hrgp = new IntPtr(rgn);
-        Region r = Region.FromHrgn(hrgp);
+        Region r = Region.FromHrgn(new IntPtr(rgn));
         // A clone is assigned because r is disposed two lines below. The native region handle is
         // deleted once Region.FromHrgn has built its own copy.
         Region = r.Clone() as Region;
@@ -108,10 +105,9 @@ namespace Welnetor
 		{
             if(e.Button == MouseButtons.Left)
             {
-                IntPtr hWnd = Handle;
 				// A press on the split area raises SplitButtonClick and returns before
 				// base.OnMouseDown, so the button's own press handling and the press sound are skipped.
-				if(Module.abmIsMousePosOnSplitButton(hWnd.ToInt32()))
+				if(Module.abmIsMousePosOnSplitButton(Handle.ToInt32()))
 				{ 		
 					SetSplitButtonStatus((int)WelnetorSplitButton.SplitButtonButtonColors.Pressed);
 					raise_SplitButtonClick(e);
@@ -124,15 +120,13 @@ namespace Welnetor
 					// The same value is passed to abmButtonRender.
 					m_nStatus |= 0x0001;//pressed
 					StartAnim((int)ActiveAnimations.ANIM_NORMAL);
-					IntPtr hWnd1 = this.Handle;
-					Module.abmPlayButtonSound(hWnd1.ToInt32(),0);
+					Module.abmPlayButtonSound(this.Handle.ToInt32(),0);
 					Invalidate(true);
 				}			
 
 				if(e.Button == MouseButtons.Left)
 				{
-					IntPtr hWnd2 = this.Handle;
-					Module.abmCellsCheckMouse(hWnd2.ToInt32(),e.X,e.Y,1);
+					Module.abmCellsCheckMouse(this.Handle.ToInt32(),e.X,e.Y,1);
 				}
             
 				
@@ -146,8 +140,7 @@ namespace Welnetor
 			// The release returns the cell under the mouse; -1 means no cell was hit.
 			if(e.Button == MouseButtons.Left)
 			{
-				IntPtr hWnd2 = this.Handle;
-				short nCellID = Module.abmCellsCheckMouse(hWnd2.ToInt32(),e.X,e.Y,0);
+				short nCellID = Module.abmCellsCheckMouse(this.Handle.ToInt32(),e.X,e.Y,0);
 				if(nCellID != -1)
 					raise_CellClick(nCellID);
 			}
@@ -157,8 +150,7 @@ namespace Welnetor
     
 		protected override void OnMouseEnter(EventArgs e)
 		{
-			IntPtr hWnd1 = this.Handle;
-			if(Module.abmIsMousePosOnSplitButton(hWnd1.ToInt32()))
+			if(Module.abmIsMousePosOnSplitButton(this.Handle.ToInt32()))
 			{
 				if (m_nSplitButtonStatus == (int)WelnetorSplitButton.SplitButtonButtonColors.Out) 
 				{
@@ -180,8 +172,7 @@ namespace Welnetor
             if (m_nSplitButtonStatus != (int)WelnetorSplitButton.SplitButtonButtonColors.In && m_nSplitButtonStatus != (int)WelnetorSplitButton.SplitButtonButtonColors.Pressed)
             {
                 StartAnim((int)ActiveAnimations.ANIM_MOUSEOVER);
-                IntPtr hWnd = this.Handle;
-                Module.abmPlayButtonSound(hWnd.ToInt32(), 2);
+                Module.abmPlayButtonSound(this.Handle.ToInt32(), 2);
                 Invalidate(true);
                 m_nStatus |= 0x0004;//mouseover
                 base.OnMouseEnter(e);
@@ -206,8 +197,7 @@ namespace Welnetor
 			{   
 				m_nStatus &= ~0x0004;//mouseover
 				StartAnim((int)ActiveAnimations.ANIM_NONE);
-				IntPtr hWnd = this.Handle;
-				Module.abmPlayButtonSound(hWnd.ToInt32(),3);
+				Module.abmPlayButtonSound(this.Handle.ToInt32(),3);
 				Invalidate(true);
                 base.OnMouseLeave(e);
 			}
@@ -247,8 +237,7 @@ namespace Welnetor
 		/// </summary>
 		protected override void OnHandleDestroyed(EventArgs e)
 		{
-			IntPtr hWnd = this.Handle;
-			Module.abmButtonUnlink(hWnd.ToInt32());
+			Module.abmButtonUnlink(this.Handle.ToInt32());
 			m_bValidHandle = false;
 			base.OnHandleDestroyed (e);
 		}
@@ -269,13 +258,11 @@ namespace Welnetor
                 }
                 if (colorBackParent != Color.Transparent)
                 {
-                    IntPtr hWnd = this.Handle;
-                    Module.abmSetBackColorContainer(hWnd.ToInt32(), Module.colorref(colorBackParent));
+                    Module.abmSetBackColorContainer(this.Handle.ToInt32(), Module.colorref(colorBackParent));
                 }
                 SetBackgroundPicture();
             }
-			Color colorBackNew = Parent.BackColor;
-			m_colorSurfaceNormal.OnChangedContainerColor(colorBackNew);
+			m_colorSurfaceNormal.OnChangedContainerColor(Parent.BackColor);
 			Invalidate(true);
 			base.OnParentBackColorChanged (e);
 		}
@@ -283,15 +270,13 @@ namespace Welnetor
 		protected override void OnBackColorChanged(EventArgs e)
 		{
 			base.OnBackColorChanged (e);
-			Color colorBack = BackColor;
-			m_colorSurfaceNormal.BackColor = colorBack;
+			m_colorSurfaceNormal.BackColor = BackColor;
 		}
 
 		protected override void OnForeColorChanged(EventArgs e)
 		{
 			base.OnForeColorChanged (e);
-			Color colorFore = ForeColor;
-			m_tdescCaption.ColorNormal = colorFore;
+			m_tdescCaption.ColorNormal = ForeColor;
 		}
 
 		protected override void OnTextChanged(EventArgs e)
@@ -315,8 +300,7 @@ namespace Welnetor
 			base.OnSizeChanged (e);
 			if (m_bValidHandle)
 			{
-				IntPtr hWnd = this.Handle;
-				Module.abmSetSize(hWnd.ToInt32(),Width,Height);
+				Module.abmSetSize(this.Handle.ToInt32(),Width,Height);
 				SetBackgroundPicture();
 				Invalidate(true);
 			}
@@ -334,14 +318,12 @@ namespace Welnetor
 
 		protected override void WndProc(ref Message msg)
 		{
-			int msgID;
 			switch(msg.Msg)
 			{
 			// Timer ids 10, 11 and 12 drive the normal, mouse-over and pressed animations. They
 			// are killed on WM_DESTROY so that no WM_TIMER arrives after the handle is gone.
 			case WM_TIMER:
-				msgID = msg.WParam.ToInt32();
-				switch(msgID)
+				switch(msg.WParam.ToInt32())
 				{
 				case 10: OnTimerNormal();break;
 				case 11: OnTimerMouseOver();break;
@@ -362,8 +344,7 @@ namespace Welnetor
 			{
 				int idSound = msg.WParam.ToInt32();
 				raise_SoundDone((Sounds)idSound);
-				IntPtr hWnd = this.Handle;
-				Module.abmCloseSoundThread(hWnd.ToInt32());
+				Module.abmCloseSoundThread(this.Handle.ToInt32());
 			}
 			else
 			{
@@ -415,8 +396,7 @@ namespace Welnetor
 						// the handle is valid and the setting is applied again.
 						if (m_bValidHandle)
 						{
-							IntPtr hWnd = this.Handle;
-							Module.abmSetSplitButtonType(hWnd.ToInt32(),(short)m_nSplitButtonType);
+							Module.abmSetSplitButtonType(this.Handle.ToInt32(),(short)m_nSplitButtonType);
 							Invalidate(true);
 						}
 					}
@@ -437,8 +417,7 @@ namespace Welnetor
                         m_nSplitButtonArrowOffsetX = value;
                         if (m_bValidHandle)
                         {
-                            IntPtr hWnd = this.Handle;
-                            Module.abmSetSplitButtonArrowOffsetX(hWnd.ToInt32(), m_nSplitButtonArrowOffsetX);
+                            Module.abmSetSplitButtonArrowOffsetX(this.Handle.ToInt32(), m_nSplitButtonArrowOffsetX);
                             Invalidate(true);
                         }
                     }
@@ -459,8 +438,7 @@ namespace Welnetor
                         m_nSplitButtonArrowOffsetY = value;
                         if (m_bValidHandle)
                         {
-                            IntPtr hWnd = this.Handle;
-                            Module.abmSetSplitButtonArrowOffsetY(hWnd.ToInt32(), m_nSplitButtonArrowOffsetY);
+                            Module.abmSetSplitButtonArrowOffsetY(this.Handle.ToInt32(), m_nSplitButtonArrowOffsetY);
                             Invalidate(true);
                         }
                     }
@@ -478,13 +456,10 @@ namespace Welnetor
 				// design mode.
 				if (m_colorSplitButtonArrow != value)
 				{
-					Color colorSplitButtonArrow = value;
-					m_colorSplitButtonArrow = colorSplitButtonArrow;
+					m_colorSplitButtonArrow = value;
 					if (m_bValidHandle)
 					{
-						Color colorArrow = m_colorSplitButtonArrow;
-						IntPtr hWnd = this.Handle;
-						Module.abmSetSplitButtonArrowColor(hWnd.ToInt32(),Module.colorref(colorArrow));
+						Module.abmSetSplitButtonArrowColor(this.Handle.ToInt32(),Module.colorref(m_colorSplitButtonArrow));
                         Invalidate(true);
                     }
 				}
@@ -499,13 +474,10 @@ namespace Welnetor
 			{
 				if (m_colorSplitButtonHighlight != value)
 				{
-					Color colorSplitButtonHighlight = value;
-					m_colorSplitButtonHighlight = colorSplitButtonHighlight;
+					m_colorSplitButtonHighlight = value;
 					if (m_bValidHandle)
 					{
-						Color colorHighlight = m_colorSplitButtonHighlight;
-						IntPtr hWnd = (IntPtr)Handle;
-						Module.abmSetSplitButtonHighlightColor(hWnd.ToInt32(),Module.colorref(colorHighlight));
+						Module.abmSetSplitButtonHighlightColor(Handle.ToInt32(),Module.colorref(m_colorSplitButtonHighlight));
                         Invalidate(true);
                     }
 				}
@@ -520,13 +492,10 @@ namespace Welnetor
 			{ 
 				if (m_colorSplitButtonShadow != value)
 				{
-					Color colorSplitButtonShadow = value;
-					m_colorSplitButtonShadow = colorSplitButtonShadow;
+					m_colorSplitButtonShadow = value;
 					if (m_bValidHandle)
 					{
-						Color colorShadow = m_colorSplitButtonShadow;
-						IntPtr hWnd = this.Handle;
-						Module.abmSetSplitButtonShadowColor(hWnd.ToInt32(),Module.colorref(colorShadow));
+						Module.abmSetSplitButtonShadowColor(this.Handle.ToInt32(),Module.colorref(m_colorSplitButtonShadow));
                         Invalidate(true);
                     }
 				}
@@ -546,8 +515,7 @@ namespace Welnetor
                         m_nSplitButtonSizePerc = value;
                         if (m_bValidHandle)
                         {
-                            IntPtr hWnd = this.Handle;
-                            Module.abmSetSplitButtonSizePerc(hWnd.ToInt32(), m_nSplitButtonSizePerc);
+                            Module.abmSetSplitButtonSizePerc(this.Handle.ToInt32(), m_nSplitButtonSizePerc);
                             Invalidate(true);
                         }
                     }
@@ -1088,35 +1056,32 @@ namespace Welnetor
 			int b=0,g=0,r=0; 
 			if( color != -1)
 			{
-				b = (color & 0xFF);
+				r = (color & 0xFF);
 				g = ((color >> 8) & 0xFF);
-				r = ((color >> 16) & 0xFF);
+				b = ((color >> 16) & 0xFF);
 			}
-			Color colorNew = Color.FromArgb(b,g,r);
-			SplitButtonArrowColor = colorNew;
+			SplitButtonArrowColor = Color.FromArgb(r,g,b);
 
 			// On -1, this colour reuses the r, g and b values left from the arrow colour above
 			// instead of resetting to black.
 			int colorH = pSettings->nOptSpecificForCtlsSplitButtonHighlightColor;
 			if( colorH != -1)
 			{
-				b = (colorH & 0xFF);
+				r = (colorH & 0xFF);
 				g = ((colorH >> 8) & 0xFF);
-				r = ((colorH >> 16) & 0xFF);
+				b = ((colorH >> 16) & 0xFF);
 			}
-			Color colorH1 = Color.FromArgb(b,g,r);
-			SplitButtonHighlightColor = colorH1;
+			SplitButtonHighlightColor = Color.FromArgb(r,g,b);
 
 			// On -1, this colour reuses the r, g and b values from the highlight colour step.
 			int colorS = pSettings->nOptSpecificForCtlsSplitButtonShadowColor;
 			if( colorS != -1)
 			{
-				b = (colorS & 0xFF);
+				r = (colorS & 0xFF);
 				g = ((colorS >> 8) & 0xFF);
-				r = ((colorS >> 16) & 0xFF);
+				b = ((colorS >> 16) & 0xFF);
 			}
-			Color colorS1 = Color.FromArgb(b,g,r);
-			SplitButtonShadowColor = colorS1;
+			SplitButtonShadowColor = Color.FromArgb(r,g,b);
 
 			SplitButtonSizePerc = pSettings->nOptSpecificForCtlsSplitButtonPerc;
 		}
@@ -1133,14 +1098,12 @@ namespace Welnetor
         protected void SetSplitButtonStatus (int nStatus)
 		{
 			m_nSplitButtonStatus = nStatus;
-			IntPtr hWnd = this.Handle;
-			Module.abmSetSplitButtonStatus (hWnd.ToInt32(),nStatus);
+			Module.abmSetSplitButtonStatus (this.Handle.ToInt32(),nStatus);
 		}
 
 		protected override void OnMouseMove(MouseEventArgs e)
 		{
-			IntPtr hWnd = this.Handle;
-			if(Module.abmIsMousePosOnSplitButton(hWnd.ToInt32()))
+			if(Module.abmIsMousePosOnSplitButton(this.Handle.ToInt32()))
 			{
 				// When the pointer first crosses onto the split area, a synthetic leave then enter
 				// runs, so the hover state of the main face ends and SplitButtonMouseIn is raised.
