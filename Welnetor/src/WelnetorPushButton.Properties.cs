@@ -554,17 +554,14 @@ namespace Welnetor {
         return m_nPicturePosition;
       }
       set {
-        IntPtr h;
-
         m_nPicturePosition = value;
         // Before the native window exists the value is only stored; reading Handle here would
         // force handle creation, so the engine is told only once m_bValidHandle is set, and stored
         // values must be pushed again at that point.
         if (m_bValidHandle) {
-          h = Handle;
           // The handle is narrowed to int for the native call; on a 64-bit process this drops the
           // upper half of the pointer value.
-          Module.abmSetPicturePosition((int)h, (short)m_nPicturePosition);
+          Module.abmSetPicturePosition((int)Handle, (short)m_nPicturePosition);
           // Invalidate(true) repaints child controls as well, so the change appears at once.
           Invalidate(true);
         }
@@ -578,12 +575,9 @@ namespace Welnetor {
         return m_nPictureXOffset;
       }
       set {
-        IntPtr h;
-
         m_nPictureXOffset = value;
         if (m_bValidHandle) {
-          h = Handle;
-          Module.abmSetPictureXOffset((int)h, m_nPictureXOffset);
+          Module.abmSetPictureXOffset((int)Handle, m_nPictureXOffset);
           Invalidate(true);
         }
       }
@@ -596,12 +590,9 @@ namespace Welnetor {
         return m_nPictureYOffset;
       }
       set {
-        IntPtr h;
-
         m_nPictureYOffset = value;
         if (m_bValidHandle) {
-          h = Handle;
-          Module.abmSetPictureYOffset((int)h, m_nPictureYOffset);
+          Module.abmSetPictureYOffset((int)Handle, m_nPictureYOffset);
           Invalidate(true);
         }
       }
@@ -614,14 +605,11 @@ namespace Welnetor {
         return m_nPictureTranspMode;
       }
       set {
-        IntPtr h;
-
         m_nPictureTranspMode = value;
         if (m_bValidHandle) {
-          h = Handle;
           // Enum values are sent to the engine as short, so their numeric values are what the
           // engine reads.
-          Module.abmSetPictureTranspMode((int)h, (short)m_nPictureTranspMode);
+          Module.abmSetPictureTranspMode((int)Handle, (short)m_nPictureTranspMode);
           Invalidate(true);
         }
       }
@@ -634,13 +622,10 @@ namespace Welnetor {
         return m_bButtonCustomRaised;
       }
       set {
-        IntPtr h;
-
         m_bButtonCustomRaised = value;
         if (m_bValidHandle) {
-          h = Handle;
           // Booleans cross to the engine as 1 for true and 0 for false.
-          Module.abmSetButtonCustomRaised((int)h, m_bButtonCustomRaised ? 1: 0);
+          Module.abmSetButtonCustomRaised((int)Handle, m_bButtonCustomRaised ? 1: 0);
           Invalidate(true);
         }
       }
@@ -653,12 +638,9 @@ namespace Welnetor {
         return m_bMovePictureOnPress;
       }
       set {
-        IntPtr h;
-
         m_bMovePictureOnPress = value;
         if (m_bValidHandle) {
-          h = Handle;
-          Module.abmSetMovePictureOnPress((int)h, m_bMovePictureOnPress ? 1 : 0);
+          Module.abmSetMovePictureOnPress((int)Handle, m_bMovePictureOnPress ? 1 : 0);
           Invalidate(true);
         }
       }
@@ -671,16 +653,13 @@ namespace Welnetor {
         return m_nButtonRaiseFactor;
       }
       set {
-        IntPtr h;
-
         m_nButtonRaiseFactor = value;
         if (m_bValidHandle) {
           // For style 4 only a raise factor of zero is forwarded to the engine; any other value is
           // stored but not applied, so the engine keeps its previous factor until the style
           // changes or the value returns to zero.
           if (m_nStyle != 4 || m_nButtonRaiseFactor == 0) {
-            h = Handle;
-            Module.abmSetButtonRaiseFactor((int)h, m_nButtonRaiseFactor);
+            Module.abmSetButtonRaiseFactor((int)Handle, m_nButtonRaiseFactor);
             Invalidate(true);
           }
         }
@@ -691,22 +670,16 @@ namespace Welnetor {
     Description("Sets the color used to render the disabled control texts")]
     public Color ForeColorDisabled {
       get {
-        Color returnValue = m_colorForeDisabled;
-        return returnValue;
+        return m_colorForeDisabled;
       }
       set {
-        IntPtr h;
-        Color a;
-
         // Colour setters skip the engine call when the value is unchanged and, unlike the other
         // setters, do not call Invalidate, so the new colour shows only on the next repaint.
         if (m_colorForeDisabled != value) {
           m_colorForeDisabled = value;
           if (m_bValidHandle) {
-            a = m_colorForeDisabled;
-            h = Handle;
             // Module.colorref converts the Color into the form the native engine takes.
-            Module.abmSetForeColorDisabled((int)h, Module.colorref(a));
+            Module.abmSetForeColorDisabled((int)Handle, Module.colorref(m_colorForeDisabled));
           }
         }
       }
@@ -716,19 +689,13 @@ namespace Welnetor {
     Description("Sets the color used to highlight the raising effect on a custom shaped flat button")]
     public Color HighlightColor {
       get {
-        Color returnValue = m_colorHighlight;
-        return returnValue;
+        return m_colorHighlight;
       }
       set {
-        IntPtr h;
-        Color a;
-
         if (m_colorHighlight != value) {
           m_colorHighlight = value;
           if (m_bValidHandle) {
-            a = m_colorHighlight;
-            h = Handle;
-            Module.abmSetHighlightColor((int)h, Module.colorref(a));
+            Module.abmSetHighlightColor((int)Handle, Module.colorref(m_colorHighlight));
           }
         }
       }
@@ -738,19 +705,13 @@ namespace Welnetor {
     Description("Sets the color used to render the shadow effect on a custom shaped flat button")]
     public Color ShadowColor {
       get {
-        Color returnValue = m_colorShadow;
-        return returnValue;
+        return m_colorShadow;
       }
       set {
-        IntPtr h;
-        Color a;
-
         if (m_colorShadow != value) {
           m_colorShadow = value;
           if (m_bValidHandle) {
-            a = m_colorShadow;
-            h = Handle;
-            Module.abmSetShadowColor((int)h, Module.colorref(a));
+            Module.abmSetShadowColor((int)Handle, Module.colorref(m_colorShadow));
           }
         }
       }
@@ -763,15 +724,12 @@ namespace Welnetor {
         return m_strHyperlink;
       }
       set {
-        IntPtr h;
-
         // Stored and forwarded without validation; null or empty strings are passed to the engine
         // as they are.
         m_strHyperlink = value;
         if (m_bValidHandle) {
-          h = Handle;
           // No Invalidate here, since a hyperlink has no immediate visual effect.
-          Module.abmSetHyperlink((int)h, m_strHyperlink); 
+          Module.abmSetHyperlink((int)Handle, m_strHyperlink); 
         }
       }
     }
@@ -783,12 +741,9 @@ namespace Welnetor {
         return m_nSmoothEdges;
       }
       set {
-        IntPtr h;
-
         m_nSmoothEdges = value;
         if (m_bValidHandle) {
-          h = Handle;
-          Module.abmSetSmoothEdges((int)h, (short)m_nSmoothEdges);
+          Module.abmSetSmoothEdges((int)Handle, (short)m_nSmoothEdges);
           Invalidate(true);
         }
       }
@@ -812,12 +767,9 @@ namespace Welnetor {
         return m_bPictureKeepRatio;
       }
       set {
-        IntPtr h;
-
         m_bPictureKeepRatio = value;
         if (m_bValidHandle) {
-          h = Handle;
-          Module.abmSetPictureKeepRatio((int)h, m_bPictureKeepRatio ? 1 : 0);
+          Module.abmSetPictureKeepRatio((int)Handle, m_bPictureKeepRatio ? 1 : 0);
           Invalidate(true);
         }
       }
@@ -830,12 +782,9 @@ namespace Welnetor {
         return m_nFocusMode;
       }
       set {
-        IntPtr h;
-
         m_nFocusMode = value;
         if (m_bValidHandle) {
-          h = Handle;
-          Module.abmSetFocusMode((int)h, (short)m_nFocusMode);
+          Module.abmSetFocusMode((int)Handle, (short)m_nFocusMode);
           Invalidate(true);
         }
       }
@@ -848,8 +797,6 @@ namespace Welnetor {
         return m_nCaptionWordWrapPerc;
       }
       set {
-        IntPtr h;
-
         // Clamped to 10..100 before storing, so the getter returns the clamped value, not the one
         // assigned: 5 becomes 10, 250 becomes 100.
         if (value < 10) {
@@ -859,8 +806,7 @@ namespace Welnetor {
         }
         m_nCaptionWordWrapPerc = value;
         if (m_bValidHandle) {
-          h = Handle;
-          Module.abmSetCaptionWordWrapPerc((int)h, m_nCaptionWordWrapPerc);
+          Module.abmSetCaptionWordWrapPerc((int)Handle, m_nCaptionWordWrapPerc);
           Invalidate(true);
         }
       }
@@ -873,12 +819,9 @@ namespace Welnetor {
         return m_nSpecialEffectFactor;
       }
       set {
-        IntPtr h;
-
         m_nSpecialEffectFactor = value;
         if (m_bValidHandle) {
-          h = Handle;
-          Module.abmSetSpecialEffectFactor((int)h, (short)m_nSpecialEffectFactor);
+          Module.abmSetSpecialEffectFactor((int)Handle, (short)m_nSpecialEffectFactor);
           Invalidate(true);
         }
       }
@@ -891,12 +834,9 @@ namespace Welnetor {
         return m_nFlatPillowFactor;
       }
       set {
-        IntPtr h;
-
         m_nFlatPillowFactor = value;
         if (m_bValidHandle) {
-          h = Handle;
-          Module.abmSetFlatPillowFactor((int)h, (short)m_nFlatPillowFactor);
+          Module.abmSetFlatPillowFactor((int)Handle, (short)m_nFlatPillowFactor);
           Invalidate(true);
         }
       }
@@ -909,12 +849,9 @@ namespace Welnetor {
         return m_nShadowMode;
       }
       set {
-        IntPtr h;
-
         m_nShadowMode = value;
         if (m_bValidHandle) {
-          h = Handle;
-          Module.abmSetShadowMode((int)h, (short)m_nShadowMode);
+          Module.abmSetShadowMode((int)Handle, (short)m_nShadowMode);
           Invalidate(true);
         }
       }
@@ -927,12 +864,9 @@ namespace Welnetor {
         return m_nOrientation;
       }
       set {
-        IntPtr h;
-
         m_nOrientation = value;
         if (m_bValidHandle) {
-          h = Handle;
-          Module.abmSetOrientation((int)h, (short)m_nOrientation);
+          Module.abmSetOrientation((int)Handle, (short)m_nOrientation);
           Invalidate(true);
         }
       }
@@ -945,12 +879,9 @@ namespace Welnetor {
         return m_nTextCaptionAlignment;
       }
       set {
-        IntPtr h;
-
         m_nTextCaptionAlignment = value;
         if (m_bValidHandle) {
-          h = Handle;
-          Module.abmSetTextCaptionAlignment((int)h, (short)m_nTextCaptionAlignment);
+          Module.abmSetTextCaptionAlignment((int)Handle, (short)m_nTextCaptionAlignment);
           Invalidate(true);
         }
       }
@@ -963,12 +894,9 @@ namespace Welnetor {
         return m_bPictureVisible;
       }
       set {
-        IntPtr h;
-
         m_bPictureVisible = value;
         if (m_bValidHandle) {
-          h = Handle;
-          Module.abmSetPictureVisible((int)h, m_bPictureVisible ? 1 : 0);
+          Module.abmSetPictureVisible((int)Handle, m_bPictureVisible ? 1 : 0);
           Invalidate(true);
         }
       }
@@ -981,8 +909,6 @@ namespace Welnetor {
         return m_nSpotlightOffsetX;
       }
       set {
-        IntPtr h;
-
         // Offsets are clamped to -100..100 before being stored and sent; -150 is kept as -100.
         if (value < -100) {
           value = -100;
@@ -991,8 +917,7 @@ namespace Welnetor {
         }
         m_nSpotlightOffsetX = value;
         if (m_bValidHandle) {
-          h = Handle;
-          Module.abmSetSpotlightOffsetX((int)h, m_nSpotlightOffsetX);
+          Module.abmSetSpotlightOffsetX((int)Handle, m_nSpotlightOffsetX);
           Invalidate(true);
         }
       }
@@ -1005,8 +930,6 @@ namespace Welnetor {
         return m_nSpotlightOffsetY;
       }
       set {
-        IntPtr h;
-
         // Same -100..100 clamp as the horizontal spotlight offset.
         if (value < -100) {
           value = -100;
@@ -1015,8 +938,7 @@ namespace Welnetor {
         }
         m_nSpotlightOffsetY = value;
         if (m_bValidHandle) {
-          h = Handle;
-          Module.abmSetSpotlightOffsetY((int)h, m_nSpotlightOffsetY);
+          Module.abmSetSpotlightOffsetY((int)Handle, m_nSpotlightOffsetY);
           Invalidate(true);
         }
       }
@@ -1029,8 +951,6 @@ namespace Welnetor {
         return m_nSpotlightResizeWidth;
       }
       set {
-        IntPtr h;
-
         // Resize values share the -100..100 clamp; 120 is stored and sent as 100.
         if (value < -100) {
           value = -100;
@@ -1039,8 +959,7 @@ namespace Welnetor {
         }
         m_nSpotlightResizeWidth = value;
         if (m_bValidHandle) {
-          h = Handle;
-          Module.abmSetSpotlightResizeWidth((int)h, m_nSpotlightResizeWidth);
+          Module.abmSetSpotlightResizeWidth((int)Handle, m_nSpotlightResizeWidth);
           Invalidate(true);
         }
       }
@@ -1053,8 +972,6 @@ namespace Welnetor {
         return m_nSpotlightResizeHeight;
       }
       set {
-        IntPtr h;
-
         // Same -100..100 clamp as the spotlight width resize.
         if (value < -100) {
           value = -100;
@@ -1063,8 +980,7 @@ namespace Welnetor {
         }
         m_nSpotlightResizeHeight = value;
         if (m_bValidHandle) {
-          h = Handle;
-          Module.abmSetSpotlightResizeHeight((int)h, m_nSpotlightResizeHeight);
+          Module.abmSetSpotlightResizeHeight((int)Handle, m_nSpotlightResizeHeight);
           Invalidate(true);
         }
       }
@@ -1077,8 +993,6 @@ namespace Welnetor {
         return m_nCornerFactor;
       }
       set {
-        IntPtr h;
-
         // Clamped to 0..100, so negative corner factors become 0 and anything above 100 becomes
         // 100.
         if (value < 0) {
@@ -1088,9 +1002,8 @@ namespace Welnetor {
         }
         m_nCornerFactor = value;
         if (m_bValidHandle) {
-          h = Handle;
           // The corner factor reaches the engine through the roundness setter.
-          Module.abmSetRoundness((int)h, m_nCornerFactor);
+          Module.abmSetRoundness((int)Handle, m_nCornerFactor);
           Invalidate(true);
         }
       }
