@@ -67,20 +67,18 @@ namespace Welnetor
 			{		
 				if (!m_bValidHandle) return true;
 				WelneTorWrapper.BOXEDFILE_DESC desc = new WelneTorWrapper.BOXEDFILE_DESC();
-				int nRet;
+				int nByte;
 				byte[] file;
 
 				// controlla la dimensione dei dati dei font
-				IntPtr h = Handle;
-				Module.abmPrepareControlSettings(h.ToInt32(), desc);
+				Module.abmPrepareControlSettings(Handle.ToInt32(), desc);
 				file = new byte[desc.nFileSize];
 				file.Initialize();
 				// The pointer read must stay within nFileSize bytes; the buffer is valid only
 				// until abmFreeControlSettings is called.
-				for (nRet = 0; nRet < desc.nFileSize; nRet++) file[nRet] = *((byte*)((byte*)desc.pBuffer + nRet));
+				for (nByte = 0; nByte < desc.nFileSize; nByte++) file[nByte] = *((byte*)((byte*)desc.pBuffer + nByte));
 				m_bbsSettings.m_strBoxed = Convert.ToBase64String(file);
-				h = Handle;
-				Module.abmFreeControlSettings(h.ToInt32());
+				Module.abmFreeControlSettings(Handle.ToInt32());
 				return true;
 			}
 		}
@@ -97,8 +95,7 @@ namespace Welnetor
 			font.ToLogFont(lf);
 			// The face name is copied explicitly after ToLogFont fills the structure.
 			lf.lfFaceName = font.Name;
-			IntPtr h = Handle;
-			Module.abmSetFontText(h.ToInt32(), (short)pos, lf);
+			Module.abmSetFontText(Handle.ToInt32(), (short)pos, lf);
 			Invalidate();
 		}
 
@@ -119,14 +116,12 @@ namespace Welnetor
 			// before the Graphics object is used again.
 			Module.abmButtonRender(h.ToInt32(), hdc.ToInt32(), m_nStatus);
 			g.ReleaseHdc(hdc);
-			h = Handle;
-			int nRgn = Module.abmGetRgn(h.ToInt32());
+			int nRgn = Module.abmGetRgn(Handle.ToInt32());
 			// When the engine returns a shape region, it is cloned into Region and the native
 			// handle is deleted here. PaintDone is raised only in this case.
 			if (nRgn != 0)
 			{
-				IntPtr ptRegion = new IntPtr(nRgn);
-				Region reg = Region.FromHrgn(ptRegion);
+				Region reg = Region.FromHrgn(new IntPtr(nRgn));
 				// Clone before disposing, because Region takes its own copy while reg is freed
 				// just below.
 				Region = reg.Clone();
@@ -146,15 +141,13 @@ namespace Welnetor
 			{
 				m_nStatus |= (int)States.PRESSED;
 				StartAnim(1);
-				IntPtr h = Handle;
-				Module.abmPlayButtonSound(h.ToInt32(), (int)Sounds.MouseDown);
+				Module.abmPlayButtonSound(Handle.ToInt32(), (int)Sounds.MouseDown);
 				Invalidate(true);
 			}
 
 			if (e.Button == MouseButtons.Left)
 			{
-				IntPtr h = Handle;
-				Module.abmCellsCheckMouse(h.ToInt32(), e.X, e.Y, 1);
+				Module.abmCellsCheckMouse(Handle.ToInt32(), e.X, e.Y, 1);
 			}
 
 			base.OnMouseDown(e);
@@ -166,8 +159,7 @@ namespace Welnetor
 			// The release returns the cell under the mouse; -1 means no cell was hit.
 			if (e.Button == MouseButtons.Left)
 			{
-				IntPtr h = Handle;
-				short nCellID = Module.abmCellsCheckMouse(h.ToInt32(), e.X, e.Y, 0);
+				short nCellID = Module.abmCellsCheckMouse(Handle.ToInt32(), e.X, e.Y, 0);
 				if (nCellID != -1)
 					raise_CellClick(nCellID);
 			}
@@ -182,8 +174,7 @@ namespace Welnetor
 			// Animation codes match ActiveAnimations values minus one: 0 normal, 1 mouse-over, 2
 			// pressed.
 			StartAnim(2);	// avvia l'animazione di stato "mouse_over"
-			IntPtr h = Handle;
-			Module.abmPlayButtonSound(h.ToInt32(), (int)Sounds.MouseOver);
+			Module.abmPlayButtonSound(Handle.ToInt32(), (int)Sounds.MouseOver);
 			Invalidate(true);
 			base.OnMouseEnter(e);
 		}
@@ -194,8 +185,7 @@ namespace Welnetor
 			// Only MOUSEOVER is cleared, so a PRESSED flag set earlier stays set.
 			m_nStatus &= (~(int)States.MOUSEOVER);
 			StartAnim(0);	// avvia l'animazione di stato "normale"
-			IntPtr h = Handle;
-			Module.abmPlayButtonSound(h.ToInt32(), (int)Sounds.MouseOut);
+			Module.abmPlayButtonSound(Handle.ToInt32(), (int)Sounds.MouseOut);
 			Invalidate(true);
 			base.OnMouseLeave(e);
 		}
@@ -236,8 +226,7 @@ namespace Welnetor
 		{
 			// The button is unlinked from the engine first, and only then is the handle marked
 			// invalid. Handlers that check m_bValidHandle stop calling the native side after this.
-			IntPtr h = Handle;
-			Module.abmButtonUnlink(h.ToInt32());
+			Module.abmButtonUnlink(Handle.ToInt32());
 			m_bValidHandle = false;
 			base.OnHandleDestroyed(e);
 		}
@@ -245,16 +234,14 @@ namespace Welnetor
 		// Gestore dell'evento BackColorChanged del parent control
 		protected override void OnParentBackColorChanged(EventArgs e)
 		{
-			Color c = m_colorContainer;
 			// When an explicit container colour is set, this branch is skipped and that colour
 			// wins. Otherwise the parent's colour is used.
-			if (c == Color.Empty)
+			if (m_colorContainer == Color.Empty)
 			{
 				Color par = Parent.BackColor;
-				Color cp = Color.Transparent;
 				// With a transparent parent, the colour is looked up one level higher, and that
 				// colour is passed to the engine.
-				if (par == cp)
+				if (par == Color.Transparent)
 				{
 					Control cc = Parent;
 					if (cc.Parent != null)
@@ -262,17 +249,15 @@ namespace Welnetor
 						par = cc.Parent.BackColor;
 					}
 				}
-				if (par != cp)
+				if (par != Color.Transparent)
 				{
-					IntPtr h = Handle;
-					Module.abmSetBackColorContainer(h.ToInt32(), Module.colorref(par));
+					Module.abmSetBackColorContainer(Handle.ToInt32(), Module.colorref(par));
 				}
 				SetBackgroundPicture();
 			}
 			// The normal surface colour always follows the direct parent's colour, even when an
 			// explicit container colour is set.
-			Color parc = Parent.BackColor;
-			m_colorSurfaceNormal.OnChangedContainerColor(parc);
+			m_colorSurfaceNormal.OnChangedContainerColor(Parent.BackColor);
 			Invalidate(true);
 			base.OnParentBackColorChanged(e);
 		}
@@ -316,10 +301,9 @@ namespace Welnetor
 			// modifica la dimensione della finestra memorizzata nel control
 			if (m_bValidHandle)
 			{
-				IntPtr h = Handle;
 				// The engine keeps its own copy of the size. It must be updated before the
 				// background is rebuilt and the control repainted.
-				Module.abmSetSize(h.ToInt32(), Width, Height);
+				Module.abmSetSize(Handle.ToInt32(), Width, Height);
 				SetBackgroundPicture();
 				Invalidate(true);
 			}
@@ -340,8 +324,7 @@ namespace Welnetor
 		{
 			if (msg.Msg == (int)Messages.WM_TIMER)
 			{
-				IntPtr p = msg.WParam;
-				int nTimer = (int)p;
+				int nTimer = (int)msg.WParam;
 				switch (nTimer)
 				{
 					case (int)Messages.NORMAL_TIMER:
@@ -360,7 +343,7 @@ namespace Welnetor
 
 			// Kill all three animation timers while the window handle still exists; after
 			// WM_DESTROY the native side can no longer address them by this handle.
-			if (msg.Msg == (int)0x0002)	// WM_DESTROY = 0x0002
+			if (msg.Msg == 0x0002)	// WM_DESTROY = 0x0002
 			{
 				IntPtr h = Handle;
 				int n = h.ToInt32();
@@ -372,11 +355,8 @@ namespace Welnetor
 			// sound done message
 			if (msg.Msg == m_valSoundDoneMessage)
 			{
-				IntPtr ptInt = msg.WParam;
-				Sounds s = (Sounds)ptInt.ToInt32();
-				raise_SoundDone(s);
-				IntPtr h = Handle;
-				Module.abmCloseSoundThread(h.ToInt32());
+				raise_SoundDone((Sounds)msg.WParam.ToInt32());
+				Module.abmCloseSoundThread(Handle.ToInt32());
 				return;
 			}
 
