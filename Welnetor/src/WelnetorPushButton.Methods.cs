@@ -414,8 +414,7 @@ namespace Welnetor
                       Module.abmSetBackgroundImage((int)this.Handle, null);
                       // Also set the background color
                       // 
-                      Color container_background = parent.BackColor;
-                      Module.abmSetBackColorContainer((int)this.Handle, Module.colorref(container_background));
+                      Module.abmSetBackColorContainer((int)this.Handle, Module.colorref(parent.BackColor));
                       return;
                   }
               }
@@ -617,9 +616,7 @@ namespace Welnetor
     {
       if (this.m_bValidHandle == false) return null;
 
-      IntPtr hbmp;
-      int ret_value = Module.abmGetControlBitmap((int)this.Handle, (short)nImage);
-      hbmp = new IntPtr(ret_value);
+      IntPtr hbmp = new IntPtr(Module.abmGetControlBitmap((int)this.Handle, (short)nImage));
 
       // Image.FromHbitmap makes a managed copy of the native bitmap. The field keeps only the
       // latest result and is replaced on each call.
@@ -842,9 +839,7 @@ namespace Welnetor
             {
               // The VistaAero surface forces the caption's normal colour to white before the
               // surface is applied.
-              Color color = Color.FromArgb(255, 255, 255);
-
-              m_tdescCaption.ColorNormal = color;
+              m_tdescCaption.ColorNormal = Color.FromArgb(255, 255, 255);
             }
 
             Module.abmSetSurface((int)this.Handle, (short)m_nSurface);
@@ -861,22 +856,17 @@ namespace Welnetor
     {
       get
       {
-        Color ret = m_colorPictureTransp;
-        return ret;
+        return m_colorPictureTransp;
       }            
       set
       {
-        Color tmp = value;
-        Color old = m_colorPictureTransp;
-
         // The module is called only when the colour actually changes.
-        if (old != tmp)
+        if (m_colorPictureTransp != value)
         {
-          m_colorPictureTransp = (Color)value;
+          m_colorPictureTransp = value;
           if (m_bValidHandle)
           {
-            Color bc = m_colorPictureTransp;            
-            Module.abmSetPictureTranspColor((int)this.Handle, Module.colorref( bc));
+            Module.abmSetPictureTranspColor((int)this.Handle, Module.colorref(m_colorPictureTransp));
           }
         }     
       }
