@@ -65,7 +65,7 @@ namespace Welnetor
             // while the handle is valid. Before that, Color.Empty stays stored as it was given.
             if ( m_colorContainer.IsEmpty )
             {
-              m_colorContainer = ( Color )Parent.BackColor;
+              m_colorContainer = Parent.BackColor;
             }
             // The background picture is rebuilt before the native engine receives the new
             // container colour, so the redraw below uses both.

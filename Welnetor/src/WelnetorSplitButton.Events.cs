@@ -93,7 +93,7 @@ namespace Welnetor
         Region r = Region.FromHrgn(new IntPtr(rgn));
         // A clone is assigned because r is disposed two lines below. The native region handle is
         // deleted once Region.FromHrgn has built its own copy.
-        Region = r.Clone() as Region;
+        Region = r.Clone();
         Module.abmDeleteRgn(rgn);
         r.Dispose();
         // PaintDone is raised only when the engine returned a non-zero region.

@@ -850,7 +850,7 @@ namespace Welnetor
          }
          get
          {
-            return (ImageList)m_dummyList;
+            return m_dummyList;
          }
       }
 
