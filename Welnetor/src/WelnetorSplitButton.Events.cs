@@ -120,7 +120,7 @@ namespace Welnetor
 					// The same value is passed to abmButtonRender.
 					m_nStatus |= 0x0001;//pressed
 					StartAnim((int)ActiveAnimations.ANIM_NORMAL);
-					Module.abmPlayButtonSound(this.Handle.ToInt32(),0);
+					Module.abmPlayButtonSound(this.Handle.ToInt32(),(int)Sounds.MouseDown);
 					Invalidate(true);
 				}			
 
@@ -172,7 +172,7 @@ namespace Welnetor
             if (m_nSplitButtonStatus != (int)WelnetorSplitButton.SplitButtonButtonColors.In && m_nSplitButtonStatus != (int)WelnetorSplitButton.SplitButtonButtonColors.Pressed)
             {
                 StartAnim((int)ActiveAnimations.ANIM_MOUSEOVER);
-                Module.abmPlayButtonSound(this.Handle.ToInt32(), 2);
+                Module.abmPlayButtonSound(this.Handle.ToInt32(), (int)Sounds.MouseOver);
                 Invalidate(true);
                 m_nStatus |= 0x0004;//mouseover
                 base.OnMouseEnter(e);
@@ -197,7 +197,7 @@ namespace Welnetor
 			{   
 				m_nStatus &= ~0x0004;//mouseover
 				StartAnim((int)ActiveAnimations.ANIM_NONE);
-				Module.abmPlayButtonSound(this.Handle.ToInt32(),3);
+				Module.abmPlayButtonSound(this.Handle.ToInt32(),(int)Sounds.MouseOut);
 				Invalidate(true);
                 base.OnMouseLeave(e);
 			}

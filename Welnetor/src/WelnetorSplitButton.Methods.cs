@@ -343,19 +343,19 @@ namespace Welnetor
         {
             // The normal animation is the only one that honours inverted playback. Mouse-over (2)
             // and pressed (1) always play forward.
-            Module.abmAnimDisplayNextFrame((int)base.Handle, 0, m_bAnimInvertPlay ? 1 : 0);
+            Module.abmAnimDisplayNextFrame((int)base.Handle, (short)Pictures.Normal, m_bAnimInvertPlay ? 1 : 0);
             Invalidate(invalidateChildren: true);
         }
 
         protected void OnTimerMouseOver()
         {
-            Module.abmAnimDisplayNextFrame((int)base.Handle, 2, 0);
+            Module.abmAnimDisplayNextFrame((int)base.Handle, (short)Pictures.MouseOver, 0);
             Invalidate(invalidateChildren: true);
         }
 
         protected void OnTimerPressed()
         {
-            Module.abmAnimDisplayNextFrame((int)base.Handle, 1, 0);
+            Module.abmAnimDisplayNextFrame((int)base.Handle, (short)Pictures.Pressed, 0);
             Invalidate(invalidateChildren: true);
         }
 

@@ -198,7 +198,7 @@ namespace Welnetor
                 // custom shape, 4 texture, 5 disabled. The index order differs from the order of
                 // the properties in this file, so check it against SetPictureFile before changing
                 // any slot.
-                SetPictureFile(0, value);
+                SetPictureFile((int)Pictures.Normal, value);
             }
         }
 
@@ -232,7 +232,7 @@ namespace Welnetor
             }
             set
             {
-                SetPictureFile(2, value);
+                SetPictureFile((int)Pictures.MouseOver, value);
             }
         }
 
@@ -260,7 +260,7 @@ namespace Welnetor
             }
             set
             {
-                SetPictureFile(1, value);
+                SetPictureFile((int)Pictures.Pressed, value);
             }
         }
 
@@ -288,7 +288,7 @@ namespace Welnetor
             }
             set
             {
-                SetPictureFile(3, value);
+                SetPictureFile((int)Pictures.Custom, value);
             }
         }
 
@@ -316,7 +316,7 @@ namespace Welnetor
             }
             set
             {
-                SetPictureFile(4, value);
+                SetPictureFile((int)Pictures.Texture, value);
             }
         }
 
@@ -344,7 +344,7 @@ namespace Welnetor
             }
             set
             {
-                SetPictureFile(5, value);
+                SetPictureFile((int)Pictures.Disabled, value);
             }
         }
 
@@ -374,7 +374,7 @@ namespace Welnetor
             {
                 // Sound slots are addressed by index: 0 mouse down, 1 mouse up, 2 mouse over, 3
                 // mouse out.
-                SetSoundFile(0, value);
+                SetSoundFile((int)Sounds.MouseDown, value);
             }
         }
 
@@ -402,7 +402,7 @@ namespace Welnetor
             }
             set
             {
-                SetSoundFile(1, value);
+                SetSoundFile((int)Sounds.MouseUp, value);
             }
         }
 
@@ -430,7 +430,7 @@ namespace Welnetor
             }
             set
             {
-                SetSoundFile(2, value);
+                SetSoundFile((int)Sounds.MouseOver, value);
             }
         }
 
@@ -458,7 +458,7 @@ namespace Welnetor
             }
             set
             {
-                SetSoundFile(3, value);
+                SetSoundFile((int)Sounds.MouseOut, value);
             }
         }
 
