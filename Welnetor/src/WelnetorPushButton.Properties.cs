@@ -161,7 +161,7 @@ namespace Welnetor {
         // Picture slots are indexed 0 normal, 1 pressed, 2 mouse over, 3 custom shape, 4 texture,
         // 5 disabled; the index must match the one used by SetPictureFile for the getter and
         // setter to refer to the same picture.
-        SetPictureFile(0, value);
+        SetPictureFile((int)Pictures.Normal, value);
       }
     }
 
@@ -189,7 +189,7 @@ namespace Welnetor {
       set {
         // Mouse-over uses slot 2 although it is declared before the pressed picture, which uses
         // slot 1.
-        SetPictureFile(2, value);
+        SetPictureFile((int)Pictures.MouseOver, value);
       }
     }
 
@@ -211,7 +211,7 @@ namespace Welnetor {
         return m_strPicturePressed;
       }
       set {
-        SetPictureFile(1, value);
+        SetPictureFile((int)Pictures.Pressed, value);
       }
     }
 
@@ -234,7 +234,7 @@ namespace Welnetor {
       }
       set {
         // Slot 3 holds the picture whose shape defines the custom button outline.
-        SetPictureFile(3, value);
+        SetPictureFile((int)Pictures.Custom, value);
       }
     }
 
@@ -256,7 +256,7 @@ namespace Welnetor {
         return m_strPictureTexture;
       }
       set {
-        SetPictureFile(4, value);
+        SetPictureFile((int)Pictures.Texture, value);
       }
     }
 
@@ -278,7 +278,7 @@ namespace Welnetor {
         return m_strPictureDisabled;
       }
       set {
-        SetPictureFile(5, value);
+        SetPictureFile((int)Pictures.Disabled, value);
       }
     }
 
@@ -301,7 +301,7 @@ namespace Welnetor {
       }
       set {
         // Sound slots are 0 mouse down, 1 mouse up, 2 mouse over, 3 mouse out.
-        SetSoundFile(0, value);
+        SetSoundFile((int)Sounds.MouseDown, value);
       }
     }
 
@@ -323,7 +323,7 @@ namespace Welnetor {
         return m_strSoundMouseUp;
       }
       set {
-        SetSoundFile(1, value);
+        SetSoundFile((int)Sounds.MouseUp, value);
       }
     }
 
@@ -345,7 +345,7 @@ namespace Welnetor {
         return m_strSoundMouseOver;
       }
       set {
-        SetSoundFile(2, value);
+        SetSoundFile((int)Sounds.MouseOver, value);
       }
     }
 
@@ -367,7 +367,7 @@ namespace Welnetor {
         return m_strSoundMouseOut;
       }
       set {
-        SetSoundFile(3, value);
+        SetSoundFile((int)Sounds.MouseOut, value);
       }
     }
 
