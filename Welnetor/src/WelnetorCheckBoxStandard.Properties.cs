@@ -278,7 +278,6 @@ namespace Welnetor
 				// flag is set, changes are only stored in the field.
 				if (m_bValidHandle)
 				{
-					IntPtr Handle = this.Handle;
 					// The explicit IntPtr-to-int conversion throws OverflowException in a 64-bit
 					// process when the handle value does not fit in 32 bits. Enum values are
 					// narrowed to short for the engine call.
@@ -302,7 +301,6 @@ namespace Welnetor
 				// the engine as given.
 				if (m_bValidHandle)
 				{
-					IntPtr Handle = this.Handle;
 					Module.abmSetPictureXOffset((int)Handle, m_nPictureXOffset);
 					this.Invalidate(true);
 				}
@@ -319,7 +317,6 @@ namespace Welnetor
 				m_nPictureYOffset = value;
 				if (m_bValidHandle)
 				{
-					IntPtr Handle = this.Handle;
 					Module.abmSetPictureYOffset((int)Handle, m_nPictureYOffset);
 					this.Invalidate(true);
 				}
@@ -336,7 +333,6 @@ namespace Welnetor
 				m_nPictureTranspMode = value;
 				if (m_bValidHandle)
 				{
-					IntPtr Handle = this.Handle;
 					Module.abmSetPictureTranspMode((int)Handle, (short)m_nPictureTranspMode);
 					this.Invalidate(true);
 				}
@@ -353,7 +349,6 @@ namespace Welnetor
 				m_bButtonCustomRaised = value;
 				if (m_bValidHandle)
 				{
-					IntPtr Handle = this.Handle;
 					// Booleans are sent to the engine as 1 for true and 0 for false, the same as
 					// in the other flag setters.
 					Module.abmSetButtonCustomRaised((int)Handle, m_bButtonCustomRaised ? 1 : 0);
@@ -372,7 +367,6 @@ namespace Welnetor
 				m_bMovePictureOnPress = value;
 				if (m_bValidHandle)
 				{
-					IntPtr Handle = this.Handle;
 					Module.abmSetMovePictureOnPress((int)Handle, m_bMovePictureOnPress ? 1 : 0);
 					this.Invalidate(true);
 				}
@@ -395,7 +389,6 @@ namespace Welnetor
 					// sent, whatever the style.
 					if (m_nStyle != 4 || m_nButtonRaiseFactor == 0)
 					{
-						IntPtr Handle = this.Handle;
 						Module.abmSetButtonRaiseFactor((int)Handle, m_nButtonRaiseFactor);
 						this.Invalidate(true);
 					}
@@ -419,7 +412,6 @@ namespace Welnetor
 					if (m_bValidHandle)
 					{
 						Color c = m_colorForeDisabled;
-						IntPtr Handle = this.Handle;
 						// Module.colorref converts the Color into the form the engine call takes.
 						Module.abmSetForeColorDisabled((int)Handle, Module.colorref(c));
 					}
@@ -440,7 +432,6 @@ namespace Welnetor
 					if (m_bValidHandle)
 					{
 						Color c = m_colorHighlight;
-						IntPtr Handle = this.Handle;
 						Module.abmSetHighlightColor((int)Handle, Module.colorref(c));
 					}
 				}
@@ -460,7 +451,6 @@ namespace Welnetor
 					if (m_bValidHandle)
 					{
 						Color c = m_colorShadow;
-						IntPtr Handle = this.Handle;
 						Module.abmSetShadowColor((int)Handle, Module.colorref(c));
 					}
 				}
@@ -479,7 +469,6 @@ namespace Welnetor
 				m_strHyperlink = value;
 				if (m_bValidHandle)
 				{
-					IntPtr Handle = this.Handle;
 					Module.abmSetHyperlink((int)Handle, m_strHyperlink);
 				}
 			}
@@ -495,7 +484,6 @@ namespace Welnetor
 				m_nSmoothEdges = value;
 				if (m_bValidHandle)
 				{
-					IntPtr Handle = this.Handle;
 					Module.abmSetSmoothEdges((int)Handle, (short)m_nSmoothEdges);
 					this.Invalidate(true);
 				}
@@ -523,7 +511,6 @@ namespace Welnetor
 				m_bPictureKeepRatio = value;
 				if (m_bValidHandle)
 				{
-					IntPtr Handle = this.Handle;
 					Module.abmSetPictureKeepRatio((int)Handle, m_bPictureKeepRatio ? 1 : 0);
 					this.Invalidate(true);
 				}
@@ -540,7 +527,6 @@ namespace Welnetor
 				m_nFocusMode = value;
 				if (m_bValidHandle)
 				{
-					IntPtr Handle = this.Handle;
 					Module.abmSetFocusMode((int)Handle, (short)m_nFocusMode);
 					// The focus mode is narrowed to short for the engine call and the control is
 					// repainted with its children.
@@ -566,7 +552,6 @@ namespace Welnetor
 				m_nCaptionWordWrapPerc = value;
 				if (m_bValidHandle)
 				{
-					IntPtr Handle = this.Handle;
 					Module.abmSetCaptionWordWrapPerc((int)Handle, m_nCaptionWordWrapPerc);
 					this.Invalidate(true);
 				}
@@ -583,7 +568,6 @@ namespace Welnetor
 				m_nSpecialEffectFactor = value;
 				if (m_bValidHandle)
 				{
-					IntPtr Handle = this.Handle;
 					Module.abmSetSpecialEffectFactor((int)Handle, (short)m_nSpecialEffectFactor);
 					this.Invalidate(true);
 				}
@@ -600,7 +584,6 @@ namespace Welnetor
 				m_nFlatPillowFactor = value;
 				if (m_bValidHandle)
 				{
-					IntPtr Handle = this.Handle;
 					Module.abmSetFlatPillowFactor((int)Handle, (short)m_nFlatPillowFactor);
 					this.Invalidate(true);
 				}
@@ -617,7 +600,6 @@ namespace Welnetor
 				m_nShadowMode = value;
 				if (m_bValidHandle)
 				{
-					IntPtr Handle = this.Handle;
 					Module.abmSetShadowMode((int)Handle, (short)m_nShadowMode);
 					this.Invalidate(true);
 				}
@@ -634,7 +616,6 @@ namespace Welnetor
 				m_nOrientation = value;
 				if (m_bValidHandle)
 				{
-					IntPtr Handle = this.Handle;
 					// The orientation is sent as a short and applies to the shapes named in the
 					// description.
 					Module.abmSetOrientation((int)Handle, (short)m_nOrientation);
@@ -653,7 +634,6 @@ namespace Welnetor
 				m_nTextCaptionAlignment = value;
 				if (m_bValidHandle)
 				{
-					IntPtr Handle = this.Handle;
 					Module.abmSetTextCaptionAlignment((int)Handle, (short)m_nTextCaptionAlignment);
 					this.Invalidate(true);
 				}
@@ -670,7 +650,6 @@ namespace Welnetor
 				m_bPictureVisible = value;
 				if (m_bValidHandle)
 				{
-					IntPtr Handle = this.Handle;
 					// Hiding the picture keeps the stored picture and only changes visibility
 					// through the engine.
 					Module.abmSetPictureVisible((int)Handle, m_bPictureVisible ? 1 : 0);
@@ -697,7 +676,6 @@ namespace Welnetor
 				m_nSpotlightOffsetX = value;
 				if (m_bValidHandle)
 				{
-					IntPtr Handle = this.Handle;
 					Module.abmSetSpotlightOffsetX((int)Handle, m_nSpotlightOffsetX);
 					this.Invalidate(true);
 				}
@@ -719,7 +697,6 @@ namespace Welnetor
 				m_nSpotlightOffsetY = value;
 				if (m_bValidHandle)
 				{
-					IntPtr Handle = this.Handle;
 					Module.abmSetSpotlightOffsetY((int)Handle, m_nSpotlightOffsetY);
 					this.Invalidate(true);
 				}
@@ -741,7 +718,6 @@ namespace Welnetor
 				m_nSpotlightResizeWidth = value;
 				if (m_bValidHandle)
 				{
-					IntPtr Handle = this.Handle;
 					Module.abmSetSpotlightResizeWidth((int)Handle, m_nSpotlightResizeWidth);
 					this.Invalidate(true);
 				}
@@ -763,7 +739,6 @@ namespace Welnetor
 				m_nSpotlightResizeHeight = value;
 				if (m_bValidHandle)
 				{
-					IntPtr Handle = this.Handle;
 					Module.abmSetSpotlightResizeHeight((int)Handle, m_nSpotlightResizeHeight);
 					this.Invalidate(true);
 				}
@@ -788,7 +763,6 @@ namespace Welnetor
 				m_nCornerFactor = value;
 				if (m_bValidHandle)
 				{
-					IntPtr Handle = this.Handle;
 					Module.abmSetRoundness((int)Handle, m_nCornerFactor);
 					this.Invalidate(true);
 				}
