@@ -411,9 +411,8 @@ namespace Welnetor
 					m_colorForeDisabled = value;
 					if (m_bValidHandle)
 					{
-						Color c = m_colorForeDisabled;
 						// Module.colorref converts the Color into the form the engine call takes.
-						Module.abmSetForeColorDisabled((int)Handle, Module.colorref(c));
+						Module.abmSetForeColorDisabled((int)Handle, Module.colorref(m_colorForeDisabled));
 					}
 				}
 			}
@@ -431,8 +430,7 @@ namespace Welnetor
 					m_colorHighlight = value;
 					if (m_bValidHandle)
 					{
-						Color c = m_colorHighlight;
-						Module.abmSetHighlightColor((int)Handle, Module.colorref(c));
+						Module.abmSetHighlightColor((int)Handle, Module.colorref(m_colorHighlight));
 					}
 				}
 			}
@@ -450,8 +448,7 @@ namespace Welnetor
 					m_colorShadow = value;
 					if (m_bValidHandle)
 					{
-						Color c = m_colorShadow;
-						Module.abmSetShadowColor((int)Handle, Module.colorref(c));
+						Module.abmSetShadowColor((int)Handle, Module.colorref(m_colorShadow));
 					}
 				}
 			}
