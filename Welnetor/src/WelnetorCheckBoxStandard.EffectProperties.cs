@@ -37,9 +37,8 @@ namespace Welnetor
                 {
                     // Handle is only read inside the m_bValidHandle guard, so getting it here
                     // works on a window that already exists.
-                    IntPtr handle = Handle;
                     // The flag travels as a short, 1 or 0.
-                    Module.abmSetUseAntialiasing((int)handle, (short)(m_bUseAntialiasing ? 1 : 0));
+                    Module.abmSetUseAntialiasing((int)Handle, (short)(m_bUseAntialiasing ? 1 : 0));
                     // Invalidate(true) also repaints child controls, not only this control.
                     Invalidate(true);
                 }
@@ -86,8 +85,7 @@ namespace Welnetor
                     // The colour is passed through Module.colorref before the native call, as every
                     // colour setter here does.
                     Color tmpColor = m_colorContainer;
-                    IntPtr handle = Handle;
-                    Module.abmSetBackColorContainer((int)handle, Module.colorref(tmpColor));
+                    Module.abmSetBackColorContainer((int)Handle, Module.colorref(tmpColor));
                     Invalidate(true);
                 }
             }
@@ -115,9 +113,8 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    IntPtr handle = Handle;
                     // Unlike UseAntialiasing, the flag is passed as an int, 1 or 0.
-                    Module.abmSetClickable((int)handle, (m_bClickable ? 1 : 0));
+                    Module.abmSetClickable((int)Handle, (m_bClickable ? 1 : 0));
 
                     Invalidate(true);
                 }
@@ -148,8 +145,7 @@ namespace Welnetor
                 if (m_bValidHandle)
                 {
                     Color tmpColor = m_colorLight;
-                    IntPtr handle = Handle;
-                    Module.abmSetSpotlightColor((int)handle, Module.colorref(tmpColor));
+                    Module.abmSetSpotlightColor((int)Handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -179,10 +175,9 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    IntPtr handle = Handle;
                     // The enum is cast to short for the renderer, so its values must fit in a
                     // short.
-                    Module.abmSetLightDirection((int)handle, (short)m_nLightDirection);
+                    Module.abmSetLightDirection((int)Handle, (short)m_nLightDirection);
                     Invalidate(true);
                 }
             }
@@ -211,9 +206,8 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    IntPtr handle = Handle;
                     // The bool is passed straight through; the conditional yields the same value.
-                    Module.abmSetSpotlightVisible((int)handle, value ? true : false);
+                    Module.abmSetSpotlightVisible((int)Handle, value ? true : false);
                     Invalidate(true);
                 }
             }
@@ -241,10 +235,9 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    IntPtr handle = Handle;
                     // The value goes to the renderer without range checks. Any short, including
                     // zero or a negative value, is passed as is.
-                    Module.abmSetPictureTranspFactor((int)handle, value);
+                    Module.abmSetPictureTranspFactor((int)Handle, value);
                     Invalidate(true);
                 }
             }
@@ -273,9 +266,8 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    IntPtr handle = Handle;
                     // The factor is passed unchecked; no range is enforced on this side.
-                    Module.abmSetShapeHeadFactor((int)handle, value);
+                    Module.abmSetShapeHeadFactor((int)Handle, value);
                     Invalidate(true);
                 }
             }
@@ -304,8 +296,7 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    IntPtr handle = Handle;
-                    Module.abmSetShapeLineFactor((int)handle, value);
+                    Module.abmSetShapeLineFactor((int)Handle, value);
                     Invalidate(true);
                 }
             }
@@ -333,9 +324,8 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    IntPtr handle = Handle;
                     // The transparency is not clamped here; the renderer receives the raw short.
-                    Module.abmSetSurfaceTransparentFactor((int)handle, value);
+                    Module.abmSetSurfaceTransparentFactor((int)Handle, value);
                     Invalidate(true);
                 }
 
@@ -365,8 +355,7 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    IntPtr handle = Handle;
-                    Module.abmSetRectHardEdges((int)handle, value ? true : false);
+                    Module.abmSetRectHardEdges((int)Handle, value ? true : false);
                     Invalidate(true);
                 }
             }
@@ -395,8 +384,7 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    IntPtr handle = Handle;
-                    Module.abmSetSwapEffectsColors((int)handle, value ? true : false);
+                    Module.abmSetSwapEffectsColors((int)Handle, value ? true : false);
                     Invalidate(true);
                 }
             }
@@ -425,10 +413,9 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    IntPtr handle = Handle;
                     // The zone enum is narrowed to short, so its values must stay within short
                     // range.
-                    Module.abmSetSurfaceTransparentZone((int)handle, (short)value);
+                    Module.abmSetSurfaceTransparentZone((int)Handle, (short)value);
                     Invalidate(true);
                 }
             }
@@ -458,8 +445,7 @@ namespace Welnetor
                 if (m_bValidHandle)
                 {
                     Color tmpColor = m_colorVistaGlossyEffectUpper;
-                    IntPtr handle = Handle;
-                    Module.abmSetVistaColorGlossyEffectUpper((int)handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorGlossyEffectUpper((int)Handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -489,10 +475,9 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    IntPtr handle = Handle;
                     // The opacity is sent as a raw short with no clamping. Any limit such as 0 to
                     // 100 or 0 to 255 is not enforced here.
-                    Module.abmSetVistaOpacityGlossyEffectUpper((int)handle, m_nVistaOpacityGlossyEffectUpper);
+                    Module.abmSetVistaOpacityGlossyEffectUpper((int)Handle, m_nVistaOpacityGlossyEffectUpper);
 
                     Invalidate(true);
                 }
@@ -523,8 +508,7 @@ namespace Welnetor
                 if (m_bValidHandle)
                 {
                     Color tmpColor = m_colorVistaGlossyEffectLower;
-                    IntPtr handle = Handle;
-                    Module.abmSetVistaColorGlossyEffectLower((int)handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorGlossyEffectLower((int)Handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -554,8 +538,7 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    IntPtr handle = Handle;
-                    Module.abmSetVistaOpacityGlossyEffectLower((int)handle, m_nVistaOpacityGlossyEffectLower);
+                    Module.abmSetVistaOpacityGlossyEffectLower((int)Handle, m_nVistaOpacityGlossyEffectLower);
 
                     Invalidate(true);
                 }
@@ -586,8 +569,7 @@ namespace Welnetor
                 if (m_bValidHandle)
                 {
                     Color tmpColor = m_colorVistaOuterBorder;
-                    IntPtr handle = Handle;
-                    Module.abmSetVistaColorOuterBorder((int)handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorOuterBorder((int)Handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -618,8 +600,7 @@ namespace Welnetor
                 if (m_bValidHandle)
                 {
                     Color tmpColor = m_colorVistaInnerBorder;
-                    IntPtr handle = Handle;
-                    Module.abmSetVistaColorInnerBorder((int)handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorInnerBorder((int)Handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -650,8 +631,7 @@ namespace Welnetor
                 if (m_bValidHandle)
                 {
                     Color tmpColor = m_colorVistaInnerBorderPressed;
-                    IntPtr handle = Handle;
-                    Module.abmSetVistaColorInnerBorderPressed((int)handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorInnerBorderPressed((int)Handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -682,8 +662,7 @@ namespace Welnetor
                 if (m_bValidHandle)
                 {
                     Color tmpColor = m_colorVistaMiddleBorder;
-                    IntPtr handle = Handle;
-                    Module.abmSetVistaColorMiddleBorder((int)handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorMiddleBorder((int)Handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -714,8 +693,7 @@ namespace Welnetor
                 if (m_bValidHandle)
                 {
                     Color tmpColor = m_colorVistaGlossyEmphUpper;
-                    IntPtr handle = Handle;
-                    Module.abmSetVistaColorGlossyEmphUpper((int)handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorGlossyEmphUpper((int)Handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -745,8 +723,7 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    IntPtr handle = Handle;
-                    Module.abmSetVistaOpacityGlossyEmphUpper((int)handle, m_nVistaOpacityGlossyEmphUpper);
+                    Module.abmSetVistaOpacityGlossyEmphUpper((int)Handle, m_nVistaOpacityGlossyEmphUpper);
 
                     Invalidate(true);
                 }
@@ -777,8 +754,7 @@ namespace Welnetor
                 if (m_bValidHandle)
                 {
                     Color tmpColor = m_colorVistaGlossyEmphLower;
-                    IntPtr handle = Handle;
-                    Module.abmSetVistaColorGlossyEmphLower((int)handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorGlossyEmphLower((int)Handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -808,8 +784,7 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    IntPtr handle = Handle;
-                    Module.abmSetVistaOpacityGlossyEmphLower((int)handle, m_nVistaOpacityGlossyEmphLower);
+                    Module.abmSetVistaOpacityGlossyEmphLower((int)Handle, m_nVistaOpacityGlossyEmphLower);
 
                     Invalidate(true);
                 }
@@ -840,8 +815,7 @@ namespace Welnetor
                 if (m_bValidHandle)
                 {
                     Color tmpColor = m_colorVistaGlossyEmphUpperPressed;
-                    IntPtr handle = Handle;
-                    Module.abmSetVistaColorGlossyEmphUpperPressed((int)handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorGlossyEmphUpperPressed((int)Handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -871,8 +845,7 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    IntPtr handle = Handle;
-                    Module.abmSetVistaOpacityGlossyEmphUpperPressed((int)handle, m_nVistaOpacityGlossyEmphUpperPressed);
+                    Module.abmSetVistaOpacityGlossyEmphUpperPressed((int)Handle, m_nVistaOpacityGlossyEmphUpperPressed);
 
                     Invalidate(true);
                 }
@@ -903,8 +876,7 @@ namespace Welnetor
                 if (m_bValidHandle)
                 {
                     Color tmpColor = m_colorVistaGlossyEmphLowerPressed;
-                    IntPtr handle = Handle;
-                    Module.abmSetVistaColorGlossyEmphLowerPressed((int)handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorGlossyEmphLowerPressed((int)Handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -934,8 +906,7 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    IntPtr handle = Handle;
-                    Module.abmSetVistaOpacityGlossyEmphLowerPressed((int)handle, m_nVistaOpacityGlossyEmphLowerPressed);
+                    Module.abmSetVistaOpacityGlossyEmphLowerPressed((int)Handle, m_nVistaOpacityGlossyEmphLowerPressed);
 
                     Invalidate(true);
                 }
@@ -966,8 +937,7 @@ namespace Welnetor
                 if (m_bValidHandle)
                 {
                     Color tmpColor = m_colorVistaGlowBack;
-                    IntPtr handle = Handle;
-                    Module.abmSetVistaColorGlowBack((int)handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorGlowBack((int)Handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -998,8 +968,7 @@ namespace Welnetor
                 if (m_bValidHandle)
                 {
                     Color tmpColor = m_colorVistaGlow;
-                    IntPtr handle = Handle;
-                    Module.abmSetVistaColorGlow((int)handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorGlow((int)Handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -1030,8 +999,7 @@ namespace Welnetor
                 if (m_bValidHandle)
                 {
                     Color tmpColor = m_colorVistaGlowChecked;
-                    IntPtr handle = Handle;
-                    Module.abmSetVistaColorGlowChecked((int)handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorGlowChecked((int)Handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -1062,8 +1030,7 @@ namespace Welnetor
                 if (m_bValidHandle)
                 {
                     Color tmpColor = m_colorVistaGlowCheckedMouseOver;
-                    IntPtr handle = Handle;
-                    Module.abmSetVistaColorGlowCheckedMouseOver((int)handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorGlowCheckedMouseOver((int)Handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -1096,9 +1063,8 @@ namespace Welnetor
                 if (m_bValidHandle)
                 {
                     Color tmpColor = m_colorVistaGlossyChecked;
-                    IntPtr handle = Handle;
                     // The stored value goes to the renderer's BackgroundChecked entry point.
-                    Module.abmSetVistaColorBackgroundChecked((int)handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorBackgroundChecked((int)Handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -1130,8 +1096,7 @@ namespace Welnetor
                 if (m_bValidHandle)
                 {
                     Color tmpColor = m_colorVistaGlossyCheckedMouseOver;
-                    IntPtr handle = Handle;
-                    Module.abmSetVistaColorBackgroundCheckedMouseOver((int)handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorBackgroundCheckedMouseOver((int)Handle, Module.colorref(tmpColor));
 
                     Invalidate(true);
                 }
@@ -1161,9 +1126,8 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    IntPtr handle = Handle;
                     // The look enum is cast to short for the renderer.
-                    Module.abmSetVistaLook((int)handle, (short)m_nVistaLook);
+                    Module.abmSetVistaLook((int)Handle, (short)m_nVistaLook);
 
                     Invalidate(true);
                 }
@@ -1193,9 +1157,8 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    IntPtr handle = Handle;
                     // The shape enum is cast to short for the renderer.
-                    Module.abmSetVistaGlossyShape((int)handle, (short)m_nVistaGlossyShape);
+                    Module.abmSetVistaGlossyShape((int)Handle, (short)m_nVistaGlossyShape);
 
                     Invalidate(true);
                 }
@@ -1225,8 +1188,7 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    IntPtr handle = Handle;
-                    Module.abmSetVistaGlossySmoothFactor((int)handle, m_nVistaGlossySmoothFactor);
+                    Module.abmSetVistaGlossySmoothFactor((int)Handle, m_nVistaGlossySmoothFactor);
 
                     Invalidate(true);
                 }
@@ -1256,9 +1218,8 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    IntPtr handle = Handle;
                     // The spotlight type enum is cast to short for the renderer.
-                    Module.abmSetSpotlightType((int)handle, (short)m_nSpotlightType);
+                    Module.abmSetSpotlightType((int)Handle, (short)m_nSpotlightType);
 
                     Invalidate(true);
                 }
@@ -1288,9 +1249,8 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    IntPtr handle = Handle;
                     // The bool is passed directly, with no 1/0 conversion as in UseAntialiasing.
-                    Module.abmSetPictureReflectivityEnabled((int)handle, m_bPictureReflectivityEnabled);
+                    Module.abmSetPictureReflectivityEnabled((int)Handle, m_bPictureReflectivityEnabled);
 
                     Invalidate(true);
                 }
@@ -1320,10 +1280,9 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    IntPtr handle = Handle;
                     // The percentage is not clamped to 0 to 100 here. For example, 150 or -10 is
                     // passed through unchanged.
-                    Module.abmSetPictureReflectivityPerc((int)handle, m_nPictureReflectivityPerc);
+                    Module.abmSetPictureReflectivityPerc((int)Handle, m_nPictureReflectivityPerc);
 
                     Invalidate(true);
                 }
@@ -1353,10 +1312,9 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    IntPtr handle = Handle;
                     // As with the reflectivity percentage, no range check is made before the
                     // native call.
-                    Module.abmSetPictureReflectHeightPerc((int)handle, m_nPictureReflectHeightPerc);
+                    Module.abmSetPictureReflectHeightPerc((int)Handle, m_nPictureReflectHeightPerc);
 
                     Invalidate(true);
                 }
