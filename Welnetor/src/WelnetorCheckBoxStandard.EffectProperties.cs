@@ -84,8 +84,7 @@ namespace Welnetor
 
                     // The colour is passed through Module.colorref before the native call, as every
                     // colour setter here does.
-                    Color tmpColor = m_colorContainer;
-                    Module.abmSetBackColorContainer((int)Handle, Module.colorref(tmpColor));
+                    Module.abmSetBackColorContainer((int)Handle, Module.colorref(m_colorContainer));
                     Invalidate(true);
                 }
             }
@@ -144,8 +143,7 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    Color tmpColor = m_colorLight;
-                    Module.abmSetSpotlightColor((int)Handle, Module.colorref(tmpColor));
+                    Module.abmSetSpotlightColor((int)Handle, Module.colorref(m_colorLight));
 
                     Invalidate(true);
                 }
@@ -444,8 +442,7 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    Color tmpColor = m_colorVistaGlossyEffectUpper;
-                    Module.abmSetVistaColorGlossyEffectUpper((int)Handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorGlossyEffectUpper((int)Handle, Module.colorref(m_colorVistaGlossyEffectUpper));
 
                     Invalidate(true);
                 }
@@ -507,8 +504,7 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    Color tmpColor = m_colorVistaGlossyEffectLower;
-                    Module.abmSetVistaColorGlossyEffectLower((int)Handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorGlossyEffectLower((int)Handle, Module.colorref(m_colorVistaGlossyEffectLower));
 
                     Invalidate(true);
                 }
@@ -568,8 +564,7 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    Color tmpColor = m_colorVistaOuterBorder;
-                    Module.abmSetVistaColorOuterBorder((int)Handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorOuterBorder((int)Handle, Module.colorref(m_colorVistaOuterBorder));
 
                     Invalidate(true);
                 }
@@ -599,8 +594,7 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    Color tmpColor = m_colorVistaInnerBorder;
-                    Module.abmSetVistaColorInnerBorder((int)Handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorInnerBorder((int)Handle, Module.colorref(m_colorVistaInnerBorder));
 
                     Invalidate(true);
                 }
@@ -630,8 +624,7 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    Color tmpColor = m_colorVistaInnerBorderPressed;
-                    Module.abmSetVistaColorInnerBorderPressed((int)Handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorInnerBorderPressed((int)Handle, Module.colorref(m_colorVistaInnerBorderPressed));
 
                     Invalidate(true);
                 }
@@ -661,8 +654,7 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    Color tmpColor = m_colorVistaMiddleBorder;
-                    Module.abmSetVistaColorMiddleBorder((int)Handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorMiddleBorder((int)Handle, Module.colorref(m_colorVistaMiddleBorder));
 
                     Invalidate(true);
                 }
@@ -692,8 +684,7 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    Color tmpColor = m_colorVistaGlossyEmphUpper;
-                    Module.abmSetVistaColorGlossyEmphUpper((int)Handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorGlossyEmphUpper((int)Handle, Module.colorref(m_colorVistaGlossyEmphUpper));
 
                     Invalidate(true);
                 }
@@ -753,8 +744,7 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    Color tmpColor = m_colorVistaGlossyEmphLower;
-                    Module.abmSetVistaColorGlossyEmphLower((int)Handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorGlossyEmphLower((int)Handle, Module.colorref(m_colorVistaGlossyEmphLower));
 
                     Invalidate(true);
                 }
@@ -814,8 +804,7 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    Color tmpColor = m_colorVistaGlossyEmphUpperPressed;
-                    Module.abmSetVistaColorGlossyEmphUpperPressed((int)Handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorGlossyEmphUpperPressed((int)Handle, Module.colorref(m_colorVistaGlossyEmphUpperPressed));
 
                     Invalidate(true);
                 }
@@ -875,8 +864,7 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    Color tmpColor = m_colorVistaGlossyEmphLowerPressed;
-                    Module.abmSetVistaColorGlossyEmphLowerPressed((int)Handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorGlossyEmphLowerPressed((int)Handle, Module.colorref(m_colorVistaGlossyEmphLowerPressed));
 
                     Invalidate(true);
                 }
@@ -936,8 +924,7 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    Color tmpColor = m_colorVistaGlowBack;
-                    Module.abmSetVistaColorGlowBack((int)Handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorGlowBack((int)Handle, Module.colorref(m_colorVistaGlowBack));
 
                     Invalidate(true);
                 }
@@ -967,8 +954,7 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    Color tmpColor = m_colorVistaGlow;
-                    Module.abmSetVistaColorGlow((int)Handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorGlow((int)Handle, Module.colorref(m_colorVistaGlow));
 
                     Invalidate(true);
                 }
@@ -998,8 +984,7 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    Color tmpColor = m_colorVistaGlowChecked;
-                    Module.abmSetVistaColorGlowChecked((int)Handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorGlowChecked((int)Handle, Module.colorref(m_colorVistaGlowChecked));
 
                     Invalidate(true);
                 }
@@ -1029,8 +1014,7 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    Color tmpColor = m_colorVistaGlowCheckedMouseOver;
-                    Module.abmSetVistaColorGlowCheckedMouseOver((int)Handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorGlowCheckedMouseOver((int)Handle, Module.colorref(m_colorVistaGlowCheckedMouseOver));
 
                     Invalidate(true);
                 }
@@ -1062,9 +1046,8 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    Color tmpColor = m_colorVistaGlossyChecked;
                     // The stored value goes to the renderer's BackgroundChecked entry point.
-                    Module.abmSetVistaColorBackgroundChecked((int)Handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorBackgroundChecked((int)Handle, Module.colorref(m_colorVistaGlossyChecked));
 
                     Invalidate(true);
                 }
@@ -1095,8 +1078,7 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    Color tmpColor = m_colorVistaGlossyCheckedMouseOver;
-                    Module.abmSetVistaColorBackgroundCheckedMouseOver((int)Handle, Module.colorref(tmpColor));
+                    Module.abmSetVistaColorBackgroundCheckedMouseOver((int)Handle, Module.colorref(m_colorVistaGlossyCheckedMouseOver));
 
                     Invalidate(true);
                 }
