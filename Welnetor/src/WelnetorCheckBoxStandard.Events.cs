@@ -42,10 +42,9 @@ namespace Welnetor
                 return true;
             }
             WelneTorWrapper.BOXEDFILE_DESC boxedDesc = new WelneTorWrapper.BOXEDFILE_DESC();
-            IntPtr a = Handle;
             // The native call fills nFileSize and pBuffer; the buffer stays owned by the library
             // until abmFreeControlSettings below.
-            Module.abmPrepareControlSettings(unchecked((int)a), boxedDesc);
+            Module.abmPrepareControlSettings(unchecked((int)Handle), boxedDesc);
             byte[] toRet = new byte[boxedDesc.nFileSize];
             toRet.Initialize();
             for(int count = 0; count < boxedDesc.nFileSize; count++)
@@ -56,9 +55,8 @@ namespace Welnetor
             // yields an empty string.
             m_bbsSettings.m_strBoxed = Convert.ToBase64String(toRet,0,toRet.Length);
             //liberare memoria
-            IntPtr b = Handle;
             // Must come after the copy above, since pBuffer is no longer readable once freed.
-            Module.abmFreeControlSettings(unchecked((int)b));
+            Module.abmFreeControlSettings(unchecked((int)Handle));
             return true;
         }
 
@@ -71,8 +69,7 @@ namespace Welnetor
                 // explicitly from the font.
                 font.ToLogFont(logFont);
                 logFont.lfFaceName = font.Name;
-                IntPtr a = Handle;
-                Module.abmSetFontText(unchecked((int)a), (short)pos, logFont);
+                Module.abmSetFontText(unchecked((int)Handle), (short)pos, logFont);
                 Invalidate();
             }
         }
@@ -117,10 +114,9 @@ namespace Welnetor
             // drawing on this Graphics fails.
             graph.ReleaseHdc(a);
             //repaint border
-            IntPtr c = Handle;
             // Zero means the renderer produced no shape, in which case the current clip region and
             // PaintDone are left untouched.
-            int rgnHandle = Module.abmGetRgn(unchecked((int)c));
+            int rgnHandle = Module.abmGetRgn(unchecked((int)Handle));
             if(rgnHandle != 0)
             {
                 IntPtr rgnHandlep = new IntPtr(rgnHandle);
@@ -215,11 +211,9 @@ namespace Welnetor
                 //non interessa che il button sia checked o meno
                 StartAnim(1);
                 Invalidate(true);
-                IntPtr a = Handle;
-                Module.abmPlayButtonSound(unchecked((int)a), 0);
-                IntPtr b = Handle;
+                Module.abmPlayButtonSound(unchecked((int)Handle), 0);
                 // The final 1 selects the normal mouse mode for cell hit testing.
-                Module.abmCellsCheckMouse(unchecked((int)b), e.X, e.Y, 1);//1 proprieta mouse normal
+                Module.abmCellsCheckMouse(unchecked((int)Handle), e.X, e.Y, 1);//1 proprieta mouse normal
             }
             base.OnMouseDown(e);
         }
@@ -248,8 +242,7 @@ namespace Welnetor
                 StartAnim(2);
             }
             Invalidate(true);
-            IntPtr a = Handle;
-            Module.abmPlayButtonSound(unchecked((int)a), 2);
+            Module.abmPlayButtonSound(unchecked((int)Handle), 2);
             base.OnMouseEnter(e);
         }
 
@@ -263,8 +256,7 @@ namespace Welnetor
                 StartAnim(0);
             }
             Invalidate(true);
-            IntPtr a = Handle;
-            Module.abmPlayButtonSound(unchecked((int)a), 3);
+            Module.abmPlayButtonSound(unchecked((int)Handle), 3);
             base.OnMouseLeave(e);
         }
 
@@ -300,10 +292,9 @@ namespace Welnetor
 
         protected override void OnHandleDestroyed(EventArgs e)
         {
-            IntPtr a = Handle;
             // Unlink while the handle still exists; after this no native call may use it, which
             // m_bValidHandle guards elsewhere.
-            Module.abmButtonUnlink(unchecked((int)a));
+            Module.abmButtonUnlink(unchecked((int)Handle));
             m_bValidHandle = false;
             base.OnHandleDestroyed(e);
         }
@@ -331,10 +322,8 @@ namespace Welnetor
                 }
                 if(backColor != Color.Transparent)
                 {
-                    Color nBackColorContainer = backColor;
-                    IntPtr a = Handle;
                     //set back color container
-                    Welnetor.Module.abmSetBackColorContainer(unchecked((int)a), Module.colorref(nBackColorContainer));
+                    Welnetor.Module.abmSetBackColorContainer(unchecked((int)Handle), Module.colorref(backColor));
                 }
                 SetBackgroundPicture();
             }
@@ -388,10 +377,9 @@ namespace Welnetor
             if(m_bValidHandle)
             {
                 //Set size for welnetor drawing
-                IntPtr a = Handle;
                 // The native drawing surface must be resized before the background picture is
                 // rebuilt for the new size.
-                Module.abmSetSize(unchecked((int)a), Width, Height);
+                Module.abmSetSize(unchecked((int)Handle), Width, Height);
                 SetBackgroundPicture();
                 Invalidate(true);
             }
@@ -432,13 +420,12 @@ namespace Welnetor
             //WM_DESTROY
             if(msg.Msg == 2)
             {
-                IntPtr a = Handle;
                 unchecked
                 {
-                int uc = (int)a;
-                Module.abmKillTimer(uc, 10);
-                Module.abmKillTimer(uc, 11);
-                Module.abmKillTimer(uc, 12);
+                int hWnd = (int)Handle;
+                Module.abmKillTimer(hWnd, 10);
+                Module.abmKillTimer(hWnd, 11);
+                Module.abmKillTimer(hWnd, 12);
                 }
             }
             // The sound thread posts this message when a sound ends; it is consumed here and not
@@ -448,11 +435,10 @@ namespace Welnetor
                 IntPtr wParam = msg.WParam;
                 int nSound = wParam.ToInt32();
                 raise_SoundDone((Sounds)nSound);
-                IntPtr a = Handle;
                 unchecked
                 {
                     // The sound thread is closed only after SoundDone handlers ran.
-                    Module.abmCloseSoundThread((int)a);
+                    Module.abmCloseSoundThread((int)Handle);
                 }
             }
             else
