@@ -81,8 +81,8 @@ namespace Welnetor
         protected override void OnPaint(PaintEventArgs e)
         {
             Graphics graph = e.Graphics;
-            IntPtr b = Handle;
-            IntPtr a = graph.GetHdc();
+            IntPtr hWnd = Handle;
+            IntPtr hDC = graph.GetHdc();
             if(Checked)
             {
                 // Bit 1 is the pressed bit and 16 the checked bit; a checked box is drawn pressed.
@@ -107,12 +107,11 @@ namespace Welnetor
             }
             unchecked
             {
-                int uc = (int)b;
-            Module.abmButtonRender(uc, (int)a, m_nStatus);
+            Module.abmButtonRender((int)hWnd, (int)hDC, m_nStatus);
             }
             // The device context must be released before the control region is touched or other
             // drawing on this Graphics fails.
-            graph.ReleaseHdc(a);
+            graph.ReleaseHdc(hDC);
             //repaint border
             // Zero means the renderer produced no shape, in which case the current clip region and
             // PaintDone are left untouched.
