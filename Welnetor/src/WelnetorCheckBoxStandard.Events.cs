@@ -118,8 +118,7 @@ namespace Welnetor
             int rgnHandle = Module.abmGetRgn(unchecked((int)Handle));
             if(rgnHandle != 0)
             {
-                IntPtr rgnHandlep = new IntPtr(rgnHandle);
-                Region rgnTemp = Region.FromHrgn(rgnHandlep);
+                Region rgnTemp = Region.FromHrgn(new IntPtr(rgnHandle));
                 // The region is cloned because rgnTemp is disposed two lines down and the native
                 // region is deleted right after copying.
                 this.Region = rgnTemp.Clone();
@@ -315,8 +314,7 @@ namespace Welnetor
                     Control parent = Parent;
                     if(parent.Parent != null)
                     {
-                        Color parentBackColor = parent.Parent.BackColor;
-                        backColor = parentBackColor;
+                        backColor = parent.Parent.BackColor;
                     }
                 }
                 if(backColor != Color.Transparent)
@@ -328,10 +326,8 @@ namespace Welnetor
             }
             // The normal surface always follows the parent colour, whether or not a container
             // colour was set.
-            Color sBackColor = Parent.BackColor;
             //set new back color surface normal
-            Color nBackColor3d = sBackColor;
-            m_colorSurfaceNormal.OnChangedContainerColor(nBackColor3d);
+            m_colorSurfaceNormal.OnChangedContainerColor(Parent.BackColor);
             Invalidate(true);
             base.OnParentBackColorChanged(e);
         }
@@ -339,19 +335,13 @@ namespace Welnetor
         protected override void OnBackColorChanged(EventArgs e)
         {
             base.OnBackColorChanged(e);
-            Color a;
-            Color b = BackColor;
-            a = b;
-            m_colorSurfaceNormal.BackColor = a;
+            m_colorSurfaceNormal.BackColor = BackColor;
         }
 
         protected override void OnForeColorChanged(EventArgs e)
         {
             base.OnForeColorChanged(e);
-            Color a;
-            Color b = ForeColor;
-            a = b;
-            m_tdescCaption.ColorNormal = a;
+            m_tdescCaption.ColorNormal = ForeColor;
         }
 
         protected override void OnTextChanged(EventArgs e)
@@ -399,10 +389,9 @@ namespace Welnetor
             //WM_TIMER
             if(msg.Msg == 275)
             {
-                IntPtr b = msg.WParam;
                 unchecked
                 {
-                    switch((int)b)
+                    switch((int)msg.WParam)
                     {
                         case 10:
                             OnTimerNormal();
@@ -431,8 +420,7 @@ namespace Welnetor
             // passed to base.
             if (msg.Msg == m_valSoundDoneMessage)
             {
-                IntPtr wParam = msg.WParam;
-                int nSound = wParam.ToInt32();
+                int nSound = msg.WParam.ToInt32();
                 raise_SoundDone((Sounds)nSound);
                 unchecked
                 {
