@@ -132,8 +132,7 @@ namespace Welnetor
 
                 // The text buffer is read as a null-terminated wide string, so anything after the
                 // first null character is ignored.
-                string str = new string(pts->wszText);
-                tdesc.Text = str;
+                tdesc.Text = new string(pts->wszText);
             }
         }
 
@@ -584,10 +583,7 @@ namespace Welnetor
                             // before the engine redraws.
                             if (m_nSurface == Surfaces.VistaAero)
                             {
-                                Color color;
-
-                                color = Color.FromArgb(255, 255, 255);
-                                m_tdescCaption.ColorNormal = color;
+                                m_tdescCaption.ColorNormal = Color.FromArgb(255, 255, 255);
                             }			
 
                             Module.abmSetSurface(Handle.ToInt32(), (short)m_nSurface);
@@ -604,9 +600,7 @@ namespace Welnetor
         {
             get
             {
-                Color c = m_colorPictureTransp;
-
-                return c;
+                return m_colorPictureTransp;
             }
             set
             {
@@ -618,9 +612,7 @@ namespace Welnetor
 
                     if (m_bValidHandle == true)
                     {
-                        Color color = m_colorPictureTransp;
-
-                        Module.abmSetPictureTranspColor(Handle.ToInt32(), Module.colorref(color));
+                        Module.abmSetPictureTranspColor(Handle.ToInt32(), Module.colorref(m_colorPictureTransp));
                     }
                 }
             }
