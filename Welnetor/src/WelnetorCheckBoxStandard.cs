@@ -280,10 +280,9 @@ namespace Welnetor
                         // The handle is narrowed to 32 bits because abmSetSpecialEffect takes an
                         // int; on a 64-bit process ToInt32 throws OverflowException if the handle
                         // value does not fit.
-                        IntPtr hwnd = new IntPtr(Handle.ToInt32());
                         // The enum is cast to short to match the native signature, so only effect
                         // values that fit in a short reach the engine intact.
-                        Module.abmSetSpecialEffect((int)hwnd, (short)this.m_nSpecialEffect);
+                        Module.abmSetSpecialEffect(Handle.ToInt32(), (short)this.m_nSpecialEffect);
                         // Passing true also invalidates child controls, so the whole control area
                         // is repainted with the new effect.
                         this.Invalidate(true);
