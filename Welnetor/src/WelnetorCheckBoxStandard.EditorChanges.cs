@@ -25,12 +25,10 @@ namespace Welnetor
 			int ired = 0, igreen = 0, iblue = 0;
 			Size newSize;
 			Color color;
-                        IntPtr hwnd;
 
                         // A zero handle is the only case that stops the method; in that case no
                         // setting is applied at all.
-                        hwnd = new IntPtr(0);
-			if (Handle == hwnd)
+			if (Handle == IntPtr.Zero)
 				return;
 
 
