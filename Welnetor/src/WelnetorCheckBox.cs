@@ -251,11 +251,10 @@ namespace Welnetor
                     // property.
                     if (m_bValidHandle)
                     {
-                        IntPtr handle = Handle;
                         // The renderer is addressed by the window handle as an int, and the effect
                         // is narrowed to a short. Both the handle and the effect value must fit
                         // those widths for the call to see the value stored on this control.
-                        Module.abmSetSpecialEffect(handle.ToInt32(), (short)m_nSpecialEffect);
+                        Module.abmSetSpecialEffect(Handle.ToInt32(), (short)m_nSpecialEffect);
                         // Passing true repaints child controls as well as this one, so the new
                         // surface appears without waiting for another paint trigger.
                         Invalidate(true);
