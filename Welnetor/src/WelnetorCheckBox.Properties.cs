@@ -665,10 +665,9 @@ namespace Welnetor
 				// created too soon.
 				if (this.m_bValidHandle)
 				{
-					IntPtr handle = this.Handle;
 					// The handle is passed to the native library as a 32-bit int and the enum is
 					// narrowed to short.
-					Module.abmSetPicturePosition((int)handle, (short)this.m_nPicturePosition);
+					Module.abmSetPicturePosition((int)this.Handle, (short)this.m_nPicturePosition);
 					this.Invalidate(true);
 				}
 			}
@@ -686,8 +685,7 @@ namespace Welnetor
 				this.m_nPictureXOffset = value;
 				if (this.m_bValidHandle)
 				{
-					IntPtr handle = this.Handle;
-					Module.abmSetPictureXOffset((int)handle, this.m_nPictureXOffset);
+					Module.abmSetPictureXOffset((int)this.Handle, this.m_nPictureXOffset);
 					this.Invalidate(true);
 				}
 			}
@@ -705,8 +703,7 @@ namespace Welnetor
 				this.m_nPictureYOffset = value;
 				if (this.m_bValidHandle)
 				{
-					IntPtr handle = this.Handle;
-					Module.abmSetPictureYOffset((int)handle, this.m_nPictureYOffset);
+					Module.abmSetPictureYOffset((int)this.Handle, this.m_nPictureYOffset);
 					this.Invalidate(true);
 				}
 			}
@@ -724,8 +721,7 @@ namespace Welnetor
 				this.m_nPictureTranspMode = value;
 				if (this.m_bValidHandle)
 				{
-					IntPtr handle = this.Handle;
-					Module.abmSetPictureTranspMode((int)handle, (short)this.m_nPictureTranspMode);
+					Module.abmSetPictureTranspMode((int)this.Handle, (short)this.m_nPictureTranspMode);
 					this.Invalidate(true);
 				}
 			}
@@ -746,9 +742,8 @@ namespace Welnetor
 				this.m_bButtonCustomRaised = value;
 				if (this.m_bValidHandle)
 				{
-					IntPtr handle = this.Handle;
 					// The bool is converted to 1 or 0 for the native library.
-					Module.abmSetButtonCustomRaised((int)handle, (this.m_bButtonCustomRaised ? 1 : 0));
+					Module.abmSetButtonCustomRaised((int)this.Handle, (this.m_bButtonCustomRaised ? 1 : 0));
 					this.Invalidate(true);
 				}
 			}
@@ -768,8 +763,7 @@ namespace Welnetor
 				this.m_bMovePictureOnPress = value;
 				if (this.m_bValidHandle)
 				{
-					IntPtr handle = this.Handle;
-					Module.abmSetMovePictureOnPress((int)handle, (this.m_bMovePictureOnPress ? 1 : 0));
+					Module.abmSetMovePictureOnPress((int)this.Handle, (this.m_bMovePictureOnPress ? 1 : 0));
 					this.Invalidate(true);
 				}
 			}
@@ -794,8 +788,7 @@ namespace Welnetor
 					// styles always forward the value.
 					if (this.m_nStyle != 4 || this.m_nButtonRaiseFactor == 0)
 					{
-						IntPtr handle = this.Handle;
-						Module.abmSetButtonRaiseFactor((int)handle, this.m_nButtonRaiseFactor);
+						Module.abmSetButtonRaiseFactor((int)this.Handle, this.m_nButtonRaiseFactor);
 						this.Invalidate(true);
 					}
 				}
@@ -823,8 +816,7 @@ namespace Welnetor
 					if (this.m_bValidHandle)
 					{
 						Color color2 = this.m_colorForeDisabled;
-						IntPtr handle = this.Handle;
-						Module.abmSetForeColorDisabled((int)handle, Module.colorref(color2));
+						Module.abmSetForeColorDisabled((int)this.Handle, Module.colorref(color2));
 					}
 				}
 			}
@@ -850,8 +842,7 @@ namespace Welnetor
 					if (this.m_bValidHandle)
 					{
 						Color color2 = this.m_colorHighlight;
-						IntPtr handle = this.Handle;
-						Module.abmSetHighlightColor((int)handle, Module.colorref(color2));
+						Module.abmSetHighlightColor((int)this.Handle, Module.colorref(color2));
 					}
 				}
 			}
@@ -877,8 +868,7 @@ namespace Welnetor
 					if (this.m_bValidHandle)
 					{
 						Color color2 = this.m_colorShadow;
-						IntPtr handle = this.Handle;
-						Module.abmSetShadowColor((int)handle, Module.colorref(color2));
+						Module.abmSetShadowColor((int)this.Handle, Module.colorref(color2));
 					}
 				}
 			}
@@ -897,8 +887,7 @@ namespace Welnetor
 				// Unlike most of the setters, a hyperlink change does not request a redraw.
 				if (this.m_bValidHandle)
 				{
-					IntPtr handle = this.Handle;
-					Module.abmSetHyperlink((int)handle, this.m_strHyperlink);
+					Module.abmSetHyperlink((int)this.Handle, this.m_strHyperlink);
 				}
 			}
 		}
@@ -915,8 +904,7 @@ namespace Welnetor
 				this.m_nSmoothEdges = value;
 				if (this.m_bValidHandle)
 				{
-					IntPtr handle = this.Handle;
-					Module.abmSetSmoothEdges((int)handle, (short)this.m_nSmoothEdges);
+					Module.abmSetSmoothEdges((int)this.Handle, (short)this.m_nSmoothEdges);
 					this.Invalidate(true);
 				}
 			}
@@ -949,8 +937,7 @@ namespace Welnetor
 				this.m_bPictureKeepRatio = value;
 				if (this.m_bValidHandle)
 				{
-					IntPtr handle = this.Handle;
-					Module.abmSetPictureKeepRatio((int)handle, (this.m_bPictureKeepRatio ? 1 : 0));
+					Module.abmSetPictureKeepRatio((int)this.Handle, (this.m_bPictureKeepRatio ? 1 : 0));
 					this.Invalidate(true);
 				}
 			}
@@ -968,8 +955,7 @@ namespace Welnetor
 				this.m_nFocusMode = value;
 				if (this.m_bValidHandle)
 				{
-					IntPtr handle = this.Handle;
-					Module.abmSetFocusMode((int)handle, (short)this.m_nFocusMode);
+					Module.abmSetFocusMode((int)this.Handle, (short)this.m_nFocusMode);
 					this.Invalidate(true);
 				}
 			}
@@ -998,8 +984,7 @@ namespace Welnetor
 				this.m_nCaptionWordWrapPerc = value;
 				if (this.m_bValidHandle)
 				{
-					IntPtr handle = this.Handle;
-					Module.abmSetCaptionWordWrapPerc((int)handle, this.m_nCaptionWordWrapPerc);
+					Module.abmSetCaptionWordWrapPerc((int)this.Handle, this.m_nCaptionWordWrapPerc);
 					this.Invalidate(true);
 				}
 			}
@@ -1017,8 +1002,7 @@ namespace Welnetor
 				this.m_nSpecialEffectFactor = value;
 				if (this.m_bValidHandle)
 				{
-					IntPtr handle = this.Handle;
-					Module.abmSetSpecialEffectFactor((int)handle, (short)this.m_nSpecialEffectFactor);
+					Module.abmSetSpecialEffectFactor((int)this.Handle, (short)this.m_nSpecialEffectFactor);
 					this.Invalidate(true);
 				}
 			}
@@ -1036,8 +1020,7 @@ namespace Welnetor
 				this.m_nFlatPillowFactor = value;
 				if (this.m_bValidHandle)
 				{
-					IntPtr handle = this.Handle;
-					Module.abmSetFlatPillowFactor((int)handle, (short)this.m_nFlatPillowFactor);
+					Module.abmSetFlatPillowFactor((int)this.Handle, (short)this.m_nFlatPillowFactor);
 					this.Invalidate(true);
 				}
 			}
@@ -1055,8 +1038,7 @@ namespace Welnetor
 				this.m_nShadowMode = value;
 				if (this.m_bValidHandle)
 				{
-					IntPtr handle = this.Handle;
-					Module.abmSetShadowMode((int)handle, (short)this.m_nShadowMode);
+					Module.abmSetShadowMode((int)this.Handle, (short)this.m_nShadowMode);
 					this.Invalidate(true);
 				}
 			}
@@ -1076,8 +1058,7 @@ namespace Welnetor
 				this.m_nOrientation = value;
 				if (this.m_bValidHandle)
 				{
-					IntPtr handle = this.Handle;
-					Module.abmSetOrientation((int)handle, (short)this.m_nOrientation);
+					Module.abmSetOrientation((int)this.Handle, (short)this.m_nOrientation);
 					this.Invalidate(true);
 				}
 			}
@@ -1095,8 +1076,7 @@ namespace Welnetor
 				this.m_nTextCaptionAlignment = value;
 				if (this.m_bValidHandle)
 				{
-					IntPtr handle = this.Handle;
-					Module.abmSetTextCaptionAlignment((int)handle, (short)this.m_nTextCaptionAlignment);
+					Module.abmSetTextCaptionAlignment((int)this.Handle, (short)this.m_nTextCaptionAlignment);
 					this.Invalidate(true);
 				}
 			}
@@ -1116,8 +1096,7 @@ namespace Welnetor
 				this.m_bPictureVisible = value;
 				if (this.m_bValidHandle)
 				{
-					IntPtr handle = this.Handle;
-					Module.abmSetPictureVisible((int)handle, (this.m_bPictureVisible ? 1 : 0));
+					Module.abmSetPictureVisible((int)this.Handle, (this.m_bPictureVisible ? 1 : 0));
 					this.Invalidate(true);
 				}
 			}
@@ -1145,8 +1124,7 @@ namespace Welnetor
 				this.m_nSpotlightOffsetX = value;
 				if (this.m_bValidHandle)
 				{
-					IntPtr handle = this.Handle;
-					Module.abmSetSpotlightOffsetX((int)handle, this.m_nSpotlightOffsetX);
+					Module.abmSetSpotlightOffsetX((int)this.Handle, this.m_nSpotlightOffsetX);
 					this.Invalidate(true);
 				}
 			}
@@ -1173,8 +1151,7 @@ namespace Welnetor
 				this.m_nSpotlightOffsetY = value;
 				if (this.m_bValidHandle)
 				{
-					IntPtr handle = this.Handle;
-					Module.abmSetSpotlightOffsetY((int)handle, this.m_nSpotlightOffsetY);
+					Module.abmSetSpotlightOffsetY((int)this.Handle, this.m_nSpotlightOffsetY);
 					this.Invalidate(true);
 				}
 			}
@@ -1202,8 +1179,7 @@ namespace Welnetor
 				this.m_nSpotlightResizeWidth = value;
 				if (this.m_bValidHandle)
 				{
-					IntPtr handle = this.Handle;
-					Module.abmSetSpotlightResizeWidth((int)handle, this.m_nSpotlightResizeWidth);
+					Module.abmSetSpotlightResizeWidth((int)this.Handle, this.m_nSpotlightResizeWidth);
 					this.Invalidate(true);
 				}
 			}
@@ -1230,8 +1206,7 @@ namespace Welnetor
 				this.m_nSpotlightResizeHeight = value;
 				if (this.m_bValidHandle)
 				{
-					IntPtr handle = this.Handle;
-					Module.abmSetSpotlightResizeHeight((int)handle, this.m_nSpotlightResizeHeight);
+					Module.abmSetSpotlightResizeHeight((int)this.Handle, this.m_nSpotlightResizeHeight);
 					this.Invalidate(true);
 				}
 			}
@@ -1262,8 +1237,7 @@ namespace Welnetor
 				this.m_nCornerFactor = value;
 				if (this.m_bValidHandle)
 				{
-					IntPtr handle = this.Handle;
-					Module.abmSetRoundness((int)handle, this.m_nCornerFactor);
+					Module.abmSetRoundness((int)this.Handle, this.m_nCornerFactor);
 					this.Invalidate(true);
 				}
 			}
