@@ -804,19 +804,15 @@ namespace Welnetor
 			}
 			set
 			{
-				Color color;
-				Color color1 = value;
-				color = this.m_colorForeDisabled;
 				// Only a real change is stored and forwarded, so setting the same color again
 				// makes no native call. No Invalidate follows, so the new color shows on the next
 				// repaint.
-				if (color != color1)
+				if (this.m_colorForeDisabled != value)
 				{
 					this.m_colorForeDisabled = value;
 					if (this.m_bValidHandle)
 					{
-						Color color2 = this.m_colorForeDisabled;
-						Module.abmSetForeColorDisabled((int)this.Handle, Module.colorref(color2));
+						Module.abmSetForeColorDisabled((int)this.Handle, Module.colorref(this.m_colorForeDisabled));
 					}
 				}
 			}
@@ -831,18 +827,14 @@ namespace Welnetor
 			}
 			set
 			{
-				Color color;
-				Color color1 = value;
-				color = this.m_colorHighlight;
 				// Same change-only rule as ForeColorDisabled: an equal color is ignored and no
 				// redraw is requested.
-				if (color != color1)
+				if (this.m_colorHighlight != value)
 				{
 					this.m_colorHighlight = value;
 					if (this.m_bValidHandle)
 					{
-						Color color2 = this.m_colorHighlight;
-						Module.abmSetHighlightColor((int)this.Handle, Module.colorref(color2));
+						Module.abmSetHighlightColor((int)this.Handle, Module.colorref(this.m_colorHighlight));
 					}
 				}
 			}
@@ -857,18 +849,14 @@ namespace Welnetor
 			}
 			set
 			{
-				Color color;
-				Color color1 = value;
-				color = this.m_colorShadow;
 				// Same change-only rule as ForeColorDisabled: an equal color is ignored and no
 				// redraw is requested.
-				if (color != color1)
+				if (this.m_colorShadow != value)
 				{
 					this.m_colorShadow = value;
 					if (this.m_bValidHandle)
 					{
-						Color color2 = this.m_colorShadow;
-						Module.abmSetShadowColor((int)this.Handle, Module.colorref(color2));
+						Module.abmSetShadowColor((int)this.Handle, Module.colorref(this.m_colorShadow));
 					}
 				}
 			}
