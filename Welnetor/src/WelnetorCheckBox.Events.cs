@@ -537,7 +537,7 @@ namespace Welnetor
         protected override void OnPaint(PaintEventArgs e)
 		{    
             Graphics ctlGraphics = e.Graphics;
-            int nativeCtlDC = (int)Handle;
+            int hWnd = (int)Handle;
             // The HDC taken here must be released before the Graphics object is used again.
             // Nothing touches ctlGraphics until ReleaseHdc.
             IntPtr nativeHdc = ctlGraphics.GetHdc();
@@ -558,7 +558,7 @@ namespace Welnetor
                  else
                      StartAnim(0);
              }
-             Module.abmButtonRender(nativeCtlDC, nativeHdc.ToInt32(), m_nStatus);
+             Module.abmButtonRender(hWnd, nativeHdc.ToInt32(), m_nStatus);
              ctlGraphics.ReleaseHdc(nativeHdc);
  
             // The native region is copied into this.Region by Clone, so both the native handle and
