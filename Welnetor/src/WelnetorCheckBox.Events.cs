@@ -678,8 +678,7 @@ namespace Welnetor
             }
             // The surface colour is always told about the parent colour, whether or not a
             // container colour is set.
-            Color parentColor = this.Parent.BackColor;
-            m_colorSurfaceNormal.OnChangedContainerColor(parentColor);
+            m_colorSurfaceNormal.OnChangedContainerColor(this.Parent.BackColor);
             this.Invalidate(true);
             base.OnParentBackColorChanged(e);
 		}
@@ -687,15 +686,13 @@ namespace Welnetor
 		protected override void OnBackColorChanged(EventArgs e)
 		{
 			base.OnBackColorChanged(e);
-            Color color = this.BackColor;
-            m_colorSurfaceNormal.BackColor = color;
+            m_colorSurfaceNormal.BackColor = this.BackColor;
 		}
 
 		protected override void OnForeColorChanged(EventArgs e)
 		{
 			base.OnForeColorChanged(e);
-            Color color = this.ForeColor;
-            m_tdescCaption.ColorNormal = color;
+            m_tdescCaption.ColorNormal = this.ForeColor;
 		}
 
 		protected override void OnTextChanged(EventArgs e)
