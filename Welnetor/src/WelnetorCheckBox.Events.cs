@@ -568,7 +568,7 @@ namespace Welnetor
 
             if (nRgn != 0)
             {
-                IntPtr ptr = new IntPtr((int)nRgn);
+                IntPtr ptr = new IntPtr(nRgn);
                 Region rgn = Region.FromHrgn(ptr);
                 this.Region = rgn.Clone();
                 Module.abmDeleteRgn(nRgn);
