@@ -537,9 +537,8 @@ public partial class WelnetorCheckBox : CheckBox
 									// so try to apply a background color when the antialiasing is on
 									//
 									colorParent = ctrlParent.BackColor;
-									Color color = colorParent;
 									handle = Handle.ToInt32();
-									Module.abmSetBackColorContainer(handle, color.ToArgb());
+									Module.abmSetBackColorContainer(handle, colorParent.ToArgb());
 
 									return;
 								}
@@ -564,16 +563,14 @@ public partial class WelnetorCheckBox : CheckBox
 						//
 						// compute the position of the button inside the parent
 						//
-						Point pt = Location;
-						Point ptLoc = pt;
+						Point ptLoc = Location;
 
 						// When the image comes from the grandparent, the button's position is made
 						// relative to it by adding the direct parent's offset. For example, a
 						// button at (10,5) inside a group box at (100,40) gives (110,45).
 						if (Parent != ctrlParent)
 						{
-							pt = Parent.Location;
-							Point ptLocParentCtrl = pt;
+							Point ptLocParentCtrl = Parent.Location;
 							ptLoc.X = ptLocParentCtrl.X + ptLoc.X;
 							ptLoc.Y = ptLocParentCtrl.Y + ptLoc.Y;
 						}
@@ -581,10 +578,8 @@ public partial class WelnetorCheckBox : CheckBox
 						//
 						// compute the size of the container and the button
 						//
-						Size sz = Size;
-						Size szBtn = sz;
-						sz = ctrlParent.Size;
-						Size szCnt = sz;
+						Size szBtn = Size;
+						Size szCnt = ctrlParent.Size;
 
 						//
 						// apply the settings to the control
@@ -608,8 +603,7 @@ public partial class WelnetorCheckBox : CheckBox
 						bid.cxForm = szCnt.Width;
 						bid.cyForm = szCnt.Height;
 
-						Color colorCnt = ctrlParent.BackColor;
-						bid.colorFormBack = colorCnt.ToArgb();
+						bid.colorFormBack = ctrlParent.BackColor.ToArgb();
 
 						bid.xButton = ptLoc.X;
 						bid.yButton = ptLoc.Y;
@@ -1032,8 +1026,7 @@ public partial class WelnetorCheckBox : CheckBox
 					{
 						if (m_nSurface == Surfaces.VistaAero)
 						{
-							Color colorVistaAero = Color.FromArgb(255, 255, 255);
-							m_tdescCaption.ColorNormal = colorVistaAero;
+							m_tdescCaption.ColorNormal = Color.FromArgb(255, 255, 255);
 						}
 
 						int handle = Handle.ToInt32();
@@ -1062,9 +1055,8 @@ public partial class WelnetorCheckBox : CheckBox
 
 				if (m_bValidHandle)
 				{
-					Color colorPictureTransp = m_colorPictureTransp;
 					int handle = Handle.ToInt32();
-					Module.abmSetPictureTranspColor(handle, colorPictureTransp.ToArgb());
+					Module.abmSetPictureTranspColor(handle, m_colorPictureTransp.ToArgb());
 				}
 			}
 		}
