@@ -798,18 +798,18 @@ public partial class WelnetorCheckBox : CheckBox
 
 	public Bitmap GetControlBitmap(ExportImage nImage)
 	{
-		IntPtr handle;
+		IntPtr ptrBitmap;
 
 		if (!m_bValidHandle)
 			return null;
 
-		int handle2 = Handle.ToInt32();
-		int hBitmap = Module.abmGetControlBitmap(handle2, (short)nImage);
+		int handle = Handle.ToInt32();
+		int hBitmap = Module.abmGetControlBitmap(handle, (short)nImage);
 
-		handle = new IntPtr(hBitmap);
+		ptrBitmap = new IntPtr(hBitmap);
 		// Bitmap.FromHbitmap copies the pixels. The native HBITMAP is not freed here, and the
 		// returned Bitmap is also kept in m_bmpTempButton.
-		m_bmpTempButton = Bitmap.FromHbitmap(handle);
+		m_bmpTempButton = Bitmap.FromHbitmap(ptrBitmap);
 
 		return m_bmpTempButton;
 	}
