@@ -16,13 +16,11 @@ namespace Welnetor
             int green = 0;
             int value = 0;
             int red;
-            System.IntPtr nullHandle;
-            nullHandle = System.IntPtr.Zero;
 
             // Nothing is applied until the window handle exists. Reading Handle in WinForms
             // creates the handle if it has not been created yet, so this test compares against
             // IntPtr.Zero.
-            if (Handle != nullHandle)
+            if (Handle != System.IntPtr.Zero)
             {
                 // The UTF-16 buffer is copied up to its terminator, so an empty
                 // buffer yields an empty caption.
