@@ -72,10 +72,9 @@ namespace Welnetor
 						// before the engine is told. Any change to this order must keep the
 						// resolved colour in the field before SetBackgroundPicture runs.
 						SetBackgroundPicture();
-						System.Drawing.Color color = (System.Drawing.Color)m_colorContainer;
 						// The engine does not take a System.Drawing.Color. Every colour goes
 						// through Module.colorref first.
-						Module.abmSetBackColorContainer((int)Handle, Module.colorref(color));
+						Module.abmSetBackColorContainer((int)Handle, Module.colorref(m_colorContainer));
 						Invalidate(true);
 					}
 				}
