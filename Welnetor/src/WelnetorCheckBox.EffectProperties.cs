@@ -58,7 +58,7 @@ namespace Welnetor
 				// change and resolves again.
 				if (m_colorContainer != value)
 				{
-					m_colorContainer = (System.Drawing.Color)value;
+					m_colorContainer = value;
 					if (m_bValidHandle)
 					{
 						// Color.Empty means "use the parent's colour". It is resolved only when a
@@ -130,7 +130,7 @@ namespace Welnetor
 						// value.
 						Module.abmSetSpotlightColor((int)Handle,
 							Module.colorref(
-							(System.Drawing.Color)m_colorLight));
+							m_colorLight));
 						Invalidate(true);
 					}
 				}
@@ -233,7 +233,7 @@ namespace Welnetor
 					m_nShapeHeadFactor = value;
 					if (m_bValidHandle)
 					{						
-						Module.abmSetShapeHeadFactor((int)Handle, (short)value);
+						Module.abmSetShapeHeadFactor((int)Handle, value);
 						Invalidate(true);
 					}
 				}
@@ -258,7 +258,7 @@ namespace Welnetor
 					m_nShapeLineFactor = value;
 					if (m_bValidHandle)
 					{						
-						Module.abmSetShapeLineFactor((int)Handle, (short)value);
+						Module.abmSetShapeLineFactor((int)Handle, value);
 						Invalidate(true);
 					}
 				}
@@ -282,7 +282,7 @@ namespace Welnetor
 				m_nSurfaceTransparentFactor = value;
 				if (m_bValidHandle)
 				{
-					Module.abmSetSurfaceTransparentFactor((int)Handle, (short)value);
+					Module.abmSetSurfaceTransparentFactor((int)Handle, value);
 					Invalidate(true);
 				}
 			}
@@ -387,7 +387,7 @@ namespace Welnetor
 						// convert it with Module.colorref, send it, then repaint.
 						Module.abmSetVistaColorGlossyEffectUpper((int)Handle,
 							Module.colorref(
-							(System.Drawing.Color)m_colorVistaGlossyEffectUpper));
+							m_colorVistaGlossyEffectUpper));
 						Invalidate(true);
 					}
 				}
@@ -414,7 +414,7 @@ namespace Welnetor
 						// Opacity values are sent as stored, without clamping. The engine sees
 						// whatever short was assigned.
 						Module.abmSetVistaOpacityGlossyEffectUpper((int)Handle,
-							(short)m_nVistaOpacityGlossyEffectUpper);
+							m_nVistaOpacityGlossyEffectUpper);
 						Invalidate(true);
 					}
 				}
@@ -440,7 +440,7 @@ namespace Welnetor
 					{
 						Module.abmSetVistaColorGlossyEffectLower((int)Handle,
 							Module.colorref(
-							(System.Drawing.Color)m_colorVistaGlossyEffectLower));
+							m_colorVistaGlossyEffectLower));
 						Invalidate(true);
 					}
 				}
@@ -466,7 +466,7 @@ namespace Welnetor
 					{
 						// No range is enforced on the lower opacity either.
 						Module.abmSetVistaOpacityGlossyEffectLower((int)Handle,
-							(short)m_nVistaOpacityGlossyEffectLower);
+							m_nVistaOpacityGlossyEffectLower);
 						Invalidate(true);
 					}
 				}
@@ -492,7 +492,7 @@ namespace Welnetor
 					{
 						Module.abmSetVistaColorOuterBorder((int)Handle,
 							Module.colorref(
-							(System.Drawing.Color)m_colorVistaOuterBorder));
+							m_colorVistaOuterBorder));
 						Invalidate(true);
 					}
 				}
@@ -518,7 +518,7 @@ namespace Welnetor
 					{
 						Module.abmSetVistaColorInnerBorder((int)Handle,
 							Module.colorref(
-							(System.Drawing.Color)m_colorVistaInnerBorder));
+							m_colorVistaInnerBorder));
 						Invalidate(true);
 					}
 				}
@@ -546,7 +546,7 @@ namespace Welnetor
 						// followed by a repaint, whether or not the button is currently pressed.
 						Module.abmSetVistaColorInnerBorderPressed((int)Handle,
 							Module.colorref(
-							(System.Drawing.Color)m_colorVistaInnerBorderPressed));
+							m_colorVistaInnerBorderPressed));
 						Invalidate(true);
 					}
 				}
@@ -572,7 +572,7 @@ namespace Welnetor
 					{
 						Module.abmSetVistaColorMiddleBorder((int)Handle,
 							Module.colorref(
-							(System.Drawing.Color)m_colorVistaMiddleBorder));
+							m_colorVistaMiddleBorder));
 						Invalidate(true);
 					}
 				}
@@ -598,7 +598,7 @@ namespace Welnetor
 					{
 						Module.abmSetVistaColorGlossyEmphUpper((int)Handle,
 							Module.colorref(
-							(System.Drawing.Color)m_colorVistaGlossyEmphUpper));
+							m_colorVistaGlossyEmphUpper));
 						Invalidate(true);
 					}
 				}
@@ -624,7 +624,7 @@ namespace Welnetor
 					{
 						// Opacities for the emphasis layers are not range-checked here.
 						Module.abmSetVistaOpacityGlossyEmphUpper((int)Handle,
-							(short)m_nVistaOpacityGlossyEmphUpper);
+							m_nVistaOpacityGlossyEmphUpper);
 						Invalidate(true);
 					}
 				}
@@ -650,7 +650,7 @@ namespace Welnetor
 					{
 						Module.abmSetVistaColorGlossyEmphLower((int)Handle,
 							Module.colorref(
-							(System.Drawing.Color)m_colorVistaGlossyEmphLower));
+							m_colorVistaGlossyEmphLower));
 						Invalidate(true);
 					}
 				}
@@ -675,7 +675,7 @@ namespace Welnetor
 					if (m_bValidHandle)
 					{
 						Module.abmSetVistaOpacityGlossyEmphLower((int)Handle,
-							(short)m_nVistaOpacityGlossyEmphLower);
+							m_nVistaOpacityGlossyEmphLower);
 						Invalidate(true);
 					}
 				}
@@ -703,7 +703,7 @@ namespace Welnetor
 						// immediately, like the non-pressed one.
 						Module.abmSetVistaColorGlossyEmphUpperPressed((int)Handle,
 							Module.colorref(
-							(System.Drawing.Color)m_colorVistaGlossyEmphUpperPressed));
+							m_colorVistaGlossyEmphUpperPressed));
 						Invalidate(true);
 					}
 				}
@@ -728,7 +728,7 @@ namespace Welnetor
 					if (m_bValidHandle)
 					{
 						Module.abmSetVistaOpacityGlossyEmphUpperPressed((int)Handle,
-							(short)m_nVistaOpacityGlossyEmphUpperPressed);
+							m_nVistaOpacityGlossyEmphUpperPressed);
 						Invalidate(true);
 					}
 				}
@@ -754,7 +754,7 @@ namespace Welnetor
 					{
 						Module.abmSetVistaColorGlossyEmphLowerPressed((int)Handle,
 							Module.colorref(
-							(System.Drawing.Color)m_colorVistaGlossyEmphLowerPressed));
+							m_colorVistaGlossyEmphLowerPressed));
 						Invalidate(true);
 					}
 				}
@@ -779,7 +779,7 @@ namespace Welnetor
 					if (m_bValidHandle)
 					{
 						Module.abmSetVistaOpacityGlossyEmphLowerPressed((int)Handle,
-							(short)m_nVistaOpacityGlossyEmphLowerPressed);
+							m_nVistaOpacityGlossyEmphLowerPressed);
 						Invalidate(true);
 					}
 				}
@@ -805,7 +805,7 @@ namespace Welnetor
 					{
 						Module.abmSetVistaColorGlowBack((int)Handle,
 							Module.colorref(
-							(System.Drawing.Color)m_colorVistaGlowBack));
+							m_colorVistaGlowBack));
 						Invalidate(true);
 					}
 				}
@@ -831,7 +831,7 @@ namespace Welnetor
 					{
 						Module.abmSetVistaColorGlow((int)Handle,
 							Module.colorref(
-							(System.Drawing.Color)m_colorVistaGlow));
+							m_colorVistaGlow));
 						Invalidate(true);
 					}
 				}
@@ -859,7 +859,7 @@ namespace Welnetor
 						// unchecked.
 						Module.abmSetVistaColorGlowChecked((int)Handle,
 							Module.colorref(
-							(System.Drawing.Color)m_colorVistaGlowChecked));
+							m_colorVistaGlowChecked));
 						Invalidate(true);
 					}
 				}
@@ -885,7 +885,7 @@ namespace Welnetor
 					{
 						Module.abmSetVistaColorGlowCheckedMouseOver((int)Handle,
 							Module.colorref(
-							(System.Drawing.Color)m_colorVistaGlowCheckedMouseOver));
+							m_colorVistaGlowCheckedMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -915,7 +915,7 @@ namespace Welnetor
 						// m_colorVistaGlossyChecked.
 						Module.abmSetVistaColorBackgroundChecked((int)Handle,
 							Module.colorref(
-							(System.Drawing.Color)m_colorVistaGlossyChecked));
+							m_colorVistaGlossyChecked));
 						Invalidate(true);
 					}
 				}
@@ -942,7 +942,7 @@ namespace Welnetor
 					{
 						Module.abmSetVistaColorBackgroundCheckedMouseOver((int)Handle,
 							Module.colorref(
-							(System.Drawing.Color)m_colorVistaGlossyCheckedMouseOver));
+							m_colorVistaGlossyCheckedMouseOver));
 						Invalidate(true);
 					}
 				}
@@ -1023,7 +1023,7 @@ namespace Welnetor
 						// No range is enforced on the smooth factor. The stored short is sent as
 						// is.
 						Module.abmSetVistaGlossySmoothFactor((int)Handle,
-							(short)m_nVistaGlossySmoothFactor);
+							m_nVistaGlossySmoothFactor);
 						Invalidate(true);
 					}
 				}
@@ -1077,7 +1077,7 @@ namespace Welnetor
 						// reflectivity is enabled.
 						Module.abmSetPictureReflectivityEnabled(
 							(int)Handle,
-							(bool)m_bPictureReflectivityEnabled);
+							m_bPictureReflectivityEnabled);
 						Invalidate(true);
 					}
 				}
@@ -1104,7 +1104,7 @@ namespace Welnetor
 						// Described as a percentage, but no 0–100 range is enforced. Any short,
 						// including a negative one, is stored and sent.
 						Module.abmSetPictureReflectivityPerc((int)Handle,
-							(short)m_nPictureReflectivityPerc);
+							m_nPictureReflectivityPerc);
 						Invalidate(true);
 					}
 				}
@@ -1131,7 +1131,7 @@ namespace Welnetor
 						// Described as a percentage of height, but no bound is applied. For
 						// example, 150 would be stored and sent unchanged.
 						Module.abmSetPictureReflectHeightPerc((int)Handle,
-							(short)m_nPictureReflectHeightPerc);
+							m_nPictureReflectHeightPerc);
 						Invalidate(true);
 					}
 				}
