@@ -191,7 +191,7 @@ namespace Welnetor
 				// The picture slot index used here is 0; PicturePressed uses 1, PictureMouseOver
 				// 2, PictureCustom 3, PictureTexture 4 and PictureDisabled 5. The getter returns
 				// m_strPicture, which this setter does not assign directly.
-				this.SetPictureFile(0, value);
+				this.SetPictureFile((int)Pictures.Normal, value);
 			}
 		}
 
@@ -221,7 +221,7 @@ namespace Welnetor
 			}
 			set
 			{
-				this.SetPictureFile(2, value);
+				this.SetPictureFile((int)Pictures.MouseOver, value);
 			}
 		}
 
@@ -247,7 +247,7 @@ namespace Welnetor
 			}
 			set
 			{
-				this.SetPictureFile(1, value);
+				this.SetPictureFile((int)Pictures.Pressed, value);
 			}
 		}
 
@@ -273,7 +273,7 @@ namespace Welnetor
 			}
 			set
 			{
-				this.SetPictureFile(3, value);
+				this.SetPictureFile((int)Pictures.Custom, value);
 			}
 		}
 
@@ -299,7 +299,7 @@ namespace Welnetor
 			}
 			set
 			{
-				this.SetPictureFile(4, value);
+				this.SetPictureFile((int)Pictures.Texture, value);
 			}
 		}
 
@@ -325,7 +325,7 @@ namespace Welnetor
 			}
 			set
 			{
-				this.SetPictureFile(5, value);
+				this.SetPictureFile((int)Pictures.Disabled, value);
 			}
 		}
 
@@ -353,7 +353,7 @@ namespace Welnetor
 			{
 				// Sound slot indexes are 0 for mouse down, 1 for mouse up, 2 for mouse over and 3
 				// for mouse out. The getters return the stored file name fields.
-				this.SetSoundFile(0, value);
+				this.SetSoundFile((int)Sounds.MouseDown, value);
 			}
 		}
 
@@ -379,7 +379,7 @@ namespace Welnetor
 			}
 			set
 			{
-				this.SetSoundFile(1, value);
+				this.SetSoundFile((int)Sounds.MouseUp, value);
 			}
 		}
 
@@ -405,7 +405,7 @@ namespace Welnetor
 			}
 			set
 			{
-				this.SetSoundFile(2, value);
+				this.SetSoundFile((int)Sounds.MouseOver, value);
 			}
 		}
 
@@ -431,7 +431,7 @@ namespace Welnetor
 			}
 			set
 			{
-				this.SetSoundFile(3, value);
+				this.SetSoundFile((int)Sounds.MouseOut, value);
 			}
 		}
 
@@ -786,7 +786,7 @@ namespace Welnetor
 					// When the style is 4, only a zero raise factor reaches the native library;
 					// any other value is stored but not applied and no redraw happens. Other
 					// styles always forward the value.
-					if (this.m_nStyle != 4 || this.m_nButtonRaiseFactor == 0)
+					if (this.m_nStyle != (int)Styles.Panel || this.m_nButtonRaiseFactor == 0)
 					{
 						Module.abmSetButtonRaiseFactor((int)this.Handle, this.m_nButtonRaiseFactor);
 						this.Invalidate(true);

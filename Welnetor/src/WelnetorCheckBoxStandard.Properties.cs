@@ -19,7 +19,7 @@ namespace Welnetor
 			// up, 2 for mouse over and 3 for mouse out. The getter returns m_strSoundMouseDown,
 			// which this property never assigns directly; only SetSoundFile can change what it
 			// returns.
-			set { SetSoundFile(0, value); }
+			set { SetSoundFile((int)Sounds.MouseDown, value); }
 		}
 	
 		/// <summary>
@@ -39,7 +39,7 @@ namespace Welnetor
 		public string SoundMouseUp
 		{
 			get { return m_strSoundMouseUp; }
-			set { SetSoundFile(1, value); }
+			set { SetSoundFile((int)Sounds.MouseUp, value); }
 		}
 	
 		[Browsable(false)]
@@ -55,7 +55,7 @@ namespace Welnetor
 		public string SoundMouseOver
 		{
 			get { return m_strSoundMouseOver; }
-			set { SetSoundFile(2, value); }
+			set { SetSoundFile((int)Sounds.MouseOver, value); }
 		}
 	
 		[Browsable(false)]
@@ -71,7 +71,7 @@ namespace Welnetor
 		public string SoundMouseOut
 		{
 			get { return m_strSoundMouseOut; }
-			set { SetSoundFile(3, value); }
+			set { SetSoundFile((int)Sounds.MouseOut, value); }
 		}
 	
 		[Browsable(false)]
@@ -807,7 +807,7 @@ namespace Welnetor
 			// The picture slot indices do not follow declaration order: Picture 0, PicturePressed
 			// 1, PictureMouseOver 2, PictureCustom 3, PictureTexture 4 and PictureDisabled 5. Keep
 			// these indices unchanged when reordering the properties.
-			set { SetPictureFile(0, value); }
+			set { SetPictureFile((int)Pictures.Normal, value); }
 		}
 
 		[Browsable(false)]
@@ -825,7 +825,7 @@ namespace Welnetor
 			get { return m_strPictureMouseOver; }
 			// Slot 2 here is the mouse-over picture, while PicturePressed, declared after it, uses
 			// slot 1.
-			set { SetPictureFile(2, value); }
+			set { SetPictureFile((int)Pictures.MouseOver, value); }
 		}
 
 		[Browsable(false)]
@@ -841,7 +841,7 @@ namespace Welnetor
 		public string PicturePressed
 		{
 			get { return m_strPicturePressed; }
-			set { SetPictureFile(1, value); }
+			set { SetPictureFile((int)Pictures.Pressed, value); }
 		}
 
 		[Browsable(false)]
@@ -858,7 +858,7 @@ namespace Welnetor
 		{
 			get { return m_strPictureCustom; }
 			// Slot 3 holds the picture that defines the custom button shape.
-			set { SetPictureFile(3, value); }
+			set { SetPictureFile((int)Pictures.Custom, value); }
 		}
 
 		[Browsable(false)]
@@ -875,7 +875,7 @@ namespace Welnetor
 		{
 			get { return m_strPictureTexture; }
 			// Slot 4 is the texture picture, separate from the Texture settings object.
-			set { SetPictureFile(4, value); }
+			set { SetPictureFile((int)Pictures.Texture, value); }
 		}
 
 		[Browsable(false)]
@@ -891,7 +891,7 @@ namespace Welnetor
 		public string PictureDisabled
 		{
 			get { return m_strPictureDisabled; }
-			set { SetPictureFile(5, value); }
+			set { SetPictureFile((int)Pictures.Disabled, value); }
 		}
 
 		[Browsable(false)]
