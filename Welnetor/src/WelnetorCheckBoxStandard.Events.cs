@@ -209,7 +209,7 @@ namespace Welnetor
                 //non interessa che il button sia checked o meno
                 StartAnim(1);
                 Invalidate(true);
-                Module.abmPlayButtonSound(unchecked((int)Handle), 0);
+                Module.abmPlayButtonSound(unchecked((int)Handle), (int)Sounds.MouseDown);
                 // The final 1 selects the normal mouse mode for cell hit testing.
                 Module.abmCellsCheckMouse(unchecked((int)Handle), e.X, e.Y, 1);//1 proprieta mouse normal
             }
@@ -240,7 +240,7 @@ namespace Welnetor
                 StartAnim(2);
             }
             Invalidate(true);
-            Module.abmPlayButtonSound(unchecked((int)Handle), 2);
+            Module.abmPlayButtonSound(unchecked((int)Handle), (int)Sounds.MouseOver);
             base.OnMouseEnter(e);
         }
 
@@ -254,7 +254,7 @@ namespace Welnetor
                 StartAnim(0);
             }
             Invalidate(true);
-            Module.abmPlayButtonSound(unchecked((int)Handle), 3);
+            Module.abmPlayButtonSound(unchecked((int)Handle), (int)Sounds.MouseOut);
             base.OnMouseLeave(e);
         }
 
