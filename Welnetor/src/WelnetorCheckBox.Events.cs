@@ -568,8 +568,7 @@ namespace Welnetor
 
             if (nRgn != 0)
             {
-                IntPtr ptr = new IntPtr(nRgn);
-                Region rgn = Region.FromHrgn(ptr);
+                Region rgn = Region.FromHrgn(new IntPtr(nRgn));
                 this.Region = rgn.Clone();
                 Module.abmDeleteRgn(nRgn);
                 rgn.Dispose();
