@@ -732,11 +732,10 @@ namespace Welnetor
 
             // The engine returns the bitmap handle as an int and it is widened into an IntPtr.
             int hbitmap = Module.abmGetControlBitmap(Handle.ToInt32(), (short)nImage);
-            IntPtr ip = new IntPtr(hbitmap);
 
             // The returned Bitmap is also kept in m_bmpTempButton, so a later call replaces the
             // stored reference.
-            m_bmpTempButton = Image.FromHbitmap(ip);
+            m_bmpTempButton = Image.FromHbitmap(new IntPtr(hbitmap));
             return m_bmpTempButton;
         }
 
