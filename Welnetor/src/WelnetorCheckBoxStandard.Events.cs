@@ -49,7 +49,7 @@ namespace Welnetor
             toRet.Initialize();
             for(int count = 0; count < boxedDesc.nFileSize; count++)
             {
-                toRet[count] = (byte)Marshal.ReadByte((IntPtr)boxedDesc.pBuffer, count);
+                toRet[count] = Marshal.ReadByte((IntPtr)boxedDesc.pBuffer, count);
             }
             // Base64 keeps the raw settings bytes storable as designer text; an empty buffer
             // yields an empty string.
