@@ -259,40 +259,23 @@ namespace Welnetor
             Color colorPar;
             Control ctrPar;
             Color colorIn;
-            IntPtr local2;
-            Color local3;
-            Color local4;
-            Color local5;
-            Color local6;
-            Color local7;
-            Color local8;
-            Color backColor = this.BackColor;
-            local3 = backColor;
-            local8 = Color.Empty;
-            local7 = this.m_colorContainer;
             // The parent colour is followed only when no explicit container colour has been set.
-            if (local7 == local8)
+            if (this.m_colorContainer == Color.Empty)
             {
-                backColor = base.Parent.BackColor;
-                colorPar = backColor;
-                local6 = Color.Transparent;
-                local5 = local6;
-                local4 = colorPar;
+                colorPar = base.Parent.BackColor;
                 // A transparent parent passes the colour lookup up one more level, and the native
                 // container colour is set from there.
-                if (local4 == local5)
+                if (colorPar == Color.Transparent)
                 {
                     ctrPar = base.Parent;
                     if (ctrPar.Parent != null)
                     {
-                        local3 = ctrPar.Parent.BackColor;
-                        colorPar = local3;
+                        colorPar = ctrPar.Parent.BackColor;
                     }
                 }
-                if (colorPar != local5)
+                if (colorPar != Color.Transparent)
                 {
-                    local2 = this.Handle;
-                    Module.abmSetBackColorContainer((Int32)local2, Module.colorref(colorPar));
+                    Module.abmSetBackColorContainer((Int32)this.Handle, Module.colorref(colorPar));
                 }
                 this.SetBackgroundPicture();
             }
@@ -307,19 +290,13 @@ namespace Welnetor
         protected override void OnBackColorChanged(EventArgs e)
         {
             base.OnBackColorChanged(e);
-            Color local1;
-            Color local2 = this.BackColor;
-            local1 = local2;
-            this.m_colorSurfaceNormal.BackColor = local1;
+            this.m_colorSurfaceNormal.BackColor = this.BackColor;
         }
 
         protected override void OnForeColorChanged(EventArgs e)
         {
             base.OnForeColorChanged(e);
-            Color local1;
-            Color local2 = this.ForeColor;
-            local1 = local2;
-            this.m_tdescCaption.ColorNormal = local1;
+            this.m_tdescCaption.ColorNormal = this.ForeColor;
         }
 
         protected override void OnTextChanged(EventArgs e)
