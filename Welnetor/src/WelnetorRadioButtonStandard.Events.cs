@@ -88,13 +88,11 @@ namespace Welnetor
             
             Graphics g = e.Graphics;
 
-            IntPtr handle = this.Handle;
-            int hWndCtl = (int)handle;
+            int hWndCtl = (int)this.Handle;
 
             // The HDC taken from Graphics has to be released before the Graphics is used again;
             // the native render draws straight onto it in between.
-            IntPtr hgDc = g.GetHdc();
-            hdc = hgDc;
+            hdc = g.GetHdc();
             // Bits 1 and 16 of m_nStatus follow Checked on every paint, so the drawn pressed state
             // always matches the checked state, whatever mouse events did before.
             if (Checked)
@@ -121,15 +119,12 @@ namespace Welnetor
             Module.abmButtonRender(hWndCtl, (Int32)hdc, m_nStatus);
 
             g.ReleaseHdc(hdc);
-            IntPtr value = this.Handle;
             // The native side can hand back a region for non-rectangular shapes. A zero result
             // means no region, and then PaintDone is not raised either.
-            hRgn = Module.abmGetRgn((Int32)value);
+            hRgn = Module.abmGetRgn((Int32)this.Handle);
             if (hRgn != 0)
             {
-                IntPtr local2 = default(IntPtr);
-                local2 = new IntPtr(hRgn);
-                hRgn2 = System.Drawing.Region.FromHrgn(local2);
+                hRgn2 = System.Drawing.Region.FromHrgn(new IntPtr(hRgn));
                 // The control keeps a clone, because the native region is deleted and the wrapper
                 // disposed straight after.
                 this.Region = hRgn2.Clone();
@@ -147,10 +142,8 @@ namespace Welnetor
                 m_nStatus |= 1;
                 this.StartAnim(ActiveAnimations.ANIM_NORMAL);
                 this.Invalidate(true);
-                IntPtr local1 = this.Handle;
-                Module.abmPlayButtonSound((Int32)local1, (Int16)Sounds.MouseDown);
-                local1 = this.Handle;
-                Module.abmCellsCheckMouse((Int32)local1, e.X, e.Y, 1);
+                Module.abmPlayButtonSound((Int32)this.Handle, (Int16)Sounds.MouseDown);
+                Module.abmCellsCheckMouse((Int32)this.Handle, e.X, e.Y, 1);
             }
             base.OnMouseDown(e);
         }
@@ -160,8 +153,7 @@ namespace Welnetor
             // The release returns the cell under the mouse; -1 means no cell was hit.
             if (e.Button == MouseButtons.Left)
             {
-                IntPtr local1 = this.Handle;
-                Int16 nCellID = Module.abmCellsCheckMouse((Int32)local1, e.X, e.Y, 0);
+                Int16 nCellID = Module.abmCellsCheckMouse((Int32)this.Handle, e.X, e.Y, 0);
                 if (nCellID != -1)
                     this.raise_CellClick(nCellID);
             }
@@ -172,46 +164,37 @@ namespace Welnetor
         {
             this.m_nStatus |= BTN_MOUSEOVER;
 
-            IntPtr handle;
-
             if (this.Checked)
             {
-                handle = Handle;
-
                 // When the control is checked, the hover animation starts only if no normal
                 // animation is already running, so the checked animation is not cut off.
-                if (Module.abmAnimExists((int)handle, (Int16)ActiveAnimations.ANIM_NORMAL) == 0)
+                if (Module.abmAnimExists((int)Handle, (Int16)ActiveAnimations.ANIM_NORMAL) == 0)
                     this.StartAnim(ActiveAnimations.ANIM_MOUSEOVER);
             }
             else
                 this.StartAnim(ActiveAnimations.ANIM_MOUSEOVER);
 
             this.Invalidate(true);
-            IntPtr value = this.Handle;
-            Module.abmPlayButtonSound((Int32)value, (Int16)Sounds.MouseOver);
+            Module.abmPlayButtonSound((Int32)this.Handle, (Int16)Sounds.MouseOver);
             base.OnMouseEnter(e);
         }
 
         protected override void OnMouseLeave(EventArgs e)
         {
             m_nStatus &= ((Int32)~BTN_MOUSEOVER);
-            IntPtr handle;
 
             if (this.Checked)
             {
-                handle = Handle;
                 // This mirrors OnMouseEnter: a running normal animation on a checked control is
                 // kept when the mouse leaves.
-                if (Module.abmAnimExists((int)handle, (Int16)ActiveAnimations.ANIM_NORMAL) == 0)
+                if (Module.abmAnimExists((int)Handle, (Int16)ActiveAnimations.ANIM_NORMAL) == 0)
                     this.StartAnim(ActiveAnimations.ANIM_NONE);
             }
             else
                 this.StartAnim(ActiveAnimations.ANIM_NONE);
 
             this.Invalidate(true);
-            IntPtr 
-                value = this.Handle;
-            Module.abmPlayButtonSound((Int32)value, (Int16)Sounds.MouseOut);
+            Module.abmPlayButtonSound((Int32)this.Handle, (Int16)Sounds.MouseOut);
             base.OnMouseLeave(e);
         }
 
@@ -248,8 +231,7 @@ namespace Welnetor
             // Handle is read inside OnHandleDestroyed, before base runs, so the native link is
             // removed while the window still exists; after this every guarded path skips native
             // calls.
-            IntPtr value = this.Handle;
-            Module.abmButtonUnlink((Int32)value);
+            Module.abmButtonUnlink((Int32)this.Handle);
             this.m_bValidHandle = false;
             base.OnHandleDestroyed(e);
         }
@@ -440,14 +422,12 @@ namespace Welnetor
         protected override void WndProc(ref Message msg)
         {
             int wParam;
-            IntPtr handle;
-            int num2;
+            int hWnd;
             // Timer ids 10, 11 and 12 drive the normal, mouse-over and pressed animations, and the
             // same ids are killed on WM_DESTROY.
             if (msg.Msg == 0x0113)		// WM_TIMER
             {
-                IntPtr ptr2 = msg.WParam;
-                wParam = (int)ptr2;
+                wParam = (int)msg.WParam;
                 switch (wParam)
                 {
                     case 10:
@@ -466,11 +446,10 @@ namespace Welnetor
             // Timers are killed before base processing so none fires against a destroyed window.
             if (msg.Msg == 0x0002)		// WM_DESTROY
             {
-                handle = this.Handle;
-                num2 = (int)handle;
-                Module.abmKillTimer(num2, 10);
-                Module.abmKillTimer(num2, 11);
-                Module.abmKillTimer(num2, 12);
+                hWnd = (int)this.Handle;
+                Module.abmKillTimer(hWnd, 10);
+                Module.abmKillTimer(hWnd, 11);
+                Module.abmKillTimer(hWnd, 12);
             }
 
             // The sound-done message is handled here and is not passed on to base. The sound
@@ -478,13 +457,9 @@ namespace Welnetor
             // finished.
             if (msg.Msg == m_valSoundDoneMessage)
             {
-                IntPtr ptr4;
-                IntPtr ptr3 = msg.WParam;
-                wParam = ptr3.ToInt32();
-                Sounds i = (Sounds)wParam;
-                raise_SoundDone(i);
-                ptr4 = this.Handle;
-                Module.abmCloseSoundThread(ptr4.ToInt32());
+                wParam = msg.WParam.ToInt32();
+                raise_SoundDone((Sounds)wParam);
+                Module.abmCloseSoundThread(this.Handle.ToInt32());
             }
             else
             {
