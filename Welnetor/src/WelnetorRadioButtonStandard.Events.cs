@@ -181,7 +181,7 @@ namespace Welnetor
 
         protected override void OnMouseLeave(EventArgs e)
         {
-            m_nStatus &= ((Int32)~BTN_MOUSEOVER);
+            m_nStatus &= ~BTN_MOUSEOVER;
 
             if (this.Checked)
             {
@@ -208,7 +208,7 @@ namespace Welnetor
         protected override void OnLostFocus(EventArgs e)
         {
             base.OnLostFocus(e);
-            this.m_nStatus &= ((Int32)~BTN_FOCUS);
+            this.m_nStatus &= ~BTN_FOCUS;
             this.Invalidate(true);
         }
 
@@ -216,7 +216,7 @@ namespace Welnetor
         {
             if (this.Enabled)
             {
-                this.m_nStatus &= ((Int32)~BTN_DISABLED);
+                this.m_nStatus &= ~BTN_DISABLED;
             }
             else
             {
