@@ -199,9 +199,8 @@ namespace Welnetor
 			handle = this.Handle.ToInt32();
 			m_bValidHandle = true;
 
-			IntPtr h1 = graphics.GetHdc();
+			IntPtr hdc = graphics.GetHdc();
 
-			IntPtr formGraphics = h1;
 				// Bits 1 and 16 follow Checked on every paint, because the mouse handlers can set
 				// bit 1 without changing Checked. Bit 4 (hover) picks the hover animation when
 				// unchecked.
@@ -224,20 +223,18 @@ namespace Welnetor
 						StartAnim(0);
 					}
 				}
-				Module.abmButtonRender(handle, (int)formGraphics, m_nStatus);
+				Module.abmButtonRender(handle, (int)hdc, m_nStatus);
 
 			// The HDC is released before the region is fetched, so Graphics can be used again once
 			// rendering ends.
-			graphics.ReleaseHdc(formGraphics);
+			graphics.ReleaseHdc(hdc);
 
-			h1 = this.Handle;
-			rgn = Module.abmGetRgn(h1.ToInt32());
+			rgn = Module.abmGetRgn(this.Handle.ToInt32());
 			// PaintDone is raised only when the native side returns a region. A paint that yields
 			// no region raises no event.
 			if (rgn != 0)
 			{
-				IntPtr h2 = new IntPtr(rgn);
-				Region region = Region.FromHrgn(h2);
+				Region region = Region.FromHrgn(new IntPtr(rgn));
 				// A clone is assigned because the temporary region is disposed and its native
 				// region deleted right after.
 				this.Region = region.Clone();
@@ -255,11 +252,8 @@ namespace Welnetor
 				m_nStatus |= 1;
 				StartAnim(1);
 				this.Invalidate(true);
-				IntPtr mh;
-				mh = this.Handle;
-				Module.abmPlayButtonSound(mh.ToInt32(), 0);
-				mh = this.Handle;
-				Module.abmCellsCheckMouse(mh.ToInt32(), e.X, e.Y, 1);
+				Module.abmPlayButtonSound(this.Handle.ToInt32(), 0);
+				Module.abmCellsCheckMouse(this.Handle.ToInt32(), e.X, e.Y, 1);
 			}
 
 			base.OnMouseDown(e);
@@ -270,8 +264,7 @@ namespace Welnetor
 			// The release returns the cell under the mouse; -1 means no cell was hit.
 			if (e.Button == MouseButtons.Left)
 			{
-				IntPtr mh = this.Handle;
-				short nCellID = Module.abmCellsCheckMouse(mh.ToInt32(), e.X, e.Y, 0);
+				short nCellID = Module.abmCellsCheckMouse(this.Handle.ToInt32(), e.X, e.Y, 0);
 				if (nCellID != -1)
 					raise_CellClick(nCellID);
 			}
@@ -281,33 +274,27 @@ namespace Welnetor
 
 		protected override void OnMouseEnter(EventArgs e)
 		{
-			IntPtr h;
 			m_nStatus |= 4;
-			int animTArg = (int)ActiveAnimations.ANIM_NORMAL;
 			// While checked, the hover animation replaces the normal one only if the normal
 			// animation does not exist.
-			if (!this.Checked || Module.abmAnimExists(this.Handle.ToInt32(), (short)animTArg) == 0)
+			if (!this.Checked || Module.abmAnimExists(this.Handle.ToInt32(), (short)ActiveAnimations.ANIM_NORMAL) == 0)
 			{
 				StartAnim(2);
 			}
 			this.Invalidate(true);
-			h = this.Handle;
-			Module.abmPlayButtonSound(h.ToInt32(), 2);
+			Module.abmPlayButtonSound(this.Handle.ToInt32(), 2);
 			base.OnMouseEnter(e);
 		}
 
 		protected override void OnMouseLeave(EventArgs e)
 		{
-			IntPtr h;
 			m_nStatus &= ~4;
-			int animTArg = (int)ActiveAnimations.ANIM_NORMAL;
-			if (!this.Checked || Module.abmAnimExists(this.Handle.ToInt32(), (short)animTArg) == 0)
+			if (!this.Checked || Module.abmAnimExists(this.Handle.ToInt32(), (short)ActiveAnimations.ANIM_NORMAL) == 0)
 			{
 				StartAnim(0);
 			}
 			this.Invalidate(true);
-			h = this.Handle;
-			Module.abmPlayButtonSound(h.ToInt32(), 3);
+			Module.abmPlayButtonSound(this.Handle.ToInt32(), 3);
 			base.OnMouseLeave(e);
 		}
 
@@ -349,8 +336,7 @@ namespace Welnetor
 		{
 			// Unlinks before the base call while Handle still refers to this window. Every native
 			// call guarded by m_bValidHandle is skipped from now on.
-			IntPtr handle = this.Handle;
-			Module.abmButtonUnlink(handle.ToInt32());
+			Module.abmButtonUnlink(this.Handle.ToInt32());
 			m_bValidHandle = false;
 			base.OnHandleDestroyed(e);
 		}
@@ -374,14 +360,12 @@ namespace Welnetor
 				}
 				if (color != Color.Transparent)
 				{
-					IntPtr handle = this.Handle;
-					Module.abmSetBackColorContainer(handle.ToInt32(), Module.colorref(color));
+					Module.abmSetBackColorContainer(this.Handle.ToInt32(), Module.colorref(color));
 				}
 				SetBackgroundPicture();
 			}
 			{
-				Color backColorContainer = this.Parent.BackColor;
-				m_colorSurfaceNormal.OnChangedContainerColor(backColorContainer);
+				m_colorSurfaceNormal.OnChangedContainerColor(this.Parent.BackColor);
 				this.Invalidate(true);
 			}
 			base.OnParentBackColorChanged(e);
@@ -391,8 +375,7 @@ namespace Welnetor
 		{
 			base.OnBackColorChanged(e);
 			{
-				Color color = this.BackColor;
-				m_colorSurfaceNormal.BackColor = color;
+				m_colorSurfaceNormal.BackColor = this.BackColor;
 			}
 		}
 
@@ -400,8 +383,7 @@ namespace Welnetor
 		{
 			base.OnForeColorChanged(e);
 			{
-				Color color = this.ForeColor;
-				m_tdescCaption.ColorNormal = color;
+				m_tdescCaption.ColorNormal = this.ForeColor;
 			}
 		}
 
@@ -426,8 +408,7 @@ namespace Welnetor
 			base.OnSizeChanged(e);
 			if (m_bValidHandle)
 			{
-				IntPtr handle = this.Handle;
-				Module.abmSetSize(handle.ToInt32(), this.Width, this.Height);
+				Module.abmSetSize(this.Handle.ToInt32(), this.Width, this.Height);
 				SetBackgroundPicture();
 				this.Invalidate(true);
 			}
@@ -452,14 +433,13 @@ namespace Welnetor
 		{
 			const int WM_TIMER = 0x0113;
 			const int WM_DESTROY = 0x0002;
-			IntPtr handle;
-			int nTimerID, nmsg2;
+			int nTimerID, hWnd;
 			if (msg.Msg == WM_TIMER)
 			{
 				// Timer IDs 10, 11 and 12 are the ones killed again on WM_DESTROY. A new animation
 				// timer must be added in both places.
-				nmsg2 = msg.WParam.ToInt32();
-				switch (nmsg2)
+				nTimerID = msg.WParam.ToInt32();
+				switch (nTimerID)
 				{
 					case 10:
 						OnTimerNormal();
@@ -476,20 +456,17 @@ namespace Welnetor
 			// window is torn down as usual.
 			if (msg.Msg == WM_DESTROY)
 			{
-				handle = this.Handle;
-				nTimerID = handle.ToInt32();
-				Module.abmKillTimer(nTimerID, 10);
-				Module.abmKillTimer(nTimerID, 11);
-				Module.abmKillTimer(nTimerID, 12);
+				hWnd = this.Handle.ToInt32();
+				Module.abmKillTimer(hWnd, 10);
+				Module.abmKillTimer(hWnd, 11);
+				Module.abmKillTimer(hWnd, 12);
 			}
 			// The sound-done message is consumed here and never reaches base.WndProc. The sound
 			// thread is closed only after SoundDone handlers return.
 			if (msg.Msg == m_valSoundDoneMessage)
 			{
-				IntPtr handle1;
 				raise_SoundDone((Sounds)msg.WParam.ToInt32());
-				handle1 = this.Handle;
-				Module.abmCloseSoundThread(handle1.ToInt32());
+				Module.abmCloseSoundThread(this.Handle.ToInt32());
 			}
 			else
 			{
