@@ -252,7 +252,7 @@ namespace Welnetor
 				m_nStatus |= 1;
 				StartAnim(1);
 				this.Invalidate(true);
-				Module.abmPlayButtonSound(this.Handle.ToInt32(), 0);
+				Module.abmPlayButtonSound(this.Handle.ToInt32(), (short)Sounds.MouseDown);
 				Module.abmCellsCheckMouse(this.Handle.ToInt32(), e.X, e.Y, 1);
 			}
 
@@ -282,7 +282,7 @@ namespace Welnetor
 				StartAnim(2);
 			}
 			this.Invalidate(true);
-			Module.abmPlayButtonSound(this.Handle.ToInt32(), 2);
+			Module.abmPlayButtonSound(this.Handle.ToInt32(), (short)Sounds.MouseOver);
 			base.OnMouseEnter(e);
 		}
 
@@ -294,7 +294,7 @@ namespace Welnetor
 				StartAnim(0);
 			}
 			this.Invalidate(true);
-			Module.abmPlayButtonSound(this.Handle.ToInt32(), 3);
+			Module.abmPlayButtonSound(this.Handle.ToInt32(), (short)Sounds.MouseOut);
 			base.OnMouseLeave(e);
 		}
 
