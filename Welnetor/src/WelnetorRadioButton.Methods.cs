@@ -411,28 +411,19 @@ namespace Welnetor
 		/// </summary>
 		protected void OnTimerNormal()
 		{
-			IntPtr nControl;
-
-			nControl = this.Handle;
-			Module.abmAnimDisplayNextFrame((int)nControl, 0, (m_bAnimInvertPlay == true ? 1 : 0));
+			Module.abmAnimDisplayNextFrame((int)this.Handle, 0, (m_bAnimInvertPlay == true ? 1 : 0));
 			this.Invalidate(true);
 		}
 
 		protected void OnTimerMouseOver()
 		{
-			IntPtr nControl;
-
-			nControl = this.Handle;
-			Module.abmAnimDisplayNextFrame((int)nControl, 2, 0);
+			Module.abmAnimDisplayNextFrame((int)this.Handle, 2, 0);
 			this.Invalidate(true);
 		}
 
 		protected void OnTimerPressed()
 		{
-			IntPtr nControl;
-
-			nControl = this.Handle;
-            Module.abmAnimDisplayNextFrame((int)nControl, 1, 0);
+            Module.abmAnimDisplayNextFrame((int)this.Handle, 1, 0);
 			this.Invalidate(true);
 		}
 		
@@ -543,10 +534,7 @@ namespace Welnetor
 			// control is ready. Reading Handle would otherwise force window creation.
 			if(m_bValidHandle)
 			{
-				IntPtr nControl;
-	
-				nControl = this.Handle;
-				Module.abmEnableSound((int)nControl, (short)nSound, (bEnable == true ? 1 : 0));
+				Module.abmEnableSound((int)this.Handle, (short)nSound, (bEnable == true ? 1 : 0));
 			}
 		}
 
@@ -555,10 +543,7 @@ namespace Welnetor
 		{
 			if(m_bValidHandle)
 			{
-				IntPtr nControl;
-	
-				nControl = this.Handle;
-				Module.abmSetSoundSync((int)nControl, (short)nSound, (bSync == true ? 1 : 0));
+				Module.abmSetSoundSync((int)this.Handle, (short)nSound, (bSync == true ? 1 : 0));
 			}
 		}
 
@@ -569,12 +554,9 @@ namespace Welnetor
 			if(m_bValidHandle == false)
 				return false;
 
-			IntPtr nControl;
-
-			nControl = this.Handle;
 			// The native result is 0 on failure; any other value means success. The same
 			// convention applies to every bool wrapper below.
-			return Module.abmExportBtnImage((int)nControl, (short)nImage, strFilename, (int)nFormat) == 0 ? false : true;
+			return Module.abmExportBtnImage((int)this.Handle, (short)nImage, strFilename, (int)nFormat) == 0 ? false : true;
 		}
 
 		// abmGetControlBitmap()
@@ -585,10 +567,7 @@ namespace Welnetor
 
 			if(m_bValidHandle == false)
 				return null;
-			IntPtr nControl;
-
-			nControl = this.Handle;
-			nBmpHdl = Module.abmGetControlBitmap((int)nControl, (short)nImage);
+			nBmpHdl = Module.abmGetControlBitmap((int)this.Handle, (short)nImage);
 			bitmapHandle = new IntPtr(nBmpHdl);
 			// The result is also kept in m_bmpTempButton, and each call replaces the previous
 			// reference.
@@ -630,10 +609,7 @@ namespace Welnetor
 			if (m_bValidHandle == false)
 				return false;
 
-			IntPtr nControl;
-
-			nControl = this.Handle;
-			return Module.abmSaveTemplate((int)nControl, strFilename) == 0 ? false : true;
+			return Module.abmSaveTemplate((int)this.Handle, strFilename) == 0 ? false : true;
 		}
 
 		// abmSaveTemplateEx()
@@ -643,10 +619,7 @@ namespace Welnetor
 			if (m_bValidHandle == false)
 				return false;
 
-			IntPtr nControl;
-
-			nControl = this.Handle;
-			return Module.abmSaveTemplateEx((int)nControl, strFilename) == 0 ? false : true;
+			return Module.abmSaveTemplateEx((int)this.Handle, strFilename) == 0 ? false : true;
 		}
 
 		// abmSetTemplateBinDir()
@@ -675,11 +648,9 @@ namespace Welnetor
 			if (m_bValidHandle == false)
 				return false;
 
-			IntPtr nControl;
 			int nRes;
 
-			nControl = this.Handle;
-			nRes = Module.abmSetPictureFromHandle((int)nControl, (short)nPicture, hBitmap);
+			nRes = Module.abmSetPictureFromHandle((int)this.Handle, (short)nPicture, hBitmap);
 			this.Invalidate();
 			return (nRes == 0 ? false : true);
 		}
@@ -690,14 +661,13 @@ namespace Welnetor
 			if (m_bValidHandle == false)
 				return false;
 
-			IntPtr nControl, handle;
+			IntPtr handle;
 			int nRes;
 
 			// GetHbitmap creates a new GDI bitmap. Its handle is narrowed to int for the native
 			// call, and deleted once the engine has copied it.
 			handle = bmp.GetHbitmap();
-			nControl = this.Handle;
-			nRes = Module.abmSetPictureFromHandle((int)nControl, (short)nPicture, handle.ToInt32());
+			nRes = Module.abmSetPictureFromHandle((int)this.Handle, (short)nPicture, handle.ToInt32());
 			Module.DeleteObject(handle);
 			this.Invalidate();
 			return (nRes == 0 ? false : true);
@@ -713,11 +683,9 @@ namespace Welnetor
 			// parent's current image, colour and position.
 			SetBackgroundPicture();
 
-			IntPtr nControl;
 			int nRes;
 
-			nControl = this.Handle;
-			nRes = Module.abmRefreshTransparentControl((int)nControl);
+			nRes = Module.abmRefreshTransparentControl((int)this.Handle);
 			this.Invalidate();
 			return (nRes == 0 ? false : true);
 		}
@@ -729,11 +697,9 @@ namespace Welnetor
 			if (m_bValidHandle == false)
 				return false;
 
-			IntPtr nControl;
 			int nRes;
 
-			nControl = this.Handle;
-			nRes = Module.abmSetTotalTransparentFactor((int)nControl, nFactor);
+			nRes = Module.abmSetTotalTransparentFactor((int)this.Handle, nFactor);
 			this.Invalidate();
 			return (nRes == 0 ? false : true);
 		}
@@ -747,10 +713,7 @@ namespace Welnetor
 		// abmSetClipChildren()
 		public void SetClipChildren([MarshalAs(UnmanagedType.U1)] bool bSet)
 		{
-			IntPtr nControl;
-
-			nControl = this.Handle;
-			Module.abmSetClipChildren((int)nControl, (bSet == true ? 1 : 0));
+			Module.abmSetClipChildren((int)this.Handle, (bSet == true ? 1 : 0));
 		}
 
 		//*****************************************************************************
@@ -796,10 +759,7 @@ namespace Welnetor
 				m_nSlant = value;
 				if (m_bValidHandle)
 				{
-					IntPtr nControl;
-
-	  				nControl = this.Handle;
-					Module.abmSetSlant((int)nControl, (short)m_nSlant);
+					Module.abmSetSlant((int)this.Handle, (short)m_nSlant);
 					Invalidate(true);
 				}
 			}
@@ -856,12 +816,7 @@ namespace Welnetor
 					m_colorPictureTransp = value;
 					if (m_bValidHandle)
 					{
-						Color nColor;
-						IntPtr hNative;
-
-						nColor = m_colorPictureTransp;
-						hNative = Handle;
-						Module.abmSetPictureTranspColor((int)hNative, Module.colorref(nColor));
+						Module.abmSetPictureTranspColor((int)Handle, Module.colorref(m_colorPictureTransp));
 					}
 				}
 			}
