@@ -23,23 +23,10 @@ namespace Welnetor
 		unsafe public void ApplyEditorChanges(CONTROL_SETTINGS* pSettings)
 		{
 
-			IntPtr TheZeroPtr=new IntPtr(0);
-
 			// Reading Handle creates the window handle if it does not exist yet. The settings are
 			// applied only when a non-zero handle results; otherwise the call does nothing.
-			if (Handle != TheZeroPtr)
+			if (Handle != IntPtr.Zero)
 			{
-				int TempVar;
-				int TempVar_0;
-				int TempVar_1;
-				int TempVar_2;
-				int TempVar_3;
-				int TempVar_4;
-				int TempVar_5;
-				int TempVar_6;
-				int TempVar_7;
-				int TempVar_8;
-
 				// new string(char*) reads up to the first null character. Every text field in the
 				// block (caption, hyperlink, sounds, cursor, pictures) must be null-terminated within its buffer, or
 				// the read runs past it. A buffer whose first character is null gives an empty
@@ -67,9 +54,8 @@ namespace Welnetor
 				PictureYOffset = pSettings->nPictureYOffset;
 				PictureTranspMode = (TranspModes)pSettings->nPictureTranspMode;
 				// Any non-zero value counts as true, not just 1. The same rule applies to every
-				// flag converted through a TempVar below.
-				if(pSettings->bButtonCustomRaised == 0) TempVar = 0; else TempVar = 1;
-				ButtonCustomRaised = TempVar != 0;
+				// flag converted below.
+				ButtonCustomRaised = pSettings->bButtonCustomRaised != 0;
 				// Colours arrive as packed ints with red in the low byte, then green, then blue;
 				// the top byte is ignored. For example, 0x00336699 gives red 0x99 = 153, green
 				// 0x66 = 102 and blue 0x33 = 51. FromArgb with three components gives a fully
@@ -87,14 +73,12 @@ namespace Welnetor
 						(int)((pSettings->colorShadow>>8)&0xff), (int)((pSettings->colorShadow>>16)&0xff));
 				else
 					ShadowColor = System.Drawing.Color.Empty;
-				if(pSettings->bMovePictureOnPress == 0) TempVar_0 = 0; else TempVar_0 = 1;
-				MovePictureOnPress = TempVar_0 != 0;
+				MovePictureOnPress = pSettings->bMovePictureOnPress != 0;
 				ButtonRaiseFactor = pSettings->nButtonRaiseFactor;
 				// The hyperlink follows the same null-terminated rule as the other text fields.
 				Hyperlink = new string(pSettings->wszHyperlink);
 				SmoothEdges = (Smooths)pSettings->nSmoothEdges;
-				if (pSettings->bPictureKeepRatio == 0) TempVar_1 = 0; else TempVar_1 = 1;
-				PictureKeepRatio = TempVar_1 != 0;
+				PictureKeepRatio = pSettings->bPictureKeepRatio != 0;
 				FocusMode = (FocusModes)pSettings->nFocusMode;
 				// The special effect goes through a setter method instead of a property cast.
 				// SpecialEffectFactor is assigned two lines later, after the effect has been set.
@@ -117,18 +101,15 @@ namespace Welnetor
 				FlatPillowFactor = (Grades)pSettings->nFlatPillowFactor;
 				ShadowMode = (ShadowModes)pSettings->nShadowMode;
 				Orientation = (Orientations)pSettings->nOrientation;
-				if(pSettings->bPictureVisible == 0) TempVar_2 = 0; else TempVar_2 = 1;
-				PictureVisible = TempVar_2 != 0;
+				PictureVisible = pSettings->bPictureVisible != 0;
 				TextCaptionAlignment = (CaptionAlign)pSettings->nTextCaptionAlignment;
 				SpotlightOffsetX = pSettings->nSpotlightOffsetX;
 				SpotlightOffsetY = pSettings->nSpotlightOffsetY;
 				SpotlightResizeWidth = pSettings->nSpotlightResizeWidth;
 				SpotlightResizeHeight = pSettings->nSpotlightResizeHeight;
 				CornerFactor = pSettings->nRoundness;
-				if(pSettings->bUseAntialias == 0) TempVar_3 = 0; else TempVar_3 = 1;
-				UseAntialiasing = TempVar_3 != 0;
-				if(pSettings->bClickable == 0) TempVar_4 = 0; else TempVar_4 = 1;
-				Clickable = TempVar_4 != 0;
+				UseAntialiasing = pSettings->bUseAntialias != 0;
+				Clickable = pSettings->bClickable != 0;
 				// For the spotlight colour, -1 falls back to White.
 				if (pSettings->colorLight != -1)
 					SpotlightColor = System.Drawing.Color.FromArgb((int)(pSettings->colorLight&0xff), 
@@ -136,16 +117,13 @@ namespace Welnetor
 				else
 					SpotlightColor = System.Drawing.Color.White;
 				LightDirection = (LightDirections)pSettings->nLightDirection;
-				if(pSettings->bSpotlightVisible == 0) TempVar_5 = 0; else TempVar_5 = 1;
-				SpotlightVisible = TempVar_5 != 0;
+				SpotlightVisible = pSettings->bSpotlightVisible != 0;
 				PictureTranspFactor = pSettings->nPictureTranspFactor;
 				SurfaceTransparentFactor = pSettings->nSurfaceTransparentFactor;
 				ShapeHeadFactor = pSettings->nShapeHeadFactor;
 				ShapeLineFactor = pSettings->nShapeLineFactor;
-				if(pSettings->bRectHardEdges == 0) TempVar_6 = 0; else TempVar_6 = 1;
-				RectHardEdges =TempVar_6 != 0;
-				if(pSettings->bSwapEffectsColors == 0) TempVar_7 = 0; else TempVar_7 = 1;
-				SwapEffectsColors = TempVar_7 != 0;
+				RectHardEdges = pSettings->bRectHardEdges != 0;
+				SwapEffectsColors = pSettings->bSwapEffectsColors != 0;
 				SurfaceTransparentZone = (TranspZones)pSettings->nSurfaceTransparentZone;
                 // The glossy, border, glow and checked colours of this theme have no else branch.
                 // For these, -1 leaves the property's current value unchanged instead of resetting
@@ -210,8 +188,7 @@ namespace Welnetor
                 VistaGlossyShape = (VistaGlossyShapes)pSettings->nVistaGlossyShape;
                 VistaGlossySmoothFactor = pSettings->nVistaGlossySmoothFactor;
                 SpotlightType = (SpotlightTypes)pSettings->nSpotlightType;
-                if(pSettings->bPictureReflectivityEnabled == 0) TempVar_8 = 0; else TempVar_8 = 1;
-                PictureReflectivityEnabled = TempVar_8 != 0;
+                PictureReflectivityEnabled = pSettings->bPictureReflectivityEnabled != 0;
                 PictureReflectivityPerc = pSettings->nPictureReflectivityPerc;
                 PictureReflectHeightPerc = pSettings->nPictureReflectHeightPerc;
                                 if (pSettings->colorVistaGlowBottom != -1)
