@@ -744,12 +744,10 @@ namespace Welnetor
 
             // GetHbitmap creates a new GDI bitmap each call, and the handle is passed to the
             // native side as a 32-bit value, then deleted once the engine has copied it.
-            IntPtr tempPtr = bmp.GetHbitmap();
+            IntPtr hBitmap = bmp.GetHbitmap();
 
-            IntPtr ptrTemp = tempPtr;
-
-            int ret = Module.abmSetPictureFromHandle((int)this.Handle, (short)nPicture, ptrTemp.ToInt32());
-            Module.DeleteObject(ptrTemp);
+            int ret = Module.abmSetPictureFromHandle((int)this.Handle, (short)nPicture, hBitmap.ToInt32());
+            Module.DeleteObject(hBitmap);
 
             this.Invalidate();
 
@@ -898,8 +896,7 @@ namespace Welnetor
 
                     if (m_bValidHandle)
                     {
-                        Color col = m_colorPictureTransp;
-                        Module.abmSetPictureTranspColor((int)this.Handle, Module.colorref(col));
+                        Module.abmSetPictureTranspColor((int)this.Handle, Module.colorref(m_colorPictureTransp));
                     }
                 }
             }
