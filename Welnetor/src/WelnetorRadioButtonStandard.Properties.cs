@@ -825,18 +825,15 @@ namespace Welnetor
 				// The colour setters return early when the new colour equals the stored one, so
 				// assigning the same colour makes no native call. Unlike the other setters they do
 				// not call Invalidate, so any repaint is left to the native call.
-				System.Drawing.Color colorForeDisabled = m_colorForeDisabled;
-				System.Drawing.Color color = value;
-				if (!(colorForeDisabled == color))
+				if (m_colorForeDisabled != value)
 				{
 					m_colorForeDisabled = value;
 					if (m_bValidHandle)
 					{
-						System.Drawing.Color a = m_colorForeDisabled;
 						IntPtr handle = Handle;
 						// Module.colorref turns the managed Color into the integer form that the native
 						// colour setters take.
-						Module.abmSetForeColorDisabled((int)handle, Module.colorref(a));
+						Module.abmSetForeColorDisabled((int)handle, Module.colorref(m_colorForeDisabled));
 					}
 				}
 			}
@@ -852,16 +849,13 @@ namespace Welnetor
 			}
 			set
 			{
-				System.Drawing.Color colorHighlight = m_colorHighlight;
-				System.Drawing.Color color = value;
-				if (!(colorHighlight == color))
+				if (m_colorHighlight != value)
 				{
 					m_colorHighlight = value;
 					if (m_bValidHandle)
 					{
-						System.Drawing.Color a = m_colorHighlight;
 						IntPtr handle = Handle;
-						Module.abmSetHighlightColor((int)handle, Module.colorref(a));
+						Module.abmSetHighlightColor((int)handle, Module.colorref(m_colorHighlight));
 					}
 				}
 			}
@@ -877,16 +871,13 @@ namespace Welnetor
 			}
 			set
 			{
-				System.Drawing.Color colorShadow = m_colorShadow;
-				System.Drawing.Color color = value;
-				if (!(colorShadow == color))
+				if (m_colorShadow != value)
 				{
 					m_colorShadow = value;
 					if (m_bValidHandle)
 					{
-						System.Drawing.Color a = m_colorShadow;
 						IntPtr handle = Handle;
-						Module.abmSetShadowColor((int)handle, Module.colorref(a));
+						Module.abmSetShadowColor((int)handle, Module.colorref(m_colorShadow));
 					}
 				}
 			}
