@@ -46,10 +46,9 @@ namespace Welnetor
                         colorTemp = m_colorVistaGlowBottom;
                         // The window handle is narrowed to int because that is the type the Module
                         // entry points take.
-                        int Handle = (int)this.Handle;
                         // The color goes through Module.colorref before the call because the native
                         // setter takes its result, not a Color.
-                        Module.abmSetVistaColorGlowBottom( Handle, Module.colorref( colorTemp ) );
+                        Module.abmSetVistaColorGlowBottom( (int)this.Handle, Module.colorref( colorTemp ) );
                         // Passing true also invalidates child controls, so the whole control is
                         // redrawn with the new color on the next paint.
                         Invalidate( true );
@@ -81,11 +80,10 @@ namespace Welnetor
                     if( m_bValidHandle )
                     {
                         colorTemp = m_colorOffice2007InnerBorder;
-                        int Handle = (int)this.Handle;
                         // Each property has its own native setter. Copying a block to add a new
                         // color means changing both the field and this call, or the wrong element
                         // gets the value.
-                        Module.abmSetOffice2007ColorInnerBorder( Handle, Module.colorref( colorTemp ) );
+                        Module.abmSetOffice2007ColorInnerBorder( (int)this.Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -114,8 +112,7 @@ namespace Welnetor
                     if( m_bValidHandle )
                     {
                         colorTemp = m_colorOffice2007OuterBorder;
-                        int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorOuterBorder( Handle, Module.colorref( colorTemp ) );
+                        Module.abmSetOffice2007ColorOuterBorder( (int)this.Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -144,8 +141,7 @@ namespace Welnetor
                     if( m_bValidHandle )
                     {
                         colorTemp = m_colorOffice2007NorthTop;
-                        int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorNorthTop( Handle, Module.colorref( colorTemp ) );
+                        Module.abmSetOffice2007ColorNorthTop( (int)this.Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -175,8 +171,7 @@ namespace Welnetor
                     if( m_bValidHandle )
                     {
                         colorTemp = m_colorOffice2007NorthBottom;
-                        int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorNorthBottom( Handle, Module.colorref( colorTemp ) );
+                        Module.abmSetOffice2007ColorNorthBottom( (int)this.Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -206,8 +201,7 @@ namespace Welnetor
                     if( m_bValidHandle )
                     {
                         colorTemp = m_colorOffice2007SouthTop;
-                        int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorSouthTop( Handle, Module.colorref( colorTemp ) );
+                        Module.abmSetOffice2007ColorSouthTop( (int)this.Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -237,8 +231,7 @@ namespace Welnetor
                     if( m_bValidHandle )
                     {
                         colorTemp = m_colorOffice2007SouthBottom;
-                        int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorSouthBottom( Handle, Module.colorref( colorTemp ) );
+                        Module.abmSetOffice2007ColorSouthBottom( (int)this.Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -268,8 +261,7 @@ namespace Welnetor
                     if( m_bValidHandle )
                     {
                         colorTemp = m_colorOffice2007InnerBorderMouseOver;
-                        int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorInnerBorderMouseOver( Handle, Module.colorref( colorTemp ) );
+                        Module.abmSetOffice2007ColorInnerBorderMouseOver( (int)this.Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -298,8 +290,7 @@ namespace Welnetor
                     if( m_bValidHandle )
                     {
                         colorTemp = m_colorOffice2007OuterBorderMouseOver;
-                        int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorOuterBorderMouseOver( Handle, Module.colorref( colorTemp ) );
+                        Module.abmSetOffice2007ColorOuterBorderMouseOver( (int)this.Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -329,8 +320,7 @@ namespace Welnetor
                     if( m_bValidHandle )
                     {
                         colorTemp = m_colorOffice2007NorthTopMouseOver;
-                        int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorNorthTopMouseOver( Handle, Module.colorref( colorTemp ) );
+                        Module.abmSetOffice2007ColorNorthTopMouseOver( (int)this.Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -360,8 +350,7 @@ namespace Welnetor
                     if( m_bValidHandle )
                     {
                         colorTemp = m_colorOffice2007NorthBottomMouseOver;
-                        int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorNorthBottomMouseOver( Handle, Module.colorref( colorTemp ) );
+                        Module.abmSetOffice2007ColorNorthBottomMouseOver( (int)this.Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -391,8 +380,7 @@ namespace Welnetor
                     if( m_bValidHandle )
                     {
                         colorTemp = m_colorOffice2007SouthTopMouseOver;
-                        int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorSouthTopMouseOver( Handle, Module.colorref( colorTemp ) );
+                        Module.abmSetOffice2007ColorSouthTopMouseOver( (int)this.Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -422,8 +410,7 @@ namespace Welnetor
                     if( m_bValidHandle )
                     {
                         colorTemp = m_colorOffice2007SouthBottomMouseOver;
-                        int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorSouthBottomMouseOver( Handle, Module.colorref( colorTemp ) );
+                        Module.abmSetOffice2007ColorSouthBottomMouseOver( (int)this.Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -453,8 +440,7 @@ namespace Welnetor
                     if( m_bValidHandle )
                     {
                         colorTemp = m_colorOffice2007InnerBorderPressed;
-                        int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorInnerBorderPressed( Handle, Module.colorref( colorTemp ) );
+                        Module.abmSetOffice2007ColorInnerBorderPressed( (int)this.Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -483,8 +469,7 @@ namespace Welnetor
                     if( m_bValidHandle )
                     {
                         colorTemp = m_colorOffice2007OuterBorderPressed;
-                        int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorOuterBorderPressed( Handle, Module.colorref( colorTemp ) );
+                        Module.abmSetOffice2007ColorOuterBorderPressed( (int)this.Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -514,8 +499,7 @@ namespace Welnetor
                     if( m_bValidHandle )
                     {
                         colorTemp = m_colorOffice2007NorthTopPressed;
-                        int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorNorthTopPressed( Handle, Module.colorref( colorTemp ) );
+                        Module.abmSetOffice2007ColorNorthTopPressed( (int)this.Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -545,8 +529,7 @@ namespace Welnetor
                     if( m_bValidHandle )
                     {
                         colorTemp = m_colorOffice2007NorthBottomPressed;
-                        int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorNorthBottomPressed( Handle, Module.colorref( colorTemp ) );
+                        Module.abmSetOffice2007ColorNorthBottomPressed( (int)this.Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -576,8 +559,7 @@ namespace Welnetor
                     if( m_bValidHandle )
                     {
                         colorTemp = m_colorOffice2007SouthTopPressed;
-                        int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorSouthTopPressed( Handle, Module.colorref( colorTemp ) );
+                        Module.abmSetOffice2007ColorSouthTopPressed( (int)this.Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -607,8 +589,7 @@ namespace Welnetor
                     if( m_bValidHandle )
                     {
                         colorTemp = m_colorOffice2007SouthBottomPressed;
-                        int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007ColorSouthBottomPressed( Handle, Module.colorref( colorTemp ) );
+                        Module.abmSetOffice2007ColorSouthBottomPressed( (int)this.Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -641,8 +622,7 @@ namespace Welnetor
                     if( m_bValidHandle )
                     {
                         colorTemp = m_colorOffice2003North;
-                        int Handle = (int)this.Handle;
-                        Module.abmSetOffice2003ColorNorth( Handle, Module.colorref( colorTemp ) );
+                        Module.abmSetOffice2003ColorNorth( (int)this.Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -671,8 +651,7 @@ namespace Welnetor
                     if( m_bValidHandle )
                     {
                         colorTemp = m_colorOffice2003South;
-                        int Handle = (int)this.Handle;
-                        Module.abmSetOffice2003ColorSouth( Handle, Module.colorref( colorTemp ) );
+                        Module.abmSetOffice2003ColorSouth( (int)this.Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -701,8 +680,7 @@ namespace Welnetor
                     if( m_bValidHandle )
                     {
                         colorTemp = m_colorOffice2003Border;
-                        int Handle = (int)this.Handle;
-                        Module.abmSetOffice2003ColorBorder( Handle, Module.colorref( colorTemp ) );
+                        Module.abmSetOffice2003ColorBorder( (int)this.Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -731,8 +709,7 @@ namespace Welnetor
                     if( m_bValidHandle )
                     {
                         colorTemp = m_colorOffice2003NorthMouseOver;
-                        int Handle = (int)this.Handle;
-                        Module.abmSetOffice2003ColorNorthMouseOver( Handle, Module.colorref( colorTemp ) );
+                        Module.abmSetOffice2003ColorNorthMouseOver( (int)this.Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -761,8 +738,7 @@ namespace Welnetor
                     if( m_bValidHandle )
                     {
                         colorTemp = m_colorOffice2003SouthMouseOver;
-                        int Handle = (int)this.Handle;
-                        Module.abmSetOffice2003ColorSouthMouseOver( Handle, Module.colorref( colorTemp ) );
+                        Module.abmSetOffice2003ColorSouthMouseOver( (int)this.Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -791,8 +767,7 @@ namespace Welnetor
                     if( m_bValidHandle )
                     {
                         colorTemp = m_colorOffice2003BorderMouseOver;
-                        int Handle = (int)this.Handle;
-                        Module.abmSetOffice2003ColorBorderMouseOver( Handle, Module.colorref( colorTemp ) );
+                        Module.abmSetOffice2003ColorBorderMouseOver( (int)this.Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -821,8 +796,7 @@ namespace Welnetor
                     if( m_bValidHandle )
                     {
                         colorTemp = m_colorOffice2003NorthPressed;
-                        int Handle = (int)this.Handle;
-                        Module.abmSetOffice2003ColorNorthPressed( Handle, Module.colorref( colorTemp ) );
+                        Module.abmSetOffice2003ColorNorthPressed( (int)this.Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -851,8 +825,7 @@ namespace Welnetor
                     if( m_bValidHandle )
                     {
                         colorTemp = m_colorOffice2003SouthPressed;
-                        int Handle = (int)this.Handle;
-                        Module.abmSetOffice2003ColorSouthPressed( Handle, Module.colorref( colorTemp ) );
+                        Module.abmSetOffice2003ColorSouthPressed( (int)this.Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -881,8 +854,7 @@ namespace Welnetor
                     if( m_bValidHandle )
                     {
                         colorTemp = m_colorOffice2003BorderPressed;
-                        int Handle = (int)this.Handle;
-                        Module.abmSetOffice2003ColorBorderPressed( Handle, Module.colorref( colorTemp ) );
+                        Module.abmSetOffice2003ColorBorderPressed( (int)this.Handle, Module.colorref( colorTemp ) );
                         Invalidate( true );
                     }
                 }
@@ -912,10 +884,9 @@ namespace Welnetor
 
                     if( m_bValidHandle )
                     {
-                        int Handle = (int)this.Handle;
                         // A width is passed as a short and does not go through Module.colorref, unlike
                         // the colors.
-                        Module.abmSetVistaOuterBorderWidth( Handle, m_nVistaOuterBorderWidth );
+                        Module.abmSetVistaOuterBorderWidth( (int)this.Handle, m_nVistaOuterBorderWidth );
                         // A width change can alter the drawn geometry, so the whole control,
                         // children included, is invalidated.
                         Invalidate( true );
@@ -944,8 +915,7 @@ namespace Welnetor
 
                     if( m_bValidHandle )
                     {
-                        int Handle = (int)this.Handle;
-                        Module.abmSetVistaMiddleBorderWidth( Handle, m_nVistaMiddleBorderWidth );
+                        Module.abmSetVistaMiddleBorderWidth( (int)this.Handle, m_nVistaMiddleBorderWidth );
                         Invalidate( true );
                     }
                 }
@@ -971,8 +941,7 @@ namespace Welnetor
 
                     if( m_bValidHandle )
                     {
-                        int Handle = (int)this.Handle;
-                        Module.abmSetVistaInnerBorderWidth( Handle, m_nVistaInnerBorderWidth );
+                        Module.abmSetVistaInnerBorderWidth( (int)this.Handle, m_nVistaInnerBorderWidth );
                         Invalidate( true );
                     }
                 }
@@ -999,8 +968,7 @@ namespace Welnetor
 
                     if( m_bValidHandle )
                     {
-                        int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007OuterBorderWidth( Handle, m_nOffice2007OuterBorderWidth );
+                        Module.abmSetOffice2007OuterBorderWidth( (int)this.Handle, m_nOffice2007OuterBorderWidth );
                         Invalidate( true );
                     }
                 }
@@ -1026,8 +994,7 @@ namespace Welnetor
 
                     if( m_bValidHandle )
                     {
-                        int Handle = (int)this.Handle;
-                        Module.abmSetOffice2007InnerBorderWidth( Handle, m_nOffice2007InnerBorderWidth );
+                        Module.abmSetOffice2007InnerBorderWidth( (int)this.Handle, m_nOffice2007InnerBorderWidth );
                         Invalidate( true );
                     }
                 }
@@ -1053,8 +1020,7 @@ namespace Welnetor
 
                     if( m_bValidHandle )
                     {
-                        int Handle = (int)this.Handle;
-                        Module.abmSetOffice2003BorderWidth( Handle, m_nOffice2003BorderWidth );
+                        Module.abmSetOffice2003BorderWidth( (int)this.Handle, m_nOffice2003BorderWidth );
                         Invalidate( true );
                     }
                 }
