@@ -137,7 +137,6 @@ namespace Welnetor
             SwapEffectsColors = pSettings->bSwapEffectsColors == 0 ? false : true;
             SurfaceTransparentZone = (TranspZones)pSettings->nSurfaceTransparentZone;
             // Vista
-            Color vistaCol;
             int clr = pSettings->colorVistaGlossyEffectUpper;
             if (clr != -1)
             {
@@ -145,8 +144,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            VistaColorGlossyEffectUpper = vistaCol;
+            VistaColorGlossyEffectUpper = Color.FromArgb(R, G, B);
             VistaOpacityGlossyEffectUpper = pSettings->nVistaOpacityGlossyEffectUpper;
             clr = pSettings->colorVistaGlossyEffectLower;
             if (clr != -1)
@@ -155,8 +153,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            VistaColorGlossyEffectLower = vistaCol;
+            VistaColorGlossyEffectLower = Color.FromArgb(R, G, B);
             VistaOpacityGlossyEffectLower = pSettings->nVistaOpacityGlossyEffectLower;
             clr = pSettings->colorVistaColorOuterBorder;
             if (clr != -1)
@@ -165,8 +162,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            VistaColorOuterBorder = vistaCol;
+            VistaColorOuterBorder = Color.FromArgb(R, G, B);
             clr = pSettings->colorVistaInnerBorder;
             if (clr != -1)
             {
@@ -174,8 +170,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            VistaColorInnerBorder = vistaCol;
+            VistaColorInnerBorder = Color.FromArgb(R, G, B);
             clr = pSettings->colorVistaInnerBorderPressed;
             if (clr != -1)
             {
@@ -183,8 +178,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            VistaColorInnerBorderPressed = vistaCol;
+            VistaColorInnerBorderPressed = Color.FromArgb(R, G, B);
             clr = pSettings->colorVistaMiddleBorder;
             if (clr != -1)
             {
@@ -192,8 +186,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            VistaColorMiddleBorder = vistaCol;
+            VistaColorMiddleBorder = Color.FromArgb(R, G, B);
             clr = pSettings->colorVistaGlossyEmphUpper;
             if (clr != -1)
             {
@@ -201,8 +194,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            VistaColorGlossyEmphUpper = vistaCol;
+            VistaColorGlossyEmphUpper = Color.FromArgb(R, G, B);
             VistaOpacityGlossyEmphUpper = pSettings->nVistaOpacityGlossyEmphUpper;
             clr = pSettings->colorVistaGlossyEmphLower;
             if (clr != -1)
@@ -211,8 +203,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            VistaColorGlossyEmphLower = vistaCol;
+            VistaColorGlossyEmphLower = Color.FromArgb(R, G, B);
             VistaOpacityGlossyEmphLower = pSettings->nVistaOpacityGlossyEmphLower;
             clr = pSettings->colorVistaGlossyEmphUpperPressed;
             if (clr != -1)
@@ -221,8 +212,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            VistaColorGlossyEmphUpperPressed = vistaCol;
+            VistaColorGlossyEmphUpperPressed = Color.FromArgb(R, G, B);
             VistaOpacityGlossyEmphUpperPressed = pSettings->nVistaOpacityGlossyEmphUpperPressed;
             clr = pSettings->colorVistaColorGlossyEmphLowerPressed;
             if (clr != -1)
@@ -231,8 +221,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            VistaColorGlossyEmphLowerPressed = vistaCol;
+            VistaColorGlossyEmphLowerPressed = Color.FromArgb(R, G, B);
             VistaOpacityGlossyEmphLowerPressed = pSettings->nVistaOpacityGlossyEmphLowerPressed;
             clr = pSettings->colorVistaGlowBack;
             if (clr != -1)
@@ -241,8 +230,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            VistaColorGlowBack = vistaCol;
+            VistaColorGlowBack = Color.FromArgb(R, G, B);
             clr = pSettings->colorVistaGlow;
             if (clr != -1)
             {
@@ -250,8 +238,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            VistaColorGlow = vistaCol;
+            VistaColorGlow = Color.FromArgb(R, G, B);
             clr = pSettings->colorVistaGlowChecked;
             if (clr != -1)
             {
@@ -259,8 +246,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            VistaColorGlowChecked = vistaCol;
+            VistaColorGlowChecked = Color.FromArgb(R, G, B);
             clr = pSettings->colorVistaGlowCheckedMouseOver;
             if (clr != -1)
             {
@@ -268,8 +254,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            VistaColorGlowCheckedMouseOver = vistaCol;
+            VistaColorGlowCheckedMouseOver = Color.FromArgb(R, G, B);
             clr = pSettings->colorVistaGlossyChecked;
             if (clr != -1)
             {
@@ -277,8 +262,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            VistaColorBackgroundChecked = vistaCol;
+            VistaColorBackgroundChecked = Color.FromArgb(R, G, B);
             clr = pSettings->colorVistaGlossyCheckedMouseOver;
             if (clr != -1)
             {
@@ -286,8 +270,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            VistaColorBackgroundCheckedMouseOver = vistaCol;
+            VistaColorBackgroundCheckedMouseOver = Color.FromArgb(R, G, B);
             VistaLook = (VistaLooks)pSettings->nVistaLook;
             VistaGlossyShape = (VistaGlossyShapes)pSettings->nVistaGlossyShape;
             VistaGlossySmoothFactor = pSettings->nVistaGlossySmoothFactor;
@@ -303,8 +286,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            VistaColorGlowBottom = vistaCol;
+            VistaColorGlowBottom = Color.FromArgb(R, G, B);
             clr = pSettings->colorOffice2007InnerBorder;
             if (clr != -1)
             {
@@ -332,8 +314,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            Office2007ColorNorthTop = vistaCol;
+            Office2007ColorNorthTop = Color.FromArgb(R, G, B);
             clr = pSettings->colorOffice2007NorthBottom;
             if (clr != -1)
             {
@@ -341,8 +322,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            Office2007ColorNorthBottom = vistaCol;
+            Office2007ColorNorthBottom = Color.FromArgb(R, G, B);
             clr = pSettings->colorOffice2007SouthTop;
             if (clr != -1)
             {
@@ -350,8 +330,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            Office2007ColorSouthTop = vistaCol;
+            Office2007ColorSouthTop = Color.FromArgb(R, G, B);
             clr = pSettings->colorOffice2007SouthBottom;
             if (clr != -1)
             {
@@ -359,8 +338,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            Office2007ColorSouthBottom = vistaCol;
+            Office2007ColorSouthBottom = Color.FromArgb(R, G, B);
             clr = pSettings->colorOffice2007InnerBorderMouseOver;
             if (clr != -1)
             {
@@ -388,8 +366,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            Office2007ColorNorthTopMouseOver = vistaCol;
+            Office2007ColorNorthTopMouseOver = Color.FromArgb(R, G, B);
             clr = pSettings->colorOffice2007NorthBottomMouseOver;
             if (clr != -1)
             {
@@ -397,8 +374,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            Office2007ColorNorthBottomMouseOver = vistaCol;
+            Office2007ColorNorthBottomMouseOver = Color.FromArgb(R, G, B);
             clr = pSettings->colorOffice2007SouthTopMouseOver;
             if (clr != -1)
             {
@@ -406,8 +382,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            Office2007ColorSouthTopMouseOver = vistaCol;
+            Office2007ColorSouthTopMouseOver = Color.FromArgb(R, G, B);
             clr = pSettings->colorOffice2007SouthBottomMouseOver;
             if (clr != -1)
             {
@@ -415,8 +390,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            Office2007ColorSouthBottomMouseOver = vistaCol;
+            Office2007ColorSouthBottomMouseOver = Color.FromArgb(R, G, B);
             clr = pSettings->colorOffice2007InnerBorderPressed;
             if (clr != -1)
             {
@@ -444,8 +418,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            Office2007ColorNorthTopPressed = vistaCol;
+            Office2007ColorNorthTopPressed = Color.FromArgb(R, G, B);
             clr = pSettings->colorOffice2007NorthBottomPressed;
             if (clr != -1)
             {
@@ -453,8 +426,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            Office2007ColorNorthBottomPressed = vistaCol;
+            Office2007ColorNorthBottomPressed = Color.FromArgb(R, G, B);
             clr = pSettings->colorOffice2007SouthTopPressed;
             if (clr != -1)
             {
@@ -462,8 +434,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            Office2007ColorSouthTopPressed = vistaCol;
+            Office2007ColorSouthTopPressed = Color.FromArgb(R, G, B);
             clr = pSettings->colorOffice2007SouthBottomPressed;
             if (clr != -1)
             {
@@ -471,8 +442,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            Office2007ColorSouthBottomPressed = vistaCol;
+            Office2007ColorSouthBottomPressed = Color.FromArgb(R, G, B);
             // Office 2003 - begin
             clr = pSettings->colorOffice2003North;
             if (clr != -1)
@@ -481,8 +451,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            Office2003ColorNorth = vistaCol;
+            Office2003ColorNorth = Color.FromArgb(R, G, B);
             clr = pSettings->colorOffice2003South;
             if (clr != -1)
             {
@@ -490,8 +459,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            Office2003ColorSouth = vistaCol;
+            Office2003ColorSouth = Color.FromArgb(R, G, B);
             clr = pSettings->colorOffice2003Border;
             if (clr != -1)
             {
@@ -509,8 +477,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            Office2003ColorNorthMouseOver = vistaCol;
+            Office2003ColorNorthMouseOver = Color.FromArgb(R, G, B);
             clr = pSettings->colorOffice2003SouthMouseOver;
             if (clr != -1)
             {
@@ -518,8 +485,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            Office2003ColorSouthMouseOver = vistaCol;
+            Office2003ColorSouthMouseOver = Color.FromArgb(R, G, B);
             clr = pSettings->colorOffice2003BorderMouseOver;
             if (clr != -1)
             {
@@ -537,8 +503,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            Office2003ColorNorthPressed = vistaCol;
+            Office2003ColorNorthPressed = Color.FromArgb(R, G, B);
             clr = pSettings->colorOffice2003SouthPressed;
             if (clr != -1)
             {
@@ -546,8 +511,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            vistaCol = Color.FromArgb(R, G, B);
-            Office2003ColorSouthPressed = vistaCol;
+            Office2003ColorSouthPressed = Color.FromArgb(R, G, B);
             clr = pSettings->colorOffice2003BorderPressed;
             if (clr != -1)
             {
