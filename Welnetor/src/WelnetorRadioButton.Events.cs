@@ -29,10 +29,10 @@ namespace Welnetor
 				int i;
 				WelneTorWrapper.BOXEDFILE_DESC bd = new WelneTorWrapper.BOXEDFILE_DESC();
 				byte[] bytes;
-				int h2 = this.Handle.ToInt32();
+				int hWnd = this.Handle.ToInt32();
 				// The prepare call fills nFileSize and pBuffer. The buffer is read only between
 				// this call and the free call below.
-				Module.abmPrepareControlSettings(h2, bd);
+				Module.abmPrepareControlSettings(hWnd, bd);
 				bytes = new byte[bd.nFileSize];
 				bytes.Initialize();
 				// Copies the bytes one at a time from native memory. A size of zero gives an empty
@@ -42,8 +42,8 @@ namespace Welnetor
 					bytes[i] = System.Convert.ToByte(Marshal.ReadByte((IntPtr)bd.pBuffer + i));
 				}
 				m_bbsSettings.m_strBoxed = Convert.ToBase64String(bytes, 0, bytes.Length);
-				h2 = this.Handle.ToInt32();
-				Module.abmFreeControlSettings(h2);
+				hWnd = this.Handle.ToInt32();
+				Module.abmFreeControlSettings(hWnd);
 				return true;
 			}
 		}
