@@ -766,10 +766,9 @@ public partial class WelnetorRadioButton : RadioButton
 				m_colorForeDisabled = value;
 				if(m_bValidHandle == true)
 				{
-					Color color = m_colorForeDisabled;
 					IntPtr hwnd = this.Handle;
 					// The colour is converted by Module.colorref before it is handed to the engine.
-					Welnetor.Module.abmSetForeColorDisabled((Int32)hwnd, Module.colorref(color));
+					Welnetor.Module.abmSetForeColorDisabled((Int32)hwnd, Module.colorref(m_colorForeDisabled));
 				}
 			}
 		}
@@ -788,9 +787,8 @@ public partial class WelnetorRadioButton : RadioButton
 				m_colorHighlight = value;
 				if(m_bValidHandle == true)
 				{
-					Color color = m_colorHighlight;
 					IntPtr hwnd = this.Handle;
-					Welnetor.Module.abmSetHighlightColor((Int32)hwnd, Module.colorref(color));
+					Welnetor.Module.abmSetHighlightColor((Int32)hwnd, Module.colorref(m_colorHighlight));
 				}
 			}
 		}
@@ -809,9 +807,8 @@ public partial class WelnetorRadioButton : RadioButton
 				m_colorShadow = value;
 				if(m_bValidHandle == true)
 				{
-					Color color = m_colorShadow;
 					IntPtr hwnd = this.Handle;
-					Welnetor.Module.abmSetShadowColor((Int32)hwnd, Module.colorref(color));
+					Welnetor.Module.abmSetShadowColor((Int32)hwnd, Module.colorref(m_colorShadow));
 				}
 			}
 		}
