@@ -16,8 +16,7 @@ namespace Welnetor
 		{
 			get
 			{
-				SurfaceColor result = m_colorSurfaceDisabled;
-				return result;
+				return m_colorSurfaceDisabled;
 			}
 			set
 			{
@@ -30,8 +29,7 @@ namespace Welnetor
 		{
 			get
 			{
-				SurfaceColor result = m_colorSurfacePressed;
-				return result;
+				return m_colorSurfacePressed;
 			}
 			set
 			{
@@ -44,8 +42,7 @@ namespace Welnetor
 		{
 			get
 			{
-				TextDescriptor result = m_tdescCaption;
-				return result;
+				return m_tdescCaption;
 			}
 			set
 			{
@@ -58,8 +55,7 @@ namespace Welnetor
 		{
 			get
 			{
-				TextDescriptor result = m_tdescLT;
-				return result;
+				return m_tdescLT;
 			}
 			set
 			{
@@ -72,8 +68,7 @@ namespace Welnetor
 		{
 			get
 			{
-				TextDescriptor result = m_tdescCT;
-				return result;
+				return m_tdescCT;
 			}
 			set
 			{
@@ -86,8 +81,7 @@ namespace Welnetor
 		{
 			get
 			{
-				TextDescriptor result = m_tdescRT;
-				return result;
+				return m_tdescRT;
 			}
 			set
 			{
@@ -100,8 +94,7 @@ namespace Welnetor
 		{
 			get
 			{
-				TextDescriptor result = m_tdescLM;
-				return result;
+				return m_tdescLM;
 			}
 			set
 			{
@@ -114,8 +107,7 @@ namespace Welnetor
 		{
 			get
 			{
-				TextDescriptor result = m_tdescRM;
-				return result;
+				return m_tdescRM;
 			}
 			set
 			{
@@ -128,8 +120,7 @@ namespace Welnetor
 		{
 			get
 			{
-				TextDescriptor result = m_tdescLB;
-				return result;
+				return m_tdescLB;
 			}
 			set
 			{
@@ -142,8 +133,7 @@ namespace Welnetor
 		{
 			get
 			{
-				TextDescriptor result = m_tdescCB;
-				return result;
+				return m_tdescCB;
 			}
 			set
 			{
@@ -156,8 +146,7 @@ namespace Welnetor
 		{
 			get
 			{
-				TextDescriptor result = m_tdescRB;
-				return result;
+				return m_tdescRB;
 			}
 			set
 			{
@@ -170,8 +159,7 @@ namespace Welnetor
 		{
 			get
 			{
-				TextureDesc result = m_texture;
-				return result;
+				return m_texture;
 			}
 			set
 			{
@@ -817,8 +805,7 @@ namespace Welnetor
 		{
 			get
 			{
-				System.Drawing.Color result = m_colorForeDisabled;
-				return result;
+				return m_colorForeDisabled;
 			}
 			set
 			{
@@ -844,8 +831,7 @@ namespace Welnetor
 		{
 			get
 			{
-				System.Drawing.Color result = m_colorHighlight;
-				return result;
+				return m_colorHighlight;
 			}
 			set
 			{
@@ -866,8 +852,7 @@ namespace Welnetor
 		{
 			get
 			{
-				System.Drawing.Color result = m_colorShadow;
-				return result;
+				return m_colorShadow;
 			}
 			set
 			{
