@@ -33,8 +33,7 @@ namespace Welnetor
 			if (this.Handle != IntPtr.Zero)
 			{
 				// The caption goes to TextDescrCaption, not to the label's own Text property.
-				string text = new string(ptr->wszCaptionText);
-				this.TextDescrCaption.Text = text;
+				this.TextDescrCaption.Text = new string(ptr->wszCaptionText);
 				this.Shape = (Shapes) ptr->nShape;
 				this.Slant = (Grades) ptr->nSlant;
 				this.Surface = (Surfaces) ptr->nSurface;
@@ -61,13 +60,11 @@ namespace Welnetor
 					red = (byte) (num & 255);
 					green = (byte) (num >> 8 & 255);
 					blue = (byte) (num >> 16 & 255);
-					Color highlightColor = Color.FromArgb((int) red, (int) green, (int) blue);
-					this.HighlightColor = highlightColor;
+					this.HighlightColor = Color.FromArgb((int) red, (int) green, (int) blue);
 				}
 				else
 				{
-					Color highlightColor2 = Color.Empty;
-					this.HighlightColor = highlightColor2;
+					this.HighlightColor = Color.Empty;
 				}
 				int num2 = ptr->colorShadow;
 				if (num2 != -1)
@@ -75,18 +72,15 @@ namespace Welnetor
 					red = (byte) (num2 & 255);
 					green = (byte) (num2 >> 8 & 255);
 					blue = (byte) (num2 >> 16 & 255);
-					Color shadowColor = Color.FromArgb((int) red, (int) green, (int) blue);
-					this.ShadowColor = shadowColor;
+					this.ShadowColor = Color.FromArgb((int) red, (int) green, (int) blue);
 				}
 				else
 				{
-					Color shadowColor2 = Color.Empty;
-					this.ShadowColor = shadowColor2;
+					this.ShadowColor = Color.Empty;
 				}
 				this.MovePictureOnPress = (ptr->bMovePictureOnPress != 0);
 				this.ButtonRaiseFactor = ptr->nButtonRaiseFactor;
-				string hyperlink = new string(ptr->wszHyperlink);
-				this.Hyperlink = hyperlink;
+				this.Hyperlink = new string(ptr->wszHyperlink);
 				this.SmoothEdges = (Smooths) ptr->nSmoothEdges;
 				this.PictureKeepRatio = (ptr->bPictureKeepRatio != 0);
 				this.FocusMode = (FocusModes)ptr->nFocusMode;
@@ -103,13 +97,11 @@ namespace Welnetor
 					red = (byte) (num3 & 255);
 					green = (byte) (num3 >> 8 & 255);
 					blue = (byte) (num3 >> 16 & 255);
-					Color foreColor = Color.FromArgb((int) red, (int) green, (int) blue);
-					this.ForeColor = foreColor;
+					this.ForeColor = Color.FromArgb((int) red, (int) green, (int) blue);
 				}
 				else
 				{
-					Color foreColor2 = Color.Black;
-					this.ForeColor = foreColor2;
+					this.ForeColor = Color.Black;
 				}
 				// When unset, the disabled text colour falls back to dark gray.
 				int num4 = ptr->colorForeDisabled;
@@ -118,13 +110,11 @@ namespace Welnetor
 					red = (byte) (num4 & 255);
 					green = (byte) (num4 >> 8 & 255);
 					blue = (byte) (num4 >> 16 & 255);
-					Color foreColorDisabled = Color.FromArgb((int) red, (int) green, (int) blue);
-					this.ForeColorDisabled = foreColorDisabled;
+					this.ForeColorDisabled = Color.FromArgb((int) red, (int) green, (int) blue);
 				}
 				else
 				{
-					Color foreColorDisabled2 = Color.DarkGray;
-					this.ForeColorDisabled = foreColorDisabled2;
+					this.ForeColorDisabled = Color.DarkGray;
 				}
 				this.FlatPillowFactor = (Grades) ptr->nFlatPillowFactor;
 				this.ShadowMode = (ShadowModes) ptr->nShadowMode;
@@ -145,13 +135,11 @@ namespace Welnetor
 					red = (byte) (num5 & 255);
 					green = (byte) (num5 >> 8 & 255);
 					blue = (byte) (num5 >> 16 & 255);
-					Color spotlightColor = Color.FromArgb((int) red, (int) green, (int) blue);
-					this.SpotlightColor = spotlightColor;
+					this.SpotlightColor = Color.FromArgb((int) red, (int) green, (int) blue);
 				}
 				else
 				{
-					Color spotlightColor2 = Color.White;
-					this.SpotlightColor = spotlightColor2;
+					this.SpotlightColor = Color.White;
 				}
 				this.LightDirection = (LightDirections) ptr->nLightDirection;
 				this.SpotlightVisible = (ptr->bSpotlightVisible != 0L);
@@ -174,8 +162,7 @@ namespace Welnetor
 					blue = (byte) (num6 >> 16 & 255);
 				}
 				// This assignment runs whether or not the field was -1.
-				Color vistaColorGlossyEffectUpper = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.VistaColorGlossyEffectUpper = vistaColorGlossyEffectUpper;
+				this.VistaColorGlossyEffectUpper = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.VistaOpacityGlossyEffectUpper = ptr->nVistaOpacityGlossyEffectUpper;
 				int num7 = ptr->colorVistaGlossyEffectLower;
 				if (num7 != -1)
@@ -184,8 +171,7 @@ namespace Welnetor
 					green = (byte) (num7 >> 8 & 255);
 					blue = (byte) (num7 >> 16 & 255);
 				}
-				Color vistaColorGlossyEffectLower = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.VistaColorGlossyEffectLower = vistaColorGlossyEffectLower;
+				this.VistaColorGlossyEffectLower = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.VistaOpacityGlossyEffectLower = ptr->nVistaOpacityGlossyEffectLower;
 				int num8 = ptr->colorVistaColorOuterBorder;
 				if (num8 != -1)
@@ -194,8 +180,7 @@ namespace Welnetor
 					green = (byte) (num8 >> 8 & 255);
 					blue = (byte) (num8 >> 16 & 255);
 				}
-				Color vistaColorOuterBorder = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.VistaColorOuterBorder = vistaColorOuterBorder;
+				this.VistaColorOuterBorder = Color.FromArgb((int) red, (int) green, (int) blue);
 				int num9 = ptr->colorVistaInnerBorder;
 				if (num9 != -1)
 				{
@@ -203,8 +188,7 @@ namespace Welnetor
 					green = (byte) (num9 >> 8 & 255);
 					blue = (byte) (num9 >> 16 & 255);
 				}
-				Color vistaColorInnerBorder = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.VistaColorInnerBorder = vistaColorInnerBorder;
+				this.VistaColorInnerBorder = Color.FromArgb((int) red, (int) green, (int) blue);
 				int num10 = ptr->colorVistaInnerBorderPressed;
 				if (num10 != -1)
 				{
@@ -212,8 +196,7 @@ namespace Welnetor
 					green = (byte) (num10 >> 8 & 255);
 					blue = (byte) (num10 >> 16 & 255);
 				}
-				Color vistaColorInnerBorderPressed = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.VistaColorInnerBorderPressed = vistaColorInnerBorderPressed;
+				this.VistaColorInnerBorderPressed = Color.FromArgb((int) red, (int) green, (int) blue);
 				int num11 = ptr->colorVistaMiddleBorder;
 				if (num11 != -1)
 				{
@@ -221,8 +204,7 @@ namespace Welnetor
 					green = (byte) (num11 >> 8 & 255);
 					blue = (byte) (num11 >> 16 & 255);
 				}
-				Color vistaColorMiddleBorder = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.VistaColorMiddleBorder = vistaColorMiddleBorder;
+				this.VistaColorMiddleBorder = Color.FromArgb((int) red, (int) green, (int) blue);
 				int num12 = ptr->colorVistaGlossyEmphUpper;
 				if (num12 != -1)
 				{
@@ -230,8 +212,7 @@ namespace Welnetor
 					green = (byte) (num12 >> 8 & 255);
 					blue = (byte) (num12 >> 16 & 255);
 				}
-				Color vistaColorGlossyEmphUpper = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.VistaColorGlossyEmphUpper = vistaColorGlossyEmphUpper;
+				this.VistaColorGlossyEmphUpper = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.VistaOpacityGlossyEmphUpper = ptr->nVistaOpacityGlossyEmphUpper;
 				int num13 = ptr->colorVistaGlossyEmphLower;
 				if (num13 != -1)
@@ -240,8 +221,7 @@ namespace Welnetor
 					green = (byte) (num13 >> 8 & 255);
 					blue = (byte) (num13 >> 16 & 255);
 				}
-				Color vistaColorGlossyEmphLower = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.VistaColorGlossyEmphLower = vistaColorGlossyEmphLower;
+				this.VistaColorGlossyEmphLower = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.VistaOpacityGlossyEmphLower = ptr->nVistaOpacityGlossyEmphLower;
 				int num14 = ptr->colorVistaGlossyEmphUpperPressed;
 				if (num14 != -1)
@@ -250,8 +230,7 @@ namespace Welnetor
 					green = (byte) (num14 >> 8 & 255);
 					blue = (byte) (num14 >> 16 & 255);
 				}
-				Color vistaColorGlossyEmphUpperPressed = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.VistaColorGlossyEmphUpperPressed = vistaColorGlossyEmphUpperPressed;
+				this.VistaColorGlossyEmphUpperPressed = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.VistaOpacityGlossyEmphUpperPressed = ptr->nVistaOpacityGlossyEmphUpperPressed;
 				int num15 = ptr->colorVistaColorGlossyEmphLowerPressed;
 				if (num15 != -1)
@@ -260,8 +239,7 @@ namespace Welnetor
 					green = (byte) (num15 >> 8 & 255);
 					blue = (byte) (num15 >> 16 & 255);
 				}
-				Color vistaColorGlossyEmphLowerPressed = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.VistaColorGlossyEmphLowerPressed = vistaColorGlossyEmphLowerPressed;
+				this.VistaColorGlossyEmphLowerPressed = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.VistaOpacityGlossyEmphLowerPressed = ptr->nVistaOpacityGlossyEmphLowerPressed;
 				int num16 = ptr->colorVistaGlowBack;
 				if (num16 != -1)
@@ -270,8 +248,7 @@ namespace Welnetor
 					green = (byte) (num16 >> 8 & 255);
 					blue = (byte) (num16 >> 16 & 255);
 				}
-				Color vistaColorGlowBack = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.VistaColorGlowBack = vistaColorGlowBack;
+				this.VistaColorGlowBack = Color.FromArgb((int) red, (int) green, (int) blue);
 				int num17 = ptr->colorVistaGlow;
 				if (num17 != -1)
 				{
@@ -279,8 +256,7 @@ namespace Welnetor
 					green = (byte) (num17 >> 8 & 255);
 					blue = (byte) (num17 >> 16 & 255);
 				}
-				Color vistaColorGlow = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.VistaColorGlow = vistaColorGlow;
+				this.VistaColorGlow = Color.FromArgb((int) red, (int) green, (int) blue);
 				int num18 = ptr->colorVistaGlowChecked;
 				if (num18 != -1)
 				{
@@ -288,8 +264,7 @@ namespace Welnetor
 					green = (byte) (num18 >> 8 & 255);
 					blue = (byte) (num18 >> 16 & 255);
 				}
-				Color vistaColorGlowChecked = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.VistaColorGlowChecked = vistaColorGlowChecked;
+				this.VistaColorGlowChecked = Color.FromArgb((int) red, (int) green, (int) blue);
 				int num19 = ptr->colorVistaGlowCheckedMouseOver;
 				if (num19 != -1)
 				{
@@ -297,8 +272,7 @@ namespace Welnetor
 					green = (byte) (num19 >> 8 & 255);
 					blue = (byte) (num19 >> 16 & 255);
 				}
-				Color vistaColorGlowCheckedMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.VistaColorGlowCheckedMouseOver = vistaColorGlowCheckedMouseOver;
+				this.VistaColorGlowCheckedMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
 				int num20 = ptr->colorVistaGlossyChecked;
 				if (num20 != -1)
 				{
@@ -306,8 +280,7 @@ namespace Welnetor
 					green = (byte) (num20 >> 8 & 255);
 					blue = (byte) (num20 >> 16 & 255);
 				}
-				Color vistaColorBackgroundChecked = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.VistaColorBackgroundChecked = vistaColorBackgroundChecked;
+				this.VistaColorBackgroundChecked = Color.FromArgb((int) red, (int) green, (int) blue);
 				int num21 = ptr->colorVistaGlossyCheckedMouseOver;
 				if (num21 != -1)
 				{
@@ -315,8 +288,7 @@ namespace Welnetor
 					green = (byte) (num21 >> 8 & 255);
 					blue = (byte) (num21 >> 16 & 255);
 				}
-				Color vistaColorBackgroundCheckedMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.VistaColorBackgroundCheckedMouseOver = vistaColorBackgroundCheckedMouseOver;
+				this.VistaColorBackgroundCheckedMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
 				this.VistaLook = (VistaLooks) ptr->nVistaLook;
 				this.VistaGlossyShape = (VistaGlossyShapes) ptr->nVistaGlossyShape;
 				this.VistaGlossySmoothFactor = ptr->nVistaGlossySmoothFactor;
@@ -331,8 +303,7 @@ namespace Welnetor
 					green = (byte) (num22 >> 8 & 255);
 					blue = (byte) (num22 >> 16 & 255);
 				}
-				Color vistaColorGlowBottom = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.VistaColorGlowBottom = vistaColorGlowBottom;
+				this.VistaColorGlowBottom = Color.FromArgb((int) red, (int) green, (int) blue);
 				// Border colours for this look fall back to Color.Empty when unset. They also
 				// leave the carried red, green and blue untouched for the next block.
 				int num23 = ptr->colorOffice2007InnerBorder;
@@ -341,13 +312,11 @@ namespace Welnetor
 					red = (byte) (num23 & 255);
 					green = (byte) (num23 >> 8 & 255);
 					blue = (byte) (num23 >> 16 & 255);
-					Color office2007ColorInnerBorder = Color.FromArgb((int) red, (int) green, (int) blue);
-					this.Office2007ColorInnerBorder = office2007ColorInnerBorder;
+					this.Office2007ColorInnerBorder = Color.FromArgb((int) red, (int) green, (int) blue);
 				}
 				else
 				{
-					Color office2007ColorInnerBorder2 = Color.Empty;
-					this.Office2007ColorInnerBorder = office2007ColorInnerBorder2;
+					this.Office2007ColorInnerBorder = Color.Empty;
 				}
 				int num24 = ptr->colorOffice2007OuterBorder;
 				if (num24 != -1)
@@ -355,13 +324,11 @@ namespace Welnetor
 					red = (byte) (num24 & 255);
 					green = (byte) (num24 >> 8 & 255);
 					blue = (byte) (num24 >> 16 & 255);
-					Color office2007ColorOuterBorder = Color.FromArgb((int) red, (int) green, (int) blue);
-					this.Office2007ColorOuterBorder = office2007ColorOuterBorder;
+					this.Office2007ColorOuterBorder = Color.FromArgb((int) red, (int) green, (int) blue);
 				}
 				else
 				{
-					Color office2007ColorOuterBorder2 = Color.Empty;
-					this.Office2007ColorOuterBorder = office2007ColorOuterBorder2;
+					this.Office2007ColorOuterBorder = Color.Empty;
 				}
 				// The north and south gradient colours have no fallback, so a -1 here takes the
 				// colour last decoded above.
@@ -372,8 +339,7 @@ namespace Welnetor
 					green = (byte) (num25 >> 8 & 255);
 					blue = (byte) (num25 >> 16 & 255);
 				}
-				Color office2007ColorNorthTop = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.Office2007ColorNorthTop = office2007ColorNorthTop;
+				this.Office2007ColorNorthTop = Color.FromArgb((int) red, (int) green, (int) blue);
 				int num26 = ptr->colorOffice2007NorthBottom;
 				if (num26 != -1)
 				{
@@ -381,8 +347,7 @@ namespace Welnetor
 					green = (byte) (num26 >> 8 & 255);
 					blue = (byte) (num26 >> 16 & 255);
 				}
-				Color office2007ColorNorthBottom = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.Office2007ColorNorthBottom = office2007ColorNorthBottom;
+				this.Office2007ColorNorthBottom = Color.FromArgb((int) red, (int) green, (int) blue);
 				int num27 = ptr->colorOffice2007SouthTop;
 				if (num27 != -1)
 				{
@@ -390,8 +355,7 @@ namespace Welnetor
 					green = (byte) (num27 >> 8 & 255);
 					blue = (byte) (num27 >> 16 & 255);
 				}
-				Color office2007ColorSouthTop = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.Office2007ColorSouthTop = office2007ColorSouthTop;
+				this.Office2007ColorSouthTop = Color.FromArgb((int) red, (int) green, (int) blue);
 				int num28 = ptr->colorOffice2007SouthBottom;
 				if (num28 != -1)
 				{
@@ -399,21 +363,18 @@ namespace Welnetor
 					green = (byte) (num28 >> 8 & 255);
 					blue = (byte) (num28 >> 16 & 255);
 				}
-				Color office2007ColorSouthBottom = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.Office2007ColorSouthBottom = office2007ColorSouthBottom;
+				this.Office2007ColorSouthBottom = Color.FromArgb((int) red, (int) green, (int) blue);
 				int num29 = ptr->colorOffice2007InnerBorderMouseOver;
 				if (num29 != -1)
 				{
 					red = (byte) (num29 & 255);
 					green = (byte) (num29 >> 8 & 255);
 					blue = (byte) (num29 >> 16 & 255);
-					Color office2007ColorInnerBorderMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
-					this.Office2007ColorInnerBorderMouseOver = office2007ColorInnerBorderMouseOver;
+					this.Office2007ColorInnerBorderMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
 				}
 				else
 				{
-					Color office2007ColorInnerBorderMouseOver2 = Color.Empty;
-					this.Office2007ColorInnerBorderMouseOver = office2007ColorInnerBorderMouseOver2;
+					this.Office2007ColorInnerBorderMouseOver = Color.Empty;
 				}
 				int num30 = ptr->colorOffice2007OuterBorderMouseOver;
 				if (num30 != -1)
@@ -421,13 +382,11 @@ namespace Welnetor
 					red = (byte) (num30 & 255);
 					green = (byte) (num30 >> 8 & 255);
 					blue = (byte) (num30 >> 16 & 255);
-					Color office2007ColorOuterBorderMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
-					this.Office2007ColorOuterBorderMouseOver = office2007ColorOuterBorderMouseOver;
+					this.Office2007ColorOuterBorderMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
 				}
 				else
 				{
-					Color office2007ColorOuterBorderMouseOver2 = Color.Empty;
-					this.Office2007ColorOuterBorderMouseOver = office2007ColorOuterBorderMouseOver2;
+					this.Office2007ColorOuterBorderMouseOver = Color.Empty;
 				}
 				int num31 = ptr->colorOffice2007NorthTopMouseOver;
 				if (num31 != -1)
@@ -436,8 +395,7 @@ namespace Welnetor
 					green = (byte) (num31 >> 8 & 255);
 					blue = (byte) (num31 >> 16 & 255);
 				}
-				Color office2007ColorNorthTopMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.Office2007ColorNorthTopMouseOver = office2007ColorNorthTopMouseOver;
+				this.Office2007ColorNorthTopMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
 				int num32 = ptr->colorOffice2007NorthBottomMouseOver;
 				if (num32 != -1)
 				{
@@ -445,8 +403,7 @@ namespace Welnetor
 					green = (byte) (num32 >> 8 & 255);
 					blue = (byte) (num32 >> 16 & 255);
 				}
-				Color office2007ColorNorthBottomMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.Office2007ColorNorthBottomMouseOver = office2007ColorNorthBottomMouseOver;
+				this.Office2007ColorNorthBottomMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
 				int num33 = ptr->colorOffice2007SouthTopMouseOver;
 				if (num33 != -1)
 				{
@@ -454,8 +411,7 @@ namespace Welnetor
 					green = (byte) (num33 >> 8 & 255);
 					blue = (byte) (num33 >> 16 & 255);
 				}
-				Color office2007ColorSouthTopMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.Office2007ColorSouthTopMouseOver = office2007ColorSouthTopMouseOver;
+				this.Office2007ColorSouthTopMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
 				int num34 = ptr->colorOffice2007SouthBottomMouseOver;
 				if (num34 != -1)
 				{
@@ -463,21 +419,18 @@ namespace Welnetor
 					green = (byte) (num34 >> 8 & 255);
 					blue = (byte) (num34 >> 16 & 255);
 				}
-				Color office2007ColorSouthBottomMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.Office2007ColorSouthBottomMouseOver = office2007ColorSouthBottomMouseOver;
+				this.Office2007ColorSouthBottomMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
 				int num35 = ptr->colorOffice2007InnerBorderPressed;
 				if (num35 != -1)
 				{
 					red = (byte) (num35 & 255);
 					green = (byte) (num35 >> 8 & 255);
 					blue = (byte) (num35 >> 16 & 255);
-					Color office2007ColorInnerBorderPressed = Color.FromArgb((int) red, (int) green, (int) blue);
-					this.Office2007ColorInnerBorderPressed = office2007ColorInnerBorderPressed;
+					this.Office2007ColorInnerBorderPressed = Color.FromArgb((int) red, (int) green, (int) blue);
 				}
 				else
 				{
-					Color office2007ColorInnerBorderPressed2 = Color.Empty;
-					this.Office2007ColorInnerBorderPressed = office2007ColorInnerBorderPressed2;
+					this.Office2007ColorInnerBorderPressed = Color.Empty;
 				}
 				int num36 = ptr->colorOffice2007OuterBorderPressed;
 				if (num36 != -1)
@@ -485,13 +438,11 @@ namespace Welnetor
 					red = (byte) (num36 & 255);
 					green = (byte) (num36 >> 8 & 255);
 					blue = (byte) (num36 >> 16 & 255);
-					Color office2007ColorOuterBorderPressed = Color.FromArgb((int) red, (int) green, (int) blue);
-					this.Office2007ColorOuterBorderPressed = office2007ColorOuterBorderPressed;
+					this.Office2007ColorOuterBorderPressed = Color.FromArgb((int) red, (int) green, (int) blue);
 				}
 				else
 				{
-					Color office2007ColorOuterBorderPressed2 = Color.Empty;
-					this.Office2007ColorOuterBorderPressed = office2007ColorOuterBorderPressed2;
+					this.Office2007ColorOuterBorderPressed = Color.Empty;
 				}
 				int num37 = ptr->colorOffice2007NorthTopPressed;
 				if (num37 != -1)
@@ -500,8 +451,7 @@ namespace Welnetor
 					green = (byte) (num37 >> 8 & 255);
 					blue = (byte) (num37 >> 16 & 255);
 				}
-				Color office2007ColorNorthTopPressed = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.Office2007ColorNorthTopPressed = office2007ColorNorthTopPressed;
+				this.Office2007ColorNorthTopPressed = Color.FromArgb((int) red, (int) green, (int) blue);
 				int num38 = ptr->colorOffice2007NorthBottomPressed;
 				if (num38 != -1)
 				{
@@ -509,8 +459,7 @@ namespace Welnetor
 					green = (byte) (num38 >> 8 & 255);
 					blue = (byte) (num38 >> 16 & 255);
 				}
-				Color office2007ColorNorthBottomPressed = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.Office2007ColorNorthBottomPressed = office2007ColorNorthBottomPressed;
+				this.Office2007ColorNorthBottomPressed = Color.FromArgb((int) red, (int) green, (int) blue);
 				int num39 = ptr->colorOffice2007SouthTopPressed;
 				if (num39 != -1)
 				{
@@ -518,8 +467,7 @@ namespace Welnetor
 					green = (byte) (num39 >> 8 & 255);
 					blue = (byte) (num39 >> 16 & 255);
 				}
-				Color office2007ColorSouthTopPressed = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.Office2007ColorSouthTopPressed = office2007ColorSouthTopPressed;
+				this.Office2007ColorSouthTopPressed = Color.FromArgb((int) red, (int) green, (int) blue);
 				int num40 = ptr->colorOffice2007SouthBottomPressed;
 				if (num40 != -1)
 				{
@@ -527,8 +475,7 @@ namespace Welnetor
 					green = (byte) (num40 >> 8 & 255);
 					blue = (byte) (num40 >> 16 & 255);
 				}
-				Color office2007ColorSouthBottomPressed = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.Office2007ColorSouthBottomPressed = office2007ColorSouthBottomPressed;
+				this.Office2007ColorSouthBottomPressed = Color.FromArgb((int) red, (int) green, (int) blue);
 				// The Office 2003 north and south colours follow the same carry-over rule. Only
 				// the border colours clear to Color.Empty.
 				int num41 = ptr->colorOffice2003North;
@@ -538,8 +485,7 @@ namespace Welnetor
 					green = (byte) (num41 >> 8 & 255);
 					blue = (byte) (num41 >> 16 & 255);
 				}
-				Color office2003ColorNorth = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.Office2003ColorNorth = office2003ColorNorth;
+				this.Office2003ColorNorth = Color.FromArgb((int) red, (int) green, (int) blue);
 				int num42 = ptr->colorOffice2003South;
 				if (num42 != -1)
 				{
@@ -547,21 +493,18 @@ namespace Welnetor
 					green = (byte) (num42 >> 8 & 255);
 					blue = (byte) (num42 >> 16 & 255);
 				}
-				Color office2003ColorSouth = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.Office2003ColorSouth = office2003ColorSouth;
+				this.Office2003ColorSouth = Color.FromArgb((int) red, (int) green, (int) blue);
 				int num43 = ptr->colorOffice2003Border;
 				if (num43 != -1)
 				{
 					red = (byte) (num43 & 255);
 					green = (byte) (num43 >> 8 & 255);
 					blue = (byte) (num43 >> 16 & 255);
-					Color office2003ColorBorder = Color.FromArgb((int) red, (int) green, (int) blue);
-					this.Office2003ColorBorder = office2003ColorBorder;
+					this.Office2003ColorBorder = Color.FromArgb((int) red, (int) green, (int) blue);
 				}
 				else
 				{
-					Color office2003ColorBorder2 = Color.Empty;
-					this.Office2003ColorBorder = office2003ColorBorder2;
+					this.Office2003ColorBorder = Color.Empty;
 				}
 				int num44 = ptr->colorOffice2003NorthMouseOver;
 				if (num44 != -1)
@@ -570,8 +513,7 @@ namespace Welnetor
 					green = (byte) (num44 >> 8 & 255);
 					blue = (byte) (num44 >> 16 & 255);
 				}
-				Color office2003ColorNorthMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.Office2003ColorNorthMouseOver = office2003ColorNorthMouseOver;
+				this.Office2003ColorNorthMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
 				int num45 = ptr->colorOffice2003SouthMouseOver;
 				if (num45 != -1)
 				{
@@ -579,21 +521,18 @@ namespace Welnetor
 					green = (byte) (num45 >> 8 & 255);
 					blue = (byte) (num45 >> 16 & 255);
 				}
-				Color office2003ColorSouthMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.Office2003ColorSouthMouseOver = office2003ColorSouthMouseOver;
+				this.Office2003ColorSouthMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
 				int num46 = ptr->colorOffice2003BorderMouseOver;
 				if (num46 != -1)
 				{
 					red = (byte) (num46 & 255);
 					green = (byte) (num46 >> 8 & 255);
 					blue = (byte) (num46 >> 16 & 255);
-					Color office2003ColorBorderMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
-					this.Office2003ColorBorderMouseOver = office2003ColorBorderMouseOver;
+					this.Office2003ColorBorderMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
 				}
 				else
 				{
-					Color office2003ColorBorderMouseOver2 = Color.Empty;
-					this.Office2003ColorBorderMouseOver = office2003ColorBorderMouseOver2;
+					this.Office2003ColorBorderMouseOver = Color.Empty;
 				}
 				int num47 = ptr->colorOffice2003NorthPressed;
 				if (num47 != -1)
@@ -602,8 +541,7 @@ namespace Welnetor
 					green = (byte) (num47 >> 8 & 255);
 					blue = (byte) (num47 >> 16 & 255);
 				}
-				Color office2003ColorNorthPressed = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.Office2003ColorNorthPressed = office2003ColorNorthPressed;
+				this.Office2003ColorNorthPressed = Color.FromArgb((int) red, (int) green, (int) blue);
 				int num48 = ptr->colorOffice2003SouthPressed;
 				if (num48 != -1)
 				{
@@ -611,21 +549,18 @@ namespace Welnetor
 					green = (byte) (num48 >> 8 & 255);
 					blue = (byte) (num48 >> 16 & 255);
 				}
-				Color office2003ColorSouthPressed = Color.FromArgb((int) red, (int) green, (int) blue);
-				this.Office2003ColorSouthPressed = office2003ColorSouthPressed;
+				this.Office2003ColorSouthPressed = Color.FromArgb((int) red, (int) green, (int) blue);
 				int num49 = ptr->colorOffice2003BorderPressed;
 				if (num49 != -1)
 				{
 					red = (byte) (num49 & 255);
 					green = (byte) (num49 >> 8 & 255);
 					blue = (byte) (num49 >> 16 & 255);
-					Color office2003ColorBorderPressed = Color.FromArgb((int) red, (int) green, (int) blue);
-					this.Office2003ColorBorderPressed = office2003ColorBorderPressed;
+					this.Office2003ColorBorderPressed = Color.FromArgb((int) red, (int) green, (int) blue);
 				}
 				else
 				{
-					Color office2003ColorBorderPressed2 = Color.Empty;
-					this.Office2003ColorBorderPressed = office2003ColorBorderPressed2;
+					this.Office2003ColorBorderPressed = Color.Empty;
 				}
 				// Border widths are copied as given. No range check is done here.
 				this.VistaOuterBorderWidth = ptr->nVistaOuterBorderWidth;
@@ -663,8 +598,7 @@ namespace Welnetor
 					text2 = new string(ptr->wszPictureDisabled);
 					this.PictureDisabled = text2;
 					// cx and cy come straight from the settings block.
-					Size size = new Size(ptr->cx, ptr->cy);
-					base.Size = size;
+					base.Size = new Size(ptr->cx, ptr->cy);
 				}
 				// Surface colour sets are applied after the look colours and the picture size, so
 				// they come last apart from text and texture.
