@@ -775,11 +775,10 @@ namespace Welnetor
                 // early.
                 if (m_bValidHandle)
                 {
-                    IntPtr e = Handle;
                     // Every enum-backed setter in this class casts its value to short for the
                     // native call, so the enum's underlying values are what the engine receives.
                     // Reordering or renumbering enum members changes what gets drawn.
-                    Module.abmSetPicturePosition((int)e, (short)this.m_nPicturePosition);
+                    Module.abmSetPicturePosition((int)Handle, (short)this.m_nPicturePosition);
                     Invalidate(true);
                 }
             }
@@ -799,8 +798,7 @@ namespace Welnetor
                 this.m_nPictureXOffset = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr e = Handle;
-                    Module.abmSetPictureXOffset((int)e, this.m_nPictureXOffset);
+                    Module.abmSetPictureXOffset((int)Handle, this.m_nPictureXOffset);
                     Invalidate(true);
                 }
             }
@@ -820,8 +818,7 @@ namespace Welnetor
                 this.m_nPictureYOffset = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr e = Handle;
-                    Module.abmSetPictureYOffset((int)e, this.m_nPictureYOffset);
+                    Module.abmSetPictureYOffset((int)Handle, this.m_nPictureYOffset);
                     Invalidate(true);
                 }
             }
@@ -841,8 +838,7 @@ namespace Welnetor
                 this.m_nPictureTranspMode = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr e = Handle;
-                    Module.abmSetPictureTranspMode((int)e, (short)this.m_nPictureTranspMode);
+                    Module.abmSetPictureTranspMode((int)Handle, (short)this.m_nPictureTranspMode);
                     Invalidate(true);
                 }
             }
@@ -862,10 +858,9 @@ namespace Welnetor
                 this.m_bButtonCustomRaised = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr e = Handle;
                     // The engine takes booleans as 1 or 0, and the other bool setters here use the
                     // same mapping.
-                    Module.abmSetButtonCustomRaised((int)e, this.m_bButtonCustomRaised ? 1 : 0);
+                    Module.abmSetButtonCustomRaised((int)Handle, this.m_bButtonCustomRaised ? 1 : 0);
                     Invalidate(true);
                 }
             }
@@ -885,8 +880,7 @@ namespace Welnetor
                 this.m_bMovePictureOnPress = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr e = Handle;
-                    Module.abmSetMovePictureOnPress((int)e, this.m_bMovePictureOnPress ? 1 : 0);
+                    Module.abmSetMovePictureOnPress((int)Handle, this.m_bMovePictureOnPress ? 1 : 0);
                     Invalidate(true);
                 }
             }
@@ -914,8 +908,7 @@ namespace Welnetor
                     if (m_nStyle != 4
                         || m_nButtonRaiseFactor == 0)
                     {
-                        IntPtr e = Handle;
-                        Module.abmSetButtonRaiseFactor((int)e, this.m_nButtonRaiseFactor);
+                        Module.abmSetButtonRaiseFactor((int)Handle, this.m_nButtonRaiseFactor);
                         Invalidate(true);
                     }
                 }
@@ -928,27 +921,22 @@ namespace Welnetor
         {
             get
             {
-                Color t = m_colorForeDisabled;
-                return (t);
+                return (m_colorForeDisabled);
             }
 
             set
             {
-                Color ct = value;
-
                 // The field is written and the engine is called only when the color actually
                 // changes, so assigning the same color again does nothing. Unlike most setters
                 // here, this one does not call Invalidate.
-                if (m_colorForeDisabled != ct)
+                if (m_colorForeDisabled != value)
                 {
                     this.m_colorForeDisabled = value;
                     if (m_bValidHandle)
                     {
-                        Color t = this.m_colorForeDisabled;
-                        IntPtr e = Handle;
                         // The color goes through Module.colorref before it reaches the engine, instead
                         // of being passed as a Color.
-                        Module.abmSetForeColorDisabled((int)e, Module.colorref(t));
+                        Module.abmSetForeColorDisabled((int)Handle, Module.colorref(this.m_colorForeDisabled));
                     }
                 }
             }
@@ -960,24 +948,19 @@ namespace Welnetor
         {
             get
             {
-                Color t = m_colorHighlight;
-                return (t);
+                return (m_colorHighlight);
             }
 
             set
             {
-                Color ct = value;
-
                 // Follows the same rule as ForeColorDisabled: it acts only on a real change, and
                 // it does not force a redraw.
-                if (m_colorHighlight != ct)
+                if (m_colorHighlight != value)
                 {
                     this.m_colorHighlight = value;
                     if (m_bValidHandle)
                     {
-                        Color t = this.m_colorHighlight;
-                        IntPtr e = Handle;
-                        Module.abmSetHighlightColor((int)e, Module.colorref(t));
+                        Module.abmSetHighlightColor((int)Handle, Module.colorref(this.m_colorHighlight));
                     }
                 }
             }
@@ -989,24 +972,19 @@ namespace Welnetor
         {
             get
             {
-                Color t = m_colorShadow;
-                return (t);
+                return (m_colorShadow);
             }
 
             set
             {
-                Color ct = value;
-
                 // Follows the same rule as ForeColorDisabled: it acts only on a real change, and
                 // it does not force a redraw.
-                if (m_colorShadow != ct)
+                if (m_colorShadow != value)
                 {
                     this.m_colorShadow = value;
                     if (m_bValidHandle)
                     {
-                        Color t = this.m_colorShadow;
-                        IntPtr e = Handle;
-                        Module.abmSetShadowColor((int)e, Module.colorref(t));
+                        Module.abmSetShadowColor((int)Handle, Module.colorref(this.m_colorShadow));
                     }
                 }
             }
@@ -1028,8 +1006,7 @@ namespace Welnetor
                 // repaint here.
                 if (m_bValidHandle)
                 {
-                    IntPtr e = Handle;
-                    Module.abmSetHyperlink((int)e, this.m_strHyperlink);
+                    Module.abmSetHyperlink((int)Handle, this.m_strHyperlink);
                 }
             }
         }
@@ -1048,8 +1025,7 @@ namespace Welnetor
                 this.m_nSmoothEdges = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr e = Handle;
-                    Module.abmSetSmoothEdges((int)e, (short)this.m_nSmoothEdges);
+                    Module.abmSetSmoothEdges((int)Handle, (short)this.m_nSmoothEdges);
                     Invalidate(true);
                 }
             }
@@ -1085,8 +1061,7 @@ namespace Welnetor
                 this.m_bPictureKeepRatio = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr e = Handle;
-                    Module.abmSetPictureKeepRatio((int)e, this.m_bPictureKeepRatio ? 1 : 0);
+                    Module.abmSetPictureKeepRatio((int)Handle, this.m_bPictureKeepRatio ? 1 : 0);
                     Invalidate(true);
                 }
             }
@@ -1106,8 +1081,7 @@ namespace Welnetor
                 this.m_nFocusMode = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr e = Handle;
-                    Module.abmSetFocusMode((int)e, (short)this.m_nFocusMode);
+                    Module.abmSetFocusMode((int)Handle, (short)this.m_nFocusMode);
                     Invalidate(true);
                 }
             }
@@ -1134,8 +1108,7 @@ namespace Welnetor
                 this.m_nCaptionWordWrapPerc = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr e = Handle;
-                    Module.abmSetCaptionWordWrapPerc((int)e, this.m_nCaptionWordWrapPerc);
+                    Module.abmSetCaptionWordWrapPerc((int)Handle, this.m_nCaptionWordWrapPerc);
                     Invalidate(true);
                 }
             }
@@ -1155,8 +1128,7 @@ namespace Welnetor
                 this.m_nSpecialEffectFactor = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr e = Handle;
-                    Module.abmSetSpecialEffectFactor((int)e, (short)this.m_nSpecialEffectFactor);
+                    Module.abmSetSpecialEffectFactor((int)Handle, (short)this.m_nSpecialEffectFactor);
                     Invalidate(true);
                 }
             }
@@ -1176,8 +1148,7 @@ namespace Welnetor
                 this.m_nFlatPillowFactor = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr e = Handle;
-                    Module.abmSetFlatPillowFactor((int)e, (short)this.m_nFlatPillowFactor);
+                    Module.abmSetFlatPillowFactor((int)Handle, (short)this.m_nFlatPillowFactor);
                     Invalidate(true);
                 }
             }
@@ -1197,8 +1168,7 @@ namespace Welnetor
                 this.m_nShadowMode = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr e = Handle;
-                    Module.abmSetShadowMode((int)e, (short)this.m_nShadowMode);
+                    Module.abmSetShadowMode((int)Handle, (short)this.m_nShadowMode);
                     Invalidate(true);
                 }
             }
@@ -1218,8 +1188,7 @@ namespace Welnetor
                 this.m_nOrientation = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr e = Handle;
-                    Module.abmSetOrientation((int)e, (short)this.m_nOrientation);
+                    Module.abmSetOrientation((int)Handle, (short)this.m_nOrientation);
                     Invalidate(true);
                 }
             }
@@ -1239,8 +1208,7 @@ namespace Welnetor
                 this.m_nTextCaptionAlignment = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr e = Handle;
-                    Module.abmSetTextCaptionAlignment((int)e, (short)this.m_nTextCaptionAlignment);
+                    Module.abmSetTextCaptionAlignment((int)Handle, (short)this.m_nTextCaptionAlignment);
                     Invalidate(true);
                 }
             }
@@ -1260,10 +1228,9 @@ namespace Welnetor
                 this.m_bPictureVisible = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr e = Handle;
                     // Hiding the picture keeps it assigned, because only the visibility flag is
                     // sent to the engine.
-                    Module.abmSetPictureVisible((int)e, this.m_bPictureVisible ? 1 : 0);
+                    Module.abmSetPictureVisible((int)Handle, this.m_bPictureVisible ? 1 : 0);
                     Invalidate(true);
                 }
             }
@@ -1291,8 +1258,7 @@ namespace Welnetor
                 this.m_nSpotlightOffsetX = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr e = Handle;
-                    Module.abmSetSpotlightOffsetX((int)e, this.m_nSpotlightOffsetX);
+                    Module.abmSetSpotlightOffsetX((int)Handle, this.m_nSpotlightOffsetX);
                     Invalidate(true);
                 }
             }
@@ -1318,8 +1284,7 @@ namespace Welnetor
                 this.m_nSpotlightOffsetY = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr e = Handle;
-                    Module.abmSetSpotlightOffsetY((int)e, this.m_nSpotlightOffsetY);
+                    Module.abmSetSpotlightOffsetY((int)Handle, this.m_nSpotlightOffsetY);
                     Invalidate(true);
                 }
             }
@@ -1346,8 +1311,7 @@ namespace Welnetor
                 this.m_nSpotlightResizeWidth = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr e = Handle;
-                    Module.abmSetSpotlightResizeWidth((int)e, this.m_nSpotlightResizeWidth);
+                    Module.abmSetSpotlightResizeWidth((int)Handle, this.m_nSpotlightResizeWidth);
                     Invalidate(true);
                 }
             }
@@ -1373,8 +1337,7 @@ namespace Welnetor
                 this.m_nSpotlightResizeHeight = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr e = Handle;
-                    Module.abmSetSpotlightResizeHeight((int)e, this.m_nSpotlightResizeHeight);
+                    Module.abmSetSpotlightResizeHeight((int)Handle, this.m_nSpotlightResizeHeight);
                     Invalidate(true);
                 }
             }
@@ -1402,8 +1365,7 @@ namespace Welnetor
 
                 if (m_bValidHandle)
                 {
-                    IntPtr e = Handle;
-                    Module.abmSetRoundness((int)e, this.m_nCornerFactor);
+                    Module.abmSetRoundness((int)Handle, this.m_nCornerFactor);
                     Invalidate(true);
                 }
             }
