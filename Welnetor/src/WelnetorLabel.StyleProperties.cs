@@ -56,11 +56,10 @@ namespace Welnetor
             get { return m_colorOffice2007InnerBorder; }
             set
             {
-                System.Drawing.Color colorNoColorSpecified = value;
                 // If the value has not changed, this returns before any native call or repaint, so
                 // repeated designer assignments cost nothing. The test uses Color equality, which
                 // includes the colour's name and kind as well as its ARGB value.
-                if (m_colorOffice2007InnerBorder == colorNoColorSpecified)
+                if (m_colorOffice2007InnerBorder == value)
                     return;
                 m_colorOffice2007InnerBorder = value;
                 // Before the handle exists, only the field is updated. Reading this.Handle here
@@ -82,8 +81,7 @@ namespace Welnetor
             get { return m_colorOffice2007OuterBorder; }
             set
             {
-                System.Drawing.Color colorNoColorSpecified = value;
-                if (m_colorOffice2007OuterBorder == colorNoColorSpecified)
+                if (m_colorOffice2007OuterBorder == value)
                     return;
                 m_colorOffice2007OuterBorder = value;
                 if (!m_bValidHandle)
@@ -102,8 +100,7 @@ namespace Welnetor
             get { return m_colorOffice2007NorthTop; }
             set
             {
-                System.Drawing.Color colorNoColorSpecified = value;
-                if (m_colorOffice2007NorthTop == colorNoColorSpecified)
+                if (m_colorOffice2007NorthTop == value)
                     return;
                 m_colorOffice2007NorthTop = value;
                 if (!m_bValidHandle)
@@ -122,8 +119,7 @@ namespace Welnetor
             get { return m_colorOffice2007NorthBottom; }
             set
             {
-                System.Drawing.Color colorNoColorSpecified = value;
-                if (m_colorOffice2007NorthBottom == colorNoColorSpecified)
+                if (m_colorOffice2007NorthBottom == value)
                     return;
                 m_colorOffice2007NorthBottom = value;
                 if (!m_bValidHandle)
@@ -142,8 +138,7 @@ namespace Welnetor
             get { return m_colorOffice2007SouthTop; }
             set
             {
-                System.Drawing.Color colorNoColorSpecified = value;
-                if (m_colorOffice2007SouthTop == colorNoColorSpecified)
+                if (m_colorOffice2007SouthTop == value)
                     return;
                 m_colorOffice2007SouthTop = value;
                 if (!m_bValidHandle)
@@ -165,8 +160,7 @@ namespace Welnetor
             get { return m_colorOffice2007SouthBottom; }
             set
             {
-                System.Drawing.Color colorNoColorSpecified = value;
-                if (m_colorOffice2007SouthBottom == colorNoColorSpecified)
+                if (m_colorOffice2007SouthBottom == value)
                     return;
                 m_colorOffice2007SouthBottom = value;
                 if (!m_bValidHandle)
@@ -185,8 +179,7 @@ namespace Welnetor
             get { return m_colorOffice2007InnerBorderMouseOver; }
             set
             {
-                System.Drawing.Color colorNoColorSpecified = value;
-                if (m_colorOffice2007InnerBorderMouseOver == colorNoColorSpecified)
+                if (m_colorOffice2007InnerBorderMouseOver == value)
                     return;
                 m_colorOffice2007InnerBorderMouseOver = value;
                 if (!m_bValidHandle)
@@ -205,8 +198,7 @@ namespace Welnetor
             get { return m_colorOffice2007OuterBorderMouseOver; }
             set
             {
-                System.Drawing.Color colorNoColorSpecified = value;
-                if (m_colorOffice2007OuterBorderMouseOver == colorNoColorSpecified)
+                if (m_colorOffice2007OuterBorderMouseOver == value)
                     return;
                 m_colorOffice2007OuterBorderMouseOver = value;
                 if (!m_bValidHandle)
@@ -225,8 +217,7 @@ namespace Welnetor
             get { return m_colorOffice2007NorthTopMouseOver; }
             set
             {
-                System.Drawing.Color colorNoColorSpecified = value;
-                if (m_colorOffice2007NorthTopMouseOver == colorNoColorSpecified)
+                if (m_colorOffice2007NorthTopMouseOver == value)
                     return;
                 m_colorOffice2007NorthTopMouseOver = value;
                 if (!m_bValidHandle)
@@ -245,8 +236,7 @@ namespace Welnetor
             get { return m_colorOffice2007NorthBottomMouseOver; }
             set
             {
-                System.Drawing.Color colorNoColorSpecified = value;
-                if (m_colorOffice2007NorthBottomMouseOver == colorNoColorSpecified)
+                if (m_colorOffice2007NorthBottomMouseOver == value)
                     return;
                 m_colorOffice2007NorthBottomMouseOver = value;
                 if (!m_bValidHandle)
@@ -265,8 +255,7 @@ namespace Welnetor
             get { return m_colorOffice2007SouthTopMouseOver; }
             set
             {
-                System.Drawing.Color colorNoColorSpecified = value;
-                if (m_colorOffice2007SouthTopMouseOver == colorNoColorSpecified)
+                if (m_colorOffice2007SouthTopMouseOver == value)
                     return;
                 m_colorOffice2007SouthTopMouseOver = value;
                 if (!m_bValidHandle)
@@ -285,8 +274,7 @@ namespace Welnetor
             get { return m_colorOffice2007SouthBottomMouseOver; }
             set
             {
-                System.Drawing.Color colorNoColorSpecified = value;
-                if (m_colorOffice2007SouthBottomMouseOver == colorNoColorSpecified)
+                if (m_colorOffice2007SouthBottomMouseOver == value)
                     return;
                 m_colorOffice2007SouthBottomMouseOver = value;
                 if (!m_bValidHandle)
@@ -305,8 +293,7 @@ namespace Welnetor
             get { return m_colorOffice2007InnerBorderPressed; }
             set
             {
-                System.Drawing.Color colorNoColorSpecified = value;
-                if (m_colorOffice2007InnerBorderPressed == colorNoColorSpecified)
+                if (m_colorOffice2007InnerBorderPressed == value)
                     return;
                 m_colorOffice2007InnerBorderPressed = value;
                 if (!m_bValidHandle)
@@ -325,8 +312,7 @@ namespace Welnetor
             get { return m_colorOffice2007OuterBorderPressed; }
             set
             {
-                System.Drawing.Color colorNoColorSpecified = value;
-                if (m_colorOffice2007OuterBorderPressed == colorNoColorSpecified)
+                if (m_colorOffice2007OuterBorderPressed == value)
                     return;
                 m_colorOffice2007OuterBorderPressed = value;
                 if (!m_bValidHandle)
@@ -345,8 +331,7 @@ namespace Welnetor
             get { return m_colorOffice2007NorthTopPressed; }
             set
             {
-                System.Drawing.Color colorNoColorSpecified = value;
-                if (m_colorOffice2007NorthTopPressed == colorNoColorSpecified)
+                if (m_colorOffice2007NorthTopPressed == value)
                     return;
                 m_colorOffice2007NorthTopPressed = value;
                 if (!m_bValidHandle)
@@ -365,8 +350,7 @@ namespace Welnetor
             get { return m_colorOffice2007NorthBottomPressed; }
             set
             {
-                System.Drawing.Color colorNoColorSpecified = value;
-                if (m_colorOffice2007NorthBottomPressed == colorNoColorSpecified)
+                if (m_colorOffice2007NorthBottomPressed == value)
                     return;
                 m_colorOffice2007NorthBottomPressed = value;
                 if (!m_bValidHandle)
@@ -385,8 +369,7 @@ namespace Welnetor
             get { return m_colorOffice2007SouthTopPressed; }
             set
             {
-                System.Drawing.Color colorNoColorSpecified = value;
-                if (m_colorOffice2007SouthTopPressed == colorNoColorSpecified)
+                if (m_colorOffice2007SouthTopPressed == value)
                     return;
                 m_colorOffice2007SouthTopPressed = value;
                 if (!m_bValidHandle)
@@ -405,8 +388,7 @@ namespace Welnetor
             get { return m_colorOffice2007SouthBottomPressed; }
             set
             {
-                System.Drawing.Color colorNoColorSpecified = value;
-                if (m_colorOffice2007SouthBottomPressed == colorNoColorSpecified)
+                if (m_colorOffice2007SouthBottomPressed == value)
                     return;
                 m_colorOffice2007SouthBottomPressed = value;
                 if (!m_bValidHandle)
@@ -429,11 +411,10 @@ namespace Welnetor
             get { return m_colorOffice2003North; }
             set
             {
-                System.Drawing.Color colorNoColorSpecified = value;
                 // As in the other colour setters, an unchanged value returns early and makes no
                 // native call. The field is written before the handle check, so a value set before
                 // the window exists is still kept.
-                if (m_colorOffice2003North == colorNoColorSpecified)
+                if (m_colorOffice2003North == value)
                     return;
                 m_colorOffice2003North = value;
                 if (!m_bValidHandle)
@@ -453,8 +434,7 @@ namespace Welnetor
             get { return m_colorOffice2003South; }
             set
             {
-                System.Drawing.Color colorNoColorSpecified = value;
-                if (m_colorOffice2003South == colorNoColorSpecified)
+                if (m_colorOffice2003South == value)
                     return;
                 m_colorOffice2003South = value;
                 if (!m_bValidHandle)
@@ -472,8 +452,7 @@ namespace Welnetor
             get { return m_colorOffice2003Border; }
             set
             {
-                System.Drawing.Color colorNoColorSpecified = value;
-                if (m_colorOffice2003Border == colorNoColorSpecified)
+                if (m_colorOffice2003Border == value)
                     return;
                 m_colorOffice2003Border = value;
                 if (!m_bValidHandle)
@@ -491,8 +470,7 @@ namespace Welnetor
             get { return m_colorOffice2003NorthMouseOver; }
             set
             {
-                System.Drawing.Color colorNoColorSpecified = value;
-                if (m_colorOffice2003NorthMouseOver == colorNoColorSpecified)
+                if (m_colorOffice2003NorthMouseOver == value)
                     return;
                 m_colorOffice2003NorthMouseOver = value;
                 if (!m_bValidHandle)
@@ -511,8 +489,7 @@ namespace Welnetor
             get { return m_colorOffice2003SouthMouseOver; }
             set
             {
-                System.Drawing.Color colorNoColorSpecified = value;
-                if (m_colorOffice2003SouthMouseOver == colorNoColorSpecified)
+                if (m_colorOffice2003SouthMouseOver == value)
                     return;
                 m_colorOffice2003SouthMouseOver = value;
                 if (!m_bValidHandle)
@@ -530,8 +507,7 @@ namespace Welnetor
             get { return m_colorOffice2003BorderMouseOver; }
             set
             {
-                System.Drawing.Color colorNoColorSpecified = value;
-                if (m_colorOffice2003BorderMouseOver == colorNoColorSpecified)
+                if (m_colorOffice2003BorderMouseOver == value)
                     return;
                 m_colorOffice2003BorderMouseOver = value;
                 if (!m_bValidHandle)
@@ -549,8 +525,7 @@ namespace Welnetor
             get { return m_colorOffice2003NorthPressed; }
             set
             {
-                System.Drawing.Color colorNoColorSpecified = value;
-                if (m_colorOffice2003NorthPressed == colorNoColorSpecified)
+                if (m_colorOffice2003NorthPressed == value)
                     return;
                 m_colorOffice2003NorthPressed = value;
                 if (!m_bValidHandle)
@@ -568,8 +543,7 @@ namespace Welnetor
             get { return m_colorOffice2003SouthPressed; }
             set
             {
-                System.Drawing.Color colorNoColorSpecified = value;
-                if (m_colorOffice2003SouthPressed == colorNoColorSpecified)
+                if (m_colorOffice2003SouthPressed == value)
                     return;
                 m_colorOffice2003SouthPressed = value;
                 if (!m_bValidHandle)
@@ -587,8 +561,7 @@ namespace Welnetor
             get { return m_colorOffice2003BorderPressed; }
             set
             {
-                System.Drawing.Color colorNoColorSpecified = value;
-                if (m_colorOffice2003BorderPressed == colorNoColorSpecified)
+                if (m_colorOffice2003BorderPressed == value)
                     return;
                 m_colorOffice2003BorderPressed = value;
                 if (!m_bValidHandle)
