@@ -172,12 +172,10 @@ namespace Welnetor {
             if (m_colorContainer == Color.Empty) {
                 // Use BackColor of the parent
                 colorContBack = Parent.BackColor;
-                Color colorCont = colorContBack;
-                if (colorCont == Color.Transparent) {
+                if (colorContBack == Color.Transparent) {
                     Control parent = Parent;
                     if (parent.Parent != null) {
                         colorContBack = parent.Parent.BackColor;
-                        colorCont = colorContBack;
                     }
                 }
                 if (colorContBack != Color.Transparent) {
@@ -191,8 +189,7 @@ namespace Welnetor {
 
             // The surface is always told the direct parent's color, even when the container color
             // is set explicitly.
-            Color colorBackContainer = colorBack; // Quando e' null e deve assumere quello del container
-            m_colorSurfaceNormal.OnChangedContainerColor(colorBackContainer);
+            m_colorSurfaceNormal.OnChangedContainerColor(colorBack); // Quando e' null e deve assumere quello del container
 
             Invalidate(true);
 
@@ -202,19 +199,13 @@ namespace Welnetor {
         protected override void OnBackColorChanged(EventArgs e) {
             base.OnBackColorChanged(e);
 
-            Color colorCaptionNormal;
-
-            colorCaptionNormal = BackColor;
-            m_colorSurfaceNormal.BackColor = colorCaptionNormal;
+            m_colorSurfaceNormal.BackColor = BackColor;
         }
 
         protected override void OnForeColorChanged(EventArgs e) {
             base.OnForeColorChanged(e);
 
-            Color colorCaptionNormal;
-
-            colorCaptionNormal = ForeColor;
-            m_tdescCaption.ColorNormal = colorCaptionNormal;
+            m_tdescCaption.ColorNormal = ForeColor;
         }
 
         protected override void OnTextChanged(EventArgs e) {
