@@ -193,15 +193,13 @@ namespace Welnetor
         protected override void OnBackColorChanged(System.EventArgs e)
         {
             base.OnBackColorChanged(e);
-            Color c = BackColor;
-            m_colorSurfaceNormal.BackColor = c;
+            m_colorSurfaceNormal.BackColor = BackColor;
         }
 
         protected override void OnForeColorChanged(System.EventArgs e)
         {
             base.OnForeColorChanged(e);
-            Color c = ForeColor;
-            m_tdescCaption.ColorNormal = c;
+            m_tdescCaption.ColorNormal = ForeColor;
         }
 
         protected override void OnTextChanged(System.EventArgs e)
