@@ -108,7 +108,7 @@ namespace Welnetor
                 {
                     // The checked context makes an id outside the short range throw instead of
                     // wrapping into a wrong cell id; -1 means no cell was hit.
-                    short id = (short)Module.abmCellsCheckMouse((int)Handle, e.X, e.Y, 0);
+                    short id = Module.abmCellsCheckMouse((int)Handle, e.X, e.Y, 0);
                     if (id != (short)-1)
                         raise_CellClick(id);
                 }
@@ -247,7 +247,7 @@ namespace Welnetor
 
             // WM_TIMER is 0x0113; WParam carries the timer id, which selects the animation step to
             // advance.
-            if (((int)msg.Msg == WM_TIMER))
+            if ((msg.Msg == WM_TIMER))
                 switch (((int)msg.WParam))
                 {
                     case (int)TimerIDs.TIMER_NORMAL:
@@ -264,7 +264,7 @@ namespace Welnetor
             const short WM_DESTROY = 2;
             // All three animation timers are stopped on WM_DESTROY so none fires against a window
             // that is going away.
-            if ((int)msg.Msg == WM_DESTROY)
+            if (msg.Msg == WM_DESTROY)
             {
                 int idHandle = (int)Handle;
                 Module.abmKillTimer(idHandle, (int)TimerIDs.TIMER_NORMAL);
@@ -275,11 +275,11 @@ namespace Welnetor
             // The sound-done message is handled here and not passed to the base WndProc; WParam
             // holds the finished sound, and the sound thread is closed after the event has been
             // raised.
-            if ((int)msg.Msg == m_valSoundDoneMessage)
+            if (msg.Msg == m_valSoundDoneMessage)
             {
                 int idSound = msg.WParam.ToInt32();
                 raise_SoundDone((Sounds)idSound);
-                Module.abmCloseSoundThread(((IntPtr)Handle).ToInt32());
+                Module.abmCloseSoundThread(Handle.ToInt32());
             }
             else
                 base.WndProc(ref msg);
@@ -829,7 +829,7 @@ namespace Welnetor
             if (m_nActiveAnimation == (short)ActiveAnimations.ANIM_NORMAL)
             {
                 Module.abmKillTimer((int)Handle, (int)TimerIDs.TIMER_NORMAL);
-                Module.abmSetTimer((int)Handle, (int)TimerIDs.TIMER_NORMAL, (int)m_nAnimFramesRate);
+                Module.abmSetTimer((int)Handle, (int)TimerIDs.TIMER_NORMAL, m_nAnimFramesRate);
             }
             return true;
         }
