@@ -1134,11 +1134,10 @@ namespace Welnetor
                     m_colorForeDisabled = value;
                     if (m_bValidHandle)
                     {
-                        Color rgb = m_colorForeDisabled;
                         IntPtr hWnd = this.Handle;
                         // Module.colorref packs the Color into the integer form the engine takes. The
                         // alpha channel of a Color has no place in that call.
-                        Module.abmSetForeColorDisabled((int)hWnd, Module.colorref(rgb));
+                        Module.abmSetForeColorDisabled((int)hWnd, Module.colorref(m_colorForeDisabled));
                     }
                 }
             }
@@ -1167,9 +1166,8 @@ namespace Welnetor
                     m_colorHighlight = value;
                     if (m_bValidHandle)
                     {
-                        Color rgb = m_colorHighlight;
                         IntPtr hWnd = this.Handle;
-                        Module.abmSetHighlightColor((int)hWnd, Module.colorref(rgb));
+                        Module.abmSetHighlightColor((int)hWnd, Module.colorref(m_colorHighlight));
                     }
                 }
             }
@@ -1198,9 +1196,8 @@ namespace Welnetor
                     m_colorShadow = value;
                     if (m_bValidHandle)
                     {
-                        Color rgb = m_colorShadow;
                         IntPtr hWnd = this.Handle;
-                        Module.abmSetShadowColor((int)hWnd, Module.colorref(rgb));
+                        Module.abmSetShadowColor((int)hWnd, Module.colorref(m_colorShadow));
                     }
                 }
             }
