@@ -798,9 +798,7 @@ public partial class WelnetorPictureBox : Label
                         // The VistaAero surface forces the caption's normal colour to white.
                         if (m_nSurface == Surfaces.VistaAero)
                         {
-                            Color c = Color.FromArgb(255, 255, 255);
-
-                            m_tdescCaption.ColorNormal = c;
+                            m_tdescCaption.ColorNormal = Color.FromArgb(255, 255, 255);
                         }
 
                         Module.abmSetSurface((int)Handle, (short)m_nSurface);
