@@ -61,11 +61,10 @@ using System.Windows.Forms;
 					// just cached in m_nSpecialEffect.
 					if( m_bValidHandle == true )
 					{
-						IntPtr handle = Handle;
 						// The handle is narrowed with ToInt32 and the effect with a short cast, so
 						// the engine receives a 32-bit handle value and a 16-bit effect code. Any
 						// effect value outside the short range would be truncated by the cast.
-						Module.abmSetSpecialEffect( handle.ToInt32() ,( short )m_nSpecialEffect );
+						Module.abmSetSpecialEffect( Handle.ToInt32() ,( short )m_nSpecialEffect );
 						// Invalidate(true) repaints child controls as well as this one, so the
 						// whole surface reflects the new effect.
 						Invalidate( true );
