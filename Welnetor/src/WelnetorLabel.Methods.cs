@@ -357,8 +357,7 @@ namespace Welnetor
             }
             else
             {
-                Color color = Color.Empty;
-                sc.BackColor2 = color;
+                sc.BackColor2 = Color.Empty;
             }
         }
         /// <summary>
@@ -388,8 +387,7 @@ namespace Welnetor
             }
             else
             {
-                Color color = Color.Empty;
-                t.ColorToMix = color;
+                t.ColorToMix = Color.Empty;
             }
             t.PercentageColorMix = pts->nPercentageColorMix;
             t.LightIntensity = pts->nLightIntensity;
@@ -687,8 +685,7 @@ namespace Welnetor
                 // copy, which is kept in m_bmpTempButton and returned.
                 int bitmap = Module.abmGetControlBitmap((int)this.Handle, (short)nImage);
                 IntPtr hbit = new IntPtr(bitmap);
-                IntPtr p = hbit;
-                m_bmpTempButton = Bitmap.FromHbitmap((System.IntPtr)p);
+                m_bmpTempButton = Bitmap.FromHbitmap(hbit);
                 return (m_bmpTempButton);
             }
         }
@@ -977,8 +974,7 @@ namespace Welnetor
                     m_colorPictureTransp = value;
                     if (m_bValidHandle)
                     {
-                        Color color = m_colorPictureTransp;
-                        Module.abmSetPictureTranspColor((int)this.Handle, Module.colorref(color));
+                        Module.abmSetPictureTranspColor((int)this.Handle, Module.colorref(m_colorPictureTransp));
                     }
                 }
             }
