@@ -78,10 +78,10 @@ namespace Welnetor
                 // The low byte goes into the red argument of Color.FromArgb(r, g, b), and bits
                 // 16-23 go into blue. For example, 0x0000FF gives red 255, and 0xFF0000 gives blue
                 // 255. The same unpacking is repeated for every colour in this method.
-                int blue = (pts->colorNormal & 0x000000FF);
+                int red = (pts->colorNormal & 0x000000FF);
                 int green = ((pts->colorNormal >> 8) & 0x000000FF);
-                int red = ((pts->colorNormal >> 16) & 0x000000FF);
-                Color color = Color.FromArgb(blue, green, red);
+                int blue = ((pts->colorNormal >> 16) & 0x000000FF);
+                Color color = Color.FromArgb(red, green, blue);
 
                 td.ColorNormal = color;
             }
@@ -90,10 +90,10 @@ namespace Welnetor
 
             if (pts->colorMouseOver != -1)
             {
-                int blue = (pts->colorMouseOver & 0x000000FF);
+                int red = (pts->colorMouseOver & 0x000000FF);
                 int green = ((pts->colorMouseOver >> 8) & 0x000000FF);
-                int red = ((pts->colorMouseOver >> 16) & 0x000000FF);
-                Color color = Color.FromArgb(blue, green, red);
+                int blue = ((pts->colorMouseOver >> 16) & 0x000000FF);
+                Color color = Color.FromArgb(red, green, blue);
 
                 td.ColorMouseOver = color;
             }
@@ -102,10 +102,10 @@ namespace Welnetor
 
             if (pts->colorPressed != -1)
             {
-                int blue = (pts->colorPressed & 0x000000FF);
+                int red = (pts->colorPressed & 0x000000FF);
                 int green = ((pts->colorPressed >> 8) & 0x000000FF);
-                int red = ((pts->colorPressed >> 16) & 0x000000FF);
-                Color color = Color.FromArgb(blue, green, red);
+                int blue = ((pts->colorPressed >> 16) & 0x000000FF);
+                Color color = Color.FromArgb(red, green, blue);
 
                 td.ColorPressed = color;
             }
@@ -114,10 +114,10 @@ namespace Welnetor
 
             if (pts->colorSolidBack != -1)
             {
-                int blue = (pts->colorSolidBack & 0x000000FF);
+                int red = (pts->colorSolidBack & 0x000000FF);
                 int green = ((pts->colorSolidBack >> 8) & 0x000000FF);
-                int red = ((pts->colorSolidBack >> 16) & 0x000000FF);
-                Color color = Color.FromArgb(blue, green, red);
+                int blue = ((pts->colorSolidBack >> 16) & 0x000000FF);
+                Color color = Color.FromArgb(red, green, blue);
 
                 td.ColorSolidBack = color;
             }
@@ -126,10 +126,10 @@ namespace Welnetor
 
             if (pts->colorBorder != -1)
             {
-                int blue = (pts->colorBorder & 0x000000FF);
+                int red = (pts->colorBorder & 0x000000FF);
                 int green = ((pts->colorBorder >> 8) & 0x000000FF);
-                int red = ((pts->colorBorder >> 16) & 0x000000FF);
-                Color color = Color.FromArgb(blue, green, red);
+                int blue = ((pts->colorBorder >> 16) & 0x000000FF);
+                Color color = Color.FromArgb(red, green, blue);
 
                 td.ColorBorder = color;
             }
@@ -153,10 +153,10 @@ namespace Welnetor
             td.SolidBackShadow = (pts->bSolidBackShadow == 0 ? false : true);
             if (pts->colorHighlight != -1)
             {
-                int blue = (pts->colorHighlight & 0x000000FF);
+                int red = (pts->colorHighlight & 0x000000FF);
                 int green = ((pts->colorHighlight >> 8) & 0x000000FF);
-                int red = ((pts->colorHighlight >> 16) & 0x000000FF);
-                Color color = Color.FromArgb(blue, green, red);
+                int blue = ((pts->colorHighlight >> 16) & 0x000000FF);
+                Color color = Color.FromArgb(red, green, blue);
 
                 td.ColorHighlight = color;
             }
@@ -164,10 +164,10 @@ namespace Welnetor
                 td.ColorHighlight = Color.Empty;
             if (pts->colorShadow != -1)
             {
-                int blue = (pts->colorShadow & 0x000000FF);
+                int red = (pts->colorShadow & 0x000000FF);
                 int green = ((pts->colorShadow >> 8) & 0x000000FF);
-                int red = ((pts->colorShadow >> 16) & 0x000000FF);
-                Color color = Color.FromArgb(blue, green, red);
+                int blue = ((pts->colorShadow >> 16) & 0x000000FF);
+                Color color = Color.FromArgb(red, green, blue);
 
                 td.ColorShadow = color;
             }
@@ -175,10 +175,10 @@ namespace Welnetor
                 td.ColorShadow = Color.Empty;
             if (pts->colorHalo != -1)
             {
-                int blue = (pts->colorHalo & 0x000000FF);
+                int red = (pts->colorHalo & 0x000000FF);
                 int green = ((pts->colorHalo >> 8) & 0x000000FF);
-                int red = ((pts->colorHalo >> 16) & 0x000000FF);
-                Color color = Color.FromArgb(blue, green, red);
+                int blue = ((pts->colorHalo >> 16) & 0x000000FF);
+                Color color = Color.FromArgb(red, green, blue);
 
                 td.ColorHalo = color;
             }
@@ -186,10 +186,10 @@ namespace Welnetor
                 td.ColorHalo = Color.Empty;
             if (pts->colorSolidBackShadow != -1)
             {
-                int blue = (pts->colorSolidBackShadow & 0x000000FF);
+                int red = (pts->colorSolidBackShadow & 0x000000FF);
                 int green = ((pts->colorSolidBackShadow >> 8) & 0x000000FF);
-                int red = ((pts->colorSolidBackShadow >> 16) & 0x000000FF);
-                Color color = Color.FromArgb(blue, green, red);
+                int blue = ((pts->colorSolidBackShadow >> 16) & 0x000000FF);
+                Color color = Color.FromArgb(red, green, blue);
 
                 td.ColorSolidBackShadow = color;
             }
@@ -310,10 +310,10 @@ namespace Welnetor
             // SetTextSettings.
             if (pcs->color != -1)
             {
-                int blue = (pcs->color & 0x000000FF);
+                int red = (pcs->color & 0x000000FF);
                 int green = ((pcs->color >> 8) & 0x000000FF);
-                int red = ((pcs->color >> 16) & 0x000000FF);
-                Color color = Color.FromArgb(blue, green, red);
+                int blue = ((pcs->color >> 16) & 0x000000FF);
+                Color color = Color.FromArgb(red, green, blue);
 
                 // the main surface color is applied also to the control when it differs from the parent's back color
                 if (nElement == SurfaceColorElems.Back)
@@ -349,10 +349,10 @@ namespace Welnetor
             sc.Render3DType = (ColorRenderType)pcs->nRender3D;
             if (pcs->color2 != -1)
             {
-                int blue = (pcs->color2 & 0x000000FF);
+                int red = (pcs->color2 & 0x000000FF);
                 int green = ((pcs->color2 >> 8) & 0x000000FF);
-                int red = ((pcs->color2 >> 16) & 0x000000FF);
-                Color color = Color.FromArgb(blue, green, red);
+                int blue = ((pcs->color2 >> 16) & 0x000000FF);
+                Color color = Color.FromArgb(red, green, blue);
                 sc.BackColor2 = color;
             }
             else
@@ -379,10 +379,10 @@ namespace Welnetor
             // settings.
             if (pts->colorToMix != -1)
             {
-                int blue = (pts->colorToMix & 0x000000FF);
+                int red = (pts->colorToMix & 0x000000FF);
                 int green = ((pts->colorToMix >> 8) & 0x000000FF);
-                int red = ((pts->colorToMix >> 16) & 0x000000FF);
-                Color color = Color.FromArgb(blue, green, red);
+                int blue = ((pts->colorToMix >> 16) & 0x000000FF);
+                Color color = Color.FromArgb(red, green, blue);
                 t.ColorToMix = color;
             }
             else
