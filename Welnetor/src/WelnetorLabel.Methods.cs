@@ -81,9 +81,7 @@ namespace Welnetor
                 int red = (pts->colorNormal & 0x000000FF);
                 int green = ((pts->colorNormal >> 8) & 0x000000FF);
                 int blue = ((pts->colorNormal >> 16) & 0x000000FF);
-                Color color = Color.FromArgb(red, green, blue);
-
-                td.ColorNormal = color;
+                td.ColorNormal = Color.FromArgb(red, green, blue);
             }
             else
                 td.ColorNormal = Color.Empty;
@@ -93,9 +91,7 @@ namespace Welnetor
                 int red = (pts->colorMouseOver & 0x000000FF);
                 int green = ((pts->colorMouseOver >> 8) & 0x000000FF);
                 int blue = ((pts->colorMouseOver >> 16) & 0x000000FF);
-                Color color = Color.FromArgb(red, green, blue);
-
-                td.ColorMouseOver = color;
+                td.ColorMouseOver = Color.FromArgb(red, green, blue);
             }
             else
                 td.ColorMouseOver = Color.Empty;
@@ -105,9 +101,7 @@ namespace Welnetor
                 int red = (pts->colorPressed & 0x000000FF);
                 int green = ((pts->colorPressed >> 8) & 0x000000FF);
                 int blue = ((pts->colorPressed >> 16) & 0x000000FF);
-                Color color = Color.FromArgb(red, green, blue);
-
-                td.ColorPressed = color;
+                td.ColorPressed = Color.FromArgb(red, green, blue);
             }
             else
                 td.ColorPressed = Color.Empty;
@@ -117,9 +111,7 @@ namespace Welnetor
                 int red = (pts->colorSolidBack & 0x000000FF);
                 int green = ((pts->colorSolidBack >> 8) & 0x000000FF);
                 int blue = ((pts->colorSolidBack >> 16) & 0x000000FF);
-                Color color = Color.FromArgb(red, green, blue);
-
-                td.ColorSolidBack = color;
+                td.ColorSolidBack = Color.FromArgb(red, green, blue);
             }
             else
                 td.ColorSolidBack = Color.Empty;
@@ -129,9 +121,7 @@ namespace Welnetor
                 int red = (pts->colorBorder & 0x000000FF);
                 int green = ((pts->colorBorder >> 8) & 0x000000FF);
                 int blue = ((pts->colorBorder >> 16) & 0x000000FF);
-                Color color = Color.FromArgb(red, green, blue);
-
-                td.ColorBorder = color;
+                td.ColorBorder = Color.FromArgb(red, green, blue);
             }
             else
                 td.ColorBorder = Color.Empty;
@@ -156,9 +146,7 @@ namespace Welnetor
                 int red = (pts->colorHighlight & 0x000000FF);
                 int green = ((pts->colorHighlight >> 8) & 0x000000FF);
                 int blue = ((pts->colorHighlight >> 16) & 0x000000FF);
-                Color color = Color.FromArgb(red, green, blue);
-
-                td.ColorHighlight = color;
+                td.ColorHighlight = Color.FromArgb(red, green, blue);
             }
             else
                 td.ColorHighlight = Color.Empty;
@@ -167,9 +155,7 @@ namespace Welnetor
                 int red = (pts->colorShadow & 0x000000FF);
                 int green = ((pts->colorShadow >> 8) & 0x000000FF);
                 int blue = ((pts->colorShadow >> 16) & 0x000000FF);
-                Color color = Color.FromArgb(red, green, blue);
-
-                td.ColorShadow = color;
+                td.ColorShadow = Color.FromArgb(red, green, blue);
             }
             else
                 td.ColorShadow = Color.Empty;
@@ -178,9 +164,7 @@ namespace Welnetor
                 int red = (pts->colorHalo & 0x000000FF);
                 int green = ((pts->colorHalo >> 8) & 0x000000FF);
                 int blue = ((pts->colorHalo >> 16) & 0x000000FF);
-                Color color = Color.FromArgb(red, green, blue);
-
-                td.ColorHalo = color;
+                td.ColorHalo = Color.FromArgb(red, green, blue);
             }
             else
                 td.ColorHalo = Color.Empty;
@@ -189,9 +173,7 @@ namespace Welnetor
                 int red = (pts->colorSolidBackShadow & 0x000000FF);
                 int green = ((pts->colorSolidBackShadow >> 8) & 0x000000FF);
                 int blue = ((pts->colorSolidBackShadow >> 16) & 0x000000FF);
-                Color color = Color.FromArgb(red, green, blue);
-
-                td.ColorSolidBackShadow = color;
+                td.ColorSolidBackShadow = Color.FromArgb(red, green, blue);
             }
             else
                 td.ColorSolidBackShadow = Color.Empty;
@@ -352,8 +334,7 @@ namespace Welnetor
                 int red = (pcs->color2 & 0x000000FF);
                 int green = ((pcs->color2 >> 8) & 0x000000FF);
                 int blue = ((pcs->color2 >> 16) & 0x000000FF);
-                Color color = Color.FromArgb(red, green, blue);
-                sc.BackColor2 = color;
+                sc.BackColor2 = Color.FromArgb(red, green, blue);
             }
             else
             {
@@ -382,8 +363,7 @@ namespace Welnetor
                 int red = (pts->colorToMix & 0x000000FF);
                 int green = ((pts->colorToMix >> 8) & 0x000000FF);
                 int blue = ((pts->colorToMix >> 16) & 0x000000FF);
-                Color color = Color.FromArgb(red, green, blue);
-                t.ColorToMix = color;
+                t.ColorToMix = Color.FromArgb(red, green, blue);
             }
             else
             {
