@@ -114,7 +114,7 @@ namespace Welnetor {
             // abmButtonRender on every paint.
             m_nStatus |= 4;
             StartAnim((int)(ActiveAnimations.ANIM_MOUSEOVER));
-            Module.abmPlayButtonSound((int)Handle, 2);
+            Module.abmPlayButtonSound((int)Handle, (int)Sounds.MouseOver);
             Invalidate(true);
 
             base.OnMouseEnter(e);
@@ -123,7 +123,7 @@ namespace Welnetor {
         protected override void OnMouseLeave(EventArgs e) {
             m_nStatus &= ~4;
             StartAnim((int)(ActiveAnimations.ANIM_NONE));
-            Module.abmPlayButtonSound((int)Handle, 3);
+            Module.abmPlayButtonSound((int)Handle, (int)Sounds.MouseOut);
             Invalidate(true);
 
             base.OnMouseLeave(e);
