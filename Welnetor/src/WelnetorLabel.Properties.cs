@@ -225,7 +225,7 @@ namespace Welnetor
                 // picture, 1 for Pressed, 2 for MouseOver, 3 for Custom, 4 for Texture and 5 for
                 // Disabled. Note that Pressed is 1 and MouseOver is 2, which is not the order the
                 // properties appear in. Keep these indexes in step with SetPictureFile.
-                SetPictureFile(0, value);
+                SetPictureFile((int)Pictures.Normal, value);
             }
         }
 
@@ -260,7 +260,7 @@ namespace Welnetor
             set
             {
                 // This setter uses index 2, while PicturePressed uses 1.
-                SetPictureFile(2, value);
+                SetPictureFile((int)Pictures.MouseOver, value);
             }
         }
 
@@ -291,7 +291,7 @@ namespace Welnetor
             set
             {
                 // This setter uses index 1, while PictureMouseOver uses 2.
-                SetPictureFile(1, value);
+                SetPictureFile((int)Pictures.Pressed, value);
             }
         }
 
@@ -322,7 +322,7 @@ namespace Welnetor
             set
             {
                 // Index 3 is for the custom-shape picture.
-                SetPictureFile(3, value);
+                SetPictureFile((int)Pictures.Custom, value);
             }
         }
 
@@ -353,7 +353,7 @@ namespace Welnetor
             set
             {
                 // Index 4 is for the texture picture.
-                SetPictureFile(4, value);
+                SetPictureFile((int)Pictures.Texture, value);
             }
         }
 
@@ -384,7 +384,7 @@ namespace Welnetor
             set
             {
                 // Index 5 is for the disabled picture.
-                SetPictureFile(5, value);
+                SetPictureFile((int)Pictures.Disabled, value);
             }
         }
 
@@ -416,7 +416,7 @@ namespace Welnetor
             {
                 // The sound setters pass fixed indexes to SetSoundFile: 0 for MouseDown, 1 for
                 // MouseUp, 2 for MouseOver and 3 for MouseOut.
-                SetSoundFile(0, value);
+                SetSoundFile((int)Sounds.MouseDown, value);
             }
         }
 
@@ -447,7 +447,7 @@ namespace Welnetor
             set
             {
                 // Index 1 is MouseUp.
-                SetSoundFile(1, value);
+                SetSoundFile((int)Sounds.MouseUp, value);
             }
         }
 
@@ -478,7 +478,7 @@ namespace Welnetor
             set
             {
                 // Index 2 is MouseOver.
-                SetSoundFile(2, value);
+                SetSoundFile((int)Sounds.MouseOver, value);
             }
         }
 
@@ -509,7 +509,7 @@ namespace Welnetor
             set
             {
                 // Index 3 is MouseOut.
-                SetSoundFile(3, value);
+                SetSoundFile((int)Sounds.MouseOut, value);
             }
         }
 
@@ -905,7 +905,7 @@ namespace Welnetor
                     // When m_nStyle is 4, only a raise factor of zero reaches the engine. Any
                     // other value is still stored in the field but is not sent and does not cause
                     // a redraw.
-                    if (m_nStyle != 4
+                    if (m_nStyle != (int)AbmStyles.Glass
                         || m_nButtonRaiseFactor == 0)
                     {
                         Module.abmSetButtonRaiseFactor((int)Handle, this.m_nButtonRaiseFactor);
