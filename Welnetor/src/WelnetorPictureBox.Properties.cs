@@ -278,7 +278,7 @@ namespace Welnetor
                 // 0. The slots are Picture 0, PicturePressed 1, PictureMouseOver 2, PictureCustom
                 // 3, PictureTexture 4 and PictureDisabled 5. The index must match the property, or
                 // the file goes to the wrong picture state.
-                SetPictureFile(0, value);
+                SetPictureFile((int)Pictures.Normal, value);
             }       
         }
 
@@ -321,7 +321,7 @@ namespace Welnetor
             {
                 // Slot 2 is the mouse-over picture. Note that the order differs from the order the
                 // properties are declared in.
-                SetPictureFile(2, value);
+                SetPictureFile((int)Pictures.MouseOver, value);
             }       
         }
 
@@ -358,7 +358,7 @@ namespace Welnetor
             set
             {
                 // Slot 1 is the pressed picture.
-                SetPictureFile(1, value);
+                SetPictureFile((int)Pictures.Pressed, value);
             }       
         }
 
@@ -394,7 +394,7 @@ namespace Welnetor
             }       
             set
             {
-                SetPictureFile(3, value);
+                SetPictureFile((int)Pictures.Custom, value);
             }       
         }
 
@@ -430,7 +430,7 @@ namespace Welnetor
             }       
             set
             {
-                SetPictureFile(4, value);
+                SetPictureFile((int)Pictures.Texture, value);
             }       
         }
 
@@ -466,7 +466,7 @@ namespace Welnetor
             }       
             set
             {
-                SetPictureFile(5, value);
+                SetPictureFile((int)Pictures.Disabled, value);
             }       
         }
 
@@ -504,7 +504,7 @@ namespace Welnetor
             {
                 // Sound slots: MouseDown 0, MouseUp 1, MouseOver 2, MouseOut 3. The index chooses
                 // which mouse event plays the file.
-                SetSoundFile(0, value);
+                SetSoundFile((int)Sounds.MouseDown, value);
             }       
         }
 
@@ -540,7 +540,7 @@ namespace Welnetor
             }       
             set
             {
-                SetSoundFile(1, value);
+                SetSoundFile((int)Sounds.MouseUp, value);
             }       
         }
 
@@ -576,7 +576,7 @@ namespace Welnetor
             }       
             set
             {
-                SetSoundFile(2, value);
+                SetSoundFile((int)Sounds.MouseOver, value);
             }       
         }
 
@@ -612,7 +612,7 @@ namespace Welnetor
             }       
             set
             {
-                SetSoundFile(3, value);
+                SetSoundFile((int)Sounds.MouseOut, value);
             }       
         }
 
