@@ -501,34 +501,34 @@ public partial class WelnetorPictureBox : Label
                     case 0:
                         // If the animation is missing or already active, the method returns before
                         // the frames are reset, so an animation that is running is not restarted.
-                        if (Module.abmAnimExists(h, 0) != 0 && m_nActiveAnimation != 1)
+                        if (Module.abmAnimExists(h, 0) != 0 && m_nActiveAnimation != (short)ActiveAnimations.ANIM_NORMAL)
                         {
-                            Module.abmKillTimer(h, 11);
-                            Module.abmKillTimer(h, 12);
-                            m_nActiveAnimation = 1;
-                            nTimer = 10;
+                            Module.abmKillTimer(h, (int)TimerIDs.TIMER_MOUSEOVER);
+                            Module.abmKillTimer(h, (int)TimerIDs.TIMER_PRESSED);
+                            m_nActiveAnimation = (short)ActiveAnimations.ANIM_NORMAL;
+                            nTimer = (int)TimerIDs.TIMER_NORMAL;
                         }
                         else return;
 
                         break;
                     case 1:
-                        if (Module.abmAnimExists(h, 1) != 0 && m_nActiveAnimation != 3)
+                        if (Module.abmAnimExists(h, 1) != 0 && m_nActiveAnimation != (short)ActiveAnimations.ANIM_PRESSED)
                         {
-                            Module.abmKillTimer(h, 10);
-                            Module.abmKillTimer(h, 11);
-                            m_nActiveAnimation = 3;
-                            nTimer = 12;
+                            Module.abmKillTimer(h, (int)TimerIDs.TIMER_NORMAL);
+                            Module.abmKillTimer(h, (int)TimerIDs.TIMER_MOUSEOVER);
+                            m_nActiveAnimation = (short)ActiveAnimations.ANIM_PRESSED;
+                            nTimer = (int)TimerIDs.TIMER_PRESSED;
                         }
                         else return;
 
                         break;
                     case 2:
-                        if (Module.abmAnimExists(h, 2) != 0 && m_nActiveAnimation != 2)
+                        if (Module.abmAnimExists(h, 2) != 0 && m_nActiveAnimation != (short)ActiveAnimations.ANIM_MOUSEOVER)
                         {
-                            Module.abmKillTimer(h, 10);
-                            Module.abmKillTimer(h, 12);
-                            m_nActiveAnimation = 2;
-                            nTimer = 11;
+                            Module.abmKillTimer(h, (int)TimerIDs.TIMER_NORMAL);
+                            Module.abmKillTimer(h, (int)TimerIDs.TIMER_PRESSED);
+                            m_nActiveAnimation = (short)ActiveAnimations.ANIM_MOUSEOVER;
+                            nTimer = (int)TimerIDs.TIMER_MOUSEOVER;
                         }
                         else return;
                         break;
