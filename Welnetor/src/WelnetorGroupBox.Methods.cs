@@ -82,7 +82,6 @@ namespace Welnetor
 				int  iRed, 
 					 iGreen, 
 					 iBlue;
-				Color tempColor;
 
 				int iClr = (int)pts->colorNormal;
 				// A value of -1 marks the color as unset and maps to Color.Empty. Any other value,
@@ -98,8 +97,7 @@ namespace Welnetor
 
 					// Color.FromArgb with three arguments makes the color fully opaque, so any
 					// alpha in the native value is dropped.
-					tempColor	    = Color.FromArgb (iRed, iGreen, iBlue);
-					tdesc.ColorNormal = tempColor;
+					tdesc.ColorNormal = Color.FromArgb (iRed, iGreen, iBlue);
 				}
 				else
 					tdesc.ColorNormal = Color.Empty;
@@ -112,8 +110,7 @@ namespace Welnetor
 					iGreen	= ((iClr & 0x0000FF00) >> 8);
 					iRed	= ((iClr & 0x000000FF));
 
-					tempColor	      = Color.FromArgb (iRed, iGreen, iBlue);
-					tdesc.ColorMouseOver = tempColor;
+					tdesc.ColorMouseOver = Color.FromArgb (iRed, iGreen, iBlue);
 				}
 				else
 					tdesc.ColorMouseOver = Color.Empty;
@@ -126,8 +123,7 @@ namespace Welnetor
 					iGreen	= ((iClr & 0x0000FF00) >> 8);
 					iRed	= ((iClr & 0x000000FF));
 
-					tempColor	    = Color.FromArgb (iRed, iGreen, iBlue);
-					tdesc.ColorPressed = tempColor;
+					tdesc.ColorPressed = Color.FromArgb (iRed, iGreen, iBlue);
 				}
 				else
 					tdesc.ColorPressed = Color.Empty;
@@ -140,8 +136,7 @@ namespace Welnetor
 					iGreen	= ((iClr & 0x0000FF00) >> 8);
 					iRed	= ((iClr & 0x000000FF));
 
-					tempColor	    = Color.FromArgb (iRed, iGreen, iBlue);
-					tdesc.ColorSolidBack = tempColor;
+					tdesc.ColorSolidBack = Color.FromArgb (iRed, iGreen, iBlue);
 				}
 				else
 					tdesc.ColorSolidBack = Color.Empty;
@@ -154,8 +149,7 @@ namespace Welnetor
 					iGreen	= ((iClr & 0x0000FF00) >> 8);
 					iRed	= ((iClr & 0x000000FF));
 
-					tempColor	   = Color.FromArgb (iRed, iGreen, iBlue);
-					tdesc.ColorBorder = tempColor;
+					tdesc.ColorBorder = Color.FromArgb (iRed, iGreen, iBlue);
 				}
 				else
 					tdesc.ColorBorder = Color.Empty;
@@ -185,8 +179,7 @@ namespace Welnetor
 					iGreen	= ((iClr & 0x0000FF00) >> 8);
 					iRed	= ((iClr & 0x000000FF));
 
-					tempColor		  = Color.FromArgb (iRed, iGreen, iBlue);
-					tdesc.ColorHighlight = tempColor;
+					tdesc.ColorHighlight = Color.FromArgb (iRed, iGreen, iBlue);
 				}
 				else
 					tdesc.ColorHighlight = Color.Empty;
@@ -199,8 +192,7 @@ namespace Welnetor
 					iGreen  = ((iClr & 0x0000FF00) >> 8);
 					iRed    = ((iClr & 0x000000FF));
 
-					tempColor	   = Color.FromArgb (iRed, iGreen, iBlue);
-					tdesc.ColorShadow = tempColor;
+					tdesc.ColorShadow = Color.FromArgb (iRed, iGreen, iBlue);
 				}
 				else
 					tdesc.ColorShadow = Color.Empty;
@@ -213,8 +205,7 @@ namespace Welnetor
 					iGreen  = ((iClr & 0x0000FF00) >> 8);
 					iRed    = ((iClr & 0x000000FF));
 
-					tempColor	   = Color.FromArgb (iRed, iGreen, iBlue);
-					tdesc.ColorHalo = tempColor;
+					tdesc.ColorHalo = Color.FromArgb (iRed, iGreen, iBlue);
 				}
 				else
 					tdesc.ColorHalo = Color.Empty;
@@ -227,8 +218,7 @@ namespace Welnetor
 					iGreen	= ((iClr & 0x0000FF00) >> 8);
 					iRed	= ((iClr & 0x000000FF));
 
-					tempColor	          = Color.FromArgb (iRed, iGreen, iBlue);
-					tdesc.ColorSolidBackShadow = tempColor;
+					tdesc.ColorSolidBackShadow = Color.FromArgb (iRed, iGreen, iBlue);
 				}
 				else
 					tdesc.ColorSolidBackShadow = Color.Empty;
@@ -358,7 +348,6 @@ namespace Welnetor
 					 iGreen, 
 					 iBlue;
 				int  iClr;
-				Color tempColor;
 
 				iClr = (int)pcs->color;
 				if (iClr != -1)
@@ -376,16 +365,13 @@ namespace Welnetor
 						// a template is applied.
 						if (pcs->color != (int)(Module.colorref( this.Parent.BackColor )))
 						{
-							tempColor      = Color.FromArgb (iRed, iGreen, iBlue);
-							colorDesc.BackColor = tempColor;
-							tempColor =Color.FromArgb (iRed, iGreen, iBlue);
-							this.BackColor = tempColor;
+							colorDesc.BackColor = Color.FromArgb (iRed, iGreen, iBlue);
+							this.BackColor = Color.FromArgb (iRed, iGreen, iBlue);
 						}
 					}
 					else
 					{
-						tempColor	      = Color.FromArgb (iRed, iGreen, iBlue);
-						colorDesc.BackColor = tempColor;
+						colorDesc.BackColor = Color.FromArgb (iRed, iGreen, iBlue);
 					}
 				}
 				else
@@ -409,8 +395,7 @@ namespace Welnetor
 					iGreen	= ((iClr & 0x0000FF00) >> 8);
 					iRed	= ((iClr & 0x000000FF));
 
-					tempColor	        = Color.FromArgb (iRed, iGreen, iBlue);
-					colorDesc.BackColor2 = tempColor;
+					colorDesc.BackColor2 = Color.FromArgb (iRed, iGreen, iBlue);
 				}
 				else
 					colorDesc.BackColor2 = Color.Empty;
@@ -441,8 +426,7 @@ namespace Welnetor
 					iGreen	= ((iClr & 0x0000FF00) >> 8);
 					iRed	= ((iClr & 0x000000FF));
 
-					Color tempColor	        = Color.FromArgb (iRed, iGreen, iBlue);
-					tdesc.ColorToMix			= tempColor;
+					tdesc.ColorToMix = Color.FromArgb (iRed, iGreen, iBlue);
 				}
 				else
 					tdesc.ColorToMix = Color.Empty;
@@ -714,8 +698,7 @@ namespace Welnetor
 							// white. This overwrites any color chosen earlier.
 							if (m_nSurface == Surfaces.VistaAero)
 							{
-								Color tColor = Color.FromArgb(0xFF, 0xFF, 0xFF);
-								m_tdescCaption.ColorNormal = tColor;
+								m_tdescCaption.ColorNormal = Color.FromArgb(0xFF, 0xFF, 0xFF);
 							}
 
 							Module.abmSetSurface ((int)Handle, (Int16)m_nSurface);
@@ -738,25 +721,20 @@ namespace Welnetor
 		{
 			get
 			{
-				Color colorRet = m_colorPictureTransp;
-				return colorRet;
+				return m_colorPictureTransp;
 			}
 
 			set
 			{
-				Color colorTemp = value;
-
 				// The native call is made only when the color actually changes, so setting the
 				// same value costs nothing.
-				if (m_colorPictureTransp != colorTemp)
+				if (m_colorPictureTransp != value)
 				{
 					m_colorPictureTransp = value;
 
 					if (m_bValidHandle)
 					{
-						Color colorCurPicTransp = m_colorPictureTransp;
-			
-						Module.abmSetPictureTranspColor ((int)Handle, Module.colorref(colorCurPicTransp));
+						Module.abmSetPictureTranspColor ((int)Handle, Module.colorref(m_colorPictureTransp));
 					}
 				}
 			}
@@ -931,13 +909,10 @@ namespace Welnetor
 			// The engine returns an HBITMAP as an int, which truncates a handle above 32 bits on a
 			// 64-bit process. FromHbitmap makes a GDI+ copy and does not free the native handle.
 			int iBitmap = Module.abmGetControlBitmap ((int)Handle, (Int16)nImage);
-			IntPtr test;
-		
-			test = new IntPtr(iBitmap);
 		
 			// The bitmap is also kept in m_bmpTempButton, so each call replaces the reference the
 			// control held before.
-			m_bmpTempButton = Bitmap.FromHbitmap(test);
+			m_bmpTempButton = Bitmap.FromHbitmap(new IntPtr(iBitmap));
 
 			return m_bmpTempButton;
 		}
