@@ -83,7 +83,7 @@ namespace Welnetor
 					 iGreen, 
 					 iBlue;
 
-				int iClr = (int)pts->colorNormal;
+				int iClr = pts->colorNormal;
 				// A value of -1 marks the color as unset and maps to Color.Empty. Any other value,
 				// including 0 (black), is a real color.
 				if (iClr != -1)
@@ -103,7 +103,7 @@ namespace Welnetor
 					tdesc.ColorNormal = Color.Empty;
 
 
-				iClr = (int)pts->colorMouseOver;
+				iClr = pts->colorMouseOver;
 				if (iClr != -1)
 				{
 					iBlue	= ((iClr & 0x00FF0000) >> 16);
@@ -116,7 +116,7 @@ namespace Welnetor
 					tdesc.ColorMouseOver = Color.Empty;
 
 
-				iClr = (int)pts->colorPressed;
+				iClr = pts->colorPressed;
 				if (iClr != -1)
 				{
 					iBlue	= ((iClr & 0x00FF0000) >> 16);
@@ -129,7 +129,7 @@ namespace Welnetor
 					tdesc.ColorPressed = Color.Empty;
 
 
-				iClr = (int)pts->colorSolidBack;
+				iClr = pts->colorSolidBack;
 				if (iClr != -1)
 				{
 					iBlue	= ((iClr & 0x00FF0000) >> 16);
@@ -142,7 +142,7 @@ namespace Welnetor
 					tdesc.ColorSolidBack = Color.Empty;
 
 
-				iClr = (int)pts->colorBorder;
+				iClr = pts->colorBorder;
 				if (iClr != -1)
 				{
 					iBlue	= ((iClr & 0x00FF0000) >> 16);
@@ -172,7 +172,7 @@ namespace Welnetor
 				tdesc.SolidBackShadow	= (pts->bSolidBackShadow == 0) ? false : true;
 
 
-				iClr = (int)pts->colorHighlight;
+				iClr = pts->colorHighlight;
 				if (iClr != -1)
 				{
 					iBlue	= ((iClr & 0x00FF0000) >> 16);
@@ -185,7 +185,7 @@ namespace Welnetor
 					tdesc.ColorHighlight = Color.Empty;
 
 
-				iClr = (int)pts->colorShadow;
+				iClr = pts->colorShadow;
 				if (iClr != -1)
 				{
 					iBlue   = ((iClr & 0x00FF0000) >> 16);
@@ -198,7 +198,7 @@ namespace Welnetor
 					tdesc.ColorShadow = Color.Empty;
 
 
-				iClr = (int)pts->colorHalo;
+				iClr = pts->colorHalo;
 				if (iClr != -1)
 				{
 					iBlue   = ((iClr & 0x00FF0000) >> 16);
@@ -211,7 +211,7 @@ namespace Welnetor
 					tdesc.ColorHalo = Color.Empty;
 
 
-				iClr = (int)pts->colorSolidBackShadow;
+				iClr = pts->colorSolidBackShadow;
 				if (iClr != -1)
 				{
 					iBlue	= ((iClr & 0x00FF0000) >> 16);
@@ -349,7 +349,7 @@ namespace Welnetor
 					 iBlue;
 				int  iClr;
 
-				iClr = (int)pcs->color;
+				iClr = pcs->color;
 				if (iClr != -1)
 				{
 					iBlue	= ((iClr & 0x00FF0000) >> 16);
@@ -363,7 +363,7 @@ namespace Welnetor
 					{
 						// This reads Parent directly and throws if the control has no parent when
 						// a template is applied.
-						if (pcs->color != (int)(Module.colorref( this.Parent.BackColor )))
+						if (pcs->color != Module.colorref( this.Parent.BackColor ))
 						{
 							colorDesc.BackColor = Color.FromArgb (iRed, iGreen, iBlue);
 							this.BackColor = Color.FromArgb (iRed, iGreen, iBlue);
@@ -388,7 +388,7 @@ namespace Welnetor
 				colorDesc.GradientFactor= pcs->nGradientFactor;
 				colorDesc.Render3DType	= (ColorRenderType)pcs->nRender3D;
 
-				iClr = (int)pcs->color2;
+				iClr = pcs->color2;
 				if (iClr != -1)
 				{
 					iBlue	= ((iClr & 0x00FF0000) >> 16);
@@ -419,7 +419,7 @@ namespace Welnetor
 				int  iRed, 
 					 iGreen, 
 					 iBlue;
-				int iClr = (int)pts->colorToMix;
+				int iClr = pts->colorToMix;
 				if (iClr != -1)
 				{
 					iBlue	= ((iClr & 0x00FF0000) >> 16);
@@ -519,7 +519,7 @@ namespace Welnetor
 							// than the bytes written. nBufferSize is computed from that length and
 							// is not used afterward.
 							byte[] imageToExport = wb.GetBuffer();
-							IntPtr nBufferSize = new IntPtr((int)(wb.GetBuffer().Length));
+							IntPtr nBufferSize = new IntPtr(wb.GetBuffer().Length);
 
 							// When the image came from the grandparent, the position is shifted by
 							// the parent's location so it is in grandparent coordinates. For
@@ -1045,7 +1045,7 @@ namespace Welnetor
 			if (!m_bValidHandle)
 				return false;
 
-			Int32 iRet = Module.abmSetPictureFromHandle ((int)Handle,(Int16)nPicture, (int)hBitmap);
+			Int32 iRet = Module.abmSetPictureFromHandle ((int)Handle,(Int16)nPicture, hBitmap);
 
 			Invalidate();
 
