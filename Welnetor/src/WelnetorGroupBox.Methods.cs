@@ -1171,7 +1171,7 @@ namespace Welnetor
 							// it is already the active one, so repeated calls do not restart it.
 							// The other two timers are stopped only after this check passes.
 							if ((Module.abmAnimExists (base.Handle.ToInt32(), (int)ActiveAnimations.ANIM_NORMAL) == 0) ||
-								(m_nActiveAnimation == 1))
+								(m_nActiveAnimation == (int)ActiveAnimations.ANIM_NORMAL))
 								return;
 
 							// Timer IDs are 10, 11 and 12 for Normal, MouseOver and Pressed. The
@@ -1179,7 +1179,7 @@ namespace Welnetor
 							Module.abmKillTimer (base.Handle.ToInt32(), 11);
 							Module.abmKillTimer (base.Handle.ToInt32(), 12);
 
-							m_nActiveAnimation = 1;
+							m_nActiveAnimation = (Int16)ActiveAnimations.ANIM_NORMAL;
 
 							iTimerId = 10;
 
@@ -1189,13 +1189,13 @@ namespace Welnetor
 						case (int)ActiveAnimations.ANIM_MOUSEOVER:
 
 							if ((Module.abmAnimExists (base.Handle.ToInt32(), (int)ActiveAnimations.ANIM_MOUSEOVER) == 0) ||
-								(m_nActiveAnimation == 2))
+								(m_nActiveAnimation == (int)ActiveAnimations.ANIM_MOUSEOVER))
 								return;
 
 							Module.abmKillTimer (base.Handle.ToInt32(), 10);
 							Module.abmKillTimer (base.Handle.ToInt32(), 12);
 
-							m_nActiveAnimation = 2;
+							m_nActiveAnimation = (Int16)ActiveAnimations.ANIM_MOUSEOVER;
 
 							iTimerId = 11;
 
@@ -1204,13 +1204,13 @@ namespace Welnetor
 						case (int)ActiveAnimations.ANIM_PRESSED:
 
 							if ((Module.abmAnimExists (base.Handle.ToInt32(), (int)ActiveAnimations.ANIM_PRESSED) == 0) ||
-								(m_nActiveAnimation == 3))
+								(m_nActiveAnimation == (int)ActiveAnimations.ANIM_PRESSED))
 								return;
 
 							Module.abmKillTimer (base.Handle.ToInt32(), 10);
 							Module.abmKillTimer (base.Handle.ToInt32(), 11);
 
-							m_nActiveAnimation = 3;
+							m_nActiveAnimation = (Int16)ActiveAnimations.ANIM_PRESSED;
 
 							iTimerId = 12;
 
