@@ -85,14 +85,11 @@ namespace Welnetor
             }
 
             WelneTorWrapper.BOXEDFILE_DESC structBoxedFileDesc = new WelneTorWrapper.BOXEDFILE_DESC();
-            IntPtr pScn;
             byte[] buffer;
             int i;
 
-            pScn = this.Handle;
-
             // Prepare the boxed file desc
-            Module.abmPrepareControlSettings((int)pScn, structBoxedFileDesc);
+            Module.abmPrepareControlSettings((int)this.Handle, structBoxedFileDesc);
 
             // Allocate a buffer for the boxed file
             buffer = new byte[structBoxedFileDesc.nFileSize];
@@ -111,8 +108,7 @@ namespace Welnetor
             m_bbsSettings.m_strBoxed = Convert.ToBase64String(buffer, 0, buffer.Length);
 
             // Free resources
-            pScn = this.Handle;
-            Module.abmFreeControlSettings((int)pScn);
+            Module.abmFreeControlSettings((int)this.Handle);
 
             return true;
         }
@@ -131,8 +127,7 @@ namespace Welnetor
                     // the managed Font.
                     lf.lfFaceName = font.Name; // Ensure that LOGFONT info is the same as Font
 
-                    IntPtr pScn = this.Handle;
-                    Module.abmSetFontText((int)pScn, (short)(pos), lf);
+                    Module.abmSetFontText((int)this.Handle, (short)(pos), lf);
                     Invalidate(); // Force repaint
                 }
             }
@@ -141,29 +136,24 @@ namespace Welnetor
         protected override void OnPaint(PaintEventArgs e)
         {
             int iRgn;
-            IntPtr iRgn2;
             System.Drawing.Region rgnNew;
             IntPtr hdc;
-            IntPtr iScn;
-            int iScn2;
+            int hWnd;
             System.Drawing.Graphics dc;
 
             dc = e.Graphics;
-            iScn = this.Handle;
-            iScn2 = (int)iScn;
+            hWnd = (int)this.Handle;
             hdc = dc.GetHdc();
-            iRgn = (int)hdc;
             // Renders through the native engine onto the raw device context; the HDC must be
             // released before any other drawing goes through this Graphics object.
-            Module.abmButtonRender(iScn2, iRgn, m_nStatus);
+            Module.abmButtonRender(hWnd, (int)hdc, m_nStatus);
             dc.ReleaseHdc(hdc);
 
             // Get the new surface region if the buttons is clickable or has texts around corners
-            iRgn = Module.abmGetRgn(iScn2);
+            iRgn = Module.abmGetRgn(hWnd);
             if (iRgn != 0)
             {
-                iRgn2 = new IntPtr(iRgn);
-                rgnNew = System.Drawing.Region.FromHrgn(iRgn2);
+                rgnNew = System.Drawing.Region.FromHrgn(new IntPtr(iRgn));
 
                 // Assigning a clone lets the temporary Region be disposed right after without
                 // touching the one the control keeps.
@@ -181,8 +171,7 @@ namespace Welnetor
             // passes 0 to hit-test the release.
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
-                IntPtr pScn = this.Handle;
-                Module.abmCellsCheckMouse((int)pScn, e.X, e.Y, 1);
+                Module.abmCellsCheckMouse((int)this.Handle, e.X, e.Y, 1);
             }
 
             base.OnMouseDown(e);
@@ -194,9 +183,7 @@ namespace Welnetor
             {
                 short nClicked;
 
-                IntPtr pScn = this.Handle;
-
-                nClicked = Module.abmCellsCheckMouse((int)pScn, e.X, e.Y, 0);
+                nClicked = Module.abmCellsCheckMouse((int)this.Handle, e.X, e.Y, 0);
 
                 // -1 means the release was not over a cell, so no CellClick is raised.
                 if (nClicked != -1)
@@ -255,8 +242,7 @@ namespace Welnetor
         {
             // The native engine is unlinked from this HWND before the base class finishes
             // destroying it. After this the handle counts as invalid for all native calls.
-            IntPtr pScn = this.Handle;
-            Module.abmButtonUnlink((int)pScn);
+            Module.abmButtonUnlink((int)this.Handle);
             m_bValidHandle = false;
 
             base.OnHandleDestroyed(e);
@@ -264,29 +250,24 @@ namespace Welnetor
 
         protected override void OnParentBackColorChanged(EventArgs e)
         {
-            System.Drawing.Color clrBG;
-
-            clrBG = this.BackColor;
-
             // Only if this control is not colored it's good to follow the parent color...
             if (this.m_colorContainer == System.Drawing.Color.Empty)
             {
                 System.Drawing.Color clrFather;
-                clrFather = (System.Drawing.Color)(this.Parent.BackColor);
+                clrFather = this.Parent.BackColor;
 
                 // A transparent parent hands on the grandparent's colour, and that colour is
                 // passed by abmSetBackColorContainer.
                 if (clrFather == System.Drawing.Color.Transparent)
                 {
-                    if ((Control)(this.Parent).Parent != null)
+                    if (this.Parent.Parent != null)
                     {
-                        clrFather = (System.Drawing.Color)(((Control)this.Parent).Parent).BackColor;
+                        clrFather = this.Parent.Parent.BackColor;
                     }
                 }
                 if (clrFather != System.Drawing.Color.Transparent)
                 {
-                    IntPtr ptrHandle = this.Handle;
-                    Module.abmSetBackColorContainer((int)ptrHandle, Module.colorref(clrFather));
+                    Module.abmSetBackColorContainer((int)this.Handle, Module.colorref(clrFather));
                 }
 
                 SetBackgroundPicture();
@@ -294,7 +275,7 @@ namespace Welnetor
 
             // The surface is always told the parent's direct BackColor, even when it is
             // Transparent and even when a container colour has been set.
-            this.m_colorSurfaceNormal.OnChangedContainerColor((System.Drawing.Color)(this.Parent.BackColor));
+            this.m_colorSurfaceNormal.OnChangedContainerColor(this.Parent.BackColor);
             Invalidate(true);
 
             base.OnParentBackColorChanged(e);
@@ -304,20 +285,14 @@ namespace Welnetor
         {
             base.OnBackColorChanged(e);
 
-            System.Drawing.Color clrFore;
-
-            clrFore = this.BackColor;
-            this.m_colorSurfaceNormal.BackColor = (System.Drawing.Color)(clrFore);
+            this.m_colorSurfaceNormal.BackColor = this.BackColor;
         }
 
         protected override void OnForeColorChanged(EventArgs e)
         {
             base.OnForeColorChanged(e);
 
-            System.Drawing.Color clrFore;
-
-            clrFore = this.ForeColor;
-            this.m_tdescCaption.ColorNormal = (System.Drawing.Color)(clrFore);
+            this.m_tdescCaption.ColorNormal = this.ForeColor;
         }
 
         protected override void OnTextChanged(EventArgs e)
@@ -346,10 +321,9 @@ namespace Welnetor
 
             if (m_bValidHandle)
             {
-                IntPtr pScn = this.Handle;
                 // The engine keeps its own size, so it is updated before the background picture is
                 // rebuilt and the control is repainted.
-                Module.abmSetSize((int)pScn, this.Size.Width, this.Size.Height);
+                Module.abmSetSize((int)this.Handle, this.Size.Width, this.Size.Height);
                 SetBackgroundPicture();
                 Invalidate(true);
             }
@@ -410,8 +384,7 @@ namespace Welnetor
             // handle still exists.
             if (msg.Msg == 0x2)
             {
-                IntPtr pScn = this.Handle;
-                hWnd = (int)pScn;
+                hWnd = (int)this.Handle;
 
                 Module.abmKillTimer(hWnd, 10);
                 Module.abmKillTimer(hWnd, 11);
@@ -423,15 +396,11 @@ namespace Welnetor
             // WndProc.
             if (msg.Msg == m_valSoundDoneMessage)
             {
-                IntPtr lParam;
-
-                lParam = msg.WParam;
-                iChoice = lParam.ToInt32();
+                iChoice = msg.WParam.ToInt32();
 
                 raise_SoundDone((Sounds)iChoice);
 
-                lParam = Handle;
-                Module.abmCloseSoundThread(lParam.ToInt32());
+                Module.abmCloseSoundThread(Handle.ToInt32());
             }
             else
             {
@@ -457,8 +426,7 @@ namespace Welnetor
                     // Before a handle exists, only the field is stored.
                     if (m_bValidHandle)
                     {
-                        IntPtr pScn = this.Handle;
-                        Module.abmSetHollowFrame((int)pScn, m_bHollowFrame);
+                        Module.abmSetHollowFrame((int)this.Handle, m_bHollowFrame);
                         this.Invalidate(true);
                     }
                 }
