@@ -117,7 +117,7 @@ namespace Welnetor
             // Slot 0 is the normal picture; the picture setters use slots 0 pressed 1, mouse over
             // 2, custom 3, texture 4, disabled 5. SetPictureFile is responsible for storing the
             // file name, since this setter does not write m_strPicture.
-            set { SetPictureFile(0, value); }
+            set { SetPictureFile((int)Pictures.Normal, value); }
         }
         /// <summary>
         /// This holds the picture data alongside its file name. It is hidden from the property grid
@@ -136,7 +136,7 @@ namespace Welnetor
         public string PictureMouseOver
         {
             get { return m_strPictureMouseOver; }
-            set { SetPictureFile(2, value); }
+            set { SetPictureFile((int)Pictures.MouseOver, value); }
         }
         [Browsable(false)]
         public BoxedBinary BoxedPictureMouseOver
@@ -151,7 +151,7 @@ namespace Welnetor
         public string PicturePressed
         {
             get { return m_strPicturePressed; }
-            set { SetPictureFile(1, value); }
+            set { SetPictureFile((int)Pictures.Pressed, value); }
         }
         [Browsable(false)]
         public BoxedBinary BoxedPicturePressed
@@ -166,7 +166,7 @@ namespace Welnetor
         public string PictureCustom
         {
             get { return m_strPictureCustom; }
-            set { SetPictureFile(3, value); }
+            set { SetPictureFile((int)Pictures.Custom, value); }
         }
         [Browsable(false)]
         public BoxedBinary BoxedPictureCustom
@@ -181,7 +181,7 @@ namespace Welnetor
         public string PictureTexture
         {
             get { return m_strPictureTexture; }
-            set { SetPictureFile(4, value); }
+            set { SetPictureFile((int)Pictures.Texture, value); }
         }
         [Browsable(false)]
         public BoxedBinary BoxedPictureTexture
@@ -196,7 +196,7 @@ namespace Welnetor
         public string PictureDisabled
         {
             get { return m_strPictureDisabled; }
-            set { SetPictureFile(5, value); }
+            set { SetPictureFile((int)Pictures.Disabled, value); }
         }
         [Browsable(false)]
         public BoxedBinary BoxedPictureDisabled
@@ -213,7 +213,7 @@ namespace Welnetor
             get { return m_strSoundMouseDown; }
             // Sound slots are 0 mouse down, 1 mouse up, 2 mouse over and 3 mouse out. As with the
             // pictures, SetSoundFile does the storing.
-            set { SetSoundFile(0, value); }
+            set { SetSoundFile((int)Sounds.MouseDown, value); }
         }
         [Browsable(false)]
         public BoxedBinary BoxedSoundMouseDown
@@ -228,7 +228,7 @@ namespace Welnetor
         public string SoundMouseUp
         {
             get { return m_strSoundMouseUp; }
-            set { SetSoundFile(1, value); }
+            set { SetSoundFile((int)Sounds.MouseUp, value); }
         }
         [Browsable(false)]
         public BoxedBinary BoxedSoundMouseUp
@@ -243,7 +243,7 @@ namespace Welnetor
         public string SoundMouseOver
         {
             get { return m_strSoundMouseOver; }
-            set { SetSoundFile(2, value); }
+            set { SetSoundFile((int)Sounds.MouseOver, value); }
         }
         [Browsable(false)]
         public BoxedBinary BoxedSoundMouseOver
@@ -258,7 +258,7 @@ namespace Welnetor
         public string SoundMouseOut
         {
             get { return m_strSoundMouseOut; }
-            set { SetSoundFile(3, value); }
+            set { SetSoundFile((int)Sounds.MouseOut, value); }
         }
         [Browsable(false)]
         public BoxedBinary BoxedSoundMouseOut
@@ -500,7 +500,7 @@ namespace Welnetor
                     // The native raise factor is only pushed when m_nStyle is not 4 or the new
                     // value is zero, so with style 4 a nonzero factor is stored here but neither
                     // sent nor repainted until something else applies it.
-                    if ((m_nStyle != 4) || (m_nButtonRaiseFactor == 0))
+                    if ((m_nStyle != (int)ButtonStyles.Bitmap) || (m_nButtonRaiseFactor == 0))
                     {
                         IntPtr Win32Handle = this.Handle;
                         Module.abmSetButtonRaiseFactor((int)Win32Handle, m_nButtonRaiseFactor);
