@@ -524,13 +524,12 @@ namespace Welnetor
                     m_colorForeDisabled = value;
                     if (m_bValidHandle)
                     {
-                        System.Drawing.Color sColor = m_colorForeDisabled;
                         IntPtr Win32Handle = this.Handle;
                         // The colour is converted with Module.colorref before the call because
                         // the native engine takes a packed colour value, not a
                         // System.Drawing.Color. No Invalidate follows, so the new disabled colour
                         // shows on the next repaint.
-                        Module.abmSetForeColorDisabled((int)Win32Handle, Module.colorref(sColor));
+                        Module.abmSetForeColorDisabled((int)Win32Handle, Module.colorref(m_colorForeDisabled));
                     }
                 }
             }
@@ -549,9 +548,8 @@ namespace Welnetor
                     m_colorHighlight = value;
                     if (m_bValidHandle)
                     {
-                        System.Drawing.Color sColor = m_colorHighlight;
                         IntPtr Win32Handle = this.Handle;
-                        Module.abmSetHighlightColor((int)Win32Handle, Module.colorref(sColor));
+                        Module.abmSetHighlightColor((int)Win32Handle, Module.colorref(m_colorHighlight));
                     }
                 }
             }
@@ -570,9 +568,8 @@ namespace Welnetor
                     m_colorShadow = value;
                     if (m_bValidHandle)
                     {
-                        System.Drawing.Color sColor = m_colorShadow;
                         IntPtr Win32Handle = this.Handle;
-                        Module.abmSetShadowColor((int)Win32Handle, Module.colorref(sColor));
+                        Module.abmSetShadowColor((int)Win32Handle, Module.colorref(m_colorShadow));
                     }
                 }
             }
