@@ -275,11 +275,10 @@ namespace Welnetor
 					{
 						// Reading Handle makes Windows Forms create the window handle if it does
 						// not exist yet.
-						System.IntPtr obj = this.Handle;
 						// The native module identifies the control by its window handle. The
 						// effect is passed as a 16-bit value, matching the cast used by the
 						// getter.
-						Module.abmSetSpecialEffect((System.Int32)obj, (System.Int16)m_nSpecialEffect);
+						Module.abmSetSpecialEffect((System.Int32)this.Handle, (System.Int16)m_nSpecialEffect);
 						// Passing true invalidates the child controls as well as the frame. The
 						// grouped controls therefore repaint over the new border.
 						Invalidate(true);
