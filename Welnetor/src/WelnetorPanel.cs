@@ -63,11 +63,10 @@ namespace Welnetor
 					{
 						// Reading Handle here can force creation of the window handle, which is
 						// why the call sits behind the m_bValidHandle check.
-						IntPtr h = this.Handle;
 						// The handle is narrowed to int and the effect to short to match the
 						// native signature; an effect value outside the short range would be
 						// truncated.
-						Module.abmSetSpecialEffect((int)h, (short)this.m_nSpecialEffect);
+						Module.abmSetSpecialEffect((int)this.Handle, (short)this.m_nSpecialEffect);
 
 						// Passing true also invalidates child controls, so panel contents are
 						// repainted over the new effect.
