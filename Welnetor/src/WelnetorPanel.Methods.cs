@@ -321,8 +321,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 					ImageBmp.yOffset = 0;
 					ImageBmp.cxForm = sizeParent.Width;
 					ImageBmp.cyForm = sizeParent.Height;
-					Color colorParentBack = ctlParent.BackColor;
-					ImageBmp.colorFormBack = Module.colorref(colorParentBack);
+					ImageBmp.colorFormBack = Module.colorref(ctlParent.BackColor);
 					ImageBmp.xButton = pointControl.X;
 					ImageBmp.yButton = pointControl.Y;
 					ImageBmp.cxButton = sizeControl.Width;
@@ -337,8 +336,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 					if ((!DesignMode || ctlParent.GetType() != typeof(WelnetorPanel)))
 					{
 						IntPtr HndParent =  ctlParent.Handle;
-						IntPtr Hndbtn = this.Handle;
-                            Module.abmSetBackgroundPicture(Hndbtn.ToInt32(), HndParent.ToInt32());
+                            Module.abmSetBackgroundPicture(this.Handle.ToInt32(), HndParent.ToInt32());
                         }
 				} // end if
 			} // end if
@@ -352,22 +350,19 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 	/// </summary>
 	protected void OnTimerNormal()
 	{
-		IntPtr Hndbtn = this.Handle;
-        Module.abmAnimDisplayNextFrame(Hndbtn.ToInt32(), (int)ActiveAnimations.ANIM_NORMAL, m_bAnimInvertPlay ? 1 : 0);
+        Module.abmAnimDisplayNextFrame(this.Handle.ToInt32(), (int)ActiveAnimations.ANIM_NORMAL, m_bAnimInvertPlay ? 1 : 0);
 		this.Invalidate(true);
 	}
 
 	protected void OnTimerMouseOver()
 	{
-		IntPtr Hndbtn = this.Handle;
-        Module.abmAnimDisplayNextFrame(Hndbtn.ToInt32(), (int)ActiveAnimations.ANIM_MOUSEOVER, 0);
+        Module.abmAnimDisplayNextFrame(this.Handle.ToInt32(), (int)ActiveAnimations.ANIM_MOUSEOVER, 0);
 		this.Invalidate(true);
 	}
 
 	protected void OnTimerPressed()
 	{
-		IntPtr Hndbtn = this.Handle;
-        Module.abmAnimDisplayNextFrame(Hndbtn.ToInt32(), (int)ActiveAnimations.ANIM_PRESSED, 0);
+        Module.abmAnimDisplayNextFrame(this.Handle.ToInt32(), (int)ActiveAnimations.ANIM_PRESSED, 0);
 		this.Invalidate(true);
 	}
 
@@ -379,13 +374,12 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 	/// </summary>
 	protected void StartAnim(int nWhichAnim)
 	{
-		int BACKG_TIMER = 0;
+		int nTimerID = 0;
 		if ((DesignMode || m_bPuoUsare))
 		{
 			if (this.Enabled)
 			{
-				IntPtr Hndbtn = this.Handle;
-                int hWnd = Hndbtn.ToInt32();
+                int hWnd = this.Handle.ToInt32();
 				switch (nWhichAnim)
 				{
 				case (int)ActiveAnimations.ANIM_NORMAL:
@@ -396,7 +390,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
                     Module.abmKillTimer(hWnd, (int)Timers.TimerMouseOver);
                     Module.abmKillTimer(hWnd, (int)Timers.TimerPressed);
 					m_nActiveAnimation = 1;
-                    BACKG_TIMER = (int)Timers.TimerNormal;
+                    nTimerID = (int)Timers.TimerNormal;
 					break;
 				case (int)ActiveAnimations.ANIM_MOUSEOVER:
 					if ((Module.abmAnimExists(hWnd, (short)ActiveAnimations.ANIM_MOUSEOVER) == 0) || (m_nActiveAnimation == 2))
@@ -404,7 +398,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
                     Module.abmKillTimer(hWnd, (int)Timers.TimerNormal);
                     Module.abmKillTimer(hWnd, (int)Timers.TimerPressed);
 					m_nActiveAnimation = 2;
-                    BACKG_TIMER = (int)Timers.TimerMouseOver;
+                    nTimerID = (int)Timers.TimerMouseOver;
 					break;
 				case (int)ActiveAnimations.ANIM_PRESSED:
 					if ((Module.abmAnimExists(hWnd, (short)ActiveAnimations.ANIM_PRESSED) == 0) || (m_nActiveAnimation == 3))
@@ -412,12 +406,11 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
                     Module.abmKillTimer(hWnd, (int)Timers.TimerNormal);
                     Module.abmKillTimer(hWnd, (int)Timers.TimerMouseOver);
 					m_nActiveAnimation = 3;
-                    BACKG_TIMER = (int)Timers.TimerPressed;
+                    nTimerID = (int)Timers.TimerPressed;
 					break;
 				} // end switch
 				short nAnim = (short) nWhichAnim;
-				IntPtr Hnd = this.Handle;
-                int HND = Hnd.ToInt32();
+                int HND = this.Handle.ToInt32();
                 // The animation restarts from its first frame whenever the state changes.
                 Module.abmAnimResetFrames(HND, nAnim);
 				// if there's more than one frames available in the current state, launch the timer
@@ -428,14 +421,11 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 					// overrides the stored rate for every state.
 					if (m_nAnimFramesRate == -1)
 					{
-						IntPtr Hnd1 = this.Handle;
-                        int HND1 = Hnd1.ToInt32();
-                        nTime = Module.abmAnimGetFrameRate(HND1, nAnim);
+                        nTime = Module.abmAnimGetFrameRate(this.Handle.ToInt32(), nAnim);
 					}
 					else
 						nTime = m_nAnimFramesRate;
-					IntPtr Hndbtn1 = this.Handle;
-                    Module.abmSetTimer(Hndbtn1.ToInt32(), BACKG_TIMER, nTime);
+                    Module.abmSetTimer(this.Handle.ToInt32(), nTimerID, nTime);
                 } // end if
 			} // end if
 		} // end if
@@ -460,8 +450,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 	{
 		if ((m_bValidHandle))
 		{
-			IntPtr Hndbtn = this.Handle;
-            Module.abmEnableSound(Hndbtn.ToInt32(), (short)nSound, bEnable ? 1 : 0);
+            Module.abmEnableSound(this.Handle.ToInt32(), (short)nSound, bEnable ? 1 : 0);
 		} // end if
 	}
 
@@ -469,8 +458,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 	{
 		if ((m_bValidHandle))
 		{
-			IntPtr Hndbtn = this.Handle;
-            Module.abmSetSoundSync(Hndbtn.ToInt32(), (short)nSound, (short)(bSync ? 1 : 0));
+            Module.abmSetSoundSync(this.Handle.ToInt32(), (short)nSound, (short)(bSync ? 1 : 0));
 		} // end if
 	}
 
@@ -478,9 +466,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 	{
 		if (!m_bValidHandle)
 			return false;
-		IntPtr Hndbtn = this.Handle;
-        int HndBtn = Hndbtn.ToInt32();
-        return (Module.abmExportBtnImage(HndBtn, (short)nImage, strFilename, (int)nFormat) != 0);
+        return (Module.abmExportBtnImage(this.Handle.ToInt32(), (short)nImage, strFilename, (int)nFormat) != 0);
 	}
 
 	/// <summary>
@@ -492,13 +478,9 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 	{
 		if (!m_bValidHandle)
 			return null;
-		IntPtr pHandle;
-		int nHandle;
-		IntPtr Hndbtn = this.Handle;
-        int HndBtn = Hndbtn.ToInt32();
-        nHandle = Module.abmGetControlBitmap(HndBtn, (short) nImage);
-		pHandle = new System.IntPtr(nHandle);
-		m_bmpTempButton = Bitmap.FromHbitmap(pHandle);
+		int hBitmap;
+        hBitmap = Module.abmGetControlBitmap(this.Handle.ToInt32(), (short) nImage);
+		m_bmpTempButton = Bitmap.FromHbitmap(new System.IntPtr(hBitmap));
 		return m_bmpTempButton;
 	}
 
@@ -516,9 +498,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 		WelneTorWrapper.CallBackClass callBackClass = new WelneTorWrapper.CallBackClass();
 		callBackClass.m_pThis = this;
 		WelneTorWrapper.UpdatePropDelegate MyUpdatePropDelegate = new WelneTorWrapper.UpdatePropDelegate(callBackClass.UpdateProperties);
-		IntPtr Hndbtn = this.Handle;
-        int HndBtn = Hndbtn.ToInt32();
-        int nReturn = Module.abmLoadTemplate(MyUpdatePropDelegate, HndBtn, strFilename);
+        int nReturn = Module.abmLoadTemplate(MyUpdatePropDelegate, this.Handle.ToInt32(), strFilename);
 		// The panel is repainted whether or not the load succeeded.
 		Invalidate();
 		return (nReturn != 0);
@@ -529,18 +509,14 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 	{
 		if (!m_bValidHandle)
 			return false;
-		IntPtr Hndbtn = this.Handle;
-        int HndBtn = Hndbtn.ToInt32();
-        return (Module.abmSaveTemplate(HndBtn, strFilename) != 0);
+        return (Module.abmSaveTemplate(this.Handle.ToInt32(), strFilename) != 0);
 	}
 
 	public bool SaveTemplateEx(string strFilename)	
 	{
 		if (!m_bValidHandle)
 			return false;
-		IntPtr Hndbtn = this.Handle;
-        int HndBtn = Hndbtn.ToInt32();
-        return (Module.abmSaveTemplateEx(HndBtn, strFilename) != 0);
+        return (Module.abmSaveTemplateEx(this.Handle.ToInt32(), strFilename) != 0);
 	}
 
 	/// <summary>
@@ -569,9 +545,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 	{
 		if (!m_bValidHandle)
 			return false;
-		IntPtr Hndbtn = this.Handle;
-        int HndBtn = Hndbtn.ToInt32();
-        int nReturn = Module.abmSetPictureFromHandle(HndBtn, (short) nPicture, hBitmap);
+        int nReturn = Module.abmSetPictureFromHandle(this.Handle.ToInt32(), (short) nPicture, hBitmap);
 		Invalidate();
 		return (nReturn != 0);
 	}
@@ -584,12 +558,9 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 	{
 		if (!m_bValidHandle)
 			return false;
-		IntPtr pHandle = bmp.GetHbitmap();
-		System.IntPtr ptNew = pHandle;
-		IntPtr Hndbtn = this.Handle;
-        int HndBtn = Hndbtn.ToInt32();
-        int nReturn = Module.abmSetPictureFromHandle(HndBtn, (short) nPicture, ptNew.ToInt32());
-		Module.DeleteObject(ptNew);
+		IntPtr hBitmap = bmp.GetHbitmap();
+        int nReturn = Module.abmSetPictureFromHandle(this.Handle.ToInt32(), (short) nPicture, hBitmap.ToInt32());
+		Module.DeleteObject(hBitmap);
 		Invalidate();
 		return (nReturn!= 0);
 
@@ -605,9 +576,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 			return false;
 		// refresh control background
 		SetBackgroundPicture();
-		IntPtr Hndbtn = this.Handle;
-        int HndBtn = Hndbtn.ToInt32();
-        int nReturn = Module.abmRefreshTransparentControl(HndBtn);
+        int nReturn = Module.abmRefreshTransparentControl(this.Handle.ToInt32());
 		Invalidate();
 		return (nReturn != 0);
 	}
@@ -616,9 +585,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 	{
 		if (!m_bValidHandle)
 			return false;
-		IntPtr Hndbtn = this.Handle;
-        int HndBtn = Hndbtn.ToInt32();
-        int nReturn = Module.abmSetTotalTransparentFactor(HndBtn, nFactor);
+        int nReturn = Module.abmSetTotalTransparentFactor(this.Handle.ToInt32(), nFactor);
 		Invalidate();
 		return (nReturn != 0);
 	}
@@ -633,9 +600,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 	/// </summary>
 	public void SetClipChildren(bool bSet)
 	{
-		IntPtr Hndbtn = this.Handle;
-        int HndBtn = Hndbtn.ToInt32();
-        Module.abmSetClipChildren(HndBtn, bSet ? 1 : 0);
+        Module.abmSetClipChildren(this.Handle.ToInt32(), bSet ? 1 : 0);
 	}
 
 	[Description("Shape of the button")]
@@ -653,8 +618,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 				m_nShape = value;
 				if (m_bValidHandle)
 				{
-					IntPtr Hndbtn = this.Handle;
-					Module.abmSetShape(Hndbtn.ToInt32(), (short) m_nShape);
+					Module.abmSetShape(this.Handle.ToInt32(), (short) m_nShape);
 					this.Invalidate(true);
 				} // end if
 			} // end if
@@ -676,8 +640,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 			m_nSlant = value;
 			if (m_bValidHandle)
 			{
-				IntPtr Hndbtn = this.Handle;
-				Module.abmSetSlant(Hndbtn.ToInt32(), (short) m_nSlant);
+				Module.abmSetSlant(this.Handle.ToInt32(), (short) m_nSlant);
 				this.Invalidate(true);
 			} // end if
 		}
@@ -705,8 +668,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 						// The VistaAero surface forces the caption's normal colour to white.
 						if (m_nSurface == Surfaces.VistaAero)
 							m_tdescCaption.ColorNormal = Color.FromArgb(255, 255, 255);
-						IntPtr Hndbtn = this.Handle;
-						Module.abmSetSurface(Hndbtn.ToInt32(), (short) m_nSurface);
+						Module.abmSetSurface(this.Handle.ToInt32(), (short) m_nSurface);
 						this.Invalidate(true);
 					} // end if
 				} // end if
@@ -730,8 +692,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 				m_colorPictureTransp = value;
 				if (m_bValidHandle)
 				{
-					IntPtr Hndbtn = this.Handle;
-					Module.abmSetPictureTranspColor(Hndbtn.ToInt32(), Module.colorref(m_colorPictureTransp));
+					Module.abmSetPictureTranspColor(this.Handle.ToInt32(), Module.colorref(m_colorPictureTransp));
 				} // end if
 			} // end if
 		}
