@@ -261,7 +261,7 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 			{
 			// Welnetor panels and picture boxes are handled by abmSetBackgroundPicture with the
 			// parent's window handle instead of by passing a bitmap.
-			if (((System.Type)(ctlParent.GetType()) != typeof(WelnetorPictureBox)) && ((System.Type)(ctlParent.GetType())!= typeof(WelnetorPanel)))
+			if ((ctlParent.GetType() != typeof(WelnetorPictureBox)) && (ctlParent.GetType()!= typeof(WelnetorPanel)))
 			{
 				Image image = ctlParent.BackgroundImage;
 				Color colorFormBack = Parent.BackColor;
