@@ -385,27 +385,27 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 				case (int)ActiveAnimations.ANIM_NORMAL:
 					// The call returns without changes when the state has no animation or is
 					// already active.
-					if ((Module.abmAnimExists(hWnd, (short)ActiveAnimations.ANIM_NORMAL) == 0) || (m_nActiveAnimation == 1))
+					if ((Module.abmAnimExists(hWnd, (short)ActiveAnimations.ANIM_NORMAL) == 0) || (m_nActiveAnimation == (int)ActiveAnimations.ANIM_NORMAL))
 						return;
                     Module.abmKillTimer(hWnd, (int)Timers.TimerMouseOver);
                     Module.abmKillTimer(hWnd, (int)Timers.TimerPressed);
-					m_nActiveAnimation = 1;
+					m_nActiveAnimation = (short)ActiveAnimations.ANIM_NORMAL;
                     nTimerID = (int)Timers.TimerNormal;
 					break;
 				case (int)ActiveAnimations.ANIM_MOUSEOVER:
-					if ((Module.abmAnimExists(hWnd, (short)ActiveAnimations.ANIM_MOUSEOVER) == 0) || (m_nActiveAnimation == 2))
+					if ((Module.abmAnimExists(hWnd, (short)ActiveAnimations.ANIM_MOUSEOVER) == 0) || (m_nActiveAnimation == (int)ActiveAnimations.ANIM_MOUSEOVER))
 						return;
                     Module.abmKillTimer(hWnd, (int)Timers.TimerNormal);
                     Module.abmKillTimer(hWnd, (int)Timers.TimerPressed);
-					m_nActiveAnimation = 2;
+					m_nActiveAnimation = (short)ActiveAnimations.ANIM_MOUSEOVER;
                     nTimerID = (int)Timers.TimerMouseOver;
 					break;
 				case (int)ActiveAnimations.ANIM_PRESSED:
-					if ((Module.abmAnimExists(hWnd, (short)ActiveAnimations.ANIM_PRESSED) == 0) || (m_nActiveAnimation == 3))
+					if ((Module.abmAnimExists(hWnd, (short)ActiveAnimations.ANIM_PRESSED) == 0) || (m_nActiveAnimation == (int)ActiveAnimations.ANIM_PRESSED))
 						return;
                     Module.abmKillTimer(hWnd, (int)Timers.TimerNormal);
                     Module.abmKillTimer(hWnd, (int)Timers.TimerMouseOver);
-					m_nActiveAnimation = 3;
+					m_nActiveAnimation = (short)ActiveAnimations.ANIM_PRESSED;
                     nTimerID = (int)Timers.TimerPressed;
 					break;
 				} // end switch
