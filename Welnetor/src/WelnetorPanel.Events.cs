@@ -28,11 +28,10 @@ namespace Welnetor
 				return true;
 			}
 
-			IntPtr hwndMain = Handle;
 			int i;
 			int Zero = 0;
 			WelneTorWrapper.BOXEDFILE_DESC bfTemp = new WelneTorWrapper.BOXEDFILE_DESC();
-			Module.abmPrepareControlSettings((int)hwndMain, bfTemp);
+			Module.abmPrepareControlSettings((int)Handle, bfTemp);
 			// The native call fills bfTemp with a byte count and a pointer to a buffer it owns;
 			// both are only valid until abmFreeControlSettings runs below.
 			byte[] myBuffer = new byte[bfTemp.nFileSize];
@@ -53,10 +52,9 @@ namespace Welnetor
 				while (i < bfTemp.nFileSize);
 			}
 			m_bbsSettings.m_strBoxed = System.Convert.ToBase64String(myBuffer, 0, myBuffer.Length);
-			IntPtr hwndMainXX = Handle;
 			// Releases the native settings buffer only after the Base64 string has been built from
 			// the managed copy.
-			Module.abmFreeControlSettings((int)hwndMainXX);
+			Module.abmFreeControlSettings((int)Handle);
 			return true;
 		}
 
@@ -65,14 +63,13 @@ namespace Welnetor
 			// messa in seria per garantire che non si abbiano accessi con WELNETORWrapper non ancora inizializzata o non più valida
 			if (m_bValidHandle && font != null)
 			{
-				WelneTorWrapper.LOGFONT FONT = new WelneTorWrapper.LOGFONT();
-				font.ToLogFont(FONT);
+				WelneTorWrapper.LOGFONT logFont = new WelneTorWrapper.LOGFONT();
+				font.ToLogFont(logFont);
 				// The face name is set again from Font.Name so the native side gets the family
 				// name even if ToLogFont left it out.
-				FONT.lfFaceName = font.Name;
+				logFont.lfFaceName = font.Name;
 
-				IntPtr hwndMain = Handle;
-				Module.abmSetFontText((int)hwndMain, (short)pos, FONT);
+				Module.abmSetFontText((int)Handle, (short)pos, logFont);
 				Invalidate();
 			}
 		}
@@ -82,8 +79,7 @@ namespace Welnetor
 		{
 			Graphics g = e.Graphics;
 			IntPtr nHDC;
-			IntPtr hWndControl = Handle;
-			int hWndControlAsInt = (int)hWndControl;
+			int hWndControlAsInt = (int)Handle;
 			// The HDC must be released before any other use of g; everything between GetHdc and
 			// ReleaseHdc goes through the native renderer.
 			nHDC = g.GetHdc();
@@ -92,10 +88,9 @@ namespace Welnetor
 			int areaHandle = Module.abmGetRgn(hWndControlAsInt);
 			if (areaHandle !=0)
 			{
-				IntPtr hRgn = new IntPtr(areaHandle);
 				// The region is cloned into Region so the native handle can be deleted and the
 				// local copy disposed right after.
-				System.Drawing.Region region = System.Drawing.Region.FromHrgn(hRgn);
+				System.Drawing.Region region = System.Drawing.Region.FromHrgn(new IntPtr(areaHandle));
 				Region = region.Clone();
 				Module.abmDeleteRgn(areaHandle);
 				region.Dispose();
@@ -111,10 +106,9 @@ namespace Welnetor
 		{
 			if (e.Button == MouseButtons.Left)
 			{
-				IntPtr hwndMain = Handle;
 				// The last argument marks the press (1) or release (0); only the release returns
 				// the cell id, and -1 means no cell was hit.
-				Module.abmCellsCheckMouse((int)hwndMain, e.X, e.Y, 1);
+				Module.abmCellsCheckMouse((int)Handle, e.X, e.Y, 1);
 			}
 			base.OnMouseDown(e);
 		}
@@ -123,9 +117,8 @@ namespace Welnetor
 		{
 			if (e.Button == MouseButtons.Left)
 			{
-				IntPtr hwndMain = Handle;
 				short nCellID;
-				nCellID = Module.abmCellsCheckMouse((int)hwndMain, e.X, e.Y, 0);
+				nCellID = Module.abmCellsCheckMouse((int)Handle, e.X, e.Y, 0);
 				if (nCellID != -1)
 				{
 					raise_CellClick(nCellID);
@@ -178,10 +171,9 @@ namespace Welnetor
 
 		protected override void OnHandleDestroyed(EventArgs e)
 		{
-			IntPtr hwndMain = Handle;
 			// The native link is cut before m_bValidHandle goes false, so later guarded calls skip
 			// the native library.
-			Module.abmButtonUnlink((int)hwndMain);
+			Module.abmButtonUnlink((int)Handle);
 			m_bValidHandle = false;
 			base.OnHandleDestroyed(e);
 		}
@@ -189,31 +181,27 @@ namespace Welnetor
 		// eventi condivisi con Label
 		protected override void OnParentBackColorChanged(EventArgs e)
 		{
-			Color nColor = BackColor;
 			if (m_colorContainer == Color.Empty)
 			{
 				// A transparent parent is looked past to the grandparent colour, and that is the
 				// container colour sent to the native side.
-				Color nColorExt = Parent.BackColor;
-				Color cTemp = nColorExt;
-				if (nColorExt == Color.Transparent)
+				Color colorParent = Parent.BackColor;
+				Color colorContainer = colorParent;
+				if (colorParent == Color.Transparent)
 				{
-					Control cMianp = Parent;
-					if (cMianp.Parent != null)
+					Control ctlParent = Parent;
+					if (ctlParent.Parent != null)
 					{
-						cTemp = cMianp.Parent.BackColor;
+						colorContainer = ctlParent.Parent.BackColor;
 					}
 				}
-				if (cTemp != Color.Transparent)
+				if (colorContainer != Color.Transparent)
 				{
-					IntPtr hwndMain = Handle;
-					Module.abmSetBackColorContainer((int)hwndMain, Module.colorref(cTemp));
+					Module.abmSetBackColorContainer((int)Handle, Module.colorref(colorContainer));
 				}
 				SetBackgroundPicture();
 			}
-			Color nColorNormalColor = Parent.BackColor;
-			Color nColorContainer = nColorNormalColor;
-			m_colorSurfaceNormal.OnChangedContainerColor(nColorContainer);
+			m_colorSurfaceNormal.OnChangedContainerColor(Parent.BackColor);
 			Invalidate(true);
 			base.OnParentBackColorChanged(e);
 		}
@@ -221,17 +209,13 @@ namespace Welnetor
 		protected override void OnBackColorChanged(EventArgs e)
 		{
 			base.OnBackColorChanged(e);
-			Color nColor = BackColor;
-			Color col1 = nColor;
-			m_colorSurfaceNormal.BackColor = col1;
+			m_colorSurfaceNormal.BackColor = BackColor;
 		}
 
 		protected override void OnForeColorChanged(EventArgs e)
 		{
 			base.OnForeColorChanged(e);
-			Color nColor = ForeColor;
-			Color col1 = nColor;
-			m_tdescCaption.ColorNormal = col1;
+			m_tdescCaption.ColorNormal = ForeColor;
 		}
 
 		protected override void OnTextChanged(EventArgs e)
@@ -255,8 +239,7 @@ namespace Welnetor
 			base.OnSizeChanged(e);
 			if (m_bValidHandle)
 			{
-				IntPtr hwndMain = Handle;
-				Module.abmSetSize((int)hwndMain, Width, Height);
+				Module.abmSetSize((int)Handle, Width, Height);
 				SetBackgroundPicture();
 				Invalidate(true);
 			}
@@ -277,8 +260,7 @@ namespace Welnetor
 			// messaggi di timer
 			if (msg.Msg == 275) /* WM_TIMER */
 			{
-				var wParamValue = msg.WParam;
-				var timerParameterID = (int)wParamValue;
+				var timerParameterID = (int)msg.WParam;
 				if (timerParameterID == 10)
 				{
 					OnTimerNormal();
@@ -294,19 +276,17 @@ namespace Welnetor
 			}
 			if (msg.Msg == 2) /* WM_DESTROY */
 			{
-				IntPtr hwndMainY = Handle;
-				var yValue = (int)hwndMainY;
-				Module.abmKillTimer(yValue, 10);
-				Module.abmKillTimer(yValue, 11);
-				Module.abmKillTimer(yValue, 12);
+				var hWnd = (int)Handle;
+				Module.abmKillTimer(hWnd, 10);
+				Module.abmKillTimer(hWnd, 11);
+				Module.abmKillTimer(hWnd, 12);
 			}
 			// The sound-done message is consumed here and never reaches base.WndProc; the sound
 			// thread is closed after the handlers run.
 			if (msg.Msg == m_valSoundDoneMessage)
 			{
 				raise_SoundDone((Sounds)msg.WParam.ToInt32());
-				IntPtr hwndMain = Handle;
-				Module.abmCloseSoundThread(hwndMain.ToInt32());
+				Module.abmCloseSoundThread(Handle.ToInt32());
 			}
 			else
 			{
