@@ -261,15 +261,15 @@ namespace Welnetor
 			if (msg.Msg == 275) /* WM_TIMER */
 			{
 				var timerParameterID = (int)msg.WParam;
-				if (timerParameterID == 10)
+				if (timerParameterID == (int)Timers.TimerNormal)
 				{
 					OnTimerNormal();
 				}
-				else if (timerParameterID == 11)
+				else if (timerParameterID == (int)Timers.TimerMouseOver)
 				{
 					OnTimerMouseOver();
 				}
-				else if (timerParameterID == 12)
+				else if (timerParameterID == (int)Timers.TimerPressed)
 				{
 					OnTimerPressed();
 				}
@@ -277,9 +277,9 @@ namespace Welnetor
 			if (msg.Msg == 2) /* WM_DESTROY */
 			{
 				var hWnd = (int)Handle;
-				Module.abmKillTimer(hWnd, 10);
-				Module.abmKillTimer(hWnd, 11);
-				Module.abmKillTimer(hWnd, 12);
+				Module.abmKillTimer(hWnd, (int)Timers.TimerNormal);
+				Module.abmKillTimer(hWnd, (int)Timers.TimerMouseOver);
+				Module.abmKillTimer(hWnd, (int)Timers.TimerPressed);
 			}
 			// The sound-done message is consumed here and never reaches base.WndProc; the sound
 			// thread is closed after the handlers run.
