@@ -543,8 +543,7 @@ namespace Welnetor
         {
             get
             {
-                System.Drawing.Color ColorReturned = m_colorForeDisabled;
-                return ColorReturned;
+                return m_colorForeDisabled;
             } 
             set
             {
@@ -555,11 +554,10 @@ namespace Welnetor
                     if (m_bValidHandle)
                     {
                         int hdlControl;
-                        System.Drawing.Color colorValue = m_colorForeDisabled;
                         hdlControl = this.Handle.ToInt32();
                         // Module.colorref converts the Color into the form the engine expects. This
                         // setter does not call Invalidate.
-                        Module.abmSetForeColorDisabled(hdlControl, Module.colorref(colorValue));
+                        Module.abmSetForeColorDisabled(hdlControl, Module.colorref(m_colorForeDisabled));
                     }
                 }
             }
@@ -570,8 +568,7 @@ namespace Welnetor
         {
             get
             {
-                System.Drawing.Color ColorReturned = m_colorHighlight;
-                return ColorReturned;
+                return m_colorHighlight;
             }
             set
             {
@@ -581,9 +578,8 @@ namespace Welnetor
                     if (m_bValidHandle)
                     {
                         int hdlControl;
-                        System.Drawing.Color colorValue = m_colorHighlight;
                         hdlControl = this.Handle.ToInt32();
-                        Module.abmSetHighlightColor(hdlControl, Module.colorref(colorValue));
+                        Module.abmSetHighlightColor(hdlControl, Module.colorref(m_colorHighlight));
                     }
                 }
             }
@@ -594,8 +590,7 @@ namespace Welnetor
         {
             get
             {
-                System.Drawing.Color ColorReturned = m_colorShadow;
-                return ColorReturned;
+                return m_colorShadow;
             }
             set
             {
@@ -605,9 +600,8 @@ namespace Welnetor
                     if (m_bValidHandle)
                     {
                         int hdlControl;
-                        System.Drawing.Color colorValue = m_colorShadow;
                         hdlControl = this.Handle.ToInt32();
-                        Module.abmSetShadowColor(hdlControl, Module.colorref(colorValue));
+                        Module.abmSetShadowColor(hdlControl, Module.colorref(m_colorShadow));
                     }
                 }
             }
