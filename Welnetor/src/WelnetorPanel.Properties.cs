@@ -494,7 +494,7 @@ namespace Welnetor
                 {
                     int hdlControl = this.Handle.ToInt32();
                     // Booleans cross to the engine as 1 or 0 ints.
-                    Module.abmSetButtonCustomRaised(hdlControl, (int)(m_bButtonCustomRaised ? 1 : 0));
+                    Module.abmSetButtonCustomRaised(hdlControl, m_bButtonCustomRaised ? 1 : 0);
                     this.Invalidate(true);
                 }
             }
@@ -510,7 +510,7 @@ namespace Welnetor
                 if (m_bValidHandle)
                 {
                     int hdlControl = this.Handle.ToInt32();
-                    Module.abmSetMovePictureOnPress(hdlControl, (int)(m_bMovePictureOnPress ? 1 : 0));
+                    Module.abmSetMovePictureOnPress(hdlControl, m_bMovePictureOnPress ? 1 : 0);
                     this.Invalidate(true);
                 }
             }
@@ -658,7 +658,7 @@ namespace Welnetor
                 if(m_bValidHandle)
                 {
                     int hdlControl = this.Handle.ToInt32();
-                    Module.abmSetPictureKeepRatio(hdlControl, (int)(m_bPictureKeepRatio ? 1 : 0));
+                    Module.abmSetPictureKeepRatio(hdlControl, m_bPictureKeepRatio ? 1 : 0);
                     this.Invalidate(true);
                 }
             }
@@ -796,7 +796,7 @@ namespace Welnetor
                 if (m_bValidHandle)
                 {
                     int hdlControl = this.Handle.ToInt32();
-                    Module.abmSetPictureVisible(hdlControl, (int)(m_bPictureVisible ? 1 : 0));
+                    Module.abmSetPictureVisible(hdlControl, m_bPictureVisible ? 1 : 0);
                     this.Invalidate(true);
                 }
             }
