@@ -106,7 +106,7 @@ namespace Welnetor
             // Index 0 picks the normal picture slot in SetPictureFile. The slot numbers do not
             // follow the order of the properties here: 0 normal, 1 pressed, 2 mouse over, 3 custom
             // shape, 4 texture, 5 disabled.
-            set { SetPictureFile(0, value); }
+            set { SetPictureFile((int)Pictures.Normal, value); }
         }
 		[Browsable(false)]
         public BoxedBinary BoxedPicture
@@ -122,7 +122,7 @@ namespace Welnetor
             get { return m_strPictureMouseOver; }
             // Slot 2 is the mouse-over picture, not slot 1. Keep these indices in step with
             // SetPictureFile if slots are added or renumbered.
-            set { SetPictureFile(2, value); }
+            set { SetPictureFile((int)Pictures.MouseOver, value); }
         }
 		[Browsable(false)]
         public BoxedBinary BoxedPictureMouseOver
@@ -137,7 +137,7 @@ namespace Welnetor
         {
             get { return m_strPicturePressed; }
             // Slot 1 is the pressed picture.
-            set { SetPictureFile(1, value); }
+            set { SetPictureFile((int)Pictures.Pressed, value); }
         }
 		[Browsable(false)]
         public BoxedBinary BoxedPicturePressed
@@ -152,7 +152,7 @@ namespace Welnetor
         {
             get { return m_strPictureCustom; }
             // Slot 3 is the picture that defines the custom button shape.
-            set { SetPictureFile(3, value); }
+            set { SetPictureFile((int)Pictures.Custom, value); }
         }
 		[Browsable(false)]
         public BoxedBinary BoxedPictureCustom
@@ -167,7 +167,7 @@ namespace Welnetor
         {
             get { return m_strPictureTexture; }
             // Slot 4 is the texture picture, separate from the Texture descriptor property.
-            set { SetPictureFile(4, value); }
+            set { SetPictureFile((int)Pictures.Texture, value); }
         }
 		[Browsable(false)]
         public BoxedBinary BoxedPictureTexture
@@ -182,7 +182,7 @@ namespace Welnetor
         {
             get { return m_strPictureDisabled; }
             // Slot 5 is the disabled-state picture.
-            set { SetPictureFile(5, value); } 
+            set { SetPictureFile((int)Pictures.Disabled, value); } 
         }
 		[Browsable(false)]
         public BoxedBinary BoxedPictureDisabled
@@ -197,7 +197,7 @@ namespace Welnetor
         {
             get { return m_strSoundMouseDown; }
             // Sound slot 0 is mouse down; slots 1 to 3 follow as up, over and out in SetSoundFile.
-            set { SetSoundFile(0, value); }
+            set { SetSoundFile((int)Sounds.MouseDown, value); }
         }
 		[Browsable(false)]
         public BoxedBinary BoxedSoundMouseDown
@@ -212,7 +212,7 @@ namespace Welnetor
         {
             get { return m_strSoundMouseUp; }
             // Sound slot 1 is mouse up.
-            set { SetSoundFile(1, value); }
+            set { SetSoundFile((int)Sounds.MouseUp, value); }
         }
 		[Browsable(false)]
         public BoxedBinary BoxedSoundMouseUp
@@ -227,7 +227,7 @@ namespace Welnetor
         {
             get { return m_strSoundMouseOver; }
             // Sound slot 2 is mouse over.
-            set { SetSoundFile(2, value); }
+            set { SetSoundFile((int)Sounds.MouseOver, value); }
         }
 		[Browsable(false)]
         public BoxedBinary BoxedSoundMouseOver
@@ -242,7 +242,7 @@ namespace Welnetor
         {
             get { return m_strSoundMouseOut; }
             // Sound slot 3 is mouse out.
-            set { SetSoundFile(3, value); }
+            set { SetSoundFile((int)Sounds.MouseOut, value); }
         }
 		[Browsable(false)]
         public BoxedBinary BoxedSoundMouseOut
