@@ -391,10 +391,9 @@ namespace Welnetor
                     // Reading Handle is safe here only because m_bValidHandle is checked first;
                     // reading it earlier would force window creation. Before the window exists the
                     // value is just stored in the field.
-                    IntPtr Win32Handle = this.Handle;
                     // The handle is narrowed to int for the native call, and the enum is passed as
                     // a short, so its underlying values must fit in a short.
-                    Module.abmSetPicturePosition((int)Win32Handle, (short)m_nPicturePosition);
+                    Module.abmSetPicturePosition((int)this.Handle, (short)m_nPicturePosition);
                     // Invalidate(true) repaints child controls as well, since the native engine
                     // redraws the whole surface after a setting changes.
                     this.Invalidate(true);
@@ -412,8 +411,7 @@ namespace Welnetor
                 m_nPictureXOffset = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr Win32Handle = this.Handle;
-                    Module.abmSetPictureXOffset((int)Win32Handle, m_nPictureXOffset);
+                    Module.abmSetPictureXOffset((int)this.Handle, m_nPictureXOffset);
                     this.Invalidate(true);
                 }
             }
@@ -429,8 +427,7 @@ namespace Welnetor
                 m_nPictureYOffset = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr Win32Handle = this.Handle;
-                    Module.abmSetPictureYOffset((int)Win32Handle, m_nPictureYOffset);
+                    Module.abmSetPictureYOffset((int)this.Handle, m_nPictureYOffset);
                     this.Invalidate(true);
                 }
             }
@@ -446,8 +443,7 @@ namespace Welnetor
                 m_nPictureTranspMode = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr Win32Handle = this.Handle;
-                    Module.abmSetPictureTranspMode((int)Win32Handle, (short)m_nPictureTranspMode);
+                    Module.abmSetPictureTranspMode((int)this.Handle, (short)m_nPictureTranspMode);
                     this.Invalidate(true);
                 }
             }
@@ -463,8 +459,7 @@ namespace Welnetor
                 m_bButtonCustomRaised = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr Win32Handle = this.Handle;
-                    Module.abmSetButtonCustomRaised((int)Win32Handle, m_bButtonCustomRaised ? 1 : 0);
+                    Module.abmSetButtonCustomRaised((int)this.Handle, m_bButtonCustomRaised ? 1 : 0);
                     this.Invalidate(true);
                 }
             }
@@ -480,8 +475,7 @@ namespace Welnetor
                 m_bMovePictureOnPress = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr Win32Handle = this.Handle;
-                    Module.abmSetMovePictureOnPress((int)Win32Handle, m_bMovePictureOnPress ? 1 : 0);
+                    Module.abmSetMovePictureOnPress((int)this.Handle, m_bMovePictureOnPress ? 1 : 0);
                     this.Invalidate(true);
                 }
             }
@@ -502,8 +496,7 @@ namespace Welnetor
                     // sent nor repainted until something else applies it.
                     if ((m_nStyle != (int)ButtonStyles.Bitmap) || (m_nButtonRaiseFactor == 0))
                     {
-                        IntPtr Win32Handle = this.Handle;
-                        Module.abmSetButtonRaiseFactor((int)Win32Handle, m_nButtonRaiseFactor);
+                        Module.abmSetButtonRaiseFactor((int)this.Handle, m_nButtonRaiseFactor);
                         this.Invalidate(true);
                     }
                 }
@@ -524,12 +517,11 @@ namespace Welnetor
                     m_colorForeDisabled = value;
                     if (m_bValidHandle)
                     {
-                        IntPtr Win32Handle = this.Handle;
                         // The colour is converted with Module.colorref before the call because
                         // the native engine takes a packed colour value, not a
                         // System.Drawing.Color. No Invalidate follows, so the new disabled colour
                         // shows on the next repaint.
-                        Module.abmSetForeColorDisabled((int)Win32Handle, Module.colorref(m_colorForeDisabled));
+                        Module.abmSetForeColorDisabled((int)this.Handle, Module.colorref(m_colorForeDisabled));
                     }
                 }
             }
@@ -548,8 +540,7 @@ namespace Welnetor
                     m_colorHighlight = value;
                     if (m_bValidHandle)
                     {
-                        IntPtr Win32Handle = this.Handle;
-                        Module.abmSetHighlightColor((int)Win32Handle, Module.colorref(m_colorHighlight));
+                        Module.abmSetHighlightColor((int)this.Handle, Module.colorref(m_colorHighlight));
                     }
                 }
             }
@@ -568,8 +559,7 @@ namespace Welnetor
                     m_colorShadow = value;
                     if (m_bValidHandle)
                     {
-                        IntPtr Win32Handle = this.Handle;
-                        Module.abmSetShadowColor((int)Win32Handle, Module.colorref(m_colorShadow));
+                        Module.abmSetShadowColor((int)this.Handle, Module.colorref(m_colorShadow));
                     }
                 }
             }
@@ -585,10 +575,9 @@ namespace Welnetor
                 m_strHyperlink = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr Win32Handle = this.Handle;
                     // No repaint follows because a hyperlink changes behaviour, not the drawn
                     // surface.
-                    Module.abmSetHyperlink((int)Win32Handle, m_strHyperlink);
+                    Module.abmSetHyperlink((int)this.Handle, m_strHyperlink);
                 }
             }
         }
@@ -603,8 +592,7 @@ namespace Welnetor
                 m_nSmoothEdges = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr Win32Handle = this.Handle;
-                    Module.abmSetSmoothEdges((int)Win32Handle, (short)m_nSmoothEdges);
+                    Module.abmSetSmoothEdges((int)this.Handle, (short)m_nSmoothEdges);
                     this.Invalidate(true);
                 }
             }
@@ -631,8 +619,7 @@ namespace Welnetor
                 m_bPictureKeepRatio = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr Win32Handle = this.Handle;
-                    Module.abmSetPictureKeepRatio((int)Win32Handle, m_bPictureKeepRatio ? 1 : 0);
+                    Module.abmSetPictureKeepRatio((int)this.Handle, m_bPictureKeepRatio ? 1 : 0);
                     this.Invalidate(true);
                 }
             }
@@ -648,8 +635,7 @@ namespace Welnetor
                 m_nFocusMode = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr Win32Handle = this.Handle;
-                    Module.abmSetFocusMode((int)Win32Handle, (short)m_nFocusMode);
+                    Module.abmSetFocusMode((int)this.Handle, (short)m_nFocusMode);
                     this.Invalidate(true);
                 }
             }
@@ -673,8 +659,7 @@ namespace Welnetor
                 m_nCaptionWordWrapPerc = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr Win32Handle = this.Handle;
-                    Module.abmSetCaptionWordWrapPerc((int)Win32Handle, m_nCaptionWordWrapPerc);
+                    Module.abmSetCaptionWordWrapPerc((int)this.Handle, m_nCaptionWordWrapPerc);
                     this.Invalidate(true);
                 }
             }
@@ -689,8 +674,7 @@ namespace Welnetor
                 m_nSpecialEffectFactor = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr Win32Handle = this.Handle;
-                    Module.abmSetSpecialEffectFactor((int)Win32Handle, (short)m_nSpecialEffectFactor);
+                    Module.abmSetSpecialEffectFactor((int)this.Handle, (short)m_nSpecialEffectFactor);
                     this.Invalidate(true);
                 }
             }
@@ -706,8 +690,7 @@ namespace Welnetor
                 m_nFlatPillowFactor = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr Win32Handle = this.Handle;
-                    Module.abmSetFlatPillowFactor((int)Win32Handle, (short)m_nFlatPillowFactor);
+                    Module.abmSetFlatPillowFactor((int)this.Handle, (short)m_nFlatPillowFactor);
                     this.Invalidate(true);
                 }
             }
@@ -723,8 +706,7 @@ namespace Welnetor
                 m_nShadowMode = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr Win32Handle = this.Handle;
-                    Module.abmSetShadowMode((int)Win32Handle, (short)m_nShadowMode);
+                    Module.abmSetShadowMode((int)this.Handle, (short)m_nShadowMode);
                     this.Invalidate(true);
                 }
             }
@@ -740,8 +722,7 @@ namespace Welnetor
                 m_nOrientation = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr Win32Handle = this.Handle;
-                    Module.abmSetOrientation((int)Win32Handle, (short)m_nOrientation);
+                    Module.abmSetOrientation((int)this.Handle, (short)m_nOrientation);
                     this.Invalidate(true);
                 }
             }
@@ -757,8 +738,7 @@ namespace Welnetor
                 m_nTextCaptionAlignment = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr Win32Handle = this.Handle;
-                    Module.abmSetTextCaptionAlignment((int)Win32Handle, (short)m_nTextCaptionAlignment);
+                    Module.abmSetTextCaptionAlignment((int)this.Handle, (short)m_nTextCaptionAlignment);
                     this.Invalidate(true);
                 }
             }
@@ -774,8 +754,7 @@ namespace Welnetor
                 m_bPictureVisible = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr Win32Handle = this.Handle;
-                    Module.abmSetPictureVisible((int)Win32Handle, m_bPictureVisible ? 1 : 0);
+                    Module.abmSetPictureVisible((int)this.Handle, m_bPictureVisible ? 1 : 0);
                     this.Invalidate(true);
                 }
             }
@@ -799,8 +778,7 @@ namespace Welnetor
                 m_nSpotlightOffsetX = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr Win32Handle = this.Handle;
-                    Module.abmSetSpotlightOffsetX((int)Win32Handle, m_nSpotlightOffsetX);
+                    Module.abmSetSpotlightOffsetX((int)this.Handle, m_nSpotlightOffsetX);
                     this.Invalidate(true);
                 }
             }
@@ -822,8 +800,7 @@ namespace Welnetor
                 m_nSpotlightOffsetY = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr Win32Handle = this.Handle;
-                    Module.abmSetSpotlightOffsetY((int)Win32Handle, m_nSpotlightOffsetY);
+                    Module.abmSetSpotlightOffsetY((int)this.Handle, m_nSpotlightOffsetY);
                     this.Invalidate(true);
                 }
             }
@@ -845,8 +822,7 @@ namespace Welnetor
                 m_nSpotlightResizeWidth = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr Win32Handle = this.Handle;
-                    Module.abmSetSpotlightResizeWidth((int)Win32Handle, m_nSpotlightResizeWidth);
+                    Module.abmSetSpotlightResizeWidth((int)this.Handle, m_nSpotlightResizeWidth);
                     this.Invalidate(true);
                 }
             }
@@ -868,8 +844,7 @@ namespace Welnetor
                 m_nSpotlightResizeHeight = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr Win32Handle = this.Handle;
-                    Module.abmSetSpotlightResizeHeight((int)Win32Handle, m_nSpotlightResizeHeight);
+                    Module.abmSetSpotlightResizeHeight((int)this.Handle, m_nSpotlightResizeHeight);
                     this.Invalidate(true);
                 }
             }
@@ -892,10 +867,9 @@ namespace Welnetor
                 m_nCornerFactor = value;
                 if (m_bValidHandle)
                 {
-                    IntPtr Win32Handle = this.Handle;
                     // The property name differs from the native call: CornerFactor is sent through
                     // abmSetRoundness.
-                    Module.abmSetRoundness((int)Win32Handle, m_nCornerFactor);
+                    Module.abmSetRoundness((int)this.Handle, m_nCornerFactor);
                     this.Invalidate(true);
                 }
             }
