@@ -19,11 +19,10 @@ namespace Welnetor
         {
             // r, g and b are shared by all colour conversions below and live for the whole method.
             int r = 0, g = 0, b = 0;
-            IntPtr NullPtr = new IntPtr(0);
             // Reading Handle makes Windows Forms create the window if it does not exist yet. If
             // the handle still compares equal to zero, nothing in the block is applied and the
             // control keeps its current values.
-            if (Handle != NullPtr)
+            if (Handle != new IntPtr(0))
             {
                 // new String(char*) reads up to the first null character, so each text field in
                 // the block must be null-terminated inside its buffer.
