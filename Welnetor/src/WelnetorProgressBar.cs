@@ -258,11 +258,10 @@ namespace Welnetor
 						// The window handle is passed to the module as an int, and the effect is
 						// narrowed to short. Enum values that do not fit in a short change when
 						// narrowed.
-						IntPtr hwnd = this.Handle;
 						// The module is told about the effect by window handle. The managed field
 						// and the native state agree only when this call runs, so a change made
 						// while the handle is invalid exists only in m_nSpecialEffect.
-						Module.abmSetSpecialEffect((int)hwnd, (short)m_nSpecialEffect);
+						Module.abmSetSpecialEffect((int)this.Handle, (short)m_nSpecialEffect);
 						// Passing true also invalidates child controls, so the whole button
 						// surface is redrawn with the new effect.
 						this.Invalidate(true);
