@@ -290,8 +290,7 @@ namespace Welnetor
 									if (img == null)
 									{
 										Module.abmSetBackgroundImage(this.Handle.ToInt32(), null);
-										col = c.BackColor;
-										Module.abmSetBackColorContainer(this.Handle.ToInt32(), Module.colorref(col));
+										Module.abmSetBackColorContainer(this.Handle.ToInt32(), Module.colorref(c.BackColor));
 										return;
 									}
 								}
@@ -335,7 +334,7 @@ namespace Welnetor
 								b.cxButton = szb.Width;
 								b.cyButton = szb.Height;
 
-								Module.abmSetBackgroundImage(this.Handle.ToInt32(), (WelneTorWrapper.BACKGROUND_IMAGE_DESC)b);
+								Module.abmSetBackgroundImage(this.Handle.ToInt32(), b);
 							}
 						}
 					}
@@ -449,10 +448,7 @@ namespace Welnetor
 		public void AboutBox()
 		{
 			System.Diagnostics.FileVersionInfo vi = System.Diagnostics.FileVersionInfo.GetVersionInfo(System.Reflection.Assembly.GetExecutingAssembly().Location);
-			string str1 = vi.ProductName;
-			string str2 = vi.FileVersion;
-			string str3 = vi.LegalCopyright;
-			Module.abmAboutBox(str1, str2, str3);
+			Module.abmAboutBox(vi.ProductName, vi.FileVersion, vi.LegalCopyright);
 		}
 
 		// Esegue una routine di click del Form/Container
@@ -487,13 +483,11 @@ namespace Welnetor
 		public System.Drawing.Bitmap GetControlBitmap(ExportImage nImage)
 		{
 			if (!m_bValidHandle) return null;
-			IntPtr img;
 			int h;
 			// The native call returns a bitmap handle as an integer; the resulting Bitmap is also
 			// kept in m_bmpTempButton.
 			h = Module.abmGetControlBitmap(this.Handle.ToInt32(), (short)nImage);
-			img = new IntPtr(h);
-			m_bmpTempButton = System.Drawing.Image.FromHbitmap(img);
+			m_bmpTempButton = System.Drawing.Image.FromHbitmap(new IntPtr(h));
 			return m_bmpTempButton;
 		}
 
@@ -562,13 +556,11 @@ namespace Welnetor
 		public bool SetPictureFromBitmap(Pictures nPicture, System.Drawing.Bitmap bmp)
 		{
 			if (!m_bValidHandle) return false;
-			IntPtr h;
 			// GetHbitmap creates a GDI bitmap from the managed one, passed on as a 32-bit handle
 			// and deleted once the engine has copied it.
-			IntPtr hmd = bmp.GetHbitmap();
-			h = hmd;
-			int nRet = Module.abmSetPictureFromHandle(this.Handle.ToInt32(), (short)nPicture, h.ToInt32());
-			Module.DeleteObject(h);
+			IntPtr hBitmap = bmp.GetHbitmap();
+			int nRet = Module.abmSetPictureFromHandle(this.Handle.ToInt32(), (short)nPicture, hBitmap.ToInt32());
+			Module.DeleteObject(hBitmap);
 			Invalidate();
 			return (nRet == 0 ? false : true);
 		}
@@ -671,8 +663,7 @@ namespace Welnetor
 						// The VistaAero surface forces the caption's normal colour to white.
 						if (m_nSurface == Surfaces.VistaAero) 
 						{
-							Color d = Color.FromArgb(255, 255, 255);
-							m_tdescCaption.ColorNormal = d;
+							m_tdescCaption.ColorNormal = Color.FromArgb(255, 255, 255);
 						}
 						Module.abmSetSurface(this.Handle.ToInt32(), (short)m_nSurface);
 						Invalidate(true);
@@ -687,23 +678,18 @@ namespace Welnetor
 		{
 			get
 			{
-				Color col = m_colorPictureTransp;
-				return col;
+				return m_colorPictureTransp;
 			}
 
 			set
 			{
-				Color c;
-				Color col = value;
 				// The native side is updated only when the colour actually changes.
-				if (m_colorPictureTransp != col)
+				if (m_colorPictureTransp != value)
 				{
 					m_colorPictureTransp = value;
 					if (m_bValidHandle)
 					{
-						c = m_colorPictureTransp;
-						int d = Module.colorref(c);
-						Module.abmSetPictureTranspColor(this.Handle.ToInt32(), d);
+						Module.abmSetPictureTranspColor(this.Handle.ToInt32(), Module.colorref(m_colorPictureTransp));
 					}
 				}
 			}
