@@ -387,11 +387,11 @@ namespace Welnetor
 							// active, and stops the other two timers first so only one animation
 							// runs at a time; m_nActiveAnimation uses 1 for normal, 3 for pressed
 							// and 2 for hover.
-							if (Module.abmAnimExists(Handle.ToInt32(), 0) != 0 && m_nActiveAnimation != 1)
+							if (Module.abmAnimExists(Handle.ToInt32(), 0) != 0 && m_nActiveAnimation != (short)ActiveAnimations.ANIM_NORMAL)
 							{
 								Module.abmKillTimer(Handle.ToInt32(), (int)TimerIds.TIMER_HOVER);
 								Module.abmKillTimer(Handle.ToInt32(), (int)TimerIds.TIMER_PUSHED);
-								m_nActiveAnimation = 1;
+								m_nActiveAnimation = (short)ActiveAnimations.ANIM_NORMAL;
 								nEvent = (int)TimerIds.TIMER_ANIM;
 							}
 							else return;
@@ -399,11 +399,11 @@ namespace Welnetor
 						}
 						case 1:
 						{
-							if (Module.abmAnimExists(Handle.ToInt32(), 1) != 0 && m_nActiveAnimation != 3)
+							if (Module.abmAnimExists(Handle.ToInt32(), 1) != 0 && m_nActiveAnimation != (short)ActiveAnimations.ANIM_PRESSED)
 							{
 								Module.abmKillTimer(Handle.ToInt32(), (int)TimerIds.TIMER_HOVER);
 								Module.abmKillTimer(Handle.ToInt32(), (int)TimerIds.TIMER_ANIM);
-								m_nActiveAnimation = 3;
+								m_nActiveAnimation = (short)ActiveAnimations.ANIM_PRESSED;
 								nEvent = (int)TimerIds.TIMER_PUSHED;
 							}
 							else return;
@@ -411,11 +411,11 @@ namespace Welnetor
 						}
 						case 2:
 						{
-							if (Module.abmAnimExists(Handle.ToInt32(), 2) != 0 && m_nActiveAnimation != 2)
+							if (Module.abmAnimExists(Handle.ToInt32(), 2) != 0 && m_nActiveAnimation != (short)ActiveAnimations.ANIM_MOUSEOVER)
 							{
 								Module.abmKillTimer(Handle.ToInt32(), (int)TimerIds.TIMER_ANIM);
 								Module.abmKillTimer(Handle.ToInt32(), (int)TimerIds.TIMER_PUSHED);
-								m_nActiveAnimation = 2;
+								m_nActiveAnimation = (short)ActiveAnimations.ANIM_MOUSEOVER;
 								nEvent = (int)TimerIds.TIMER_HOVER;
 							}
 							else return;
