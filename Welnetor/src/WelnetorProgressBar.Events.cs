@@ -338,7 +338,7 @@ namespace Welnetor {
 
 		protected override void WndProc(ref Message msg)
 		{
-			int nIDEvent, nNumCellSound;
+			int hWnd;
 			const int WM_DESTROY = 0x0002;
 			const int WM_TIMER = 0x0113;
 
@@ -349,17 +349,17 @@ namespace Welnetor {
 					// Timer id 10 drives the normal animation, 11 the mouse-over one and 12 the
 					// pressed one; other timer ids are ignored here but still reach the base
 					// WndProc.
-					case 10:
+					case (int)TimerIds.TIMER_ANIM:
 					{
 						OnTimerNormal();
 					}
 						break;
-					case 11:
+					case (int)TimerIds.TIMER_HOVER:
 					{
 						OnTimerMouseOver();
 					}
 						break;
-					case 12:
+					case (int)TimerIds.TIMER_PUSHED:
 					{
 						OnTimerPressed();
 					}
@@ -372,10 +372,10 @@ namespace Welnetor {
 			if(msg.Msg == WM_DESTROY)
 			{
 				// Shutdown all possibly running timer
-				nIDEvent = this.Handle.ToInt32();
-				Module.abmKillTimer(nIDEvent, 10);
-				Module.abmKillTimer(nIDEvent, 11);
-				Module.abmKillTimer(nIDEvent, 12);
+				hWnd = this.Handle.ToInt32();
+				Module.abmKillTimer(hWnd, (int)TimerIds.TIMER_ANIM);
+				Module.abmKillTimer(hWnd, (int)TimerIds.TIMER_HOVER);
+				Module.abmKillTimer(hWnd, (int)TimerIds.TIMER_PUSHED);
 			}
 
 			// The sound-done message is consumed here and never reaches the base WndProc; every
@@ -385,8 +385,7 @@ namespace Welnetor {
 				// We get this message when playing a sound is done
 
 				// Retrieve which sound was being played
-				nNumCellSound = msg.WParam.ToInt32();
-				raise_SoundDone((Sounds)nNumCellSound);
+				raise_SoundDone((Sounds)msg.WParam.ToInt32());
 
 				// Close (and wait until it's actually closed) current sound
 				// in an asyncronous way if SND_ASYNC was used
@@ -1354,8 +1353,7 @@ namespace Welnetor {
 						if(m_bValidHandle)
 						{
 							// Change edit fill color
-							Color argb = m_colorProgressBar; // From Gui ARGB to hardware BGR
-							Module.abmSetProgressBarColor(this.Handle.ToInt32(), Module.colorref(argb));
+							Module.abmSetProgressBarColor(this.Handle.ToInt32(), Module.colorref(m_colorProgressBar)); // From Gui ARGB to hardware BGR
 							this.Invalidate(true);
 						}
 					}
