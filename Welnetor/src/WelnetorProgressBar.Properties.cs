@@ -111,42 +111,42 @@ namespace Welnetor
             // The index passed to SetPictureFile selects the picture slot. 0 is normal, 1 pressed,
             // 2 mouse over, 3 custom shape, 4 texture and 5 disabled. The other picture setters
             // depend on these numbers, so they must not be reordered.
-            set { SetPictureFile(0, value); }
+            set { SetPictureFile((int)Pictures.Normal, value); }
         }
 
         [CategoryAttribute("Appearance"), Description("Sets the button picture when the button is pressed"), Editor(typeof(FileNameEditorRenvatec), typeof(UITypeEditor))]
         public String PicturePressed
         {
             get { return m_strPicturePressed; }
-            set { SetPictureFile(1, value); }
+            set { SetPictureFile((int)Pictures.Pressed, value); }
         }
 
         [CategoryAttribute("Appearance"), Description("Sets the button picture for the state in which the mouse pointer is over the button surface"), Editor(typeof(FileNameEditorRenvatec), typeof(UITypeEditor))]
         public String PictureMouseOver
         {
             get { return m_strPictureMouseOver; }
-            set { SetPictureFile(2, value); }
+            set { SetPictureFile((int)Pictures.MouseOver, value); }
         }
 
         [CategoryAttribute("Appearance"), Description("Picture used to define the custom button shape"), Editor(typeof(FileNameEditorRenvatec), typeof(UITypeEditor))]
         public String PictureCustom
         {
             get { return m_strPictureCustom; }
-            set { SetPictureFile(3, value); }
+            set { SetPictureFile((int)Pictures.Custom, value); }
         }
 
         [CategoryAttribute("Appearance"), Description("Sets the texture picture to apply over the button surface"), Editor(typeof(FileNameEditorRenvatec), typeof(UITypeEditor))]
         public String PictureTexture
         {
             get { return m_strPictureTexture; }
-            set { SetPictureFile(4, value); }
+            set { SetPictureFile((int)Pictures.Texture, value); }
         }
 
         [CategoryAttribute("Appearance"), Description("Sets the button picture for the disabled state"), Editor(typeof(FileNameEditorRenvatec), typeof(UITypeEditor))]
         public String PictureDisabled
         {
             get { return m_strPictureDisabled; }
-            set { SetPictureFile(5, value); }
+            set { SetPictureFile((int)Pictures.Disabled, value); }
         }
 
         [CategoryAttribute("Button sounds"), Description("Sets the sound to perform when the left mouse button is pressed over the button surface"), Editor(typeof(FileNameEditorRenvatec), typeof(UITypeEditor))]
@@ -155,28 +155,28 @@ namespace Welnetor
             get { return m_strSoundMouseDown; }
             // The sound slots are 0 mouse down, 1 mouse up, 2 mouse over and 3 mouse out. As with
             // pictures, these indexes must stay fixed.
-            set { SetSoundFile(0, value); }
+            set { SetSoundFile((int)Sounds.MouseDown, value); }
         }
 
         [CategoryAttribute("Button sounds"), Description("Sets the sound to perform when the left mouse button is released from the button surface"), Editor(typeof(FileNameEditorRenvatec), typeof(UITypeEditor))]
         public String SoundMouseUp
         {
             get { return m_strSoundMouseUp; }
-            set { SetSoundFile(1, value); }
+            set { SetSoundFile((int)Sounds.MouseUp, value); }
         }
 
         [CategoryAttribute("Button sounds"), Description("Sets the sound to perform when the mouse pointer enters the button surface"), Editor(typeof(FileNameEditorRenvatec), typeof(UITypeEditor))]
         public String SoundMouseOver
         {
             get { return m_strSoundMouseOver; }
-            set { SetSoundFile(2, value); }
+            set { SetSoundFile((int)Sounds.MouseOver, value); }
         }
 
         [CategoryAttribute("Button sounds"), Description("Sets the sound to perform when the mouse pointer leaves the button surface"), Editor(typeof(FileNameEditorRenvatec), typeof(UITypeEditor))]
         public String SoundMouseOut
         {
             get { return m_strSoundMouseOut; }
-            set { SetSoundFile(3, value); }
+            set { SetSoundFile((int)Sounds.MouseOut, value); }
         }
         [CategoryAttribute("Appearance"), Description("Sets the button cursor"), Editor(typeof(FileNameEditorRenvatec), typeof(UITypeEditor))]
         public String CursorEx
@@ -544,7 +544,7 @@ namespace Welnetor
                     // m_nStyle is not 4, or when the new value is 0. With style 4 and a non-zero
                     // value, the field and the engine disagree until something else pushes the
                     // stored value.
-                    if (m_nStyle != 4 || m_nButtonRaiseFactor == 0)
+                    if (m_nStyle != (int)Styles.FlatCustom || m_nButtonRaiseFactor == 0)
                     {
                         IntPtr hWnd = Handle;
                         Module.abmSetButtonRaiseFactor((int)hWnd, m_nButtonRaiseFactor);
@@ -559,8 +559,7 @@ namespace Welnetor
         {
             get
             {
-                Color color = m_colorForeDisabled;
-                return color;
+                return m_colorForeDisabled;
             }
             set 
             {
@@ -574,9 +573,8 @@ namespace Welnetor
                     {
                         // The engine receives the colour after it passes through Module.colorref, not as
                         // a Color structure.
-                        Color color = m_colorForeDisabled;
                         IntPtr hWnd = Handle;
-                        Module.abmSetForeColorDisabled((int)hWnd, Module.colorref(color));
+                        Module.abmSetForeColorDisabled((int)hWnd, Module.colorref(m_colorForeDisabled));
                     }
                 }
             }
@@ -587,8 +585,7 @@ namespace Welnetor
         {
             get
             {
-                Color color = m_colorHighlight;
-                return color;
+                return m_colorHighlight;
             }
             set
             {
@@ -599,10 +596,9 @@ namespace Welnetor
                     m_colorHighlight = value;
                     if (m_bValidHandle == true)
                     {
-                        Color color = m_colorHighlight;
                         IntPtr hWnd = Handle;
 
-                        Module.abmSetHighlightColor((int)hWnd, Module.colorref(color));
+                        Module.abmSetHighlightColor((int)hWnd, Module.colorref(m_colorHighlight));
                     }
                 }
             }
@@ -613,8 +609,7 @@ namespace Welnetor
         {
             get
             {
-                Color color = m_colorShadow;
-                return color;
+                return m_colorShadow;
             }
             set
             {
@@ -625,10 +620,9 @@ namespace Welnetor
                     m_colorShadow = value;
                     if (m_bValidHandle == true)
                     {
-                        Color color = m_colorShadow;
                         IntPtr hWnd = Handle;
 
-                        Module.abmSetShadowColor((int)hWnd, Module.colorref(color));
+                        Module.abmSetShadowColor((int)hWnd, Module.colorref(m_colorShadow));
                     }
                 }
             }
