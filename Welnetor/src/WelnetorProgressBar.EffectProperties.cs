@@ -24,10 +24,9 @@ namespace Welnetor
 					m_bUseAntialiasing = value;
 					if (m_bValidHandle)
 					{
-						IntPtr handle = Handle;
 						// The native engine takes the window handle narrowed to int and the flag
 						// as a short of 1 or 0.
-						Module.abmSetUseAntialiasing((int)handle, (short)((m_bUseAntialiasing) ? 1 : 0));
+						Module.abmSetUseAntialiasing((int)Handle, (short)((m_bUseAntialiasing) ? 1 : 0));
 						// Invalidate(true) also repaints child controls, so after each change the
 						// control and anything inside it are redrawn.
 						Invalidate(true);
@@ -47,8 +46,7 @@ namespace Welnetor
 				{
           // Color equality compares the ARGB value and the name, so the same colour given by name
           // and by ARGB counts as a change and is sent again.
-          Color tempColor = value;
-				  if (this.m_colorContainer != tempColor)
+				  if (this.m_colorContainer != value)
 				  {
 				    this.m_colorContainer = value;
 				    if (this.m_bValidHandle)
@@ -61,17 +59,14 @@ namespace Welnetor
 				        // Once the parent colour is stored, the getter no longer returns
 				        // Color.Empty, so a later set to Empty is seen as a change and resolves to
 				        // the parent colour again.
-				        Color backColor = this.Parent.BackColor;
-				        this.m_colorContainer = backColor;
+				        this.m_colorContainer = this.Parent.BackColor;
 				      }
 				      // The background picture is refreshed before the engine gets the new
 				      // container colour, and it is refreshed only when the handle is valid.
 				      this.SetBackgroundPicture();
-				      Color tempColor2 = this.m_colorContainer;
-				      IntPtr handle = this.Handle;
 				      // Module.colorref turns the Color into the engine's colour format; every colour
 				      // setter sends colours through it.
-				      Module.abmSetBackColorContainer((int)handle, Module.colorref(tempColor2));
+				      Module.abmSetBackColorContainer((int)this.Handle, Module.colorref(this.m_colorContainer));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -92,10 +87,9 @@ namespace Welnetor
 					m_bClickable = value;
 					if (m_bValidHandle)
 					{
-						IntPtr handle = Handle;
 						// Here the flag goes over as an int of 1 or 0, not a short like the
 						// antialiasing flag.
-						Module.abmSetClickable((int)handle, (m_bClickable) ? 1 : 0);
+						Module.abmSetClickable((int)Handle, (m_bClickable) ? 1 : 0);
 						Invalidate(true);
 					}
 				}
@@ -109,15 +103,12 @@ namespace Welnetor
 				}
 				set
 				{
-          Color tempColor = value;
-				  if (this.m_colorLight != tempColor)
+				  if (this.m_colorLight != value)
 				  {
 				    this.m_colorLight = value;
 				    if (this.m_bValidHandle)
 				    {
-				      Color tempColor2 = this.m_colorLight;
-				      IntPtr handle = this.Handle;
-				      Module.abmSetSpotlightColor((int)handle, Module.colorref(tempColor2));
+				      Module.abmSetSpotlightColor((int)this.Handle, Module.colorref(this.m_colorLight));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -140,10 +131,9 @@ namespace Welnetor
 						m_nLightDirection = value;
 						if (m_bValidHandle)
 						{
-							IntPtr handle = Handle;
 							// The enum is cast to short, so the engine gets its numeric value; an
 							// enum value outside the short range would be truncated.
-							Module.abmSetLightDirection((int)handle, (short)m_nLightDirection);
+							Module.abmSetLightDirection((int)Handle, (short)m_nLightDirection);
 							Invalidate(true);
 						}
 					}
@@ -164,10 +154,9 @@ namespace Welnetor
 						m_bSpotlightVisible = value;
 						if (m_bValidHandle)
 						{
-							IntPtr handle = Handle;
 							// The byte of 1 or 0 compared with 0 gives back the original bool, so
 							// the engine gets value unchanged.
-							Module.abmSetSpotlightVisible((int)handle, (byte)((value) ? 1 : 0) != 0);
+							Module.abmSetSpotlightVisible((int)Handle, (byte)((value) ? 1 : 0) != 0);
 							Invalidate(true);
 						}
 					}
@@ -189,8 +178,7 @@ namespace Welnetor
 					m_nPictureTranspFactor = value;
 					if (m_bValidHandle)
 					{
-						IntPtr handle = Handle;
-						Module.abmSetPictureTranspFactor((int)handle, (short)value);
+						Module.abmSetPictureTranspFactor((int)Handle, value);
 						Invalidate(true);
 					}
 				}
@@ -212,8 +200,7 @@ namespace Welnetor
 						m_nShapeHeadFactor = value;
 						if (m_bValidHandle)
 						{
-							IntPtr handle = Handle;
-							Module.abmSetShapeHeadFactor((int)handle, (short)value);
+							Module.abmSetShapeHeadFactor((int)Handle, value);
 							Invalidate(true);
 						}
 					}
@@ -234,8 +221,7 @@ namespace Welnetor
 						m_nShapeLineFactor = value;
 						if (m_bValidHandle)
 						{
-							IntPtr handle = Handle;
-							Module.abmSetShapeLineFactor((int)handle, (short)value);
+							Module.abmSetShapeLineFactor((int)Handle, value);
 							Invalidate(true);
 						}
 					}
@@ -256,8 +242,7 @@ namespace Welnetor
 					m_nSurfaceTransparentFactor = value;
 					if (m_bValidHandle)
 					{
-						IntPtr handle = Handle;
-						Module.abmSetSurfaceTransparentFactor((int)handle, (short)value);
+						Module.abmSetSurfaceTransparentFactor((int)Handle, value);
 						Invalidate(true);
 					}
 				}
@@ -277,10 +262,9 @@ namespace Welnetor
 						m_bRectHardEdges = value;
 						if (m_bValidHandle)
 						{
-							IntPtr handle = Handle;
 							// Same bool round trip as SpotlightVisible: the engine receives value
 							// itself.
-							Module.abmSetRectHardEdges((int)handle, (byte)((value) ? 1 : 0) != 0);
+							Module.abmSetRectHardEdges((int)Handle, (byte)((value) ? 1 : 0) != 0);
 							Invalidate(true);
 						}
 					}
@@ -301,8 +285,7 @@ namespace Welnetor
 						m_bSwapEffectsColors = value;
 						if (m_bValidHandle)
 						{
-							IntPtr handle = Handle;
-							Module.abmSetSwapEffectsColors((int)handle, (byte)((value) ? 1 : 0) != 0);
+							Module.abmSetSwapEffectsColors((int)Handle, (byte)((value) ? 1 : 0) != 0);
 							Invalidate(true);
 						}
 					}
@@ -323,9 +306,8 @@ namespace Welnetor
 						m_nSurfaceTransparentZone = value;
 						if (m_bValidHandle)
 						{
-							IntPtr handle = Handle;
 							// The TranspZones value goes over as a short.
-							Module.abmSetSurfaceTransparentZone((int)handle, (short)value);
+							Module.abmSetSurfaceTransparentZone((int)Handle, (short)value);
 							Invalidate(true);
 						}
 					}
@@ -341,17 +323,14 @@ namespace Welnetor
 				}
 				set
 				{
-          Color tempColor = value;
 				  // The glossy, border, glow and checked colours all follow the same pattern: skip
 				  // when equal, store, then send through Module.colorref only once the handle is valid.
-				  if (this.m_colorVistaGlossyEffectUpper != tempColor)
+				  if (this.m_colorVistaGlossyEffectUpper != value)
 				  {
 				    this.m_colorVistaGlossyEffectUpper = value;
 				    if (this.m_bValidHandle)
 				    {
-				      Color tempColor2 = this.m_colorVistaGlossyEffectUpper;
-				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorGlossyEffectUpper((int)handle, Module.colorref(tempColor2));
+				      Module.abmSetVistaColorGlossyEffectUpper((int)this.Handle, Module.colorref(this.m_colorVistaGlossyEffectUpper));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -372,10 +351,9 @@ namespace Welnetor
 						m_nVistaOpacityGlossyEffectUpper = value;
 						if (m_bValidHandle)
 						{
-							IntPtr handle = Handle;
 							// The stored field, not the incoming value, is sent; they are equal at
 							// this point.
-							Module.abmSetVistaOpacityGlossyEffectUpper((int)handle, (short)m_nVistaOpacityGlossyEffectUpper);
+							Module.abmSetVistaOpacityGlossyEffectUpper((int)Handle, m_nVistaOpacityGlossyEffectUpper);
 							Invalidate(true);
 						}
 					}
@@ -391,15 +369,12 @@ namespace Welnetor
 				}
 				set
 				{
-          Color tempColor = value;
-				  if (this.m_colorVistaGlossyEffectLower != tempColor)
+				  if (this.m_colorVistaGlossyEffectLower != value)
 				  {
 				    this.m_colorVistaGlossyEffectLower = value;
 				    if (this.m_bValidHandle)
 				    {
-				      Color tempColor2 = this.m_colorVistaGlossyEffectLower;
-				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorGlossyEffectLower((int)handle, Module.colorref(tempColor2));
+				      Module.abmSetVistaColorGlossyEffectLower((int)this.Handle, Module.colorref(this.m_colorVistaGlossyEffectLower));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -420,8 +395,7 @@ namespace Welnetor
 						m_nVistaOpacityGlossyEffectLower = value;
 						if (m_bValidHandle)
 						{
-							IntPtr handle = Handle;
-							Module.abmSetVistaOpacityGlossyEffectLower((int)handle, (short)m_nVistaOpacityGlossyEffectLower);
+							Module.abmSetVistaOpacityGlossyEffectLower((int)Handle, m_nVistaOpacityGlossyEffectLower);
 							Invalidate(true);
 						}
 					}
@@ -437,15 +411,12 @@ namespace Welnetor
 				}
 				set
 				{
-          Color tempColor = value;
-				  if (this.m_colorVistaOuterBorder != tempColor)
+				  if (this.m_colorVistaOuterBorder != value)
 				  {
 				    this.m_colorVistaOuterBorder = value;
 				    if (this.m_bValidHandle)
 				    {
-				      Color tempColor2 = this.m_colorVistaOuterBorder;
-				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorOuterBorder((int)handle, Module.colorref(tempColor2));
+				      Module.abmSetVistaColorOuterBorder((int)this.Handle, Module.colorref(this.m_colorVistaOuterBorder));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -461,15 +432,12 @@ namespace Welnetor
 				}
 				set
 				{
-          Color tempColor = value;
-				  if (this.m_colorVistaInnerBorder != tempColor)
+				  if (this.m_colorVistaInnerBorder != value)
 				  {
 				    this.m_colorVistaInnerBorder = value;
 				    if (this.m_bValidHandle)
 				    {
-				      Color tempColor2 = this.m_colorVistaInnerBorder;
-				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorInnerBorder((int)handle, Module.colorref(tempColor2));
+				      Module.abmSetVistaColorInnerBorder((int)this.Handle, Module.colorref(this.m_colorVistaInnerBorder));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -485,15 +453,12 @@ namespace Welnetor
 				}
 				set
 				{
-          Color tempColor = value;
-				  if (this.m_colorVistaInnerBorderPressed != tempColor)
+				  if (this.m_colorVistaInnerBorderPressed != value)
 				  {
 				    this.m_colorVistaInnerBorderPressed = value;
 				    if (this.m_bValidHandle)
 				    {
-				      Color tempColor2 = this.m_colorVistaInnerBorderPressed;
-				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorInnerBorderPressed((int)handle, Module.colorref(tempColor2));
+				      Module.abmSetVistaColorInnerBorderPressed((int)this.Handle, Module.colorref(this.m_colorVistaInnerBorderPressed));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -509,15 +474,12 @@ namespace Welnetor
 				}
 				set
 				{
-          Color tempColor = value;
-				  if (this.m_colorVistaMiddleBorder != tempColor)
+				  if (this.m_colorVistaMiddleBorder != value)
 				  {
 				    this.m_colorVistaMiddleBorder = value;
 				    if (this.m_bValidHandle)
 				    {
-				      Color tempColor2 = this.m_colorVistaMiddleBorder;
-				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorMiddleBorder((int)handle, Module.colorref(tempColor2));
+				      Module.abmSetVistaColorMiddleBorder((int)this.Handle, Module.colorref(this.m_colorVistaMiddleBorder));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -533,15 +495,12 @@ namespace Welnetor
 				}
 				set
 				{
-          Color tempColor = value;
-				  if (this.m_colorVistaGlossyEmphUpper != tempColor)
+				  if (this.m_colorVistaGlossyEmphUpper != value)
 				  {
 				    this.m_colorVistaGlossyEmphUpper = value;
 				    if (this.m_bValidHandle)
 				    {
-				      Color tempColor2 = this.m_colorVistaGlossyEmphUpper;
-				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorGlossyEmphUpper((int)handle, Module.colorref(tempColor2));
+				      Module.abmSetVistaColorGlossyEmphUpper((int)this.Handle, Module.colorref(this.m_colorVistaGlossyEmphUpper));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -562,8 +521,7 @@ namespace Welnetor
 						m_nVistaOpacityGlossyEmphUpper = value;
 						if (m_bValidHandle)
 						{
-							IntPtr handle = Handle;
-							Module.abmSetVistaOpacityGlossyEmphUpper((int)handle, (short)m_nVistaOpacityGlossyEmphUpper);
+							Module.abmSetVistaOpacityGlossyEmphUpper((int)Handle, m_nVistaOpacityGlossyEmphUpper);
 							Invalidate(true);
 						}
 					}
@@ -579,15 +537,12 @@ namespace Welnetor
 				}
 				set
 				{
-          Color tempColor = value;
-				  if (this.m_colorVistaGlossyEmphLower != tempColor)
+				  if (this.m_colorVistaGlossyEmphLower != value)
 				  {
 				    this.m_colorVistaGlossyEmphLower = value;
 				    if (this.m_bValidHandle)
 				    {
-				      Color tempColor2 = this.m_colorVistaGlossyEmphLower;
-				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorGlossyEmphLower((int)handle, Module.colorref(tempColor2));
+				      Module.abmSetVistaColorGlossyEmphLower((int)this.Handle, Module.colorref(this.m_colorVistaGlossyEmphLower));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -608,8 +563,7 @@ namespace Welnetor
 						m_nVistaOpacityGlossyEmphLower = value;
 						if (m_bValidHandle)
 						{
-							IntPtr handle = Handle;
-							Module.abmSetVistaOpacityGlossyEmphLower((int)handle, (short)m_nVistaOpacityGlossyEmphLower);
+							Module.abmSetVistaOpacityGlossyEmphLower((int)Handle, m_nVistaOpacityGlossyEmphLower);
 							Invalidate(true);
 						}
 					}
@@ -625,15 +579,12 @@ namespace Welnetor
 				}
 				set
 				{
-          Color tempColor = value;
-				  if (this.m_colorVistaGlossyEmphUpperPressed != tempColor)
+				  if (this.m_colorVistaGlossyEmphUpperPressed != value)
 				  {
 				    this.m_colorVistaGlossyEmphUpperPressed = value;
 				    if (this.m_bValidHandle)
 				    {
-				      Color tempColor2 = this.m_colorVistaGlossyEmphUpperPressed;
-				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorGlossyEmphUpperPressed((int)handle, Module.colorref(tempColor2));
+				      Module.abmSetVistaColorGlossyEmphUpperPressed((int)this.Handle, Module.colorref(this.m_colorVistaGlossyEmphUpperPressed));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -654,8 +605,7 @@ namespace Welnetor
 						m_nVistaOpacityGlossyEmphUpperPressed = value;
 						if (m_bValidHandle)
 						{
-							IntPtr handle = Handle;
-							Module.abmSetVistaOpacityGlossyEmphUpperPressed((int)handle, (short)m_nVistaOpacityGlossyEmphUpperPressed);
+							Module.abmSetVistaOpacityGlossyEmphUpperPressed((int)Handle, m_nVistaOpacityGlossyEmphUpperPressed);
 							Invalidate(true);
 						}
 					}
@@ -671,15 +621,12 @@ namespace Welnetor
 				}
 				set
 				{
-          Color tempColor = value;
-				  if (this.m_colorVistaGlossyEmphLowerPressed != tempColor)
+				  if (this.m_colorVistaGlossyEmphLowerPressed != value)
 				  {
 				    this.m_colorVistaGlossyEmphLowerPressed = value;
 				    if (this.m_bValidHandle)
 				    {
-				      Color tempColor2 = this.m_colorVistaGlossyEmphLowerPressed;
-				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorGlossyEmphLowerPressed((int)handle, Module.colorref(tempColor2));
+				      Module.abmSetVistaColorGlossyEmphLowerPressed((int)this.Handle, Module.colorref(this.m_colorVistaGlossyEmphLowerPressed));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -700,8 +647,7 @@ namespace Welnetor
 						m_nVistaOpacityGlossyEmphLowerPressed = value;
 						if (m_bValidHandle)
 						{
-							IntPtr handle = Handle;
-							Module.abmSetVistaOpacityGlossyEmphLowerPressed((int)handle, (short)m_nVistaOpacityGlossyEmphLowerPressed);
+							Module.abmSetVistaOpacityGlossyEmphLowerPressed((int)Handle, m_nVistaOpacityGlossyEmphLowerPressed);
 							Invalidate(true);
 						}
 					}
@@ -717,15 +663,12 @@ namespace Welnetor
 				}
 				set
 				{
-          Color tempColor = value;
-				  if (this.m_colorVistaGlowBack != tempColor)
+				  if (this.m_colorVistaGlowBack != value)
 				  {
 				    this.m_colorVistaGlowBack = value;
 				    if (this.m_bValidHandle)
 				    {
-				      Color tempColor2 = this.m_colorVistaGlowBack;
-				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorGlowBack((int)handle, Module.colorref(tempColor2));
+				      Module.abmSetVistaColorGlowBack((int)this.Handle, Module.colorref(this.m_colorVistaGlowBack));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -741,15 +684,12 @@ namespace Welnetor
 				}
 				set
 				{
-          Color tempColor = value;
-				  if (this.m_colorVistaGlow != tempColor)
+				  if (this.m_colorVistaGlow != value)
 				  {
 				    this.m_colorVistaGlow = value;
 				    if (this.m_bValidHandle)
 				    {
-				      Color tempColor2 = this.m_colorVistaGlow;
-				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorGlow((int)handle, Module.colorref(tempColor2));
+				      Module.abmSetVistaColorGlow((int)this.Handle, Module.colorref(this.m_colorVistaGlow));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -765,15 +705,12 @@ namespace Welnetor
 				}
 				set
 				{
-          Color tempColor = value;
-				  if (this.m_colorVistaGlowChecked != tempColor)
+				  if (this.m_colorVistaGlowChecked != value)
 				  {
 				    this.m_colorVistaGlowChecked = value;
 				    if (this.m_bValidHandle)
 				    {
-				      Color tempColor2 = this.m_colorVistaGlowChecked;
-				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorGlowChecked((int)handle, Module.colorref(tempColor2));
+				      Module.abmSetVistaColorGlowChecked((int)this.Handle, Module.colorref(this.m_colorVistaGlowChecked));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -789,15 +726,12 @@ namespace Welnetor
 				}
 				set
 				{
-          Color tempColor = value;
-				  if (this.m_colorVistaGlowCheckedMouseOver != tempColor)
+				  if (this.m_colorVistaGlowCheckedMouseOver != value)
 				  {
 				    this.m_colorVistaGlowCheckedMouseOver = value;
 				    if (this.m_bValidHandle)
 				    {
-				      Color tempColor2 = this.m_colorVistaGlowCheckedMouseOver;
-				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorGlowCheckedMouseOver((int)handle, Module.colorref(tempColor2));
+				      Module.abmSetVistaColorGlowCheckedMouseOver((int)this.Handle, Module.colorref(this.m_colorVistaGlowCheckedMouseOver));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -816,15 +750,12 @@ namespace Welnetor
 				}
 				set
 				{
-          Color tempColor = value;
-				  if (this.m_colorVistaGlossyChecked != tempColor)
+				  if (this.m_colorVistaGlossyChecked != value)
 				  {
 				    this.m_colorVistaGlossyChecked = value;
 				    if (this.m_bValidHandle)
 				    {
-				      Color tempColor2 = this.m_colorVistaGlossyChecked;
-				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorBackgroundChecked((int)handle, Module.colorref(tempColor2));
+				      Module.abmSetVistaColorBackgroundChecked((int)this.Handle, Module.colorref(this.m_colorVistaGlossyChecked));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -842,15 +773,12 @@ namespace Welnetor
 				}
 				set
 				{
-          Color tempColor = value;
-				  if (this.m_colorVistaGlossyCheckedMouseOver != tempColor)
+				  if (this.m_colorVistaGlossyCheckedMouseOver != value)
 				  {
 				    this.m_colorVistaGlossyCheckedMouseOver = value;
 				    if (this.m_bValidHandle)
 				    {
-				      Color tempColor2 = this.m_colorVistaGlossyCheckedMouseOver;
-				      IntPtr handle = this.Handle;
-				      Module.abmSetVistaColorBackgroundCheckedMouseOver((int)handle, Module.colorref(tempColor2));
+				      Module.abmSetVistaColorBackgroundCheckedMouseOver((int)this.Handle, Module.colorref(this.m_colorVistaGlossyCheckedMouseOver));
 				      this.Invalidate(true);
 				    }
 				  }
@@ -871,9 +799,8 @@ namespace Welnetor
 						m_nVistaLook = value;
 						if (m_bValidHandle)
 						{
-							IntPtr handle = Handle;
 							// The VistaLooks value is sent as a short.
-							Module.abmSetVistaLook((int)handle, (short)m_nVistaLook);
+							Module.abmSetVistaLook((int)Handle, (short)m_nVistaLook);
 							Invalidate(true);
 						}
 					}
@@ -894,9 +821,8 @@ namespace Welnetor
 						m_nVistaGlossyShape = value;
 						if (m_bValidHandle)
 						{
-							IntPtr handle = Handle;
 							// The VistaGlossyShapes value is sent as a short.
-							Module.abmSetVistaGlossyShape((int)handle, (short)m_nVistaGlossyShape);
+							Module.abmSetVistaGlossyShape((int)Handle, (short)m_nVistaGlossyShape);
 							Invalidate(true);
 						}
 					}
@@ -917,8 +843,7 @@ namespace Welnetor
 						m_nVistaGlossySmoothFactor = value;
 						if (m_bValidHandle)
 						{
-							IntPtr handle = Handle;
-							Module.abmSetVistaGlossySmoothFactor((int)handle, (short)m_nVistaGlossySmoothFactor);
+							Module.abmSetVistaGlossySmoothFactor((int)Handle, m_nVistaGlossySmoothFactor);
 							Invalidate(true);
 						}
 					}
@@ -939,9 +864,8 @@ namespace Welnetor
 						m_nSpotlightType = value;
 						if (m_bValidHandle)
 						{
-							IntPtr handle = Handle;
 							// The SpotlightTypes value is sent as a short.
-							Module.abmSetSpotlightType((int)handle, (short)m_nSpotlightType);
+							Module.abmSetSpotlightType((int)Handle, (short)m_nSpotlightType);
 							Invalidate(true);
 						}
 					}
@@ -962,9 +886,8 @@ namespace Welnetor
 						m_bPictureReflectivityEnabled = value;
 						if (m_bValidHandle)
 						{
-							IntPtr handle = Handle;
 							// The bool goes to the engine directly, with no 1 or 0 conversion.
-							Module.abmSetPictureReflectivityEnabled((int)handle, m_bPictureReflectivityEnabled);
+							Module.abmSetPictureReflectivityEnabled((int)Handle, m_bPictureReflectivityEnabled);
 							Invalidate(true);
 						}
 					}
@@ -987,8 +910,7 @@ namespace Welnetor
 						m_nPictureReflectivityPerc = value;
 						if (m_bValidHandle)
 						{
-							IntPtr handle = Handle;
-							Module.abmSetPictureReflectivityPerc((int)handle, (short)m_nPictureReflectivityPerc);
+							Module.abmSetPictureReflectivityPerc((int)Handle, m_nPictureReflectivityPerc);
 							Invalidate(true);
 						}
 					}
@@ -1011,8 +933,7 @@ namespace Welnetor
 						m_nPictureReflectHeightPerc = value;
 						if (m_bValidHandle)
 						{
-							IntPtr handle = Handle;
-							Module.abmSetPictureReflectHeightPerc((int)handle, (short)m_nPictureReflectHeightPerc);
+							Module.abmSetPictureReflectHeightPerc((int)Handle, m_nPictureReflectHeightPerc);
 							Invalidate(true);
 						}
 					}
