@@ -39,8 +39,7 @@ namespace Welnetor
 			Module.abmGetTextureDesc(m_pOwner.Handle.ToInt32(), pTextureDesc);
 			pTextureDesc.nMode = (short)m_nMode;
 			pTextureDesc.nLightIntensity = m_nLightIntensity;
-			System.Drawing.Color C = m_colorToMix;
-			pTextureDesc.colorToMix = Module.colorref(C);
+			pTextureDesc.colorToMix = Module.colorref(m_colorToMix);
 			pTextureDesc.nPercentageColorMix = m_nPercentageColorMix;
 			// The native layer receives the path on every write, so the other setters resend it
 			// too rather than leaving it unset.
@@ -114,8 +113,7 @@ namespace Welnetor
 		{
 			get
 			{
-				System.Drawing.Color C = m_colorToMix;
-				return C;
+				return m_colorToMix;
 			}
 			set
 			{
@@ -124,8 +122,7 @@ namespace Welnetor
 				{
 					TEXTURE_DESC pTextureDesc = new TEXTURE_DESC();
 					Module.abmGetTextureDesc(m_pOwner.Handle.ToInt32(), pTextureDesc);
-					System.Drawing.Color C = m_colorToMix;
-					pTextureDesc.colorToMix = Module.colorref(C);
+					pTextureDesc.colorToMix = Module.colorref(m_colorToMix);
 					pTextureDesc.strTextureFile = m_strTextureFile;
 					Module.abmSetTextureDesc(m_pOwner.Handle.ToInt32(), pTextureDesc);
 					m_pOwner.Invalidate();
