@@ -71,10 +71,9 @@ namespace Welnetor
                 IntPtr hdc;
 
                 // Size the control to be 32 x 32
-                Size s = new Size(32, 32);
                 // Resizing from inside OnPaint keeps the designer glyph at a fixed size whatever
                 // the user drags it to.
-                this.Size = s;
+                this.Size = new Size(32, 32);
 
                 hdc = g.GetHdc();
                 // The device context handle is narrowed to 32 bits for the native call, which only
@@ -215,12 +214,9 @@ namespace Welnetor
             }
             set
             {
-                Color x;
-
-                x = this.m_colorTransparent;
                 // Setting the same colour again is ignored, which avoids rebuilding the window
                 // region when nothing changed.
-                if (x != value)
+                if (this.m_colorTransparent != value)
                 {
                     this.m_colorTransparent = value;
                     // The region is only rebuilt while shaping is on. Turning it off and on
@@ -256,7 +252,6 @@ namespace Welnetor
                 Int32 lRegion;
                 MemoryStream sb;
                 Byte[] data;
-                Color c;
                 // The same usage guard as ShapePicture: at run time a false flag ignores every
                 // switch and leaves the stored state untouched.
                 if (!this.DesignMode && !m_bPuoUsare)
@@ -276,8 +271,7 @@ namespace Welnetor
                 if (Module.aw)
                 {
                     m_styleForm = f.FormBorderStyle;
-                    Size s = this.Parent.Size;
-                    m_sizeForm = s;
+                    m_sizeForm = this.Parent.Size;
                     // Once cleared, later switches reuse the first captured values, so a window
                     // resized in between is restored to that earlier size.
                     Module.aw = false;
@@ -302,10 +296,9 @@ namespace Welnetor
                     f.FormBorderStyle = FormBorderStyle.None;
 
                     // Fake form size
-                    Size s2 = new Size(img.Width, img.Height);
                     // The window is sized exactly to the picture so that region pixel (x, y)
                     // matches picture pixel (x, y).
-                    f.Size = s2;
+                    f.Size = new Size(img.Width, img.Height);
 
                     // Extract from the image a region
                     sb = new System.IO.MemoryStream();
@@ -331,10 +324,9 @@ namespace Welnetor
                     {
                         // Convert a System.Drawing.Color structure into a 32bit long
                         // containing the RGB info
-                        c = this.m_colorTransparent;
                         // Module.colorref packs the colour into the 32-bit RGB value the native routine
                         // expects.
-                        bgDesc.colorFormBack = Module.colorref(c);
+                        bgDesc.colorFormBack = Module.colorref(this.m_colorTransparent);
                     }
 
                     // Exctract the region
