@@ -21,7 +21,6 @@ namespace Welnetor
             int            B = 0;
             int            R = 0;
             int            G = 0;
-            Size           size;
 
             // A zero handle means there is no control for the settings. In that case the
             // whole method returns with the control unchanged.
@@ -678,9 +677,7 @@ namespace Welnetor
                      // Width and height are taken as is. Assigning Size lets Windows Forms apply
                      // its own minimum and maximum limits, and this can raise resize and layout
                      // events before the remaining settings are applied.
-                     size = new Size(pSettings->cx, pSettings->cy);
-               
-                     this.Size = size;
+                     this.Size = new Size(pSettings->cx, pSettings->cy);
                   }
 
                 }
