@@ -778,9 +778,9 @@ partial class Module
         // produce that value, because its top byte is always zero here. get_color_part_values
         // checks for the same value, so both methods must change together.
         if (color.IsEmpty)
-            return (Int32)(-1);
+            return -1;
         else
-            return (Int32)((color.R) | (((int)color.G) << 8) | (((int)color.B) << 16));
+            return (color.R) | (((int)color.G) << 8) | (((int)color.B) << 16);
     }
     /// <summary>
     /// Reverses colorref. It returns false for the -1 "no colour" value and leaves all three
@@ -799,9 +799,9 @@ partial class Module
         }
         else
         {
-            *pred = (int)(colorRGB & 0xff);
-            *pgreen = (int)((colorRGB >> 8) & 0xff);
-            *pblue = (int)((colorRGB >> 16) & 0xff);
+            *pred = colorRGB & 0xff;
+            *pgreen = (colorRGB >> 8) & 0xff;
+            *pblue = (colorRGB >> 16) & 0xff;
             // Worked example: 0x00563412 yields red 0x12, green 0x34, blue 0x56. Masking with 0xff
             // drops any sign bits that the arithmetic right shift brings in from negative inputs.
             return true;
