@@ -410,7 +410,7 @@ namespace Welnetor
             // If this returns early, td is left as it was passed in.
             if(nRes == 0)
                 return false;
-            td.Angle = (short)tx.nAngle;
+            td.Angle = tx.nAngle;
            td.Antialias = (tx.bAntialias == 0 ? false : true);
            td.Border = (tx.bBorder == 0 ? false : true);
 
