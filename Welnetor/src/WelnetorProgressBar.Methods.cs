@@ -502,13 +502,13 @@ namespace Welnetor
 			// http://support.microsoft.com/?scid=kb%3Ben-us%3B311259&x=5&y=8
 			// http://msdn.microsoft.com/library/default.asp?url=/library/en-us/vcmex/html/vclrfmarshalingc.asp
 			//
-			WelneTorWrapper.CallBackClass cb = new WelneTorWrapper.CallBackClass();
+			WelneTorWrapper.CallBackClass callBack = new WelneTorWrapper.CallBackClass();
 			// The callback object keeps a reference to this control so the native loader can push
 			// each loaded setting back through UpdateProperties.
-			cb.m_pThis = this;
-			WelneTorWrapper.UpdatePropDelegate ef = new WelneTorWrapper.UpdatePropDelegate(cb.UpdateProperties);
+			callBack.m_pThis = this;
+			WelneTorWrapper.UpdatePropDelegate del = new WelneTorWrapper.UpdatePropDelegate(callBack.UpdateProperties);
 
-			int nRetVal = Module.abmLoadTemplate(ef, this.Handle.ToInt32(), strFilename);
+			int nRetVal = Module.abmLoadTemplate(del, this.Handle.ToInt32(), strFilename);
 			// Repainting happens even when loading fails; the return value only reports the native
 			// result.
 			Invalidate();
