@@ -250,7 +250,7 @@ namespace Welnetor
                 WelneTorWrapper.BACKGROUND_IMAGE_DESC bgDesc = new WelneTorWrapper.BACKGROUND_IMAGE_DESC();
                 Image img;
                 Int32 lRegion;
-                MemoryStream sb;
+                MemoryStream ms;
                 Byte[] data;
                 // The same usage guard as ShapePicture: at run time a false flag ignores every
                 // switch and leaves the stored state untouched.
@@ -301,14 +301,14 @@ namespace Welnetor
                     f.Size = new Size(img.Width, img.Height);
 
                     // Extract from the image a region
-                    sb = new System.IO.MemoryStream();
+                    ms = new System.IO.MemoryStream();
                     // The picture is re-encoded as BMP so the native routine always receives a
                     // bitmap file layout, whatever format the image was loaded from.
-                    img.Save(sb, ImageFormat.Bmp);
+                    img.Save(ms, ImageFormat.Bmp);
                     // GetBuffer returns the stream's whole internal array, which can be longer
                     // than the written bytes. The native side is expected to read the length from
                     // the bitmap header.
-                    data = sb.GetBuffer();
+                    data = ms.GetBuffer();
 
                     bgDesc = new WelneTorWrapper.BACKGROUND_IMAGE_DESC();
 
