@@ -250,7 +250,7 @@ namespace Welnetor {
 			{
 				Color colorContainer = Parent.BackColor;
 				// A transparent parent colour is replaced by the grandparent's colour when there
-				// is one, and in that branch that colour is sent to the engine.
+				// is one, and the colour found is sent to the engine unless it is still transparent.
 				if(colorContainer == Color.Transparent)
 				{
 					// Control can't have transparent back (using w2k or XP) so we traverse parents
@@ -260,9 +260,8 @@ namespace Welnetor {
 					{
 						colorContainer = ctlContainer.Parent.BackColor;
 					}
-					Module.abmSetBackColorContainer(Handle.ToInt32(), Module.colorref(colorContainer)); // From Argb to Bgr
 				}
-				else
+				if(colorContainer != Color.Transparent)
 				{
 					// The engine takes colours in BGR order, so ARGB is reordered before the call.
 					Module.abmSetBackColorContainer(Handle.ToInt32(), Module.colorref(colorContainer)); // From Argb to Bgr
