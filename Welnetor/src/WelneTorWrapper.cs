@@ -302,10 +302,13 @@ namespace WelneTorWrapper
     {
         public Control m_pThis;
 
+        private unsafe delegate void ApplyDelegate(CONTROL_SETTINGS* pSettings);
+
         public unsafe void UpdateProperties(short nCtlType, CONTROL_SETTINGS* pSettings)
         {
             MethodInfo apply = m_pThis.GetType().GetMethod("ApplyEditorChanges", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new Type[] { typeof(CONTROL_SETTINGS*) }, null);
-            apply.Invoke(m_pThis, new object[] { Pointer.Box(pSettings, typeof(CONTROL_SETTINGS*)) });
+            // Mono's MethodInfo.Invoke refuses a boxed pointer, so the method is called through a delegate.
+            ((ApplyDelegate)Delegate.CreateDelegate(typeof(ApplyDelegate), m_pThis, apply))(pSettings);
         }
     }
 }
