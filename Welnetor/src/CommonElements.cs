@@ -718,9 +718,9 @@ namespace Welnetor
                     if (GetRGB(pcs.color, ref red1, ref green1, ref blue1) == true)
                     {
                         // The back color is taken only when it differs from the parent's back
-                        // color. A color equal to the parent's leaves both the surface and the
-                        // owner unchanged.
-                        if (pcs.color != ColorToInt(m_Owner.Parent.BackColor))
+                        // color, or when there is no parent. A color equal to the parent's leaves
+                        // both the surface and the owner unchanged.
+                        if (m_Owner.Parent == null || pcs.color != ColorToInt(m_Owner.Parent.BackColor))
                         {
                             sc.BackColor = Color.FromArgb(red1, green1, blue1);
                             m_Owner.BackColor = Color.FromArgb(red1, green1, blue1);

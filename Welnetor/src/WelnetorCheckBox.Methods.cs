@@ -348,13 +348,12 @@ public partial class WelnetorCheckBox : CheckBox
 				//
 				if (nElement == SurfaceColorElems.Back)
 				{
-					// Parent is read without a null check, so a Back colour update from the native
-					// side while the control has no parent throws here.
-					Color colorParentBack = Parent.BackColor;
-					// The raw native value is compared with ToArgb, which carries the alpha byte
-					// and red in bits 16-23, so it differs from a 0x00BBGGRR value except in
-					// special cases; in practice the colour is applied whenever it is not -1.
-					if (pcs->color != colorParentBack.ToArgb())
+					// Without a parent there is no colour to follow: Empty packs to -1, which
+					// matches no colour, so the Back colour is taken.
+					Color colorParentBack = Parent == null ? Color.Empty : Parent.BackColor;
+					// The raw native value is compared with the parent's colour in the same
+					// 0x00BBGGRR form.
+					if (pcs->color != Module.colorref(colorParentBack))
 					{
 						Color colorScolor = Color.FromArgb(red, green, blue);
 						scolor.BackColor = colorScolor;

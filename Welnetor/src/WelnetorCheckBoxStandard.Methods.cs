@@ -241,8 +241,8 @@ namespace Welnetor
                 {
                     // A Back colour equal to the parent's back colour is not copied into the
                     // surface or BackColor, so the control keeps following its parent's colour
-                    // instead of holding a fixed copy.
-                    if (pcs->color != Module.colorref(Parent.BackColor))
+                    // instead of holding a fixed copy. Without a parent the colour is taken.
+                    if (Parent == null || pcs->color != Module.colorref(Parent.BackColor))
                     {
                         scolor.BackColor = System.Drawing.Color.FromArgb(nResult & 0xFF, (nResult >> 8) & 0xFF, (nResult >> 16) & 0xFF);
                         this.BackColor   = System.Drawing.Color.FromArgb(nResult & 0xFF, (nResult >> 8) & 0xFF, (nResult >> 16) & 0xFF);

@@ -361,9 +361,8 @@ namespace Welnetor
 					// keeps inheriting the parent color instead of pinning a copy of it.
 					if (nElement == SurfaceColorElems.Back)
 					{
-						// This reads Parent directly and throws if the control has no parent when
-						// a template is applied.
-						if (pcs->color != Module.colorref( this.Parent.BackColor ))
+						// Without a parent the colour is taken.
+						if (this.Parent == null || pcs->color != Module.colorref( this.Parent.BackColor ))
 						{
 							colorDesc.BackColor = Color.FromArgb (iRed, iGreen, iBlue);
 							this.BackColor = Color.FromArgb (iRed, iGreen, iBlue);

@@ -300,9 +300,9 @@ namespace Welnetor
                 // the main surface color is applied also to the control when it differs from the parent's back color
                 if (nElement == SurfaceColorElems.Back)
                 {
-                    // This needs a non-null Parent. The raw packed value is compared with the
-                    // parent's back colour in the form ColorToRgb returns.
-                    int nParentBackColor = Module.colorref(Parent.BackColor);
+                    // The raw packed value is compared with the parent's back colour in the form
+                    // colorref returns. Without a parent, -1 matches no colour, so it is taken.
+                    int nParentBackColor = Parent == null ? -1 : Module.colorref(Parent.BackColor);
                     // If the Back colour equals the parent's back colour, neither the surface
                     // colour nor the control's BackColor is changed, so the earlier colour stays
                     // in place.

@@ -197,8 +197,8 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 				{
 					// The Back colour is applied only when it differs from the parent's back
 					// colour, and then it is also copied to this.BackColor. If it matches the
-					// parent, both colours keep their previous values.
-					if (pcs->color != Module.colorref(Parent.BackColor))
+					// parent, both colours keep their previous values. Without a parent it is applied.
+					if (Parent == null || pcs->color != Module.colorref(Parent.BackColor))
 						surfcolorSurfaceColor.BackColor = this.BackColor = Color.FromArgb((pcs->color) & 0x00FF, (pcs->color >> 8) & 0x00FF, (pcs->color >> 16) & 0x00FF);
 				}
 				else

@@ -261,8 +261,8 @@ public partial class WelnetorPictureBox : Label
                     // A back colour equal to the parent's back colour is skipped, so the control
                     // keeps its current BackColor and does not fix the parent colour as its own.
                     // Module.colorref turns a Color into the same packed int, so the comparison
-                    // is made in native form.
-                    if (c != Module.colorref(Parent.BackColor))
+                    // is made in native form. Without a parent the colour is taken.
+                    if (Parent == null || c != Module.colorref(Parent.BackColor))
                     {
                         sc.BackColor = Color.FromArgb(c & 0xFF, (c >> 8) & 0xFF, (c >> 16) & 0xFF);
                         // For the Back element the control's own BackColor is set too, so the

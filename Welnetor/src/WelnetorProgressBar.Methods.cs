@@ -199,7 +199,7 @@ namespace Welnetor
 						// Verifico se il colore di background del pulsante è stato modificato
 						// in rapporto al background del parent, in tal caso ricopio tale colore
 						// anche nella proprietà corrispondente del controllo .NET
-						if ((*(Int32 *)pcs) != Module.colorref(this.Parent.BackColor))
+						if (this.Parent == null || (*(Int32 *)pcs) != Module.colorref(this.Parent.BackColor))
 						{
 							sc.BackColor = RGBtoColor((*(Int32 *)pcs));
 							this.BackColor = RGBtoColor((*(Int32 *)pcs));

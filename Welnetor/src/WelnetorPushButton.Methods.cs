@@ -295,7 +295,7 @@ namespace Welnetor
             /* In fact, only properties COLSET_BACK color be a transparent color, but the rotines */
             /* of class SurfaceColor set this property for all surface colors.                    */
             /* Here, we set the value of base button.                                             */
-            if (pcs->color != Module.colorref(Parent.BackColor))
+            if (Parent == null || pcs->color != Module.colorref(Parent.BackColor))
             {
               sc.BackColor = Color.FromArgb(red, green, blue);
               this.BackColor = Color.FromArgb(red, green, blue);

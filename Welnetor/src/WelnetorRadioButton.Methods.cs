@@ -219,10 +219,10 @@ namespace Welnetor
 					{
 						// If the Back colour equals the parent's BackColor, neither cdesc nor
 						// this.BackColor is touched, so the control keeps following its parent
-						// instead of holding a fixed copy. This needs a non-null Parent.
+						// instead of holding a fixed copy. Without a parent the colour is taken.
 						if (nElement == SurfaceColorElems.Back)
 						{
-							if (pcs->color != Module.colorref(this.Parent.BackColor))
+							if (this.Parent == null || pcs->color != Module.colorref(this.Parent.BackColor))
 							{
 								cdesc.BackColor = Color.FromArgb(pcs->color & 0xFF, (pcs->color >> 8) & 0xFF, (pcs->color >> 16) & 0xFF);
 								this.BackColor = Color.FromArgb(pcs->color & 0xFF, (pcs->color >> 8) & 0xFF, (pcs->color >> 16) & 0xFF);

@@ -316,9 +316,8 @@ namespace Welnetor
                         cg = (temp >> 8) & 0xff;
                         cb = (temp >> 16) & 0xff;
 
-                        // This dereferences Parent, so a Back colour update requires the control
-                        // to be parented.
-                        if (*((int*)pcs) != Module.colorref(this.Parent.BackColor))
+                        // Without a parent the colour is taken.
+                        if (this.Parent == null || *((int*)pcs) != Module.colorref(this.Parent.BackColor))
                         {
                             sclr.BackColor = System.Drawing.Color.FromArgb(cr, cg, cb);
                             this.BackColor = System.Drawing.Color.FromArgb(cr, cg, cb);

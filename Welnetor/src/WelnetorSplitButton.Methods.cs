@@ -200,9 +200,9 @@ namespace Welnetor
                 if (nElement == SurfaceColorElems.Back)
                 {
                     // For the Back element, a colour equal to the parent's BackColor is not
-                    // stored, so BackColor keeps following the parent. This needs a non-null
-                    // Parent.
-                    if (colorRef != Module.colorref(base.Parent.BackColor))
+                    // stored, so BackColor keeps following the parent. Without a parent the
+                    // colour is taken.
+                    if (base.Parent == null || colorRef != Module.colorref(base.Parent.BackColor))
                     {
                         surfaceColor.BackColor = color;
                         BackColor = color;

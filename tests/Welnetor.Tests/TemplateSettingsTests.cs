@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using WelneTorWrapper;
+using Xunit;
+
+namespace Welnetor.Tests
+{
+    /// <summary>
+    /// A loaded template or reloaded settings reach each control as a CONTROL_SETTINGS block
+    /// through the engine's callback. These tests hand the block in through that callback. The
+    /// split button reads the block at the engine's 32-bit offsets, so it is left out here.
+    /// </summary>
+    public class TemplateSettingsTests
+    {
+        public static IEnumerable<object[]> Controls()
+        {
+            foreach (Type type in new[] { typeof(WelnetorCheckBox), typeof(WelnetorCheckBoxStandard), typeof(WelnetorGroupBox),
+                typeof(WelnetorLabel), typeof(WelnetorPanel), typeof(WelnetorPictureBox), typeof(WelnetorProgressBar),
+                typeof(WelnetorPushButton), typeof(WelnetorRadioButton), typeof(WelnetorRadioButtonStandard) })
+                yield return new object[] { type };
+        }
+
+        private unsafe delegate void Fill(CONTROL_SETTINGS* settings);
+
+        /// <summary>A block of 8 pt Arial fonts and black colours, changed by fill, handed to the control.</summary>
+        private static unsafe void Apply(Control control, Fill fill)
+        {
+            CONTROL_SETTINGS settings = new CONTROL_SETTINGS();
+            fixed (char* face = "Arial")
+            {
+                FONT_SETTINGS* fonts = &settings.fontCaption;
+                for (int i = 0; i < 9; i++)
+                {
+                    fonts[i].nHeight = 8;
+                    fonts[i].wszFaceName = face;
+                }
+                fill(&settings);
+                new CallBackClass { m_pThis = control }.UpdateProperties(0, &settings);
+            }
+        }
+
+        [Theory, MemberData(nameof(Controls))]
+        public unsafe void ABackColourIsTakenByAControlWithoutAContainer(Type type)
+        {
+            dynamic control = Activator.CreateInstance(type);
+            control.Site = new DesignSite(control);
+            using ((IDisposable)control)
+            {
+                Assert.NotEqual(IntPtr.Zero, control.Handle);
+                Apply(control, (Fill)(s => s->surfaceColorNormal.color = 0x0000FF));
+                Assert.Equal(Color.Red.ToArgb(), control.BackColor.ToArgb());
+                Assert.Equal(Color.Red.ToArgb(), control.ColorSurfaceNormal.BackColor.ToArgb());
+            }
+        }
+    }
+}
