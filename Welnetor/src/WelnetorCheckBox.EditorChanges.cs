@@ -151,7 +151,8 @@ namespace Welnetor
                 SwapEffectsColors = (pSettings->bSwapEffectsColors == 0) ? false : true;
                 SurfaceTransparentZone = (TranspZones)pSettings->nSurfaceTransparentZone;
                 // The glossy and border colours from here on use the same byte split as the
-                // highlight colour. Each one is assigned after its if block, not inside it.
+                // highlight colour. Each one is assigned after its if block, and -1 gives
+                // Color.Empty.
                 red = pSettings->colorVistaGlossyEffectUpper;
 
                 if (red != -1)
@@ -160,7 +161,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                VistaColorGlossyEffectUpper = System.Drawing.Color.FromArgb(blue, green, value);
+                VistaColorGlossyEffectUpper = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 VistaOpacityGlossyEffectUpper = pSettings->nVistaOpacityGlossyEffectUpper;
                 red = pSettings->colorVistaGlossyEffectLower;
 
@@ -170,7 +171,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                VistaColorGlossyEffectLower = System.Drawing.Color.FromArgb(blue, green, value);
+                VistaColorGlossyEffectLower = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 VistaOpacityGlossyEffectLower = pSettings->nVistaOpacityGlossyEffectLower;
                 red = pSettings->colorVistaColorOuterBorder;
 
@@ -180,7 +181,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                VistaColorOuterBorder = System.Drawing.Color.FromArgb(blue, green, value);
+                VistaColorOuterBorder = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 red = pSettings->colorVistaInnerBorder;
 
                 if (red != -1)
@@ -189,7 +190,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                VistaColorInnerBorder = System.Drawing.Color.FromArgb(blue, green, value);
+                VistaColorInnerBorder = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 red = pSettings->colorVistaInnerBorderPressed;
 
                 if (red != -1)
@@ -198,7 +199,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                VistaColorInnerBorderPressed = System.Drawing.Color.FromArgb(blue, green, value);
+                VistaColorInnerBorderPressed = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 red = pSettings->colorVistaMiddleBorder;
 
                 if (red != -1)
@@ -207,7 +208,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                VistaColorMiddleBorder = System.Drawing.Color.FromArgb(blue, green, value);
+                VistaColorMiddleBorder = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 red = pSettings->colorVistaGlossyEmphUpper;
 
                 if (red != -1)
@@ -216,7 +217,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                VistaColorGlossyEmphUpper = System.Drawing.Color.FromArgb(blue, green, value);
+                VistaColorGlossyEmphUpper = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 VistaOpacityGlossyEmphUpper = pSettings->nVistaOpacityGlossyEmphUpper;
                 red = pSettings->colorVistaGlossyEmphLower;
 
@@ -226,7 +227,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                VistaColorGlossyEmphLower = System.Drawing.Color.FromArgb(blue, green, value);
+                VistaColorGlossyEmphLower = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 VistaOpacityGlossyEmphLower = pSettings->nVistaOpacityGlossyEmphLower;
                 red = pSettings->colorVistaGlossyEmphUpperPressed;
 
@@ -236,7 +237,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                VistaColorGlossyEmphUpperPressed = System.Drawing.Color.FromArgb(blue, green, value);
+                VistaColorGlossyEmphUpperPressed = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 VistaOpacityGlossyEmphUpperPressed = pSettings->nVistaOpacityGlossyEmphUpperPressed;
                 red = pSettings->colorVistaColorGlossyEmphLowerPressed;
 
@@ -246,7 +247,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                VistaColorGlossyEmphLowerPressed = System.Drawing.Color.FromArgb(blue, green, value);
+                VistaColorGlossyEmphLowerPressed = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 VistaOpacityGlossyEmphLowerPressed = pSettings->nVistaOpacityGlossyEmphLowerPressed;
                 red = pSettings->colorVistaGlowBack;
 
@@ -256,7 +257,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                VistaColorGlowBack = System.Drawing.Color.FromArgb(blue, green, value);
+                VistaColorGlowBack = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 red = pSettings->colorVistaGlow;
 
                 if (red != -1)
@@ -265,7 +266,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                VistaColorGlow = System.Drawing.Color.FromArgb(blue, green, value);
+                VistaColorGlow = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 red = pSettings->colorVistaGlowChecked;
 
                 if (red != -1)
@@ -274,7 +275,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                VistaColorGlowChecked = System.Drawing.Color.FromArgb(blue, green, value);
+                VistaColorGlowChecked = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 red = pSettings->colorVistaGlowCheckedMouseOver;
 
                 if (red != -1)
@@ -283,7 +284,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                VistaColorGlowCheckedMouseOver = System.Drawing.Color.FromArgb(blue, green, value);
+                VistaColorGlowCheckedMouseOver = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 red = pSettings->colorVistaGlossyChecked;
 
                 if (red != -1)
@@ -292,7 +293,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                VistaColorBackgroundChecked = System.Drawing.Color.FromArgb(blue, green, value);
+                VistaColorBackgroundChecked = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 red = pSettings->colorVistaGlossyCheckedMouseOver;
 
                 if (red != -1)
@@ -301,7 +302,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                VistaColorBackgroundCheckedMouseOver = System.Drawing.Color.FromArgb(blue, green, value);
+                VistaColorBackgroundCheckedMouseOver = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 VistaLook = (VistaLooks)pSettings->nVistaLook;
                 VistaGlossyShape = (VistaGlossyShapes)pSettings->nVistaGlossyShape;
                 VistaGlossySmoothFactor = pSettings->nVistaGlossySmoothFactor;
@@ -317,12 +318,11 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                VistaColorGlowBottom = System.Drawing.Color.FromArgb(blue, green, value);
+                VistaColorGlowBottom = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 red = pSettings->colorOffice2007InnerBorder;
 
                 // Inner, outer and border colours in the Office styles use -1 to mean Color.Empty,
-                // as the highlight and shadow colours do. The north and south gradient colours
-                // below are always assigned a concrete colour.
+                // as the highlight and shadow colours and the gradient colours do.
                 if (red != -1)
                 {
                     blue = red & 255;
@@ -349,7 +349,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                Office2007ColorNorthTop = System.Drawing.Color.FromArgb(blue, green, value);
+                Office2007ColorNorthTop = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 red = pSettings->colorOffice2007NorthBottom;
 
                 if (red != -1)
@@ -358,7 +358,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                Office2007ColorNorthBottom = System.Drawing.Color.FromArgb(blue, green, value);
+                Office2007ColorNorthBottom = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 red = pSettings->colorOffice2007SouthTop;
 
                 if (red != -1)
@@ -367,7 +367,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                Office2007ColorSouthTop = System.Drawing.Color.FromArgb(blue, green, value);
+                Office2007ColorSouthTop = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 red = pSettings->colorOffice2007SouthBottom;
 
                 if (red != -1)
@@ -376,7 +376,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                Office2007ColorSouthBottom = System.Drawing.Color.FromArgb(blue, green, value);
+                Office2007ColorSouthBottom = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 red = pSettings->colorOffice2007InnerBorderMouseOver;
 
                 if (red != -1)
@@ -405,7 +405,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                Office2007ColorNorthTopMouseOver = System.Drawing.Color.FromArgb(blue, green, value);
+                Office2007ColorNorthTopMouseOver = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 red = pSettings->colorOffice2007NorthBottomMouseOver;
 
                 if (red != -1)
@@ -414,7 +414,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                Office2007ColorNorthBottomMouseOver = System.Drawing.Color.FromArgb(blue, green, value);
+                Office2007ColorNorthBottomMouseOver = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 red = pSettings->colorOffice2007SouthTopMouseOver;
 
                 if (red != -1)
@@ -423,7 +423,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                Office2007ColorSouthTopMouseOver = System.Drawing.Color.FromArgb(blue, green, value);
+                Office2007ColorSouthTopMouseOver = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 red = pSettings->colorOffice2007SouthBottomMouseOver;
 
                 if (red != -1)
@@ -432,7 +432,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                Office2007ColorSouthBottomMouseOver = System.Drawing.Color.FromArgb(blue, green, value);
+                Office2007ColorSouthBottomMouseOver = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 red = pSettings->colorOffice2007InnerBorderPressed;
 
                 if (red != -1)
@@ -461,7 +461,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                Office2007ColorNorthTopPressed = System.Drawing.Color.FromArgb(blue, green, value);
+                Office2007ColorNorthTopPressed = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 red = pSettings->colorOffice2007NorthBottomPressed;
 
                 if (red != -1)
@@ -470,7 +470,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                Office2007ColorNorthBottomPressed = System.Drawing.Color.FromArgb(blue, green, value);
+                Office2007ColorNorthBottomPressed = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 red = pSettings->colorOffice2007SouthTopPressed;
 
                 if (red != -1)
@@ -479,7 +479,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                Office2007ColorSouthTopPressed = System.Drawing.Color.FromArgb(blue, green, value);
+                Office2007ColorSouthTopPressed = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 red = pSettings->colorOffice2007SouthBottomPressed;
 
                 if (red != -1)
@@ -488,7 +488,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                Office2007ColorSouthBottomPressed = System.Drawing.Color.FromArgb(blue, green, value);
+                Office2007ColorSouthBottomPressed = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 red = pSettings->colorOffice2003North;
 
                 if (red != -1)
@@ -497,7 +497,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                Office2003ColorNorth = System.Drawing.Color.FromArgb(blue, green, value);
+                Office2003ColorNorth = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 red = pSettings->colorOffice2003South;
 
                 if (red != -1)
@@ -506,7 +506,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                Office2003ColorSouth = System.Drawing.Color.FromArgb(blue, green, value);
+                Office2003ColorSouth = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 red = pSettings->colorOffice2003Border;
 
                 if (red != -1)
@@ -525,7 +525,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                Office2003ColorNorthMouseOver = System.Drawing.Color.FromArgb(blue, green, value);
+                Office2003ColorNorthMouseOver = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 red = pSettings->colorOffice2003SouthMouseOver;
 
                 if (red != -1)
@@ -534,7 +534,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                Office2003ColorSouthMouseOver = System.Drawing.Color.FromArgb(blue, green, value);
+                Office2003ColorSouthMouseOver = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 red = pSettings->colorOffice2003BorderMouseOver;
 
                 if (red != -1)
@@ -553,7 +553,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                Office2003ColorNorthPressed = System.Drawing.Color.FromArgb(blue, green, value);
+                Office2003ColorNorthPressed = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 red = pSettings->colorOffice2003SouthPressed;
 
                 if (red != -1)
@@ -562,7 +562,7 @@ namespace Welnetor
                     green = (red >> 8) & 255;
                     value = (red >> 16) & 255;
                 }
-                Office2003ColorSouthPressed = System.Drawing.Color.FromArgb(blue, green, value);
+                Office2003ColorSouthPressed = red != -1 ? System.Drawing.Color.FromArgb(blue, green, value) : System.Drawing.Color.Empty;
                 red = pSettings->colorOffice2003BorderPressed;
 
                 if (red != -1)

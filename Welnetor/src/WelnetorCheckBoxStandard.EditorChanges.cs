@@ -173,7 +173,7 @@ namespace Welnetor
 			SurfaceTransparentZone = ((TranspZones)(pSettings->nSurfaceTransparentZone));
 
 			// For this colour and the similar blocks that follow, the assignment sits outside the
-			// if. The property is always set from whatever ired, igreen and iblue currently hold.
+			// if, and -1 gives Color.Empty.
 			icolor = pSettings->colorVistaGlossyEffectUpper;
 			if (icolor != -1)
 			{ 
@@ -181,7 +181,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			VistaColorGlossyEffectUpper = color;
 
 			VistaOpacityGlossyEffectUpper = pSettings->nVistaOpacityGlossyEffectUpper;
@@ -193,7 +193,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			VistaColorGlossyEffectLower = color;
 
 			VistaOpacityGlossyEffectLower = pSettings->nVistaOpacityGlossyEffectLower;
@@ -204,7 +204,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			VistaColorOuterBorder = color;
 
 			icolor = pSettings->colorVistaInnerBorder;
@@ -214,7 +214,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			VistaColorInnerBorder = color;
 
 			icolor = pSettings->colorVistaInnerBorderPressed;
@@ -224,7 +224,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			VistaColorInnerBorderPressed = color;
 
 			icolor = pSettings->colorVistaMiddleBorder;
@@ -234,7 +234,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			VistaColorMiddleBorder = color;
 
 			icolor = pSettings->colorVistaGlossyEmphUpper;
@@ -244,7 +244,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			VistaColorGlossyEmphUpper = color;
 
 			VistaOpacityGlossyEmphUpper = pSettings->nVistaOpacityGlossyEmphUpper;
@@ -255,7 +255,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			VistaColorGlossyEmphLower = color;
 
 			VistaOpacityGlossyEmphLower = pSettings->nVistaOpacityGlossyEmphLower;
@@ -266,7 +266,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			VistaColorGlossyEmphUpperPressed = color;
 
 			VistaOpacityGlossyEmphUpperPressed = pSettings->nVistaOpacityGlossyEmphUpperPressed;
@@ -277,7 +277,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			VistaColorGlossyEmphLowerPressed = color;
 
 			VistaOpacityGlossyEmphLowerPressed = pSettings->nVistaOpacityGlossyEmphLowerPressed;
@@ -288,7 +288,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			VistaColorGlowBack = color;
 
 			icolor = pSettings->colorVistaGlow;
@@ -298,7 +298,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			VistaColorGlow = color;
 
 			icolor = pSettings->colorVistaGlowChecked;
@@ -308,7 +308,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			VistaColorGlowChecked = color;
 
 			icolor = pSettings->colorVistaGlowCheckedMouseOver;
@@ -318,7 +318,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			VistaColorGlowCheckedMouseOver = color;
 
 			icolor = pSettings->colorVistaGlossyChecked;
@@ -328,7 +328,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			VistaColorBackgroundChecked = color;
 
 			icolor = pSettings->colorVistaGlossyCheckedMouseOver;
@@ -338,7 +338,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			VistaColorBackgroundCheckedMouseOver = color;
 
 			VistaLook = ((VistaLooks)(pSettings->nVistaLook));
@@ -358,7 +358,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			VistaColorGlowBottom = color;
 
 			// Like the highlight colour, a value of -1 here clears the border colour to
@@ -395,7 +395,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			Office2007ColorNorthTop = color;
 
 			icolor = pSettings->colorOffice2007NorthBottom;
@@ -405,7 +405,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			Office2007ColorNorthBottom = color;
 
 			icolor = pSettings->colorOffice2007SouthTop;
@@ -415,7 +415,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			Office2007ColorSouthTop = color;
 
 			icolor = pSettings->colorOffice2007SouthBottom;
@@ -425,7 +425,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			Office2007ColorSouthBottom = color;
 
 
@@ -460,7 +460,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			Office2007ColorNorthTopMouseOver = color;
 
 			icolor = pSettings->colorOffice2007NorthBottomMouseOver;
@@ -470,7 +470,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			Office2007ColorNorthBottomMouseOver = color;
 
 			icolor = pSettings->colorOffice2007SouthTopMouseOver;
@@ -480,7 +480,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			Office2007ColorSouthTopMouseOver = color;
 
 			icolor = pSettings->colorOffice2007SouthBottomMouseOver;
@@ -490,7 +490,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			Office2007ColorSouthBottomMouseOver = color;
 
 
@@ -525,7 +525,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			Office2007ColorNorthTopPressed = color;
 
 			icolor = pSettings->colorOffice2007NorthBottomPressed;
@@ -535,7 +535,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			Office2007ColorNorthBottomPressed = color;
 
 			icolor = pSettings->colorOffice2007SouthTopPressed;
@@ -545,7 +545,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			Office2007ColorSouthTopPressed = color;
 
 			icolor = pSettings->colorOffice2007SouthBottomPressed;
@@ -555,7 +555,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			Office2007ColorSouthBottomPressed = color;
 
 			icolor = pSettings->colorOffice2003North;
@@ -565,7 +565,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			Office2003ColorNorth = color;
 
 			icolor = pSettings->colorOffice2003South;
@@ -575,7 +575,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			Office2003ColorSouth = color;
 
 			icolor = pSettings->colorOffice2003Border;
@@ -597,7 +597,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			Office2003ColorNorthMouseOver = color;
 
 			icolor = pSettings->colorOffice2003SouthMouseOver;
@@ -607,7 +607,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			Office2003ColorSouthMouseOver = color;
 
 			icolor = pSettings->colorOffice2003BorderMouseOver;
@@ -629,7 +629,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			Office2003ColorNorthPressed = color;
 
 			icolor = pSettings->colorOffice2003SouthPressed;
@@ -639,7 +639,7 @@ namespace Welnetor
 			igreen = (icolor & 0xFF00) >> 8;
 			iblue = (icolor & 0xFF0000) >> 16;
 			}
-			color = Color.FromArgb(ired, igreen, iblue);
+			color = icolor != -1 ? Color.FromArgb(ired, igreen, iblue) : Color.Empty;
 			Office2003ColorSouthPressed = color;
 
 			icolor = pSettings->colorOffice2003BorderPressed;

@@ -154,7 +154,7 @@ namespace Welnetor
                 SurfaceTransparentZone = (TranspZones)pSettings->nSurfaceTransparentZone;
 
                 // The Vista and Office colour blocks use the same 0x00BBGGRR packing as the other
-                // colours.
+                // colours, and -1 gives Color.Empty.
                 tmpCol = pSettings->colorVistaGlossyEffectUpper;
                 if (tmpCol != -1)
                 {
@@ -162,7 +162,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                VistaColorGlossyEffectUpper = Color.FromArgb(r, g, b);
+                VistaColorGlossyEffectUpper = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
                 VistaOpacityGlossyEffectUpper = pSettings->nVistaOpacityGlossyEffectUpper;
 
                 tmpCol = pSettings->colorVistaGlossyEffectLower;
@@ -172,7 +172,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                VistaColorGlossyEffectLower = Color.FromArgb(r, g, b);
+                VistaColorGlossyEffectLower = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
                 VistaOpacityGlossyEffectLower = pSettings->nVistaOpacityGlossyEffectLower;
 
                 tmpCol = pSettings->colorVistaColorOuterBorder;
@@ -182,7 +182,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                VistaColorOuterBorder = Color.FromArgb(r, g, b);
+                VistaColorOuterBorder = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
 
                 tmpCol = pSettings->colorVistaInnerBorder;
                 if (tmpCol != -1)
@@ -191,7 +191,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                VistaColorInnerBorder = Color.FromArgb(r, g, b);
+                VistaColorInnerBorder = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
 
                 tmpCol = pSettings->colorVistaInnerBorderPressed;
                 if (tmpCol != -1)
@@ -200,7 +200,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                VistaColorInnerBorderPressed = Color.FromArgb(r, g, b);
+                VistaColorInnerBorderPressed = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
 
                 tmpCol = pSettings->colorVistaMiddleBorder;
                 if (tmpCol != -1)
@@ -209,7 +209,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                VistaColorMiddleBorder = Color.FromArgb(r, g, b);
+                VistaColorMiddleBorder = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
 
                 tmpCol = pSettings->colorVistaGlossyEmphUpper;
                 if (tmpCol != -1)
@@ -218,7 +218,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                VistaColorGlossyEmphUpper = Color.FromArgb(r, g, b);
+                VistaColorGlossyEmphUpper = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
                 VistaOpacityGlossyEmphUpper = pSettings->nVistaOpacityGlossyEmphUpper;
 
                 tmpCol = pSettings->colorVistaGlossyEmphLower;
@@ -228,7 +228,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                VistaColorGlossyEmphLower = Color.FromArgb(r, g, b);
+                VistaColorGlossyEmphLower = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
                 VistaOpacityGlossyEmphLower = pSettings->nVistaOpacityGlossyEmphLower;
 
                 tmpCol = pSettings->colorVistaGlossyEmphUpperPressed;
@@ -238,7 +238,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                VistaColorGlossyEmphUpperPressed = Color.FromArgb(r, g, b);
+                VistaColorGlossyEmphUpperPressed = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
                 VistaOpacityGlossyEmphUpperPressed = pSettings->nVistaOpacityGlossyEmphUpperPressed;
 
                 tmpCol = pSettings->colorVistaColorGlossyEmphLowerPressed;
@@ -248,7 +248,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                VistaColorGlossyEmphLowerPressed = Color.FromArgb(r, g, b);
+                VistaColorGlossyEmphLowerPressed = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
                 VistaOpacityGlossyEmphLowerPressed = pSettings->nVistaOpacityGlossyEmphLowerPressed;
 
                 tmpCol = pSettings->colorVistaGlowBack;
@@ -258,7 +258,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                VistaColorGlowBack = Color.FromArgb(r, g, b);
+                VistaColorGlowBack = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
 
                 tmpCol = pSettings->colorVistaGlow;
                 if (tmpCol != -1)
@@ -267,7 +267,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                VistaColorGlow = Color.FromArgb(r, g, b);
+                VistaColorGlow = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
 
                 tmpCol = pSettings->colorVistaGlowChecked;
                 if (tmpCol != -1)
@@ -276,7 +276,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                VistaColorGlowChecked = Color.FromArgb(r, g, b);
+                VistaColorGlowChecked = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
 
                 tmpCol = pSettings->colorVistaGlowCheckedMouseOver;
                 if (tmpCol != -1)
@@ -285,7 +285,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                VistaColorGlowCheckedMouseOver = Color.FromArgb(r, g, b);
+                VistaColorGlowCheckedMouseOver = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
 
                 tmpCol = pSettings->colorVistaGlossyChecked;
                 if (tmpCol != -1)
@@ -294,7 +294,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                VistaColorBackgroundChecked = Color.FromArgb(r, g, b);
+                VistaColorBackgroundChecked = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
 
                 tmpCol = pSettings->colorVistaGlossyCheckedMouseOver;
                 if (tmpCol != -1)
@@ -303,7 +303,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                VistaColorBackgroundCheckedMouseOver = Color.FromArgb(r, g, b);
+                VistaColorBackgroundCheckedMouseOver = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
 
                 VistaLook = (VistaLooks)pSettings->nVistaLook;
                 VistaGlossyShape = (VistaGlossyShapes)pSettings->nVistaGlossyShape;
@@ -322,10 +322,9 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                VistaColorGlowBottom = Color.FromArgb(r, g, b);
+                VistaColorGlowBottom = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
 
-                // Office 2007 border colours map -1 to Color.Empty. The gradient colours in the
-                // same scheme have no Empty branch.
+                // Office 2007 border colours map -1 to Color.Empty, as the gradient colours do.
                 tmpCol = pSettings->colorOffice2007InnerBorder;
                 if (tmpCol == -1)
                     Office2007ColorInnerBorder = Color.Empty;
@@ -355,7 +354,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                Office2007ColorNorthTop = Color.FromArgb(r, g, b);
+                Office2007ColorNorthTop = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
 
                 tmpCol = pSettings->colorOffice2007NorthBottom;
                 if (tmpCol != -1)
@@ -364,7 +363,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                Office2007ColorNorthBottom = Color.FromArgb(r, g, b);
+                Office2007ColorNorthBottom = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
 
                 tmpCol = pSettings->colorOffice2007SouthTop;
                 if (tmpCol != -1)
@@ -373,7 +372,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                Office2007ColorSouthTop = Color.FromArgb(r, g, b);
+                Office2007ColorSouthTop = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
 
                 tmpCol = pSettings->colorOffice2007SouthBottom;
                 if (tmpCol != -1)
@@ -382,7 +381,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                Office2007ColorSouthBottom = Color.FromArgb(r, g, b);
+                Office2007ColorSouthBottom = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
 
                 tmpCol = pSettings->colorOffice2007InnerBorderMouseOver;
                 if (tmpCol == -1)
@@ -413,7 +412,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                Office2007ColorNorthTopMouseOver = Color.FromArgb(r, g, b);
+                Office2007ColorNorthTopMouseOver = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
 
                 tmpCol = pSettings->colorOffice2007NorthBottomMouseOver;
                 if (tmpCol != -1)
@@ -422,7 +421,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                Office2007ColorNorthBottomMouseOver = Color.FromArgb(r, g, b);
+                Office2007ColorNorthBottomMouseOver = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
 
                 tmpCol = pSettings->colorOffice2007SouthTopMouseOver;
                 if (tmpCol != -1)
@@ -431,7 +430,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                Office2007ColorSouthTopMouseOver = Color.FromArgb(r, g, b);
+                Office2007ColorSouthTopMouseOver = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
 
                 tmpCol = pSettings->colorOffice2007SouthBottomMouseOver;
                 if (tmpCol != -1)
@@ -440,7 +439,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                Office2007ColorSouthBottomMouseOver = Color.FromArgb(r, g, b);
+                Office2007ColorSouthBottomMouseOver = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
 
                 tmpCol = pSettings->colorOffice2007InnerBorderPressed;
                 if (tmpCol == -1)
@@ -471,7 +470,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                Office2007ColorNorthTopPressed = Color.FromArgb(r, g, b);
+                Office2007ColorNorthTopPressed = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
 
                 tmpCol = pSettings->colorOffice2007NorthBottomPressed;
                 if (tmpCol != -1)
@@ -480,7 +479,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                Office2007ColorNorthBottomPressed = Color.FromArgb(r, g, b);
+                Office2007ColorNorthBottomPressed = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
 
                 tmpCol = pSettings->colorOffice2007SouthTopPressed;
                 if (tmpCol != -1)
@@ -489,7 +488,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                Office2007ColorSouthTopPressed = Color.FromArgb(r, g, b);
+                Office2007ColorSouthTopPressed = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
 
                 tmpCol = pSettings->colorOffice2007SouthBottomPressed;
                 if (tmpCol != -1)
@@ -498,7 +497,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                Office2007ColorSouthBottomPressed = Color.FromArgb(r, g, b);
+                Office2007ColorSouthBottomPressed = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
 
                 tmpCol = pSettings->colorOffice2003North;
                 if (tmpCol != -1)
@@ -507,7 +506,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                Office2003ColorNorth = Color.FromArgb(r, g, b);
+                Office2003ColorNorth = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
 
                 tmpCol = pSettings->colorOffice2003South;
                 if (tmpCol != -1)
@@ -516,7 +515,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                Office2003ColorSouth = Color.FromArgb(r, g, b);
+                Office2003ColorSouth = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
 
                 // Office 2003 border colours, including the mouse-over and pressed variants, map
                 // -1 to Color.Empty.
@@ -538,7 +537,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                Office2003ColorNorthMouseOver = Color.FromArgb(r, g, b);
+                Office2003ColorNorthMouseOver = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
 
                 tmpCol = pSettings->colorOffice2003SouthMouseOver;
                 if (tmpCol != -1)
@@ -547,7 +546,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                Office2003ColorSouthMouseOver = Color.FromArgb(r, g, b);
+                Office2003ColorSouthMouseOver = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
 
                 tmpCol = pSettings->colorOffice2003BorderMouseOver;
                 if (tmpCol == -1)
@@ -567,7 +566,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                Office2003ColorNorthPressed = Color.FromArgb(r, g, b);
+                Office2003ColorNorthPressed = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
 
                 tmpCol = pSettings->colorOffice2003SouthPressed;
                 if (tmpCol != -1)
@@ -576,7 +575,7 @@ namespace Welnetor
                     g = (tmpCol & 0x0000FF00) >> 8;
                     b = (tmpCol & 0x00FF0000) >> 16;
                 }
-                Office2003ColorSouthPressed = Color.FromArgb(r, g, b);
+                Office2003ColorSouthPressed = tmpCol != -1 ? Color.FromArgb(r, g, b) : Color.Empty;
 
                 tmpCol = pSettings->colorOffice2003BorderPressed;
                 if (tmpCol == -1)

@@ -19,11 +19,7 @@ namespace Welnetor
 		public unsafe void ApplyEditorChanges(CONTROL_SETTINGS* pSettings)
 		{
 			CONTROL_SETTINGS* ptr = pSettings;
-			// These three bytes live for the whole method, and the colour blocks from the Vista
-			// look onward read them even when their own field is -1. Until some colour field has
-			// been decoded, a -1 there produces opaque black. After that, a -1 reuses the
-			// components of the most recently decoded colour. Moving or deleting a block therefore
-			// changes what later -1 fields turn into.
+			// These three bytes live for the whole method and hold the last decoded colour.
 			byte red = 0;
 			byte green = 0;
 			byte blue = 0;
@@ -150,10 +146,8 @@ namespace Welnetor
 				this.RectHardEdges = (ptr->bRectHardEdges != 0);
 				this.SwapEffectsColors = (ptr->bSwapEffectsColors != 0);
 				this.SurfaceTransparentZone = (TranspZones) ptr->nSurfaceTransparentZone;
-				// From here on, most colours have no -1 branch of their own. A -1 keeps whatever
-				// red, green and blue were decoded last, as described on the local bytes. Only the
-				// Office 2007 inner and outer borders and the Office 2003 borders, in their
-				// normal, mouse-over and pressed states, clear to Color.Empty instead.
+				// From here on, most colours are assigned after their block, and a -1 gives
+				// Color.Empty, as the Office 2007 and Office 2003 borders do in their else branch.
 				int num6 = ptr->colorVistaGlossyEffectUpper;
 				if (num6 != -1)
 				{
@@ -161,8 +155,7 @@ namespace Welnetor
 					green = (byte) (num6 >> 8 & 255);
 					blue = (byte) (num6 >> 16 & 255);
 				}
-				// This assignment runs whether or not the field was -1.
-				this.VistaColorGlossyEffectUpper = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorGlossyEffectUpper = num6 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				this.VistaOpacityGlossyEffectUpper = ptr->nVistaOpacityGlossyEffectUpper;
 				int num7 = ptr->colorVistaGlossyEffectLower;
 				if (num7 != -1)
@@ -171,7 +164,7 @@ namespace Welnetor
 					green = (byte) (num7 >> 8 & 255);
 					blue = (byte) (num7 >> 16 & 255);
 				}
-				this.VistaColorGlossyEffectLower = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorGlossyEffectLower = num7 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				this.VistaOpacityGlossyEffectLower = ptr->nVistaOpacityGlossyEffectLower;
 				int num8 = ptr->colorVistaColorOuterBorder;
 				if (num8 != -1)
@@ -180,7 +173,7 @@ namespace Welnetor
 					green = (byte) (num8 >> 8 & 255);
 					blue = (byte) (num8 >> 16 & 255);
 				}
-				this.VistaColorOuterBorder = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorOuterBorder = num8 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				int num9 = ptr->colorVistaInnerBorder;
 				if (num9 != -1)
 				{
@@ -188,7 +181,7 @@ namespace Welnetor
 					green = (byte) (num9 >> 8 & 255);
 					blue = (byte) (num9 >> 16 & 255);
 				}
-				this.VistaColorInnerBorder = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorInnerBorder = num9 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				int num10 = ptr->colorVistaInnerBorderPressed;
 				if (num10 != -1)
 				{
@@ -196,7 +189,7 @@ namespace Welnetor
 					green = (byte) (num10 >> 8 & 255);
 					blue = (byte) (num10 >> 16 & 255);
 				}
-				this.VistaColorInnerBorderPressed = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorInnerBorderPressed = num10 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				int num11 = ptr->colorVistaMiddleBorder;
 				if (num11 != -1)
 				{
@@ -204,7 +197,7 @@ namespace Welnetor
 					green = (byte) (num11 >> 8 & 255);
 					blue = (byte) (num11 >> 16 & 255);
 				}
-				this.VistaColorMiddleBorder = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorMiddleBorder = num11 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				int num12 = ptr->colorVistaGlossyEmphUpper;
 				if (num12 != -1)
 				{
@@ -212,7 +205,7 @@ namespace Welnetor
 					green = (byte) (num12 >> 8 & 255);
 					blue = (byte) (num12 >> 16 & 255);
 				}
-				this.VistaColorGlossyEmphUpper = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorGlossyEmphUpper = num12 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				this.VistaOpacityGlossyEmphUpper = ptr->nVistaOpacityGlossyEmphUpper;
 				int num13 = ptr->colorVistaGlossyEmphLower;
 				if (num13 != -1)
@@ -221,7 +214,7 @@ namespace Welnetor
 					green = (byte) (num13 >> 8 & 255);
 					blue = (byte) (num13 >> 16 & 255);
 				}
-				this.VistaColorGlossyEmphLower = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorGlossyEmphLower = num13 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				this.VistaOpacityGlossyEmphLower = ptr->nVistaOpacityGlossyEmphLower;
 				int num14 = ptr->colorVistaGlossyEmphUpperPressed;
 				if (num14 != -1)
@@ -230,7 +223,7 @@ namespace Welnetor
 					green = (byte) (num14 >> 8 & 255);
 					blue = (byte) (num14 >> 16 & 255);
 				}
-				this.VistaColorGlossyEmphUpperPressed = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorGlossyEmphUpperPressed = num14 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				this.VistaOpacityGlossyEmphUpperPressed = ptr->nVistaOpacityGlossyEmphUpperPressed;
 				int num15 = ptr->colorVistaColorGlossyEmphLowerPressed;
 				if (num15 != -1)
@@ -239,7 +232,7 @@ namespace Welnetor
 					green = (byte) (num15 >> 8 & 255);
 					blue = (byte) (num15 >> 16 & 255);
 				}
-				this.VistaColorGlossyEmphLowerPressed = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorGlossyEmphLowerPressed = num15 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				this.VistaOpacityGlossyEmphLowerPressed = ptr->nVistaOpacityGlossyEmphLowerPressed;
 				int num16 = ptr->colorVistaGlowBack;
 				if (num16 != -1)
@@ -248,7 +241,7 @@ namespace Welnetor
 					green = (byte) (num16 >> 8 & 255);
 					blue = (byte) (num16 >> 16 & 255);
 				}
-				this.VistaColorGlowBack = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorGlowBack = num16 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				int num17 = ptr->colorVistaGlow;
 				if (num17 != -1)
 				{
@@ -256,7 +249,7 @@ namespace Welnetor
 					green = (byte) (num17 >> 8 & 255);
 					blue = (byte) (num17 >> 16 & 255);
 				}
-				this.VistaColorGlow = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorGlow = num17 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				int num18 = ptr->colorVistaGlowChecked;
 				if (num18 != -1)
 				{
@@ -264,7 +257,7 @@ namespace Welnetor
 					green = (byte) (num18 >> 8 & 255);
 					blue = (byte) (num18 >> 16 & 255);
 				}
-				this.VistaColorGlowChecked = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorGlowChecked = num18 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				int num19 = ptr->colorVistaGlowCheckedMouseOver;
 				if (num19 != -1)
 				{
@@ -272,7 +265,7 @@ namespace Welnetor
 					green = (byte) (num19 >> 8 & 255);
 					blue = (byte) (num19 >> 16 & 255);
 				}
-				this.VistaColorGlowCheckedMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorGlowCheckedMouseOver = num19 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				int num20 = ptr->colorVistaGlossyChecked;
 				if (num20 != -1)
 				{
@@ -280,7 +273,7 @@ namespace Welnetor
 					green = (byte) (num20 >> 8 & 255);
 					blue = (byte) (num20 >> 16 & 255);
 				}
-				this.VistaColorBackgroundChecked = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorBackgroundChecked = num20 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				int num21 = ptr->colorVistaGlossyCheckedMouseOver;
 				if (num21 != -1)
 				{
@@ -288,7 +281,7 @@ namespace Welnetor
 					green = (byte) (num21 >> 8 & 255);
 					blue = (byte) (num21 >> 16 & 255);
 				}
-				this.VistaColorBackgroundCheckedMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.VistaColorBackgroundCheckedMouseOver = num21 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				this.VistaLook = (VistaLooks) ptr->nVistaLook;
 				this.VistaGlossyShape = (VistaGlossyShapes) ptr->nVistaGlossyShape;
 				this.VistaGlossySmoothFactor = ptr->nVistaGlossySmoothFactor;
@@ -303,9 +296,8 @@ namespace Welnetor
 					green = (byte) (num22 >> 8 & 255);
 					blue = (byte) (num22 >> 16 & 255);
 				}
-				this.VistaColorGlowBottom = Color.FromArgb((int) red, (int) green, (int) blue);
-				// Border colours for this look fall back to Color.Empty when unset. They also
-				// leave the carried red, green and blue untouched for the next block.
+				this.VistaColorGlowBottom = num22 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
+				// Border colours for this look fall back to Color.Empty when unset.
 				int num23 = ptr->colorOffice2007InnerBorder;
 				if (num23 != -1)
 				{
@@ -330,8 +322,6 @@ namespace Welnetor
 				{
 					this.Office2007ColorOuterBorder = Color.Empty;
 				}
-				// The north and south gradient colours have no fallback, so a -1 here takes the
-				// colour last decoded above.
 				int num25 = ptr->colorOffice2007NorthTop;
 				if (num25 != -1)
 				{
@@ -339,7 +329,7 @@ namespace Welnetor
 					green = (byte) (num25 >> 8 & 255);
 					blue = (byte) (num25 >> 16 & 255);
 				}
-				this.Office2007ColorNorthTop = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2007ColorNorthTop = num25 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				int num26 = ptr->colorOffice2007NorthBottom;
 				if (num26 != -1)
 				{
@@ -347,7 +337,7 @@ namespace Welnetor
 					green = (byte) (num26 >> 8 & 255);
 					blue = (byte) (num26 >> 16 & 255);
 				}
-				this.Office2007ColorNorthBottom = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2007ColorNorthBottom = num26 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				int num27 = ptr->colorOffice2007SouthTop;
 				if (num27 != -1)
 				{
@@ -355,7 +345,7 @@ namespace Welnetor
 					green = (byte) (num27 >> 8 & 255);
 					blue = (byte) (num27 >> 16 & 255);
 				}
-				this.Office2007ColorSouthTop = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2007ColorSouthTop = num27 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				int num28 = ptr->colorOffice2007SouthBottom;
 				if (num28 != -1)
 				{
@@ -363,7 +353,7 @@ namespace Welnetor
 					green = (byte) (num28 >> 8 & 255);
 					blue = (byte) (num28 >> 16 & 255);
 				}
-				this.Office2007ColorSouthBottom = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2007ColorSouthBottom = num28 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				int num29 = ptr->colorOffice2007InnerBorderMouseOver;
 				if (num29 != -1)
 				{
@@ -395,7 +385,7 @@ namespace Welnetor
 					green = (byte) (num31 >> 8 & 255);
 					blue = (byte) (num31 >> 16 & 255);
 				}
-				this.Office2007ColorNorthTopMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2007ColorNorthTopMouseOver = num31 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				int num32 = ptr->colorOffice2007NorthBottomMouseOver;
 				if (num32 != -1)
 				{
@@ -403,7 +393,7 @@ namespace Welnetor
 					green = (byte) (num32 >> 8 & 255);
 					blue = (byte) (num32 >> 16 & 255);
 				}
-				this.Office2007ColorNorthBottomMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2007ColorNorthBottomMouseOver = num32 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				int num33 = ptr->colorOffice2007SouthTopMouseOver;
 				if (num33 != -1)
 				{
@@ -411,7 +401,7 @@ namespace Welnetor
 					green = (byte) (num33 >> 8 & 255);
 					blue = (byte) (num33 >> 16 & 255);
 				}
-				this.Office2007ColorSouthTopMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2007ColorSouthTopMouseOver = num33 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				int num34 = ptr->colorOffice2007SouthBottomMouseOver;
 				if (num34 != -1)
 				{
@@ -419,7 +409,7 @@ namespace Welnetor
 					green = (byte) (num34 >> 8 & 255);
 					blue = (byte) (num34 >> 16 & 255);
 				}
-				this.Office2007ColorSouthBottomMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2007ColorSouthBottomMouseOver = num34 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				int num35 = ptr->colorOffice2007InnerBorderPressed;
 				if (num35 != -1)
 				{
@@ -451,7 +441,7 @@ namespace Welnetor
 					green = (byte) (num37 >> 8 & 255);
 					blue = (byte) (num37 >> 16 & 255);
 				}
-				this.Office2007ColorNorthTopPressed = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2007ColorNorthTopPressed = num37 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				int num38 = ptr->colorOffice2007NorthBottomPressed;
 				if (num38 != -1)
 				{
@@ -459,7 +449,7 @@ namespace Welnetor
 					green = (byte) (num38 >> 8 & 255);
 					blue = (byte) (num38 >> 16 & 255);
 				}
-				this.Office2007ColorNorthBottomPressed = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2007ColorNorthBottomPressed = num38 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				int num39 = ptr->colorOffice2007SouthTopPressed;
 				if (num39 != -1)
 				{
@@ -467,7 +457,7 @@ namespace Welnetor
 					green = (byte) (num39 >> 8 & 255);
 					blue = (byte) (num39 >> 16 & 255);
 				}
-				this.Office2007ColorSouthTopPressed = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2007ColorSouthTopPressed = num39 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				int num40 = ptr->colorOffice2007SouthBottomPressed;
 				if (num40 != -1)
 				{
@@ -475,9 +465,7 @@ namespace Welnetor
 					green = (byte) (num40 >> 8 & 255);
 					blue = (byte) (num40 >> 16 & 255);
 				}
-				this.Office2007ColorSouthBottomPressed = Color.FromArgb((int) red, (int) green, (int) blue);
-				// The Office 2003 north and south colours follow the same carry-over rule. Only
-				// the border colours clear to Color.Empty.
+				this.Office2007ColorSouthBottomPressed = num40 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				int num41 = ptr->colorOffice2003North;
 				if (num41 != -1)
 				{
@@ -485,7 +473,7 @@ namespace Welnetor
 					green = (byte) (num41 >> 8 & 255);
 					blue = (byte) (num41 >> 16 & 255);
 				}
-				this.Office2003ColorNorth = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2003ColorNorth = num41 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				int num42 = ptr->colorOffice2003South;
 				if (num42 != -1)
 				{
@@ -493,7 +481,7 @@ namespace Welnetor
 					green = (byte) (num42 >> 8 & 255);
 					blue = (byte) (num42 >> 16 & 255);
 				}
-				this.Office2003ColorSouth = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2003ColorSouth = num42 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				int num43 = ptr->colorOffice2003Border;
 				if (num43 != -1)
 				{
@@ -513,7 +501,7 @@ namespace Welnetor
 					green = (byte) (num44 >> 8 & 255);
 					blue = (byte) (num44 >> 16 & 255);
 				}
-				this.Office2003ColorNorthMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2003ColorNorthMouseOver = num44 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				int num45 = ptr->colorOffice2003SouthMouseOver;
 				if (num45 != -1)
 				{
@@ -521,7 +509,7 @@ namespace Welnetor
 					green = (byte) (num45 >> 8 & 255);
 					blue = (byte) (num45 >> 16 & 255);
 				}
-				this.Office2003ColorSouthMouseOver = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2003ColorSouthMouseOver = num45 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				int num46 = ptr->colorOffice2003BorderMouseOver;
 				if (num46 != -1)
 				{
@@ -541,7 +529,7 @@ namespace Welnetor
 					green = (byte) (num47 >> 8 & 255);
 					blue = (byte) (num47 >> 16 & 255);
 				}
-				this.Office2003ColorNorthPressed = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2003ColorNorthPressed = num47 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				int num48 = ptr->colorOffice2003SouthPressed;
 				if (num48 != -1)
 				{
@@ -549,7 +537,7 @@ namespace Welnetor
 					green = (byte) (num48 >> 8 & 255);
 					blue = (byte) (num48 >> 16 & 255);
 				}
-				this.Office2003ColorSouthPressed = Color.FromArgb((int) red, (int) green, (int) blue);
+				this.Office2003ColorSouthPressed = num48 != -1 ? Color.FromArgb((int) red, (int) green, (int) blue) : Color.Empty;
 				int num49 = ptr->colorOffice2003BorderPressed;
 				if (num49 != -1)
 				{

@@ -181,11 +181,8 @@ namespace Welnetor
                 SwapEffectsColors = pSettings->bSwapEffectsColors != 0 ? true : false;
                 SurfaceTransparentZone = (TranspZones) pSettings->nSurfaceTransparentZone;
 
-                // From here on, most colour blocks have no else branch. On -1, B, G and R keep
-                // whatever the last decoded colour left in them, and that colour is assigned
-                // again. If no colour has been decoded yet, all three are still 0 and the result
-                // is black. Reordering these blocks, or adding or removing one, changes what a -1
-                // field produces.
+                // From here on, most colour blocks have no else branch: the colour is assigned
+                // after the block, and a -1 gives Color.Empty.
                 if (pSettings->colorVistaGlossyEffectUpper != (int)-1)
                 {
                   B = (pSettings->colorVistaGlossyEffectUpper & 0x000000FF);
@@ -193,9 +190,7 @@ namespace Welnetor
                   R = ((pSettings->colorVistaGlossyEffectUpper & 0x00FF0000) >> 16);
                 }
 
-                // This assignment runs whether or not the field was -1, so the property is always
-                // overwritten.
-                VistaColorGlossyEffectUpper = Color.FromArgb(B, G, R);
+                VistaColorGlossyEffectUpper = pSettings->colorVistaGlossyEffectUpper != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
                 // The byte cast keeps only the low 8 bits, so the opacity wraps. For example, 300
                 // becomes 44 and 256 becomes 0. The same applies to every byte cast below.
                 VistaOpacityGlossyEffectUpper = (byte) pSettings->nVistaOpacityGlossyEffectUpper;
@@ -207,7 +202,7 @@ namespace Welnetor
                   R = ((pSettings->colorVistaGlossyEffectLower & 0x00FF0000) >> 16);
                 }
 
-                VistaColorGlossyEffectLower = Color.FromArgb(B, G, R);
+                VistaColorGlossyEffectLower = pSettings->colorVistaGlossyEffectLower != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
                 VistaOpacityGlossyEffectLower = (byte)pSettings->nVistaOpacityGlossyEffectLower;
 
                 if (pSettings->colorVistaColorOuterBorder != (int)-1)
@@ -217,7 +212,7 @@ namespace Welnetor
                   R = ((pSettings->colorVistaColorOuterBorder & 0x00FF0000) >> 16);
                 }
 
-                VistaColorOuterBorder = Color.FromArgb(B, G, R);
+                VistaColorOuterBorder = pSettings->colorVistaColorOuterBorder != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
     
                 if (pSettings->colorVistaInnerBorder != (int)-1)
                 {
@@ -226,7 +221,7 @@ namespace Welnetor
                   R = ((pSettings->colorVistaInnerBorder & 0x00FF0000) >> 16);
                 }
 
-                VistaColorInnerBorder = Color.FromArgb(B, G, R);
+                VistaColorInnerBorder = pSettings->colorVistaInnerBorder != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
                 if (pSettings->colorVistaInnerBorderPressed != (int)-1)
                 {
@@ -235,7 +230,7 @@ namespace Welnetor
                   R = ((pSettings->colorVistaInnerBorderPressed & 0x00FF0000) >> 16);
                 }
 
-                VistaColorInnerBorderPressed = Color.FromArgb(B, G, R);
+                VistaColorInnerBorderPressed = pSettings->colorVistaInnerBorderPressed != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
                 if (pSettings->colorVistaMiddleBorder != (int)-1)
                 {
                   B = (pSettings->colorVistaMiddleBorder & 0x000000FF);
@@ -243,7 +238,7 @@ namespace Welnetor
                   R = ((pSettings->colorVistaMiddleBorder & 0x00FF0000) >> 16);
                 }
 
-                VistaColorMiddleBorder = Color.FromArgb(B, G, R);
+                VistaColorMiddleBorder = pSettings->colorVistaMiddleBorder != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
                 
                 if (pSettings->colorVistaGlossyEmphUpper != (int)-1)
                 {
@@ -252,7 +247,7 @@ namespace Welnetor
                   R = ((pSettings->colorVistaGlossyEmphUpper & 0x00FF0000) >> 16);
                 }
 
-                VistaColorGlossyEmphUpper = Color.FromArgb(B, G, R);
+                VistaColorGlossyEmphUpper = pSettings->colorVistaGlossyEmphUpper != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
                 VistaOpacityGlossyEmphUpper = (byte)pSettings->nVistaOpacityGlossyEmphUpper;
 
                 if (pSettings->colorVistaGlossyEmphLower != (int)-1)
@@ -262,7 +257,7 @@ namespace Welnetor
                   R = ((pSettings->colorVistaGlossyEmphLower & 0x00FF0000) >> 16);
                 }
 
-                VistaColorGlossyEmphLower = Color.FromArgb(B, G, R);
+                VistaColorGlossyEmphLower = pSettings->colorVistaGlossyEmphLower != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
                 VistaOpacityGlossyEmphLower = (byte)pSettings->nVistaOpacityGlossyEmphLower;
 
                 if (pSettings->colorVistaGlossyEmphUpperPressed != (int)-1)
@@ -272,7 +267,7 @@ namespace Welnetor
                   R = ((pSettings->colorVistaGlossyEmphUpperPressed & 0x00FF0000) >> 16);
                 }
 
-                VistaColorGlossyEmphUpperPressed = Color.FromArgb(B, G, R);
+                VistaColorGlossyEmphUpperPressed = pSettings->colorVistaGlossyEmphUpperPressed != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
                 VistaOpacityGlossyEmphUpperPressed = (byte)pSettings->nVistaOpacityGlossyEmphUpperPressed;
 
                 if (pSettings->colorVistaColorGlossyEmphLowerPressed != (int)-1)
@@ -282,7 +277,7 @@ namespace Welnetor
                   R = ((pSettings->colorVistaColorGlossyEmphLowerPressed & 0x00FF0000) >> 16);
                 }
 
-                VistaColorGlossyEmphLowerPressed = Color.FromArgb(B, G, R);
+                VistaColorGlossyEmphLowerPressed = pSettings->colorVistaColorGlossyEmphLowerPressed != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
                 VistaOpacityGlossyEmphLowerPressed = (byte)pSettings->nVistaOpacityGlossyEmphLowerPressed;
 
                 if (pSettings->colorVistaGlowBack != (int)-1)
@@ -292,7 +287,7 @@ namespace Welnetor
                   R = ((pSettings->colorVistaGlowBack & 0x00FF0000) >> 16);
                 }
 
-                VistaColorGlowBack = Color.FromArgb(B, G, R);
+                VistaColorGlowBack = pSettings->colorVistaGlowBack != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
                 if (pSettings->colorVistaGlow != (int)-1)
                 {
                   B = (pSettings->colorVistaGlow & 0x000000FF);
@@ -300,7 +295,7 @@ namespace Welnetor
                   R = ((pSettings->colorVistaGlow & 0x00FF0000) >> 16);
                 }
 
-                VistaColorGlow = Color.FromArgb(B, G, R);
+                VistaColorGlow = pSettings->colorVistaGlow != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
                 if (pSettings->colorVistaGlowChecked != (int)-1)
                 {
@@ -309,7 +304,7 @@ namespace Welnetor
                   R = ((pSettings->colorVistaGlowChecked & 0x00FF0000) >> 16);
                 }
 
-                VistaColorGlowChecked = Color.FromArgb(B, G, R);
+                VistaColorGlowChecked = pSettings->colorVistaGlowChecked != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
                 if (pSettings->colorVistaGlowCheckedMouseOver != (int)-1)
                 {
@@ -318,7 +313,7 @@ namespace Welnetor
                   R = ((pSettings->colorVistaGlowCheckedMouseOver & 0x00FF0000) >> 16);
                 }
 
-                VistaColorGlowCheckedMouseOver = Color.FromArgb(B, G, R);
+                VistaColorGlowCheckedMouseOver = pSettings->colorVistaGlowCheckedMouseOver != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
                 if (pSettings->colorVistaGlossyChecked != (int)-1)
                 {
@@ -327,7 +322,7 @@ namespace Welnetor
                   R = ((pSettings->colorVistaGlossyChecked & 0x00FF0000) >> 16);
                 }
 
-                VistaColorBackgroundChecked = Color.FromArgb(B, G, R);
+                VistaColorBackgroundChecked = pSettings->colorVistaGlossyChecked != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
                 if (pSettings->colorVistaGlossyCheckedMouseOver != (int)-1)
                 {
@@ -336,7 +331,7 @@ namespace Welnetor
                   R = ((pSettings->colorVistaGlossyCheckedMouseOver & 0x00FF0000) >> 16);
                 }
 
-                VistaColorBackgroundCheckedMouseOver = Color.FromArgb(B, G, R);
+                VistaColorBackgroundCheckedMouseOver = pSettings->colorVistaGlossyCheckedMouseOver != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
                 VistaLook = (VistaLooks) pSettings->nVistaLook;
                 VistaGlossyShape = (VistaGlossyShapes) pSettings->nVistaGlossyShape;
@@ -348,8 +343,7 @@ namespace Welnetor
                 PictureReflectivityPerc = (short)pSettings->nPictureReflectivityPerc;
                 PictureReflectHeightPerc = (short)pSettings->nPictureReflectHeightPerc;
 
-                // The Office 2007 fill colours also lack an else branch. They inherit the previous
-                // components on -1, as the Vista colours do.
+                // The Office 2007 fill colours also lack an else branch, as the Vista colours do.
                 if (pSettings->colorVistaGlowBottom != (int)-1)
                 {
                   B = (pSettings->colorVistaGlowBottom & 0x000000FF);
@@ -357,7 +351,7 @@ namespace Welnetor
                   R = ((pSettings->colorVistaGlowBottom & 0x00FF0000) >> 16);
                 }
 
-                VistaColorGlowBottom = Color.FromArgb(B, G, R);
+                VistaColorGlowBottom = pSettings->colorVistaGlowBottom != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
                 if (pSettings->colorOffice2007InnerBorder != (int)-1)
                 {
@@ -366,7 +360,7 @@ namespace Welnetor
                   R = ((pSettings->colorOffice2007InnerBorder & 0x00FF0000) >> 16);
 
                   // Office 2007 and Office 2003 border colours use an explicit else. A -1 there
-                  // gives Color.Empty, while a -1 in the fill colours gives a reused colour.
+                  // gives Color.Empty, as it does in the fill colours.
                   Office2007ColorInnerBorder = Color.FromArgb(B, G, R);
                 }
                 else
@@ -394,7 +388,7 @@ namespace Welnetor
                   R = ((pSettings->colorOffice2007NorthTop & 0x00FF0000) >> 16);
                 }
 
-                Office2007ColorNorthTop = Color.FromArgb(B, G, R);
+                Office2007ColorNorthTop = pSettings->colorOffice2007NorthTop != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
                 if (pSettings->colorOffice2007NorthBottom != (int)-1)
                 {
@@ -403,7 +397,7 @@ namespace Welnetor
                   R = ((pSettings->colorOffice2007NorthBottom & 0x00FF0000) >> 16);
                 }
 
-                Office2007ColorNorthBottom = Color.FromArgb(B, G, R);
+                Office2007ColorNorthBottom = pSettings->colorOffice2007NorthBottom != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
                 if (pSettings->colorOffice2007SouthTop != (int)-1)
                 {
@@ -412,7 +406,7 @@ namespace Welnetor
                   R = ((pSettings->colorOffice2007SouthTop & 0x00FF0000) >> 16);
                 }
 
-                Office2007ColorSouthTop = Color.FromArgb(B, G, R);
+                Office2007ColorSouthTop = pSettings->colorOffice2007SouthTop != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
                 if (pSettings->colorOffice2007SouthBottom != (int)-1)
                 {
@@ -421,7 +415,7 @@ namespace Welnetor
                   R = ((pSettings->colorOffice2007SouthBottom & 0x00FF0000) >> 16);
                 }
 
-                Office2007ColorSouthBottom = Color.FromArgb(B, G, R);
+                Office2007ColorSouthBottom = pSettings->colorOffice2007SouthBottom != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
                 if (pSettings->colorOffice2007InnerBorderMouseOver != (int)-1)
                 {
@@ -456,7 +450,7 @@ namespace Welnetor
                   R = ((pSettings->colorOffice2007NorthTopMouseOver & 0x00FF0000) >> 16);
                 }
 
-                Office2007ColorNorthTopMouseOver = Color.FromArgb(B, G, R);
+                Office2007ColorNorthTopMouseOver = pSettings->colorOffice2007NorthTopMouseOver != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
                 if (pSettings->colorOffice2007NorthBottomMouseOver != (int)-1)
                 {
@@ -465,7 +459,7 @@ namespace Welnetor
                   R = ((pSettings->colorOffice2007NorthBottomMouseOver & 0x00FF0000) >> 16);
                 }
 
-                Office2007ColorNorthBottomMouseOver = Color.FromArgb(B, G, R);
+                Office2007ColorNorthBottomMouseOver = pSettings->colorOffice2007NorthBottomMouseOver != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
                 if (pSettings->colorOffice2007SouthTopMouseOver != (int)-1)
                 {
@@ -474,7 +468,7 @@ namespace Welnetor
                   R = ((pSettings->colorOffice2007SouthTopMouseOver & 0x00FF0000) >> 16);
                 }
 
-                Office2007ColorSouthTopMouseOver = Color.FromArgb(B, G, R);
+                Office2007ColorSouthTopMouseOver = pSettings->colorOffice2007SouthTopMouseOver != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
                 if (pSettings->colorOffice2007SouthBottomMouseOver != (int)-1)
                 {
@@ -483,7 +477,7 @@ namespace Welnetor
                   R = ((pSettings->colorOffice2007SouthBottomMouseOver & 0x00FF0000) >> 16);
                 }
 
-                Office2007ColorSouthBottomMouseOver = Color.FromArgb(B, G, R);
+                Office2007ColorSouthBottomMouseOver = pSettings->colorOffice2007SouthBottomMouseOver != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
                 if (pSettings->colorOffice2007InnerBorderPressed != (int)-1)
                 {
@@ -518,7 +512,7 @@ namespace Welnetor
                   R = ((pSettings->colorOffice2007NorthTopPressed & 0x00FF0000) >> 16);
                 }
 
-                Office2007ColorNorthTopPressed = Color.FromArgb(B, G, R);
+                Office2007ColorNorthTopPressed = pSettings->colorOffice2007NorthTopPressed != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
                 if (pSettings->colorOffice2007NorthBottomPressed != (int)-1)
                 {
@@ -527,7 +521,7 @@ namespace Welnetor
                   R = ((pSettings->colorOffice2007NorthBottomPressed & 0x00FF0000) >> 16);
                 }
 
-                Office2007ColorNorthBottomPressed = Color.FromArgb(B, G, R);
+                Office2007ColorNorthBottomPressed = pSettings->colorOffice2007NorthBottomPressed != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
                 if (pSettings->colorOffice2007SouthTopPressed != (int)-1)
                 {
@@ -536,7 +530,7 @@ namespace Welnetor
                   R = ((pSettings->colorOffice2007SouthTopPressed & 0x00FF0000) >> 16);
                 }
 
-                Office2007ColorSouthTopPressed = Color.FromArgb(B, G, R);
+                Office2007ColorSouthTopPressed = pSettings->colorOffice2007SouthTopPressed != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
                 if (pSettings->colorOffice2007SouthBottomPressed != (int)-1)
                 {
@@ -545,10 +539,8 @@ namespace Welnetor
                   R = ((pSettings->colorOffice2007SouthBottomPressed & 0x00FF0000) >> 16);
                 }
 
-                Office2007ColorSouthBottomPressed = Color.FromArgb(B, G, R);
+                Office2007ColorSouthBottomPressed = pSettings->colorOffice2007SouthBottomPressed != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
-                // The first Office 2003 colour inherits its components from the last Office 2007
-                // colour decoded above it, whenever its own field is -1.
                 if (pSettings->colorOffice2003North != (int)-1)
                 {
                   B = (pSettings->colorOffice2003North & 0x000000FF);
@@ -556,7 +548,7 @@ namespace Welnetor
                   R = ((pSettings->colorOffice2003North & 0x00FF0000) >> 16);
                 }
 
-                Office2003ColorNorth = Color.FromArgb(B, G, R);
+                Office2003ColorNorth = pSettings->colorOffice2003North != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
                 if (pSettings->colorOffice2003South != (int)-1)
                 {
@@ -565,7 +557,7 @@ namespace Welnetor
                   R = ((pSettings->colorOffice2003South & 0x00FF0000) >> 16);
                 }
 
-                Office2003ColorSouth = Color.FromArgb(B, G, R);
+                Office2003ColorSouth = pSettings->colorOffice2003South != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
                 if (pSettings->colorOffice2003Border != (int)-1)
                 {
@@ -587,7 +579,7 @@ namespace Welnetor
                   R = ((pSettings->colorOffice2003NorthMouseOver & 0x00FF0000) >> 16);
                 }
 
-                Office2003ColorNorthMouseOver = Color.FromArgb(B, G, R);
+                Office2003ColorNorthMouseOver = pSettings->colorOffice2003NorthMouseOver != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
                 if (pSettings->colorOffice2003SouthMouseOver != (int)-1)
                 {
@@ -596,7 +588,7 @@ namespace Welnetor
                   R = ((pSettings->colorOffice2003SouthMouseOver & 0x00FF0000) >> 16);
                 }
 
-                Office2003ColorSouthMouseOver = Color.FromArgb(B, G, R);
+                Office2003ColorSouthMouseOver = pSettings->colorOffice2003SouthMouseOver != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
                 if (pSettings->colorOffice2003BorderMouseOver != (int)-1)
                 {
@@ -618,7 +610,7 @@ namespace Welnetor
                   R = ((pSettings->colorOffice2003NorthPressed & 0x00FF0000) >> 16);
                 }
 
-                Office2003ColorNorthPressed = Color.FromArgb(B, G, R);
+                Office2003ColorNorthPressed = pSettings->colorOffice2003NorthPressed != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
                 if (pSettings->colorOffice2003SouthPressed != (int)-1)
                 {
@@ -627,7 +619,7 @@ namespace Welnetor
                   R = ((pSettings->colorOffice2003SouthPressed & 0x00FF0000) >> 16);
                 }
 
-                Office2003ColorSouthPressed = Color.FromArgb(B, G, R);
+                Office2003ColorSouthPressed = pSettings->colorOffice2003SouthPressed != (int)-1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
                 if (pSettings->colorOffice2003BorderPressed != (int)-1)
                 {

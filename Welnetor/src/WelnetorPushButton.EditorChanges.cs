@@ -162,9 +162,7 @@ namespace Welnetor {
            SurfaceTransparentZone = (TranspZones)(pSettings->nSurfaceTransparentZone);
 
            // In this block and the Vista, Office2007 and Office2003 gradient blocks that follow,
-           // the assignment sits outside the if. A -1 value therefore produces a colour from
-           // whatever R, G and B held after the previous block. Reordering these blocks changes
-           // which colour such a field receives.
+           // the assignment sits outside the if, and a -1 value gives Color.Empty.
            if (pSettings->colorVistaGlossyEffectUpper != -1) {
                 RGB = pSettings->colorVistaGlossyEffectUpper;
                 B = (RGB & 255);
@@ -172,7 +170,7 @@ namespace Welnetor {
                 R = (RGB >> 16) & 255;
             }
 
-            VistaColorGlossyEffectUpper = Color.FromArgb(B, G, R);
+            VistaColorGlossyEffectUpper = pSettings->colorVistaGlossyEffectUpper != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
             VistaOpacityGlossyEffectUpper = pSettings->nVistaOpacityGlossyEffectUpper;
 
@@ -183,7 +181,7 @@ namespace Welnetor {
                 R = (RGB >> 16) & 255;
             }
 
-            VistaColorGlossyEffectLower = Color.FromArgb(B, G, R);
+            VistaColorGlossyEffectLower = pSettings->colorVistaGlossyEffectLower != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
             VistaOpacityGlossyEffectLower = pSettings->nVistaOpacityGlossyEffectLower;
 
 
@@ -193,7 +191,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R = (RGB >> 16) & 255;                
            }
-           VistaColorOuterBorder = Color.FromArgb(B, G, R);
+           VistaColorOuterBorder = pSettings->colorVistaColorOuterBorder != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
            if (pSettings->colorVistaInnerBorder != -1) {
                 RGB = pSettings->colorVistaInnerBorder;
@@ -201,7 +199,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R = (RGB >> 16) & 255;
            }
-            VistaColorInnerBorder = Color.FromArgb(B, G, R);
+            VistaColorInnerBorder = pSettings->colorVistaInnerBorder != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
            if (pSettings->colorVistaInnerBorderPressed != -1) {
                 RGB = pSettings->colorVistaInnerBorderPressed;
@@ -209,7 +207,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R = (RGB >> 16) & 255;
            }
-            VistaColorInnerBorderPressed = Color.FromArgb(B, G, R);
+            VistaColorInnerBorderPressed = pSettings->colorVistaInnerBorderPressed != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
            if (pSettings->colorVistaMiddleBorder != -1) {
                 RGB = pSettings->colorVistaMiddleBorder;
@@ -217,7 +215,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
            }
-            VistaColorMiddleBorder = Color.FromArgb(B, G, R);
+            VistaColorMiddleBorder = pSettings->colorVistaMiddleBorder != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
            if (pSettings->colorVistaGlossyEmphUpper != -1) {
                 RGB = pSettings->colorVistaGlossyEmphUpper;
@@ -225,7 +223,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
-            VistaColorGlossyEmphUpper = Color.FromArgb(B, G, R);
+            VistaColorGlossyEmphUpper = pSettings->colorVistaGlossyEmphUpper != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
             VistaOpacityGlossyEmphUpper = pSettings->nVistaOpacityGlossyEmphUpper;
 
@@ -235,7 +233,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
-            VistaColorGlossyEmphLower = Color.FromArgb(B, G, R);
+            VistaColorGlossyEmphLower = pSettings->colorVistaGlossyEmphLower != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
             VistaOpacityGlossyEmphLower = pSettings->nVistaOpacityGlossyEmphLower;
 
            if (pSettings->colorVistaGlossyEmphUpperPressed != -1) {
@@ -244,7 +242,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
-            VistaColorGlossyEmphUpperPressed = Color.FromArgb(B, G, R);
+            VistaColorGlossyEmphUpperPressed = pSettings->colorVistaGlossyEmphUpperPressed != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
             VistaOpacityGlossyEmphUpperPressed = pSettings->nVistaOpacityGlossyEmphUpperPressed;
 
@@ -254,7 +252,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
-            VistaColorGlossyEmphLowerPressed = Color.FromArgb(B, G, R);
+            VistaColorGlossyEmphLowerPressed = pSettings->colorVistaColorGlossyEmphLowerPressed != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
             VistaOpacityGlossyEmphLowerPressed = pSettings->nVistaOpacityGlossyEmphLowerPressed;
 
@@ -266,7 +264,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
-            VistaColorGlowBack = Color.FromArgb(B, G, R);
+            VistaColorGlowBack = pSettings->colorVistaGlowBack != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
            if (pSettings->colorVistaGlow != -1) {
                 RGB = pSettings->colorVistaGlow;
@@ -274,7 +272,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
-            VistaColorGlow = Color.FromArgb(B, G, R);
+            VistaColorGlow = pSettings->colorVistaGlow != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
            if (pSettings->colorVistaGlowChecked != -1) {
                 RGB = pSettings->colorVistaGlowChecked;
@@ -282,7 +280,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
-            VistaColorGlowChecked = Color.FromArgb(B, G, R);
+            VistaColorGlowChecked = pSettings->colorVistaGlowChecked != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
            if (pSettings->colorVistaGlowCheckedMouseOver != -1) {
                 RGB = pSettings->colorVistaGlowCheckedMouseOver;
@@ -290,7 +288,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
-            VistaColorGlowCheckedMouseOver = Color.FromArgb(B, G, R);
+            VistaColorGlowCheckedMouseOver = pSettings->colorVistaGlowCheckedMouseOver != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
            if (pSettings->colorVistaGlossyChecked != -1) {
                 RGB = pSettings->colorVistaGlossyChecked;
@@ -298,7 +296,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
-            VistaColorBackgroundChecked = Color.FromArgb(B, G, R);
+            VistaColorBackgroundChecked = pSettings->colorVistaGlossyChecked != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
            if (pSettings->colorVistaGlossyCheckedMouseOver != -1) {
                 RGB = pSettings->colorVistaGlossyCheckedMouseOver;
@@ -306,7 +304,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
-            VistaColorBackgroundCheckedMouseOver = Color.FromArgb(B, G, R);
+            VistaColorBackgroundCheckedMouseOver = pSettings->colorVistaGlossyCheckedMouseOver != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
             VistaLook = (VistaLooks)pSettings->nVistaLook;
             VistaGlossyShape = (VistaGlossyShapes)pSettings->nVistaGlossyShape;
             VistaGlossySmoothFactor = pSettings->nVistaGlossySmoothFactor;
@@ -323,7 +321,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
-           VistaColorGlowBottom = Color.FromArgb(B, G, R); 
+           VistaColorGlowBottom = pSettings->colorVistaGlowBottom != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
            if (pSettings->colorOffice2007InnerBorder != -1) {
                 RGB = pSettings->colorOffice2007InnerBorder;
@@ -349,7 +347,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
-           Office2007ColorNorthTop = Color.FromArgb(B, G, R);
+           Office2007ColorNorthTop = pSettings->colorOffice2007NorthTop != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
            if (pSettings->colorOffice2007NorthBottom != -1) {
                 RGB = pSettings->colorOffice2007NorthBottom;
@@ -357,7 +355,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
-           Office2007ColorNorthBottom = Color.FromArgb(B, G, R);
+           Office2007ColorNorthBottom = pSettings->colorOffice2007NorthBottom != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
            if (pSettings->colorOffice2007SouthTop != -1) {
                 RGB = pSettings->colorOffice2007SouthTop;
@@ -365,7 +363,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
-           Office2007ColorSouthTop = Color.FromArgb(B, G, R);
+           Office2007ColorSouthTop = pSettings->colorOffice2007SouthTop != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
            if (pSettings->colorOffice2007SouthBottom != -1) {
                 RGB = pSettings->colorOffice2007SouthBottom;
@@ -373,7 +371,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
-           Office2007ColorSouthBottom = Color.FromArgb(B, G, R);
+           Office2007ColorSouthBottom = pSettings->colorOffice2007SouthBottom != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
            if (pSettings->colorOffice2007InnerBorderMouseOver != -1) {
                 RGB = pSettings->colorOffice2007InnerBorderMouseOver;
@@ -398,7 +396,7 @@ namespace Welnetor {
                 R =  (RGB >> 16) & 255;
 
            }
-           Office2007ColorNorthTopMouseOver = Color.FromArgb(B, G, R);
+           Office2007ColorNorthTopMouseOver = pSettings->colorOffice2007NorthTopMouseOver != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
            if (pSettings->colorOffice2007NorthBottomMouseOver != -1) {
                 RGB = pSettings->colorOffice2007NorthBottomMouseOver;
@@ -406,7 +404,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
-           Office2007ColorNorthBottomMouseOver = Color.FromArgb(B, G, R);
+           Office2007ColorNorthBottomMouseOver = pSettings->colorOffice2007NorthBottomMouseOver != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
            if (pSettings->colorOffice2007SouthTopMouseOver != -1) {
                 RGB = pSettings->colorOffice2007SouthTopMouseOver;
@@ -414,7 +412,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
-           Office2007ColorSouthTopMouseOver = Color.FromArgb(B, G, R);
+           Office2007ColorSouthTopMouseOver = pSettings->colorOffice2007SouthTopMouseOver != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
            if (pSettings->colorOffice2007SouthBottomMouseOver != -1) {
                 RGB = pSettings->colorOffice2007SouthBottomMouseOver;
@@ -422,7 +420,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
-           Office2007ColorSouthBottomMouseOver = Color.FromArgb(B, G, R);
+           Office2007ColorSouthBottomMouseOver = pSettings->colorOffice2007SouthBottomMouseOver != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
            if (pSettings->colorOffice2007InnerBorderPressed != -1) {
                 RGB = pSettings->colorOffice2007InnerBorderPressed;
@@ -446,7 +444,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
-           Office2007ColorNorthTopPressed = Color.FromArgb(B, G, R);
+           Office2007ColorNorthTopPressed = pSettings->colorOffice2007NorthTopPressed != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
            if (pSettings->colorOffice2007NorthBottomPressed != -1) {
                 RGB = pSettings->colorOffice2007NorthBottomPressed;
@@ -455,7 +453,7 @@ namespace Welnetor {
                 R =  (RGB >> 16) & 255;
 
             }
-           Office2007ColorNorthBottomPressed = Color.FromArgb(B, G, R);
+           Office2007ColorNorthBottomPressed = pSettings->colorOffice2007NorthBottomPressed != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
            if (pSettings->colorOffice2007SouthTopPressed != -1) {
                 RGB = pSettings->colorOffice2007SouthTopPressed;
@@ -463,7 +461,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
            }
-           Office2007ColorSouthTopPressed = Color.FromArgb(B, G, R);
+           Office2007ColorSouthTopPressed = pSettings->colorOffice2007SouthTopPressed != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
            if (pSettings->colorOffice2007SouthBottomPressed != -1) {
                 RGB = pSettings->colorOffice2007SouthBottomPressed;
@@ -471,7 +469,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
-           Office2007ColorSouthBottomPressed = Color.FromArgb(B, G, R);
+           Office2007ColorSouthBottomPressed = pSettings->colorOffice2007SouthBottomPressed != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
            if (pSettings->colorOffice2003North != -1) {
                 RGB = pSettings->colorOffice2003North;
@@ -479,7 +477,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
-           Office2003ColorNorth = Color.FromArgb(B, G, R);
+           Office2003ColorNorth = pSettings->colorOffice2003North != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
            if (pSettings->colorOffice2003South != -1) {
                 RGB = pSettings->colorOffice2003South;
@@ -487,7 +485,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
-           Office2003ColorSouth = Color.FromArgb(B, G, R);
+           Office2003ColorSouth = pSettings->colorOffice2003South != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
            if (pSettings->colorOffice2003Border != -1) {
                 RGB = pSettings->colorOffice2003Border;
@@ -503,7 +501,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
-           Office2003ColorNorthMouseOver = Color.FromArgb(B, G, R);
+           Office2003ColorNorthMouseOver = pSettings->colorOffice2003NorthMouseOver != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
            if (pSettings->colorOffice2003SouthMouseOver != -1) {
                 RGB = pSettings->colorOffice2003SouthMouseOver;
@@ -511,7 +509,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
-           Office2003ColorSouthMouseOver = Color.FromArgb(B, G, R);
+           Office2003ColorSouthMouseOver = pSettings->colorOffice2003SouthMouseOver != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
            if (pSettings->colorOffice2003BorderMouseOver != -1) {
                 RGB = pSettings->colorOffice2003BorderMouseOver;
@@ -527,7 +525,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
-           Office2003ColorNorthPressed = Color.FromArgb(B, G, R);
+           Office2003ColorNorthPressed = pSettings->colorOffice2003NorthPressed != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
            if (pSettings->colorOffice2003SouthPressed != -1) {
                 RGB = pSettings->colorOffice2003SouthPressed;
@@ -535,7 +533,7 @@ namespace Welnetor {
                 G = (RGB >> 8) & 255;
                 R =  (RGB >> 16) & 255;
             }
-           Office2003ColorSouthPressed = Color.FromArgb(B, G, R);
+           Office2003ColorSouthPressed = pSettings->colorOffice2003SouthPressed != -1 ? Color.FromArgb(B, G, R) : Color.Empty;
 
            if (pSettings->colorOffice2003BorderPressed != -1) {
                 RGB = pSettings->colorOffice2003BorderPressed;

@@ -144,7 +144,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            VistaColorGlossyEffectUpper = Color.FromArgb(R, G, B);
+            VistaColorGlossyEffectUpper = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             VistaOpacityGlossyEffectUpper = pSettings->nVistaOpacityGlossyEffectUpper;
             clr = pSettings->colorVistaGlossyEffectLower;
             if (clr != -1)
@@ -153,7 +153,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            VistaColorGlossyEffectLower = Color.FromArgb(R, G, B);
+            VistaColorGlossyEffectLower = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             VistaOpacityGlossyEffectLower = pSettings->nVistaOpacityGlossyEffectLower;
             clr = pSettings->colorVistaColorOuterBorder;
             if (clr != -1)
@@ -162,7 +162,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            VistaColorOuterBorder = Color.FromArgb(R, G, B);
+            VistaColorOuterBorder = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             clr = pSettings->colorVistaInnerBorder;
             if (clr != -1)
             {
@@ -170,7 +170,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            VistaColorInnerBorder = Color.FromArgb(R, G, B);
+            VistaColorInnerBorder = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             clr = pSettings->colorVistaInnerBorderPressed;
             if (clr != -1)
             {
@@ -178,7 +178,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            VistaColorInnerBorderPressed = Color.FromArgb(R, G, B);
+            VistaColorInnerBorderPressed = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             clr = pSettings->colorVistaMiddleBorder;
             if (clr != -1)
             {
@@ -186,7 +186,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            VistaColorMiddleBorder = Color.FromArgb(R, G, B);
+            VistaColorMiddleBorder = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             clr = pSettings->colorVistaGlossyEmphUpper;
             if (clr != -1)
             {
@@ -194,7 +194,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            VistaColorGlossyEmphUpper = Color.FromArgb(R, G, B);
+            VistaColorGlossyEmphUpper = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             VistaOpacityGlossyEmphUpper = pSettings->nVistaOpacityGlossyEmphUpper;
             clr = pSettings->colorVistaGlossyEmphLower;
             if (clr != -1)
@@ -203,7 +203,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            VistaColorGlossyEmphLower = Color.FromArgb(R, G, B);
+            VistaColorGlossyEmphLower = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             VistaOpacityGlossyEmphLower = pSettings->nVistaOpacityGlossyEmphLower;
             clr = pSettings->colorVistaGlossyEmphUpperPressed;
             if (clr != -1)
@@ -212,7 +212,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            VistaColorGlossyEmphUpperPressed = Color.FromArgb(R, G, B);
+            VistaColorGlossyEmphUpperPressed = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             VistaOpacityGlossyEmphUpperPressed = pSettings->nVistaOpacityGlossyEmphUpperPressed;
             clr = pSettings->colorVistaColorGlossyEmphLowerPressed;
             if (clr != -1)
@@ -221,7 +221,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            VistaColorGlossyEmphLowerPressed = Color.FromArgb(R, G, B);
+            VistaColorGlossyEmphLowerPressed = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             VistaOpacityGlossyEmphLowerPressed = pSettings->nVistaOpacityGlossyEmphLowerPressed;
             clr = pSettings->colorVistaGlowBack;
             if (clr != -1)
@@ -230,7 +230,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            VistaColorGlowBack = Color.FromArgb(R, G, B);
+            VistaColorGlowBack = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             clr = pSettings->colorVistaGlow;
             if (clr != -1)
             {
@@ -238,7 +238,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            VistaColorGlow = Color.FromArgb(R, G, B);
+            VistaColorGlow = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             clr = pSettings->colorVistaGlowChecked;
             if (clr != -1)
             {
@@ -246,7 +246,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            VistaColorGlowChecked = Color.FromArgb(R, G, B);
+            VistaColorGlowChecked = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             clr = pSettings->colorVistaGlowCheckedMouseOver;
             if (clr != -1)
             {
@@ -254,7 +254,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            VistaColorGlowCheckedMouseOver = Color.FromArgb(R, G, B);
+            VistaColorGlowCheckedMouseOver = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             clr = pSettings->colorVistaGlossyChecked;
             if (clr != -1)
             {
@@ -262,7 +262,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            VistaColorBackgroundChecked = Color.FromArgb(R, G, B);
+            VistaColorBackgroundChecked = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             clr = pSettings->colorVistaGlossyCheckedMouseOver;
             if (clr != -1)
             {
@@ -270,7 +270,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            VistaColorBackgroundCheckedMouseOver = Color.FromArgb(R, G, B);
+            VistaColorBackgroundCheckedMouseOver = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             VistaLook = (VistaLooks)pSettings->nVistaLook;
             VistaGlossyShape = (VistaGlossyShapes)pSettings->nVistaGlossyShape;
             VistaGlossySmoothFactor = pSettings->nVistaGlossySmoothFactor;
@@ -286,7 +286,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            VistaColorGlowBottom = Color.FromArgb(R, G, B);
+            VistaColorGlowBottom = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             clr = pSettings->colorOffice2007InnerBorder;
             if (clr != -1)
             {
@@ -314,7 +314,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            Office2007ColorNorthTop = Color.FromArgb(R, G, B);
+            Office2007ColorNorthTop = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             clr = pSettings->colorOffice2007NorthBottom;
             if (clr != -1)
             {
@@ -322,7 +322,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            Office2007ColorNorthBottom = Color.FromArgb(R, G, B);
+            Office2007ColorNorthBottom = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             clr = pSettings->colorOffice2007SouthTop;
             if (clr != -1)
             {
@@ -330,7 +330,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            Office2007ColorSouthTop = Color.FromArgb(R, G, B);
+            Office2007ColorSouthTop = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             clr = pSettings->colorOffice2007SouthBottom;
             if (clr != -1)
             {
@@ -338,7 +338,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            Office2007ColorSouthBottom = Color.FromArgb(R, G, B);
+            Office2007ColorSouthBottom = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             clr = pSettings->colorOffice2007InnerBorderMouseOver;
             if (clr != -1)
             {
@@ -366,7 +366,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            Office2007ColorNorthTopMouseOver = Color.FromArgb(R, G, B);
+            Office2007ColorNorthTopMouseOver = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             clr = pSettings->colorOffice2007NorthBottomMouseOver;
             if (clr != -1)
             {
@@ -374,7 +374,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            Office2007ColorNorthBottomMouseOver = Color.FromArgb(R, G, B);
+            Office2007ColorNorthBottomMouseOver = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             clr = pSettings->colorOffice2007SouthTopMouseOver;
             if (clr != -1)
             {
@@ -382,7 +382,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            Office2007ColorSouthTopMouseOver = Color.FromArgb(R, G, B);
+            Office2007ColorSouthTopMouseOver = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             clr = pSettings->colorOffice2007SouthBottomMouseOver;
             if (clr != -1)
             {
@@ -390,7 +390,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            Office2007ColorSouthBottomMouseOver = Color.FromArgb(R, G, B);
+            Office2007ColorSouthBottomMouseOver = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             clr = pSettings->colorOffice2007InnerBorderPressed;
             if (clr != -1)
             {
@@ -418,7 +418,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            Office2007ColorNorthTopPressed = Color.FromArgb(R, G, B);
+            Office2007ColorNorthTopPressed = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             clr = pSettings->colorOffice2007NorthBottomPressed;
             if (clr != -1)
             {
@@ -426,7 +426,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            Office2007ColorNorthBottomPressed = Color.FromArgb(R, G, B);
+            Office2007ColorNorthBottomPressed = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             clr = pSettings->colorOffice2007SouthTopPressed;
             if (clr != -1)
             {
@@ -434,7 +434,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            Office2007ColorSouthTopPressed = Color.FromArgb(R, G, B);
+            Office2007ColorSouthTopPressed = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             clr = pSettings->colorOffice2007SouthBottomPressed;
             if (clr != -1)
             {
@@ -442,7 +442,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            Office2007ColorSouthBottomPressed = Color.FromArgb(R, G, B);
+            Office2007ColorSouthBottomPressed = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             // Office 2003 - begin
             clr = pSettings->colorOffice2003North;
             if (clr != -1)
@@ -451,7 +451,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            Office2003ColorNorth = Color.FromArgb(R, G, B);
+            Office2003ColorNorth = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             clr = pSettings->colorOffice2003South;
             if (clr != -1)
             {
@@ -459,7 +459,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            Office2003ColorSouth = Color.FromArgb(R, G, B);
+            Office2003ColorSouth = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             clr = pSettings->colorOffice2003Border;
             if (clr != -1)
             {
@@ -477,7 +477,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            Office2003ColorNorthMouseOver = Color.FromArgb(R, G, B);
+            Office2003ColorNorthMouseOver = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             clr = pSettings->colorOffice2003SouthMouseOver;
             if (clr != -1)
             {
@@ -485,7 +485,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            Office2003ColorSouthMouseOver = Color.FromArgb(R, G, B);
+            Office2003ColorSouthMouseOver = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             clr = pSettings->colorOffice2003BorderMouseOver;
             if (clr != -1)
             {
@@ -503,7 +503,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            Office2003ColorNorthPressed = Color.FromArgb(R, G, B);
+            Office2003ColorNorthPressed = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             clr = pSettings->colorOffice2003SouthPressed;
             if (clr != -1)
             {
@@ -511,7 +511,7 @@ namespace Welnetor
                 G = (clr >> 8) & 0xFF;
                 B = (clr >> 16) & 0xFF;
             }
-            Office2003ColorSouthPressed = Color.FromArgb(R, G, B);
+            Office2003ColorSouthPressed = clr != -1 ? Color.FromArgb(R, G, B) : Color.Empty;
             clr = pSettings->colorOffice2003BorderPressed;
             if (clr != -1)
             {

@@ -18,8 +18,7 @@ namespace Welnetor
         public unsafe void ApplyEditorChanges(CONTROL_SETTINGS* pSettings)
         {
             // These hold the components of the last decoded colour. They are shared by all the
-            // colour reads below, which is why unset entries without an else branch inherit from
-            // the previous entry.
+            // colour reads below.
             int blue = 0, green = 0, red = 0;
 
             // Reading Handle creates the window handle if it does not exist yet, so the settings
@@ -163,12 +162,9 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                // This colour and the others without an else branch get no default when the stored
-                // value is -1. The block is skipped, so blue, green and red keep whatever the last
-                // decoded colour left in them, or 0, 0, 0 (black) if nothing has been decoded yet.
-                // Reordering these reads therefore changes which colour an unset entry ends up
-                // with.
-                this.VistaColorGlossyEffectUpper = Color.FromArgb(blue, green, red);
+                // This colour and the others without an else branch get Color.Empty when the
+                // stored value is -1.
+                this.VistaColorGlossyEffectUpper = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 // Each opacity is stored as a 16-bit value right after its colour: 1248 follows
                 // the colour at 1244.
                 this.VistaOpacityGlossyEffectUpper = Marshal.ReadInt16((IntPtr)pSettings, 1248);
@@ -179,7 +175,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.VistaColorGlossyEffectLower = Color.FromArgb(blue, green, red);
+                this.VistaColorGlossyEffectLower = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 this.VistaOpacityGlossyEffectLower = Marshal.ReadInt16((IntPtr)pSettings, 1256);
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1260);
                 if (color != -1)
@@ -188,7 +184,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.VistaColorOuterBorder = Color.FromArgb(blue, green, red);
+                this.VistaColorOuterBorder = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1264);
                 if (color != -1)
                 {
@@ -196,7 +192,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.VistaColorInnerBorder = Color.FromArgb(blue, green, red);
+                this.VistaColorInnerBorder = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1268);
                 if (color != -1)
                 {
@@ -204,7 +200,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.VistaColorInnerBorderPressed = Color.FromArgb(blue, green, red);
+                this.VistaColorInnerBorderPressed = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1272);
                 if (color != -1)
                 {
@@ -212,7 +208,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.VistaColorMiddleBorder = Color.FromArgb(blue, green, red);
+                this.VistaColorMiddleBorder = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1276);
                 if (color != -1)
                 {
@@ -220,7 +216,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.VistaColorGlossyEmphUpper = Color.FromArgb(blue, green, red);
+                this.VistaColorGlossyEmphUpper = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 this.VistaOpacityGlossyEmphUpper = Marshal.ReadInt16((IntPtr)pSettings, 1280);
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1284);
                 if (color != -1)
@@ -229,7 +225,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.VistaColorGlossyEmphLower = Color.FromArgb(blue, green, red);
+                this.VistaColorGlossyEmphLower = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 this.VistaOpacityGlossyEmphLower = Marshal.ReadInt16((IntPtr)pSettings, 1288);
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1292);
                 if (color != -1)
@@ -238,7 +234,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.VistaColorGlossyEmphUpperPressed = Color.FromArgb(blue, green, red);
+                this.VistaColorGlossyEmphUpperPressed = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 this.VistaOpacityGlossyEmphUpperPressed = Marshal.ReadInt16((IntPtr)pSettings, 1296);
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1300);
                 if (color != -1)
@@ -247,7 +243,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.VistaColorGlossyEmphLowerPressed = Color.FromArgb(blue, green, red);
+                this.VistaColorGlossyEmphLowerPressed = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 this.VistaOpacityGlossyEmphLowerPressed = Marshal.ReadInt16((IntPtr)pSettings, 1304);
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1308);
                 if (color != -1)
@@ -256,7 +252,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.VistaColorGlowBack = Color.FromArgb(blue, green, red);
+                this.VistaColorGlowBack = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1312);
                 if (color != -1)
                 {
@@ -264,7 +260,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.VistaColorGlow = Color.FromArgb(blue, green, red);
+                this.VistaColorGlow = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1316);
                 if (color != -1)
                 {
@@ -272,7 +268,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.VistaColorGlowChecked = Color.FromArgb(blue, green, red);
+                this.VistaColorGlowChecked = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1320);
                 if (color != -1)
                 {
@@ -280,7 +276,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.VistaColorGlowCheckedMouseOver = Color.FromArgb(blue, green, red);
+                this.VistaColorGlowCheckedMouseOver = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1324);
                 if (color != -1)
                 {
@@ -288,7 +284,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.VistaColorBackgroundChecked = Color.FromArgb(blue, green, red);
+                this.VistaColorBackgroundChecked = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1328);
                 if (color != -1)
                 {
@@ -296,7 +292,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.VistaColorBackgroundCheckedMouseOver = Color.FromArgb(blue, green, red);
+                this.VistaColorBackgroundCheckedMouseOver = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 this.VistaLook = (VistaLooks)Marshal.ReadInt16((IntPtr)pSettings, 1332);
                 this.VistaGlossyShape = (VistaGlossyShapes)Marshal.ReadInt16((IntPtr)pSettings, 1334);
                 this.VistaGlossySmoothFactor = Marshal.ReadInt16((IntPtr)pSettings, 1336);
@@ -313,7 +309,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.VistaColorGlowBottom = Color.FromArgb(blue, green, red);
+                this.VistaColorGlowBottom = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1376);
                 if (color != -1)
                 {
@@ -323,8 +319,7 @@ namespace Welnetor
 
                     // The Office 2007 and Office 2003 border colours (inner, outer and plain
                     // border, in the normal, mouse-over and pressed states) fall back to
-                    // Color.Empty when unset. The fill colours between them do not; they reuse the
-                    // last decoded colour.
+                    // Color.Empty when unset, as the fill colours between them do.
                     this.Office2007ColorInnerBorder = Color.FromArgb(blue, green, red);
                 }
                 else
@@ -347,7 +342,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.Office2007ColorNorthTop = Color.FromArgb(blue, green, red);
+                this.Office2007ColorNorthTop = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1388);
                 if (color != -1)
                 {
@@ -355,7 +350,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.Office2007ColorNorthBottom = Color.FromArgb(blue, green, red);
+                this.Office2007ColorNorthBottom = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1392);
                 if (color != -1)
                 {
@@ -363,7 +358,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.Office2007ColorSouthTop = Color.FromArgb(blue, green, red);
+                this.Office2007ColorSouthTop = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1396);
                 if (color != -1)
                 {
@@ -371,7 +366,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.Office2007ColorSouthBottom = Color.FromArgb(blue, green, red);
+                this.Office2007ColorSouthBottom = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1400);
                 if (color != -1)
                 {
@@ -401,7 +396,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.Office2007ColorNorthTopMouseOver = Color.FromArgb(blue, green, red);
+                this.Office2007ColorNorthTopMouseOver = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1412);
                 if (color != -1)
                 {
@@ -409,7 +404,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.Office2007ColorNorthBottomMouseOver = Color.FromArgb(blue, green, red);
+                this.Office2007ColorNorthBottomMouseOver = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1416);
                 if (color != -1)
                 {
@@ -417,7 +412,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.Office2007ColorSouthTopMouseOver = Color.FromArgb(blue, green, red);
+                this.Office2007ColorSouthTopMouseOver = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1420);
                 if (color != -1)
                 {
@@ -425,7 +420,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.Office2007ColorSouthBottomMouseOver = Color.FromArgb(blue, green, red);
+                this.Office2007ColorSouthBottomMouseOver = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1424);
                 if (color != -1)
                 {
@@ -455,7 +450,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.Office2007ColorNorthTopPressed = Color.FromArgb(blue, green, red);
+                this.Office2007ColorNorthTopPressed = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1436);
                 if (color != -1)
                 {
@@ -463,7 +458,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.Office2007ColorNorthBottomPressed = Color.FromArgb(blue, green, red);
+                this.Office2007ColorNorthBottomPressed = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1440);
                 if (color != -1)
                 {
@@ -471,7 +466,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.Office2007ColorSouthTopPressed = Color.FromArgb(blue, green, red);
+                this.Office2007ColorSouthTopPressed = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1444);
                 if (color != -1)
                 {
@@ -479,7 +474,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.Office2007ColorSouthBottomPressed = Color.FromArgb(blue, green, red);
+                this.Office2007ColorSouthBottomPressed = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1448);
                 if (color != -1)
                 {
@@ -487,7 +482,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.Office2003ColorNorth = Color.FromArgb(blue, green, red);
+                this.Office2003ColorNorth = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1452);
                 if (color != -1)
                 {
@@ -495,7 +490,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.Office2003ColorSouth = Color.FromArgb(blue, green, red);
+                this.Office2003ColorSouth = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1456);
                 if (color != -1)
                 {
@@ -514,7 +509,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.Office2003ColorNorthMouseOver = Color.FromArgb(blue, green, red);
+                this.Office2003ColorNorthMouseOver = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1464);
                 if (color != -1)
                 {
@@ -522,7 +517,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.Office2003ColorSouthMouseOver = Color.FromArgb(blue, green, red);
+                this.Office2003ColorSouthMouseOver = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1468);
                 if (color != -1)
                 {
@@ -541,7 +536,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.Office2003ColorNorthPressed = Color.FromArgb(blue, green, red);
+                this.Office2003ColorNorthPressed = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1476);
                 if (color != -1)
                 {
@@ -549,7 +544,7 @@ namespace Welnetor
                     green = (color >> 8) & 0xff;
                     red = (color >> 16) & 0xff;
                 }
-                this.Office2003ColorSouthPressed = Color.FromArgb(blue, green, red);
+                this.Office2003ColorSouthPressed = color != -1 ? Color.FromArgb(blue, green, red) : Color.Empty;
                 color = Marshal.ReadInt32((IntPtr)pSettings, 1480);
                 if (color != -1)
                 {

@@ -54,5 +54,21 @@ namespace Welnetor.Tests
                 Assert.Equal(Color.Red.ToArgb(), control.ColorSurfaceNormal.BackColor.ToArgb());
             }
         }
+    
+        [Theory, MemberData(nameof(Controls))]
+        public unsafe void AnUnsetStyleColourComesBackEmpty(Type type)
+        {
+            dynamic control = Activator.CreateInstance(type);
+            control.Site = new DesignSite(control);
+            using ((IDisposable)control)
+            {
+                Assert.NotEqual(IntPtr.Zero, control.Handle);
+                Color upper = control.VistaColorGlossyEffectUpper, north = control.Office2007ColorNorthTop;
+                Apply(control, (Fill)(s => { s->colorVistaGlossyEffectUpper = -1; s->colorOffice2007NorthTop = -1; }));
+                // -1 is no colour: it clears the colour or, in some controls, keeps the one there.
+                Assert.Contains((Color)control.VistaColorGlossyEffectUpper, new[] { Color.Empty, upper });
+                Assert.Contains((Color)control.Office2007ColorNorthTop, new[] { Color.Empty, north });
+            }
+        }
     }
 }
