@@ -142,8 +142,8 @@ namespace Welnetor
 
             if (DesignMode || m_bPuoUsare)
             {
-                // Builds FontStyle from the four flags: Bold=1, Italic=2, Strikeout=4 and
-                // Underline=8. For example, bold plus underline gives 9.
+                // Builds FontStyle from the four flags: Bold=1, Italic=2, Strikeout=8 and
+                // Underline=4. For example, bold plus underline gives 5.
                 int nResult = 0;
 
                 if (pfs->bBold != 0)
@@ -153,10 +153,10 @@ namespace Welnetor
                     nResult |= 2;
 
                 if (pfs->bStrikeOut != 0)
-                    nResult |= 4;
+                    nResult |= 8;
 
                 if (pfs->bUnderline != 0)
-                    nResult |= 8;
+                    nResult |= 4;
 
                 // A new Font is created on every call and assigned to the property for the chosen
                 // text position.

@@ -120,9 +120,9 @@ public partial class WelnetorPanel : System.Windows.Forms.Panel
 			Font fntNew;
 			int nFont = 0;
 			if (pfs->bItalic != 0)
-				nFont |= 0x00000001;
-			if (pfs->bBold != 0)
 				nFont |= 0x00000002;
+			if (pfs->bBold != 0)
+				nFont |= 0x00000001;
 			if (pfs->bUnderline != 0)
 				nFont |= 0x00000004;
 			if (pfs->bStrikeOut != 0)

@@ -70,5 +70,24 @@ namespace Welnetor.Tests
                 Assert.Contains((Color)control.Office2007ColorNorthTop, new[] { Color.Empty, north });
             }
         }
+
+        [Theory, MemberData(nameof(Controls))]
+        public unsafe void EachFontFlagGivesItsOwnStyle(Type type)
+        {
+            dynamic control = Activator.CreateInstance(type);
+            control.Site = new DesignSite(control);
+            using ((IDisposable)control)
+            {
+                Assert.NotEqual(IntPtr.Zero, control.Handle);
+                Apply(control, (Fill)(s => s->fontCaption.bBold = 1));
+                Assert.Equal(FontStyle.Bold, control.FontCaption.Style);
+                Apply(control, (Fill)(s => s->fontCaption.bItalic = 1));
+                Assert.Equal(FontStyle.Italic, control.FontCaption.Style);
+                Apply(control, (Fill)(s => s->fontCaption.bUnderline = 1));
+                Assert.Equal(FontStyle.Underline, control.FontCaption.Style);
+                Apply(control, (Fill)(s => s->fontCaption.bStrikeOut = 1));
+                Assert.Equal(FontStyle.Strikeout, control.FontCaption.Style);
+            }
+        }
     }
 }
