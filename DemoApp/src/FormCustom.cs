@@ -490,31 +490,32 @@ namespace DemoApp
 
 		private void FormCustom_Load(object sender, System.EventArgs e)
 		{
-			// Only box 1 starts checked, so the calls below set every button to match: Down on,
-			// Hover and Up off.
+			// Only box 1 starts checked, so the calls below set every button to match: Over on,
+			// Down and Out off.
 			this.welnetorCheckBox1.Checked = true;		// enable sounds for pushbuttons
-			this.EnableSounds(Welnetor.Sounds.MouseDown, true);	// but not the Hover and Up sounds
-			this.EnableSounds(Welnetor.Sounds.MouseOver, false);
-			this.EnableSounds(Welnetor.Sounds.MouseUp, false);
+			this.EnableSounds(Welnetor.Sounds.MouseOver, true);	// but not the Down and Out sounds
+			this.EnableSounds(Welnetor.Sounds.MouseDown, false);
+			this.EnableSounds(Welnetor.Sounds.MouseOut, false);
 		}
 
 
 		/// <summary>
-		/// Box 1, labelled "Hello", drives the Down sound; box 2 drives Hover and box 3 drives Up.
+		/// As the label on the form says, box 1 ("Hello") drives the Over sound, box 2 ("Language")
+		/// the Down sound and box 3 ("Good bye") the Out sound.
 		/// </summary>
 		private void welnetorCheckBox1_CheckedChanged(object sender, System.EventArgs e)
 		{
-			this.EnableSounds(Welnetor.Sounds.MouseDown, this.welnetorCheckBox1.Checked);
+			this.EnableSounds(Welnetor.Sounds.MouseOver, this.welnetorCheckBox1.Checked);
 		}
 
 		private void welnetorCheckBox2_CheckedChanged(object sender, System.EventArgs e)
 		{
-			this.EnableSounds(Welnetor.Sounds.MouseOver, this.welnetorCheckBox2.Checked);
+			this.EnableSounds(Welnetor.Sounds.MouseDown, this.welnetorCheckBox2.Checked);
 		}
 
 		private void welnetorCheckBox3_CheckedChanged(object sender, System.EventArgs e)
 		{
-			this.EnableSounds(Welnetor.Sounds.MouseUp, this.welnetorCheckBox3.Checked);
+			this.EnableSounds(Welnetor.Sounds.MouseOut, this.welnetorCheckBox3.Checked);
 		}
 
 
