@@ -41,14 +41,21 @@ namespace Welnetor.Tests
             }
         }
 
-        [Theory, MemberData(nameof(Controls))]
-        public unsafe void ABackColourIsTakenByAControlWithoutAContainer(Type type)
+        /// <summary>A control sited in design mode, with its handle, in no container.</summary>
+        private static dynamic Make(Type type)
         {
             dynamic control = Activator.CreateInstance(type);
             control.Site = new DesignSite(control);
+            Assert.NotEqual(IntPtr.Zero, control.Handle);
+            return control;
+        }
+
+        [Theory, MemberData(nameof(Controls))]
+        public unsafe void ABackColourIsTakenByAControlWithoutAContainer(Type type)
+        {
+            dynamic control = Make(type);
             using ((IDisposable)control)
             {
-                Assert.NotEqual(IntPtr.Zero, control.Handle);
                 Apply(control, (Fill)(s => s->surfaceColorNormal.color = 0x0000FF));
                 Assert.Equal(Color.Red.ToArgb(), control.BackColor.ToArgb());
                 Assert.Equal(Color.Red.ToArgb(), control.ColorSurfaceNormal.BackColor.ToArgb());
@@ -58,11 +65,9 @@ namespace Welnetor.Tests
         [Theory, MemberData(nameof(Controls))]
         public unsafe void AnUnsetStyleColourComesBackEmpty(Type type)
         {
-            dynamic control = Activator.CreateInstance(type);
-            control.Site = new DesignSite(control);
+            dynamic control = Make(type);
             using ((IDisposable)control)
             {
-                Assert.NotEqual(IntPtr.Zero, control.Handle);
                 Color upper = control.VistaColorGlossyEffectUpper, north = control.Office2007ColorNorthTop;
                 Apply(control, (Fill)(s => { s->colorVistaGlossyEffectUpper = -1; s->colorOffice2007NorthTop = -1; }));
                 // -1 is no colour: it clears the colour or, in some controls, keeps the one there.
@@ -74,11 +79,9 @@ namespace Welnetor.Tests
         [Theory, MemberData(nameof(Controls))]
         public unsafe void EachFontFlagGivesItsOwnStyle(Type type)
         {
-            dynamic control = Activator.CreateInstance(type);
-            control.Site = new DesignSite(control);
+            dynamic control = Make(type);
             using ((IDisposable)control)
             {
-                Assert.NotEqual(IntPtr.Zero, control.Handle);
                 Apply(control, (Fill)(s => s->fontCaption.bBold = 1));
                 Assert.Equal(FontStyle.Bold, control.FontCaption.Style);
                 Apply(control, (Fill)(s => s->fontCaption.bItalic = 1));
